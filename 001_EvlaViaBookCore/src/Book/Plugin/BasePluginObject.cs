@@ -1,0 +1,146 @@
+using System;
+using EvlaVia.BookCore.Book.Plugin.Common;
+using EvlaVia.BookCore.Common;
+
+namespace EvlaVia.BookCore.Book.Plugin
+{
+    /// <summary>
+    /// Serializable, but the table link and source path are marked NonSerialized, so after
+    /// deserialization Init must run again before GetMD5String or GetFormKey, both of which
+    /// dereference Table.
+    /// </summary>
+    [Serializable()]
+    public class BasePluginObject : BaseObject<TableObject>
+    {
+        [NonSerialized()]
+        private TableObject _Table = null;
+        public TableObject Table
+        {
+            get { return _Table; }
+            set { _Table = value; }
+        }
+        [NonSerialized()]
+        private string _SourcePath = "";
+        public string SourcePath
+        {
+            get { return _SourcePath; }
+            set { _SourcePath = value; }
+        }
+
+        /// <summary>
+        /// The hash is built only from the table name, kind, caption and source path. The existing
+        /// comment notes that designer data is left out because it changes.
+        /// </summary>
+        public virtual string GetMD5String()
+        {
+            //DesignerData會隨情況更動，不可作為計算基礎
+            return Utilities.GetMD5String(string.Format("{0}:{1}:{2}:{3}", Table.GetRealTableName(), Kind.ToString(), Caption, SourcePath));
+        }
+        private string _Caption;
+        public string Caption
+        {
+            get { return _Caption; }
+            set { _Caption = value; }
+        }
+        private string _Description;
+        public string Description
+        {
+            get { return _Description; }
+            set { _Description = value; }
+        }
+        private PluginKind _Kind;
+        public PluginKind Kind
+        {
+            get { return _Kind; }
+            set { _Kind = value; }
+        }
+        private long _TableIndex;
+        public long TableIndex
+        {
+            get { return _TableIndex; }
+            set { _TableIndex = value; }
+        }
+        private bool _FilterEnabled;
+        public bool FilterEnabled
+        {
+            get { return _FilterEnabled; }
+            set { _FilterEnabled = value; }
+        }
+        private string _Filter;
+        public string Filter
+        {
+            get { return _Filter; }
+            set { _Filter = value; }
+        }
+
+        private byte[] _DesignerData;
+        public virtual byte[] DesignerData
+        {
+            get { return _DesignerData; }
+            set { _DesignerData = value; }
+        }
+        private byte[] _ViewerData;
+        public virtual byte[] ViewerData
+        {
+            get { return _ViewerData; }
+            set { _ViewerData = value; }
+        }
+        private byte[] _RuntimeData;
+        public virtual byte[] RuntimeData
+        {
+            get { return _RuntimeData; }
+            set { _RuntimeData = value; }
+        }
+
+        public BasePluginObject()
+            : base()
+        {
+            Caption = "";
+            Description = "";
+            Kind = PluginKind.Unknown;
+            // -1 marks an object not yet bound by Init.
+            TableIndex = -1;
+            // Filtering starts enabled, with an empty filter.
+            FilterEnabled = true;
+            Filter = "";
+            DesignerData = null;
+            ViewerData = null;
+            RuntimeData = null;
+        }
+
+        /// <summary>
+        /// Binds this object to a table and copies its ID into TableIndex. A null argument throws
+        /// on the ID read.
+        /// </summary>
+        public virtual void Init(TableObject pTableObject)
+        {
+            Table = pTableObject;
+            TableIndex = pTableObject.ID;
+        }
+        /// <summary>
+        /// The base class supplies no designer, viewer or dashboard; subclasses override these to
+        /// provide one.
+        /// </summary>
+        public virtual IPluginDesigner GetDesigner()
+        {
+            return null;
+        }
+        public virtual IPluginViewer GetViewer()
+        {
+            return null;
+        }
+        public virtual IPluginDashboard GetDashboard()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// The key joins book name, table caption, lower-cased kind and caption with '+'. A caption
+        /// containing '+' can therefore make two objects share a key.
+        /// </summary>
+        public virtual string GetFormKey()
+        {
+            return string.Format("{0}+{1}+{2}+{3}", Table.Owner.BookName, Table.Caption, Kind.ToString().ToLower(), Caption);
+        }
+    }
+}

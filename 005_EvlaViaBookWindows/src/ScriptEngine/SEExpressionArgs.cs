@@ -1,0 +1,25 @@
+using System;
+using System.Data;
+using EvlaVia.BookCore;
+
+namespace EvlaVia.BookWindows.ScriptEngine
+{
+    /// <summary>
+    /// Carries the rows a scripted lookup may read; each row is stored as given, null included.
+    /// </summary>
+    public class SEExpressionArgs : EventArgs
+    {
+        public Book.Field LookupField;
+        public DataRow LookupDataRow;
+        public DataRow OwnerDataRow;
+        public DataRow MasterDataRow;
+
+        public SEExpressionArgs(Book.Field pLookupField, DataRow pLookupDataRow, DataRow pOwnerDataRow, DataRow pMasterDataRow) :base()
+        {
+            LookupField = pLookupField;
+            LookupDataRow = pLookupDataRow;
+            OwnerDataRow = pOwnerDataRow;
+            MasterDataRow = pMasterDataRow;
+        }
+    }
+}
