@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
 using System.Linq;
-using EvlaVia.BookCore.Common.Security;
 using EvlaVia.BookCore.Book.BookDB;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;

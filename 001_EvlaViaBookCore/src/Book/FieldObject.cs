@@ -400,7 +400,7 @@ namespace EvlaVia.BookCore.Book
 		/// </summary>
 		public void CheckUpdateActionType(FieldObject pNewFieldObject)
 		{
-			UpdateActionType updateActionType = global::EvlaVia.BookCore.UpdateActionType.None;
+			UpdateActionType updateActionType = UpdateActionType.None;
 
 			if (!this.AdvanceControl.CompareObject(pNewFieldObject.AdvanceControl))
 				updateActionType |= UpdateActionType.AdvanceControl;

@@ -252,7 +252,7 @@ namespace EvlaVia.BookCore.Book
                 //型態有異動(Type改變，要整個刪除重建)
                 _Output = RequireAction.Update;
             }
-            else if (pOldField.BaseType == BaseType.String && pOldField.Size != pNewField.Size)
+            else if (pOldField.BaseType == FieldBaseType.String && pOldField.Size != pNewField.Size)
             {
                 //字串長度有異動
                 _Output = RequireAction.Update;

@@ -5,11 +5,9 @@ using System.Data;
 using System.Linq;
 using System.IO.Compression;
 using EvlaVia.BookCore;
-using EvlaVia.BookCore.Book.BookDB.Format;
-using EvlaVia.BookCore.Book.BookDB.VistaDB;
+using VistaDB;
 using EvlaVia.BookCore.Book.Plugin;
 using System.Collections.Generic;
-using EvlaVia.BookCore.Common.Security;
 
 #endregion
 

@@ -1,5 +1,4 @@
 using System;
-using EvlaVia.BookCore.Book.Plugin.Common;
 using EvlaVia.BookCore.Common;
 
 namespace EvlaVia.BookCore.Book.Plugin

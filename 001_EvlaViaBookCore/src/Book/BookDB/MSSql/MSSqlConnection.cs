@@ -5,9 +5,7 @@ using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.IO.Compression;
-using EvlaVia.BookCore.Book.BookDB.VistaDB;
-using EvlaVia.BookCore.Book.BookDB.VistaDB.db;
-using EvlaVia.BookCore.Book.BookDB.VistaDB.v2;
+using VistaDB;
 using EvlaVia.BookCore.Book.Plugin;
 
 #endregion

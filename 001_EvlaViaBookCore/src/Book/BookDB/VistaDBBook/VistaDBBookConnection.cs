@@ -11,6 +11,7 @@ namespace EvlaVia.BookCore.Book.BookDB.VistaDBBook
     using System.Reflection;
     using EvlaVia.BookCore.Book.Plugin;
     using EvlaVia.BookCore.Common;
+    using VistaDB;
     using VistaDB.DDA;
     using VistaDB.Provider;
 

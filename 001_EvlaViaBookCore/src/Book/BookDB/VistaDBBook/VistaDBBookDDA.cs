@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using EvlaVia.BookCore.Common;
 using VistaDB.Provider;
-using EvlaVia.BookCore.Lang;
 using EvlaVia.BookCore.Book.BookDB;
 
 namespace EvlaVia.BookCore.Book.BookDB.VistaDBBook
