@@ -204,7 +204,7 @@ namespace EvlaVia.BookCore.Book
                 if (_OriField.Count() <= 0)
                 {
                     //找不到 ID 因此此為 新增欄位
-                    _NewFieldObject.Action = RequireAction.Remove;
+                    _NewFieldObject.Action = RequireAction.Insert;
                 }
                 else
                 {
