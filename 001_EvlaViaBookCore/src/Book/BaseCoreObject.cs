@@ -127,6 +127,63 @@ namespace EvlaVia.BookCore.Book
             }
             return _Type;
         }
+
+        /// <summary>
+        /// String settings of this object, kept in its properties (SaveBookSetting, SaveTableSetting and SaveFieldSetting store them).
+        /// </summary>
+        public SettingList<String> StringSettings
+        {
+            get { return new SettingList<String>(this); }
+        }
+
+        /// <summary>
+        /// Binary settings of this object, kept in its properties like StringSettings.
+        /// </summary>
+        public SettingList<Byte[]> BinarySettings
+        {
+            get { return new SettingList<Byte[]>(this); }
+        }
+
+        /// <summary>
+        /// The settings of one value type in an object's properties, by key.
+        /// </summary>
+        public class SettingList<U>
+        {
+            private BaseObject<T> _Owner;
+
+            /// <summary>
+            /// A view over pOwner's properties.
+            /// </summary>
+            public SettingList(BaseObject<T> pOwner)
+            {
+                _Owner = pOwner;
+            }
+
+            /// <summary>
+            /// The value under pKey, default(U) when there is none.
+            /// </summary>
+            public U this[String pKey]
+            {
+                get { return _Owner.GetProperty(pKey, default(U)); }
+                set { _Owner.AddProperty(pKey, value); }
+            }
+
+            /// <summary>
+            /// The value under pKey, pDefaultValue when there is none.
+            /// </summary>
+            public U this[String pKey, U pDefaultValue]
+            {
+                get { return _Owner.GetProperty(pKey, pDefaultValue); }
+            }
+
+            /// <summary>
+            /// Whether a value of this type is kept under pKey.
+            /// </summary>
+            public bool ContainsKey(String pKey)
+            {
+                return _Owner.GetProperty<Object>(pKey, null) is U;
+            }
+        }
     }
     #endregion
 }

@@ -149,6 +149,44 @@ namespace EvlaVia.BookCore.Book
             get { return PluginDataCollection_; }
             set { PluginDataCollection_ = value; }
         }
+        /// <summary>
+        /// The book file's full path (SourcePath).
+        /// </summary>
+        public string FileFullName
+        {
+            get { return SourcePath; }
+            set { SourcePath = value; }
+        }
+        /// <summary>
+        /// TableCollection by table ID.
+        /// </summary>
+        public KeyedList<long, TableObject> Tables
+        {
+            get { return new KeyedList<long, TableObject>(TableCollection, _Table => _Table.ID); }
+        }
+        /// <summary>
+        /// The book's description, a book setting.
+        /// </summary>
+        public string Description
+        {
+            get { return GetProperty("book_description", ""); }
+            set { AddProperty("book_description", value); }
+        }
+        /// <summary>
+        /// Name of the record ID column (FieldNameAutoID).
+        /// </summary>
+        public static string AutoIDFieldName
+        {
+            get { return FieldNameAutoID; }
+        }
+        /// <summary>
+        /// Name of the parent record ID column (FieldNameParentAutoID).
+        /// </summary>
+        public static string AutoIDParentFieldName
+        {
+            get { return FieldNameParentAutoID; }
+        }
+
         #endregion
         //===============================================================================================
 
@@ -174,6 +212,20 @@ namespace EvlaVia.BookCore.Book
         {
             string vReturnValue = "";
             return vReturnValue;
+        }
+        /// <summary>
+        /// Whether pFieldName is a column the book adds itself: the record IDs, or a "$_" check/tag column.
+        /// </summary>
+        public static bool IsSystemField(string pFieldName)
+        {
+            return string.Compare(pFieldName, FieldNameAutoID, true) == 0 || string.Compare(pFieldName, FieldNameParentAutoID, true) == 0 || (pFieldName ?? "").StartsWith("$_");
+        }
+        /// <summary>
+        /// The title shown for the book: its name.
+        /// </summary>
+        public string GetTitle()
+        {
+            return BookName;
         }
         //===============================================================================================
         /// <summary>

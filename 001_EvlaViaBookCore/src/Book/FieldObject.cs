@@ -376,6 +376,82 @@ namespace EvlaVia.BookCore.Book
 		[FieldInfo("", "AutoIncrement", FieldInfoType.None)]
 		public AutoIncrementObject AutoIncrement { get; set; }
 
+		/// <summary>
+		/// The field's default-value options, kept in its settings; setting copies the given options in.
+		/// </summary>
+		public Default DefaultOptions
+		{
+			get { return new Default(this); }
+			set
+			{
+				Default _Options = new Default(this);
+				_Options.Enabled = value != null && value.Enabled;
+				_Options.Data = value == null ? null : value.Data;
+			}
+		}
+
+		/// <summary>
+		/// The field's ID.
+		/// </summary>
+		public long UniqueID
+		{
+			get { return ID; }
+			set { ID = value; }
+		}
+
+		/// <summary>
+		/// The editor class of the field (AdvanceControl.ClassName).
+		/// </summary>
+		public string ControlClassName
+		{
+			get { return AdvanceControl.ClassName; }
+			set { AdvanceControl.ClassName = value; }
+		}
+
+		/// <summary>
+		/// Whether the field uses its editor class (AdvanceControl.Enabled).
+		/// </summary>
+		public bool ControlEnabled
+		{
+			get { return AdvanceControl.Enabled; }
+			set { AdvanceControl.Enabled = value; }
+		}
+
+		/// <summary>
+		/// The kind of the field's expression (FieldExpression.ExpressionType).
+		/// </summary>
+		public FieldExpressType ExpressionType
+		{
+			get { return FieldExpression.ExpressionType; }
+			set { FieldExpression.ExpressionType = value; }
+		}
+
+		/// <summary>
+		/// The field's expression (FieldExpression.ExpressionString).
+		/// </summary>
+		public string ExpressionString
+		{
+			get { return FieldExpression.ExpressionString; }
+			set { FieldExpression.ExpressionString = value; }
+		}
+
+		/// <summary>
+		/// Whether the field is private, a field setting.
+		/// </summary>
+		public bool Private
+		{
+			get { return GetProperty("field_private", "") == bool.TrueString; }
+			set { AddProperty("field_private", value.ToString()); }
+		}
+
+		/// <summary>
+		/// A copy of the field with the same owner (Utilities.Clone).
+		/// </summary>
+		public T Clone<T>() where T : FieldObject
+		{
+			return Common.Utilities.Clone<T, TableObject>((T)this, false, true);
+		}
+
 
 		public override string ToString()
 		{
@@ -662,6 +738,78 @@ namespace EvlaVia.BookCore.Book
 
 			[FieldInfo("Lookup", "FieldEnquiry", FieldInfoType.Byte, typeof(LookupFieldEnquiry))]
 			public LookupFieldEnquiry FieldEnquiry { get; set; }
+
+			/// <summary>
+			/// The key field of the lookup table (KeyField).
+			/// </summary>
+			public string LookupKeyField
+			{
+				get { return KeyField; }
+				set { KeyField = value; }
+			}
+
+			/// <summary>
+			/// The external book's path (SourceLocation).
+			/// </summary>
+			public string FilePath
+			{
+				get { return SourceLocation; }
+				set { SourceLocation = value; }
+			}
+
+			/// <summary>
+			/// The lookup table's index (TableID).
+			/// </summary>
+			public int TableIndex
+			{
+				get { return TableID; }
+				set { TableID = value; }
+			}
+
+			/// <summary>
+			/// Whether the lookup filter is used (AdvanceFilterEnabled).
+			/// </summary>
+			public bool FilterEnabled
+			{
+				get { return AdvanceFilterEnabled; }
+				set { AdvanceFilterEnabled = value; }
+			}
+
+			/// <summary>
+			/// The lookup filter (AdvanceFilter).
+			/// </summary>
+			public string FilterString
+			{
+				get { return AdvanceFilter; }
+				set { AdvanceFilter = value; }
+			}
+
+			/// <summary>
+			/// Displayed field name to caption (DisplayFieldCollection).
+			/// </summary>
+			public Dictionary<string, string> FieldMappings
+			{
+				get { return DisplayFieldCollection; }
+				set { DisplayFieldCollection = value; }
+			}
+
+			/// <summary>
+			/// Whether the lookup reads another book (SourceType External rather than Internal).
+			/// </summary>
+			public bool ExternalBookEnabled
+			{
+				get { return SourceType == LookupType.External; }
+				set { SourceType = value ? LookupType.External : LookupType.Internal; }
+			}
+
+			/// <summary>
+			/// ReplacementCollection by field name; setting it replaces the collection.
+			/// </summary>
+			public Dictionary<string, LookupReplacement> ReplacementList
+			{
+				get { return ReplacementCollection.GroupBy(_Item => _Item.FieldName).ToDictionary(_Group => _Group.Key, _Group => _Group.Last()); }
+				set { ReplacementCollection = value == null ? new List<LookupReplacement>() : value.Values.ToList(); }
+			}
 			
 			#endregion
 			#region method
@@ -757,6 +905,15 @@ namespace EvlaVia.BookCore.Book
 			/// </summary>
 			[FieldInfo("DetailAggregate", "DetailTableID", FieldInfoType.Text, typeof(int))]
 			public long DetailTableID { get; set; }
+
+			/// <summary>
+			/// The detail table's index (DetailTableID).
+			/// </summary>
+			public long DetailTableIndex
+			{
+				get { return DetailTableID; }
+				set { DetailTableID = value; }
+			}
 
 			[FieldInfo("DetailAggregate", "FieldName", FieldInfoType.Text)]
 			public string FieldName { get; set; }
@@ -861,6 +1018,22 @@ namespace EvlaVia.BookCore.Book
 				FieldValueList = new Dictionary<string, string>();
 			}
 			
+
+			/// <summary>
+			/// An increment pattern of no field yet.
+			/// </summary>
+			public AutoIncrementObject()
+				: this(null)
+			{
+			}
+
+			/// <summary>
+			/// The pattern kept in pData (Serialize), or null when pData holds none.
+			/// </summary>
+			public object Deserialize(byte[] pData)
+			{
+				return pData == null ? null : Common.Utilities.Deserialize<AutoIncrementObject>(pData, null, false);
+			}
 
 			public void ClearEvent()
 			{

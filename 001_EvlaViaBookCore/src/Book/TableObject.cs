@@ -36,6 +36,13 @@ namespace EvlaVia.BookCore.Book
         [NonSerialized]
         private List<BasePluginObject> _PluginDataCollection = new List<BasePluginObject>();
 
+        /// <summary>
+        /// A table of no book yet; set Owner to add it to one.
+        /// </summary>
+        public TableObject()
+            : this((BookObject)null)
+        {
+        }
         public TableObject(BookObject pBook)
             : base(pBook)
         {
@@ -111,6 +118,45 @@ namespace EvlaVia.BookCore.Book
             get { return _PluginDataCollection; }
             set { _PluginDataCollection = value; }
         }
+        /// <summary>
+        /// FieldCollection by field name (case ignored).
+        /// </summary>
+        public KeyedList<string, FieldObject> Fields
+        {
+            get { return new KeyedList<string, FieldObject>(FieldCollection, _Field => _Field.Name, StringComparer.OrdinalIgnoreCase); }
+        }
+        /// <summary>
+        /// The table's index in the book (ID).
+        /// </summary>
+        public long Index
+        {
+            get { return this.ID; }
+            set { this.ID = value; }
+        }
+        /// <summary>
+        /// The parent table's index (ParentTableID), -1 for a top table.
+        /// </summary>
+        public long ParentTableIndex
+        {
+            get { return this.ParentTableID; }
+            set { this.ParentTableID = value; }
+        }
+        /// <summary>
+        /// The group the table is listed under, a table setting.
+        /// </summary>
+        public string Group
+        {
+            get { return this.GetProperty("table_group", ""); }
+            set { this.AddProperty("table_group", value); }
+        }
+        /// <summary>
+        /// Whether the table is private, a table setting.
+        /// </summary>
+        public bool Private
+        {
+            get { return this.GetProperty("table_private", "") == bool.TrueString; }
+            set { this.AddProperty("table_private", value.ToString()); }
+        }
 
 
         /// <summary>
@@ -133,6 +179,13 @@ namespace EvlaVia.BookCore.Book
             // The physical table name comes from the ID through the book's format string, not from
             // Caption.
             return String.Format(BookObject.DefaultTableName, ID);
+        }
+        /// <summary>
+        /// The table's name in the book file (GetRealTableName).
+        /// </summary>
+        public String GetTableName()
+        {
+            return GetRealTableName();
         }
         public void ReloadFieldList()
         {

@@ -13,6 +13,7 @@ using DevExpress.XtraLayout;
 
 namespace EvlaVia.BookWindows.BookControl
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
 	public class BookGeneralPage : LayoutUserControl
 	{
 		private System.ComponentModel.IContainer components;

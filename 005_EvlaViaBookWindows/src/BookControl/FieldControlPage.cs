@@ -27,6 +27,8 @@ using EvlaVia.BookWindows.Editor.String;
 using EvlaVia.BookWindows.DataLayer;
 
 namespace EvlaVia.BookWindows.BookControl {
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
     /// <summary>
     /// Database field value editor properties page.
     /// </summary>

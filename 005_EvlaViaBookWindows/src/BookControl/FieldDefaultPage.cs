@@ -8,7 +8,6 @@ using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraPrinting;
 
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookCore.Book.DefaultValue;
 using EvlaVia.BookWindows.BookControl.Default;
 using EvlaVia.BookWindows.Base;
 
@@ -22,6 +21,9 @@ using System.Windows.Forms;
 #endregion
 
 namespace EvlaVia.BookWindows.BookControl {
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
+    using AutoIncrement = EvlaVia.BookCore.Book.FieldObject.AutoIncrementObject;
     public class FieldDefaultPage : LayoutUserControl, IFieldPropertyPage {
         #region Contructors
 

@@ -13,6 +13,8 @@ using EvlaVia.BookCore.Book;
 
 namespace EvlaVia.BookWindows.BookControl
 {
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
     public partial class FieldExpressionPage : LayoutUserControl, IFieldPropertyPage
     {
         private bool _Loading;
@@ -231,7 +233,7 @@ namespace EvlaVia.BookWindows.BookControl
             this.aFieldList.Properties.BeginUpdate();
             this.aFieldList.Properties.Items.Clear();
             this.aFieldList.Properties.Items.Add("-- Field Name --");
-            foreach (EvlaVia.BookCore.Book.Field anObj in e2.FieldList)
+            foreach (Field anObj in e2.FieldList)
             {
                 // The field being edited is left out so it cannot be inserted into its own
                 // formula.

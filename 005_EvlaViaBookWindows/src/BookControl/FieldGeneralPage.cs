@@ -12,6 +12,9 @@ using DevExpress.XtraLayout.Utils;
 
 namespace EvlaVia.BookWindows.BookControl
 {
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
+    using DetailAggregate = EvlaVia.BookCore.Book.FieldObject.DetailAggregateObject;
     public partial class FieldGeneralPage : LayoutUserControl, IFieldPropertyPage
     {
         /// <summary>

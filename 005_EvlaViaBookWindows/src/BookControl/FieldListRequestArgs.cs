@@ -4,6 +4,7 @@ using EvlaVia.BookCore.Book;
 
 namespace EvlaVia.BookWindows.BookControl
 {
+    using Field = EvlaVia.BookCore.Book.FieldObject;
     public class FieldListRequestArgs : System.EventArgs
     {
         /// <summary>

@@ -18,6 +18,11 @@ using EvlaVia.BookWindows.ScriptEngine;
 
 namespace EvlaVia.BookWindows.BookControl
 {
+    using LookupReplacement = EvlaVia.BookCore.Book.FieldObject.LookupObject.LookupReplacement;
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
     public class FieldLookupPage : EvlaVia.BookWindows.Base.LayoutUserControl, IFieldPropertyPage
     {
 		#region Designer
@@ -1174,7 +1179,7 @@ namespace EvlaVia.BookWindows.BookControl
 		/// A null list blanks every row. Rows with no entry for their field's name are also set to
 		/// "", so no value from the previously shown field remains.
 		/// </summary>
-		public void LoadLookupReplacement(Dictionary<string, EvlaVia.BookCore.Book.Lookup.LookupReplacement> pReplacementList)
+		public void LoadLookupReplacement(Dictionary<string, LookupReplacement> pReplacementList)
 		{
 			foreach (BaseRow vBaseRow in aFieldMapping.Rows)
 			{
@@ -1204,9 +1209,9 @@ namespace EvlaVia.BookWindows.BookControl
 		/// Every editor row tagged with a Field yields an entry, including rows left as "". The
 		/// result always has one key per row field, not just the filled ones.
 		/// </summary>
-		public Dictionary<string, Lookup.LookupReplacement> GetLookupReplacement()
+		public Dictionary<string, LookupReplacement> GetLookupReplacement()
 		{
-			Dictionary<string, Lookup.LookupReplacement> vList = new Dictionary<string, Lookup.LookupReplacement>();
+			Dictionary<string, LookupReplacement> vList = new Dictionary<string, LookupReplacement>();
 
 			foreach (BaseRow vBaseRow in aFieldMapping.Rows)
 			{
@@ -1215,7 +1220,7 @@ namespace EvlaVia.BookWindows.BookControl
 					Field vField = vBaseRow.Tag as Field;
 					if (vField != null)
 					{
-						vList[vField.Name] = new Lookup.LookupReplacement(vField.Name, (string)vBaseRow.Properties.Value);
+						vList[vField.Name] = new LookupReplacement(vField.Name, (string)vBaseRow.Properties.Value);
 					}
 				}
 			}

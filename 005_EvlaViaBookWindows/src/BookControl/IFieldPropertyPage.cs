@@ -3,6 +3,8 @@ using EvlaVia.BookCore.Book;
 
 namespace EvlaVia.BookWindows.BookControl
 {
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
     /// <summary>
     /// Init receives the owning Table. LoadField receives the field being edited.
     /// </summary>

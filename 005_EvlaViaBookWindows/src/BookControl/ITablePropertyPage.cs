@@ -3,6 +3,8 @@ using EvlaVia.BookCore.Book;
 
 namespace EvlaVia.BookWindows.BookControl
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
     /// <summary>
     /// Property page for one Table. Init receives the whole Book.
     /// </summary>
@@ -10,7 +12,7 @@ namespace EvlaVia.BookWindows.BookControl
     {
         event EventHandler ValueChanged;
 
-        void Init(EvlaVia.BookCore.Book.Book pBook);
+        void Init(Book pBook);
         void LoadTable(Table pTable);
         void FieldValueChanged();
         void TableValueChanged();

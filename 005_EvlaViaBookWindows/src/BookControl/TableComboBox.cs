@@ -6,6 +6,8 @@ using System.ComponentModel;
 
 namespace EvlaVia.BookWindows.BookControl
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
     /// <summary>
     /// Combo box of a book's tables, optionally limited to the details of one parent table.
     /// </summary>
@@ -25,7 +27,7 @@ namespace EvlaVia.BookWindows.BookControl
         /// Details are matched by ParentTableIndex equal to the parent's Index. SelectedIndex is
         /// set only when at least one table is listed.
         /// </summary>
-        public void LoadBook(Book.Book pBook, Table pParentTable)
+        public void LoadBook(Book pBook, Table pParentTable)
         {
             Properties.Items.Clear();
 

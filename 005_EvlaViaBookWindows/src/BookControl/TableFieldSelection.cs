@@ -8,6 +8,9 @@ using EvlaVia.BookWindows.Base;
 
 namespace EvlaVia.BookWindows.BookControl
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
     public partial class TableFieldSelection : LayoutUserControl
     {
         public TableFieldSelection()
@@ -29,7 +32,7 @@ namespace EvlaVia.BookWindows.BookControl
 
         }
 
-        public void LoadBook(Book.Book pBook)
+        public void LoadBook(Book pBook)
         {
             LoadBook(pBook, null);
         }
@@ -38,7 +41,7 @@ namespace EvlaVia.BookWindows.BookControl
         /// Tables are limited to details of pParentTable only when a parent is given and
         /// ShowDetailTablesOnly is set. Otherwise every table in the book is listed.
         /// </summary>
-        public void LoadBook(Book.Book pBook, Table pParentTable)
+        public void LoadBook(Book pBook, Table pParentTable)
         {
             aTableList.Properties.Items.Clear();
 

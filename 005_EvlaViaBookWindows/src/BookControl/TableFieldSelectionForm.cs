@@ -9,6 +9,10 @@ using EvlaVia.BookWindows.Base;
 
 namespace EvlaVia.BookWindows.BookControl
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
     public partial class TableFieldSelectionForm : BaseForm
     {
         public TableFieldSelectionForm()
@@ -45,7 +49,7 @@ namespace EvlaVia.BookWindows.BookControl
             }
         }
 
-        public void LoadBook(Book.Book pBook)
+        public void LoadBook(Book pBook)
         {
             aTableFieldSelection.LoadBook(pBook);
         }
@@ -101,7 +105,7 @@ namespace EvlaVia.BookWindows.BookControl
         {
             using (BookDB lBookDB = new BookDB(pFile, pPassword, true))
             {
-                Book.Book lBook = BookSchema.ReadBook(lBookDB);
+                Book lBook = BookSchema.ReadBook(lBookDB);
                 LoadBook(lBook);
             }
         }

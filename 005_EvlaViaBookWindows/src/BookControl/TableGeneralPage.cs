@@ -8,6 +8,8 @@ using EvlaVia.BookCore.Book;
 
 namespace EvlaVia.BookWindows.BookControl
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
     public partial class TableGeneralPage : LayoutUserControl, ITablePropertyPage
     {
         private Book _Book = null;

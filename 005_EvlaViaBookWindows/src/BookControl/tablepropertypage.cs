@@ -10,7 +10,6 @@ using DevExpress.XtraNavBar;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookCore.Book;
 using DevExpress.XtraEditors;
-using EvlaVia.BookCore.Lookup;
 
 using EvlaVia.BookWindows.Utils;
 using EvlaVia.BookWindows.Shell;
@@ -20,6 +19,8 @@ using System.Text.RegularExpressions;
 
 namespace EvlaVia.BookWindows.BookControl
 {
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
     public partial class TablePropertyPage : LayoutUserControl, IDisposable
     {
         #region Private Field

@@ -13,6 +13,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace EvlaVia.BookWindows.BookControlExtra
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
     public partial class BookPanel : Base.UserControl, IPanelBase
     {
         /// <summary>

@@ -3,6 +3,7 @@ using EvlaVia.BookCore.Book;
 
 namespace EvlaVia.BookWindows.BookControlExtra
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
     /// <summary>
     /// A panel bound to a Book. Its layout round-trips as an opaque byte array.
     /// </summary>
@@ -13,7 +14,7 @@ namespace EvlaVia.BookWindows.BookControlExtra
         byte[] GetLayout();
         void SetLayout(byte[] value);
 
-        void Open(EvlaVia.BookCore.Book.Book pBook);
+        void Open(Book pBook);
         void Close();
 
         string GetTitle();

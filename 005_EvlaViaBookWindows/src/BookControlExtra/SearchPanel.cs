@@ -3,12 +3,10 @@
 using System;
 
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookCore.FileSystem;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.Common;
 using EvlaVia.BookWindows.Properties;
 using DevExpress.XtraBars;
-using EvlaVia.BookCore.Book.Entries;
 using System.Drawing;
 using System.ComponentModel;
 
@@ -16,6 +14,7 @@ using System.ComponentModel;
 
 namespace EvlaVia.BookWindows.BookControlExtra
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
 	public class SearchPanel : UserControl, IPanelBase
 	{
 		private System.ComponentModel.IContainer components;
@@ -79,7 +78,7 @@ namespace EvlaVia.BookWindows.BookControlExtra
 			// do nothing
 		}
 
-		public void Open(BookCore.Book.Book pBook)
+		public void Open(Book pBook)
 		{
 		}
 

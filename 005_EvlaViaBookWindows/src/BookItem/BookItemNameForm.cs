@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using EvlaVia.BookWindows.Base;
-using EvlaVia.BookCore.MetaData;
-using EvlaVia.BookCore.Generic;
 
 namespace EvlaVia.BookWindows.BookItem
 {

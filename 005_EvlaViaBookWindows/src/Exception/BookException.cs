@@ -1,6 +1,5 @@
 using System;
 
-using EvlaVia.BookCore.BookException;
 
 namespace EvlaVia.BookWindows.Exception
 {

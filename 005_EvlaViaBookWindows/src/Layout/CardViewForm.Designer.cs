@@ -13,9 +13,12 @@ using EvlaVia.BookCore;
 using EvlaVia.BookCore.VistaDBBook;
 
 namespace EvlaVia.BookWindows.Layout {
+    using BookSQL = EvlaVia.BookCore.Book.BookDB.BaseBookDBConnection.OpenDBConnection;
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
 	public partial class CardViewForm : DevExpress.XtraEditors.XtraForm {
 		private bool _IsDirty = false;
-		private EvlaVia.BookCore.Book.Table _Table;
+		private Table _Table;
 		private System.Data.DataRow _DataRow;
 		private Dictionary<string, string> _DirtyFields = new Dictionary<string, string>();
 		public CardViewForm() {
@@ -44,7 +47,7 @@ namespace EvlaVia.BookWindows.Layout {
 			aCardViewer.LoadRowData(_DataRow);
 		}
 
-		public void Open(EvlaVia.BookCore.Book.Table pTable) {
+		public void Open(Table pTable) {
 			_Table = pTable;
 			Text = pTable.Caption;
 			aCardViewer.Open(pTable);

@@ -18,6 +18,11 @@ using DevExpress.Data;
 
 namespace EvlaVia.BookWindows.Layout
 {
+    using BookSQL = EvlaVia.BookCore.Book.BookDB.BaseBookDBConnection.OpenDBConnection;
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
     public class CardViewer : EvlaVia.BookWindows.Base.LayoutUserControl, ICardView, ILayoutBase
     {
         private Boolean _IsReadonly = false;
@@ -157,15 +162,15 @@ namespace EvlaVia.BookWindows.Layout
                                     using (BookDB db = new BookDB(_Table.Owner.FileFullName, "", false))
                                     {
                                         BookData.UpdateFieldList(db, targetTable.GetTableName(), command, values, targetRow);
-                                        String filter = String.Format(" {0} = {1} ", EvlaVia.BookCore.Book.Book.AutoIDFieldName, Convert.ToInt64(targetRow[EvlaVia.BookCore.Book.Book.AutoIDFieldName]));
+                                        String filter = String.Format(" {0} = {1} ", Book.AutoIDFieldName, Convert.ToInt64(targetRow[Book.AutoIDFieldName]));
                                         DataTable dt = BookData.ReadTable(db, targetTable, filter, "");
                                         if (dt != null && dt.Rows.Count > 0)
                                         {
                                             List<String> changedColumns = new List<String>();
                                             foreach (DataColumn dc in dt.Columns)
                                             {
-                                                if (String.Compare(dc.ColumnName, EvlaVia.BookCore.Book.Book.AutoIDFieldName, true) != 0
-                                                    && String.Compare(dc.ColumnName, EvlaVia.BookCore.Book.Book.AutoIDParentFieldName, true) != 0
+                                                if (String.Compare(dc.ColumnName, Book.AutoIDFieldName, true) != 0
+                                                    && String.Compare(dc.ColumnName, Book.AutoIDParentFieldName, true) != 0
                                                     && String.Compare(dc.ColumnName, "$_check", true) != 0
                                                     && targetRow.Table.Columns.Contains(dc.ColumnName)
                                                     && !targetRow.Table.Columns[dc.ColumnName].ReadOnly)
@@ -405,7 +410,7 @@ namespace EvlaVia.BookWindows.Layout
 
                 foreach (TableEditor te in _DetailTables.Keys)
                 {
-                    te.ParentRowIndex = (long)pDataRow[EvlaVia.BookCore.Book.Book.AutoIDFieldName];
+                    te.ParentRowIndex = (long)pDataRow[Book.AutoIDFieldName];
                     te.RefreshData();
                     te.BufferDelete = pBufferDelete;
                 }

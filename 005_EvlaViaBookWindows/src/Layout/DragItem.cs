@@ -15,6 +15,7 @@ using EvlaVia.BookWindows.BookItem.View;
 using View = EvlaVia.BookWindows.BookItem.View.View;
 
 namespace EvlaVia.BookWindows.Layout {
+    using Table = EvlaVia.BookCore.Book.TableObject;
     [Serializable]
     public partial class DragItem : XtraUserControl, ICloneable, ISerializable {
 
@@ -419,7 +420,7 @@ namespace EvlaVia.BookWindows.Layout {
                 }
                 else if (string.Compare(p.Name, "action-default", true) == 0) {
                     // Table
-                    if (this.Data is EvlaVia.BookCore.Book.Table) {
+                    if (this.Data is Table) {
                         // The badge only follows the Action-Default choice. Index 0, the plain
                         // Open, shows no badge, and the number is the option position, so for a
                         // Table 1 means Design Table and 2 means Add New Record.

@@ -3,6 +3,7 @@ using EvlaVia.BookCore.Book;
 
 namespace EvlaVia.BookWindows.Layout
 {
+    using Table = EvlaVia.BookCore.Book.TableObject;
     /// <summary>
     /// Common contract for layouts. GetLayout and SetLayout round-trip the arrangement as opaque
     /// bytes. PerformAction and GetOption pick their behaviour by string key, so the compiler

@@ -6,13 +6,14 @@ using EvlaVia.BookWindows.ScriptEngine;
 
 namespace EvlaVia.BookWindows.Layout
 {
+    using Field = EvlaVia.BookCore.Book.FieldObject;
     /// <summary>
     /// Open attaches the panel to a host control. ShowLookup then works for one Field, which
     /// CurrentField reports.
     /// </summary>
     public interface ILookupPanel
     {
-        void Open(Lookup pLookup, Control pControl);
+        void Open(Field.LookupObject pLookup, Control pControl);
         void Close();
 
         void ShowLookup(Field pField, bool pShow, SEExpressionArgs pSEExpressionArgs);

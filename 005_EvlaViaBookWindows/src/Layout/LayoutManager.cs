@@ -6,6 +6,7 @@ using EvlaVia.BookWindows.Common;
 
 namespace EvlaVia.BookWindows.Layout
 {
+    using Table = EvlaVia.BookCore.Book.TableObject;
     public class LayoutManager : System.ComponentModel.Component
     {
         private System.ComponentModel.IContainer components;
@@ -85,7 +86,7 @@ namespace EvlaVia.BookWindows.Layout
             set { _Navigator = value; }
         }
 
-        public void OpenTable(Book.Table pTable, string pFilter)
+        public void OpenTable(Table pTable, string pFilter)
         {
             if (_Card != null)
                 _Card.Open(pTable);

@@ -16,6 +16,10 @@ using DevExpress.Utils;
 
 namespace EvlaVia.BookWindows.Layout
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
     /// <summary>
     /// A button for table field lookup.
     /// </summary>
@@ -159,12 +163,12 @@ namespace EvlaVia.BookWindows.Layout
             }
         }
 
-        public void Open(Lookup pLookup, Control pControl)
+        public void Open(Field.LookupObject pLookup, Control pControl)
         {
             Open(pLookup, pControl, Rectangle.Empty);
         }
 
-        public void Open(Lookup pLookup, Control pControl, Rectangle pBound)
+        public void Open(Field.LookupObject pLookup, Control pControl, Rectangle pBound)
         {
             _CurrentField = pLookup.Owner;
             _CurrentControl = pControl;

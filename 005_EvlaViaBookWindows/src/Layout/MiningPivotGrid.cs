@@ -1,5 +1,10 @@
 namespace EvlaVia.BookWindows.Layout
 {
+    using BookSQL = EvlaVia.BookCore.Book.BookDB.BaseBookDBConnection.OpenDBConnection;
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
     #region using
 
     using System;
@@ -20,7 +25,6 @@ namespace EvlaVia.BookWindows.Layout
     using DevExpress.XtraPrinting;
     using DevExpress.XtraPrintingLinks;
     using EvlaVia.BookCore.Book;
-    using EvlaVia.BookCore.Object;
     using EvlaVia.BookCore.VistaDBBook;
     using EvlaVia.BookWindows.Base;
 
@@ -235,8 +239,8 @@ namespace EvlaVia.BookWindows.Layout
             foreach (Field aField in pTable.Fields.Values)
             {
                 // Auto ID, parent ID, "$__check", blob and memo fields never get a pivot field.
-                if (String.Compare(aField.Name, EvlaVia.BookCore.Book.Book.AutoIDFieldName, true) != 0 &&
-                    String.Compare(aField.Name, EvlaVia.BookCore.Book.Book.AutoIDParentFieldName, true) != 0 &&
+                if (String.Compare(aField.Name, Book.AutoIDFieldName, true) != 0 &&
+                    String.Compare(aField.Name, Book.AutoIDParentFieldName, true) != 0 &&
                     String.Compare(aField.Name, "$__check", true) != 0 &&
                     aField.BaseType != FieldBaseType.Blob &&
                     aField.BaseType != FieldBaseType.Memo
@@ -363,8 +367,8 @@ namespace EvlaVia.BookWindows.Layout
                     // skipped.
                     foreach (Field aField in pTable.Fields.Values)
                     {
-                        if (String.Compare(aField.Name, EvlaVia.BookCore.Book.Book.AutoIDFieldName, true) != 0 &&
-                            String.Compare(aField.Name, EvlaVia.BookCore.Book.Book.AutoIDParentFieldName, true) != 0 &&
+                        if (String.Compare(aField.Name, Book.AutoIDFieldName, true) != 0 &&
+                            String.Compare(aField.Name, Book.AutoIDParentFieldName, true) != 0 &&
                             String.Compare(aField.Name, "$__check", true) != 0 &&
                             aField.BaseType != FieldBaseType.Blob &&
                             aField.BaseType != FieldBaseType.Memo &&

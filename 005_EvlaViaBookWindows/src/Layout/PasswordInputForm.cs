@@ -5,6 +5,8 @@ using EvlaVia.BookCore.Book;
 
 namespace EvlaVia.BookWindows.Layout
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
 	public partial class PasswordInputForm : EvlaVia.BookWindows.Base.BaseForm
 	{
 		private Book _Book;

@@ -24,6 +24,11 @@ using System.Windows.Forms;
 
 namespace EvlaVia.BookWindows.Layout
 {
+    using View = EvlaVia.BookCore.Book.View.View;
+    using BookSQL = EvlaVia.BookCore.Book.BookDB.BaseBookDBConnection.OpenDBConnection;
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
 	public partial class TableBrowser : Base.UserControl, IBrowserView, ILayoutBase
 	{
 		private bool _IsReadonly = true;
@@ -390,16 +395,16 @@ namespace EvlaVia.BookWindows.Layout
 						switch (col.SummaryItem.SummaryType)
 						{
 							case SummaryItemType.Average:
-								fieldView.Aggregate = AggregateType.Avg;
+								fieldView.Aggregate = AggregateType.Average;
 								break;
 							case SummaryItemType.Count:
 								fieldView.Aggregate = AggregateType.Count;
 								break;
 							case SummaryItemType.Max:
-								fieldView.Aggregate = AggregateType.Max;
+								fieldView.Aggregate = AggregateType.Maximum;
 								break;
 							case SummaryItemType.Min:
-								fieldView.Aggregate = AggregateType.Min;
+								fieldView.Aggregate = AggregateType.Minimum;
 								break;
 							case SummaryItemType.None:
 								fieldView.Aggregate = AggregateType.None;

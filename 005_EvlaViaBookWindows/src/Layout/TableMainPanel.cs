@@ -10,16 +10,10 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraBars;
 
-using EvlaVia.BookCore.System;
-using EvlaVia.BookCore.System.Config;
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookCore.Book.Document;
 using EvlaVia.BookCore.Book.View;
-using EvlaVia.BookCore.Book.Data;
-using EvlaVia.BookCore.Reader;
-using EvlaVia.BookCore.Data;
+using EvlaVia.BookCore.Book.Plugin;
 using EvlaVia.BookCore.VistaDBBook;
-using EvlaVia.BookCore.VistaDBBook.Cache;
 using EvlaVia.BookWindows.Helper;
 using EvlaVia.BookWindows.Book;
 using EvlaVia.BookWindows.Design;
@@ -29,6 +23,10 @@ using EvlaVia.BookWindows.Lookup;
 
 namespace EvlaVia.BookWindows.Layout
 {
+    using BookSQL = EvlaVia.BookCore.Book.BookDB.BaseBookDBConnection.OpenDBConnection;
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
     public partial class TableMainPanel : LayoutUserControl, IControl, ILayoutBase
     {
         private Table _Table;
@@ -501,7 +499,7 @@ namespace EvlaVia.BookWindows.Layout
                 {
                     // The auto ID field must hold a boxed long. Any other type throws here, the
                     // catch swallows it, and the tag text stays as it was.
-                    long __AutoID = (long)__Row[EvlaVia.BookCore.Book.Book.AutoIDFieldName];
+                    long __AutoID = (long)__Row[Book.AutoIDFieldName];
                     
                     // A record's tag is read from the file once. Later selections of that record
                     // use the cached text until Close clears it.
@@ -540,7 +538,7 @@ namespace EvlaVia.BookWindows.Layout
 
                 if (__Row != null)
                 {
-                    long __AutoID = (long)__Row[EvlaVia.BookCore.Book.Book.AutoIDFieldName];
+                    long __AutoID = (long)__Row[Book.AutoIDFieldName];
                     string __Tag = aTag.Text;
 
                     // The cache is updated before the write. If the write fails, the new text

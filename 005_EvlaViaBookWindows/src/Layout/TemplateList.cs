@@ -12,10 +12,14 @@ using EvlaVia.BookWindows;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.Layout.Manager;
 using EvlaVia.BookWindows.Properties;
-using EvlaVia.BookCore.Book.Data;
+using EvlaVia.BookCore.Book.Plugin;
 
 namespace EvlaVia.BookWindows.Layout
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
+    using BaseData = EvlaVia.BookCore.Book.Plugin.BasePluginObject;
     /// <summary>
     /// This control implements a usercontrol that
     /// interacts with Book
@@ -144,9 +148,9 @@ namespace EvlaVia.BookWindows.Layout
                     {
                         try
                         {
-                            using (EvlaVia.BookCore.VistaDBBook.BookDB bd = new EvlaVia.BookCore.VistaDBBook.BookDB(f.FullName, "", true))
+                            using (BookDB bd = new BookDB(f.FullName, "", true))
                             {
-                                EvlaVia.BookCore.Book.Book book = EvlaVia.BookCore.VistaDBBook.BookSchema.ReadBook(bd, false);
+                                Book book = EvlaVia.BookCore.VistaDBBook.BookSchema.ReadBook(bd, false);
                                 //----
                                 NavBarItem item = new NavBarItem(book.GetTitle());
                                 item.Hint = book.Description;
@@ -247,7 +251,7 @@ namespace EvlaVia.BookWindows.Layout
                         else
                         {
 
-                            using (EvlaVia.BookCore.VistaDBBook.BookDB bd = new EvlaVia.BookCore.VistaDBBook.BookDB(fi.FullName, "", true))
+                            using (BookDB bd = new BookDB(fi.FullName, "", true))
                             {
                                 t = EvlaVia.BookCore.VistaDBBook.BookSchema.ReadBook(bd);
                                 _Cache[fi.FullName] = t;

@@ -7,7 +7,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors;
 using EvlaVia.BookCore;
-using EvlaVia.BookCore.Utils;
 using EvlaVia.BookWindows.Utils;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.Collection;

@@ -17,6 +17,10 @@ using EvlaVia.BookCore.Book;
 
 namespace EvlaVia.BookWindows.Layout
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
     /// <summary>
     /// EvlaVia.BookWindows.Layout.Tools 的摘要描述。
     /// </summary>
@@ -30,10 +34,10 @@ namespace EvlaVia.BookWindows.Layout
         /// </summary>
         public static void LoadTableViewToGrid(DataTable pDataTable, string pCaption, EvlaVia.BookCore.Book.View.TableView pTableView, GridView pView, Dictionary<EvlaVia.BookCore.Book.FieldBaseType, RepositoryItem> pRepositoryItemList, bool pIgnorePrivate, bool pMakeNewEditor)
         {
-            List<EvlaVia.BookCore.Book.Field> myFieldList = new List<EvlaVia.BookCore.Book.Field>();
+            List<Field> myFieldList = new List<Field>();
 
             EvlaVia.BookCore.Book.View.FieldView myFieldView;
-            EvlaVia.BookCore.Book.Field myField;
+            Field myField;
             foreach (DataColumn myColumn in pDataTable.Columns)
             {
                 if (pTableView.Fields.ContainsKey(myColumn.ColumnName))
@@ -45,7 +49,7 @@ namespace EvlaVia.BookWindows.Layout
                         // the data column's name, so the grid column binds to the column as it
                         // appears in the result set. That name can differ from the table field
                         // name.
-                        myField = pTableView.Table.Fields[myFieldView.FieldName].Clone<EvlaVia.BookCore.Book.Field>();
+                        myField = pTableView.Table.Fields[myFieldView.FieldName].Clone<Field>();
                         myField.Name = myColumn.ColumnName;
                         myField.Caption = myFieldView.Caption;
                         myField.DisplayFormat = myFieldView.Format;
@@ -56,12 +60,12 @@ namespace EvlaVia.BookWindows.Layout
                         {
                             case EvlaVia.BookCore.Book.AggregateType.Count:
                             case EvlaVia.BookCore.Book.AggregateType.Sum:
-                            case EvlaVia.BookCore.Book.AggregateType.Avg:
-                                myField.BaseType = EvlaVia.BookCore.Book.FieldBaseType.Digital;
+                            case EvlaVia.BookCore.Book.AggregateType.Average:
+                                myField.BaseType = EvlaVia.BookCore.Book.FieldBaseType.Number;
                                 break;
-                            case EvlaVia.BookCore.Book.AggregateType.Max:
+                            case EvlaVia.BookCore.Book.AggregateType.Maximum:
                                 break;
-                            case EvlaVia.BookCore.Book.AggregateType.Min:
+                            case EvlaVia.BookCore.Book.AggregateType.Minimum:
                                 break;
                             case EvlaVia.BookCore.Book.AggregateType.Action:
                                 break;
@@ -81,7 +85,7 @@ namespace EvlaVia.BookWindows.Layout
             LoadTableToGrid(pCaption, myFieldList, pView, pRepositoryItemList, pIgnorePrivate, pMakeNewEditor);
         }
 
-        public static void LoadTableToGrid(EvlaVia.BookCore.Book.Table pTable, GridView pView, Dictionary<EvlaVia.BookCore.Book.FieldBaseType, RepositoryItem> pRepositoryItemList, bool pIgnorePrivate, bool pMakeNewEditor)
+        public static void LoadTableToGrid(Table pTable, GridView pView, Dictionary<EvlaVia.BookCore.Book.FieldBaseType, RepositoryItem> pRepositoryItemList, bool pIgnorePrivate, bool pMakeNewEditor)
         {
             LoadTableToGrid(pTable.Caption, pTable.Fields.Values, pView, pRepositoryItemList, pIgnorePrivate, pMakeNewEditor);
         }
@@ -92,7 +96,7 @@ namespace EvlaVia.BookWindows.Layout
         /// fields. Other types get a new editor only when pMakeNewEditor is true. BeginUpdate and
         /// EndUpdate bracket the rebuild so the view redraws once.
         /// </summary>
-        public static void LoadTableToGrid(string pCaption, List<EvlaVia.BookCore.Book.Field> pFieldList, GridView pView, Dictionary<EvlaVia.BookCore.Book.FieldBaseType, RepositoryItem> pRepositoryItemList, bool pIgnorePrivate, bool pMakeNewEditor)
+        public static void LoadTableToGrid(string pCaption, List<Field> pFieldList, GridView pView, Dictionary<EvlaVia.BookCore.Book.FieldBaseType, RepositoryItem> pRepositoryItemList, bool pIgnorePrivate, bool pMakeNewEditor)
         {
             pView.BeginUpdate();
 
@@ -111,11 +115,11 @@ namespace EvlaVia.BookWindows.Layout
 
             #region 生成資料集的欄位與顯示設定
 
-            foreach (EvlaVia.BookCore.Book.Field myField in pFieldList)
+            foreach (Field myField in pFieldList)
             {
                 rGridColumn = pView.Columns.Add();
                 // System fields still get a column, bound like any other, but start hidden.
-                rGridColumn.Visible = !EvlaVia.BookCore.Book.Book.IsSystemField(myField.Name);
+                rGridColumn.Visible = !Book.IsSystemField(myField.Name);
                 rGridColumn.Caption = myField.Caption;
                 // Unless pIgnorePrivate is set, a private field gets a "_"-prefixed name and no
                 // FieldName, so it is not bound to its data column. The type branches below mark
@@ -151,7 +155,7 @@ namespace EvlaVia.BookWindows.Layout
                         }
 
                         break;
-                    case EvlaVia.BookCore.Book.FieldBaseType.Digital:
+                    case EvlaVia.BookCore.Book.FieldBaseType.Number:
                         rGridColumn.AppearanceHeader.TextOptions.HAlignment = HorzAlignment.Far;
                         rGridColumn.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
                         rGridColumn.Width = myField.Size <= 0 ? 50 : Convert.ToInt32(myField.Size);
@@ -262,7 +266,7 @@ namespace EvlaVia.BookWindows.Layout
                                 rRepositoryItemTextEdit.MaxLength = Convert.ToInt32(myField.Size);
                             }
                             break;
-                        case EvlaVia.BookCore.Book.FieldBaseType.Digital:
+                        case EvlaVia.BookCore.Book.FieldBaseType.Number:
                             rRepositoryItem = new RepositoryItemSpinEdit();
                             if (myField.DisplayFormat != "")
                             {
@@ -316,7 +320,7 @@ namespace EvlaVia.BookWindows.Layout
             // Count summary reports a row count.
             rGridColumn = pView.Columns.Add();
 
-            rGridColumn.Visible = !EvlaVia.BookCore.Book.Book.IsSystemField("$_check");
+            rGridColumn.Visible = !Book.IsSystemField("$_check");
             rGridColumn.Caption = " ";
             rGridColumn.Name = "$_check";
             rGridColumn.FieldName = "$_check";
@@ -346,7 +350,7 @@ namespace EvlaVia.BookWindows.Layout
         /// </summary>
         /// <param name="pBook">資料集.</param>
         /// <param name="pTable">資料表.</param>
-        public static Dictionary<string, byte[]> GetLayoutList(EvlaVia.BookCore.Book.Book pBook, EvlaVia.BookCore.Book.Table pTable)
+        public static Dictionary<string, byte[]> GetLayoutList(Book pBook, Table pTable)
         {
             //回傳值
             Dictionary<string, byte[]> rLayoutList = new Dictionary<string, byte[]>();
@@ -356,7 +360,7 @@ namespace EvlaVia.BookWindows.Layout
             // Returns card layouts only, keyed by the part of the setting name after
             // "$_layout_{table index}_". Grid layouts are read but not returned. The book file
             // stays open only for the read and is disposed by the using block.
-            using (EvlaVia.BookCore.VistaDBBook.BookDB rBookDB = new EvlaVia.BookCore.VistaDBBook.BookDB(pBook.FileFullName, "", true))
+            using (BookDB rBookDB = new BookDB(pBook.FileFullName, "", true))
             {
                 Dictionary<string, List<EvlaVia.BookCore.VistaDBBook.BookSettings.SettingKeyPair>> rSettingList = EvlaVia.BookCore.VistaDBBook.BookSettings.LoadCustomPatternSettings(rBookDB, rPattern);
                 string rKey;

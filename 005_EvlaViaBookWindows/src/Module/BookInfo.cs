@@ -6,21 +6,23 @@ using EvlaVia.BookWindows.Layout;
 
 namespace EvlaVia.BookWindows.Module
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
     public class BookInfo
     {
         public BookInfo()
         {
         }
 
-        public EvlaVia.BookCore.Book.Book Book;
-        public EvlaVia.BookCore.Book.Table Table;
+        public Book Book;
+        public Table Table;
         public EvlaVia.BookCore.Book.View.View View;
         /// <summary>
         /// Never null. Callers get an empty list when no rows apply.
         /// </summary>
         public List<DataRow> RowList = new List<DataRow>();
 
-        public static BookInfo GetBookInfo(EvlaVia.BookCore.Book.Book pBook, BookMainPanel pBookMainPanel)
+        public static BookInfo GetBookInfo(Book pBook, BookMainPanel pBookMainPanel)
         {
             BookInfo LblBookInfo = new BookInfo();
             LblBookInfo.Book = pBook;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using EvlaVia.BookCore.Pack;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.Constraint;
 using EvlaVia.BookWindows.Resources;
@@ -14,9 +13,10 @@ using System.IO;
 
 namespace EvlaVia.BookWindows.Pack
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
     public partial class PackBook : LayoutUserControl
     {
-        private EvlaVia.BookCore.Book.Book _Book;
+        private Book _Book;
         private FileInfo _FileInfo;
 
         public PackBook()
@@ -24,7 +24,7 @@ namespace EvlaVia.BookWindows.Pack
             InitializeComponent();
         }
 
-        public void LoadBook(EvlaVia.BookCore.Book.Book pBook)
+        public void LoadBook(Book pBook)
         {
 
             _Book = pBook;

@@ -2,6 +2,10 @@ using System;
 
 namespace EvlaVia.BookWindows.ScriptEngine
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
     /// <summary>
     /// 接口参数基类型
     /// </summary>
@@ -18,21 +22,21 @@ namespace EvlaVia.BookWindows.ScriptEngine
     [Serializable]
     public class DBSEArgs : SEArgs
     {
-        public EvlaVia.BookCore.Book.Field Field;
-        public EvlaVia.BookCore.Book.Table Table;
-        public EvlaVia.BookCore.Book.Book Book;
+        public Field Field;
+        public Table Table;
+        public Book Book;
         public System.Data.DataRow Row;
 
         public DBSEArgs(
             System.Data.DataRow pRow,
-            EvlaVia.BookCore.Book.Field pField,
-            EvlaVia.BookCore.Book.Table pTable,
-            EvlaVia.BookCore.Book.Book pBook
+            Field pField,
+            Table pTable,
+            Book pBook
             )
         {
             // If the database check fails, Row, Field, Table and Book all stay null, so scripts
             // must test them before use.
-            if (EvlaVia.BookCore.VistaDBBook.BookDB.IsOk())
+            if (BookDB.IsOk())
             {
                 this.Row = pRow;
                 this.Field = pField;

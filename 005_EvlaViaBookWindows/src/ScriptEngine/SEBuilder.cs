@@ -8,6 +8,7 @@ using System.CodeDom.Compiler;
 
 namespace EvlaVia.BookWindows.ScriptEngine
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
     /// <summary>
     /// Script builder
     /// </summary>
@@ -18,7 +19,7 @@ namespace EvlaVia.BookWindows.ScriptEngine
         /// </summary>
         /// <param name="pBook">Book object</param>
         /// <returns>Script Object</returns>
-        public static SEObject Build(EvlaVia.BookCore.Book.Book pBook)
+        public static SEObject Build(Book pBook)
         {
             // Init return object
             SEObject _SEO = null;
@@ -190,7 +191,7 @@ namespace EvlaVia.BookWindows.ScriptEngine
         {
             // Each Append method writes one override. Its name and parameters must match the
             // overridable member of SEObject exactly, or the build fails.
-            pBuilder.AppendLine("            public override void OnBookOpening(EvlaVia.BookCore.Book.Book book, ref bool cancel)");
+            pBuilder.AppendLine("            public override void OnBookOpening(EvlaVia.BookCore.Book.BookObject book, ref bool cancel)");
             pBuilder.AppendLine("            {");
             // The user script runs inside try, so an exception is logged and shown instead of
             // reaching the caller. If the script sets cancel and then throws, the assignment
@@ -218,7 +219,7 @@ namespace EvlaVia.BookWindows.ScriptEngine
         /// </summary>
         private static void AppendOnBookOpenedMethod(System.Text.StringBuilder pBuilder)
         {
-            pBuilder.AppendLine("            public override void OnBookOpened(EvlaVia.BookCore.Book.Book book)");
+            pBuilder.AppendLine("            public override void OnBookOpened(EvlaVia.BookCore.Book.BookObject book)");
             pBuilder.AppendLine("            {");
             pBuilder.AppendLine("                try");
             pBuilder.AppendLine("                {");
@@ -241,7 +242,7 @@ namespace EvlaVia.BookWindows.ScriptEngine
         /// </summary>
         private static void AppendOnBookClosingMethod(System.Text.StringBuilder pBuilder)
         {
-            pBuilder.AppendLine("            public override void OnBookClosing(EvlaVia.BookCore.Book.Book book, ref bool cancel)");
+            pBuilder.AppendLine("            public override void OnBookClosing(EvlaVia.BookCore.Book.BookObject book, ref bool cancel)");
             pBuilder.AppendLine("            {");
             pBuilder.AppendLine("                try");
             pBuilder.AppendLine("                {");
@@ -264,7 +265,7 @@ namespace EvlaVia.BookWindows.ScriptEngine
         /// </summary>
         private static void AppendOnBookClosedMethod(System.Text.StringBuilder pBuilder)
         {
-            pBuilder.AppendLine("            public override void OnBookClosed(EvlaVia.BookCore.Book.Book book)");
+            pBuilder.AppendLine("            public override void OnBookClosed(EvlaVia.BookCore.Book.BookObject book)");
             pBuilder.AppendLine("            {");
             pBuilder.AppendLine("                try");
             pBuilder.AppendLine("                {");
@@ -287,7 +288,7 @@ namespace EvlaVia.BookWindows.ScriptEngine
         /// </summary>
         private static void AppendOnTableOpeningMethod(System.Text.StringBuilder pBuilder)
         {
-            pBuilder.AppendLine("            public override void OnTableOpening(EvlaVia.BookCore.Book.Table table, ref bool cancel)");
+            pBuilder.AppendLine("            public override void OnTableOpening(EvlaVia.BookCore.Book.TableObject table, ref bool cancel)");
             pBuilder.AppendLine("            {");
             pBuilder.AppendLine("                try");
             pBuilder.AppendLine("                {");
@@ -310,7 +311,7 @@ namespace EvlaVia.BookWindows.ScriptEngine
         /// </summary>
         private static void AppendOnTableOpenedMethod(System.Text.StringBuilder pBuilder)
         {
-            pBuilder.AppendLine("            public override void OnTableOpened(EvlaVia.BookCore.Book.Table table)");
+            pBuilder.AppendLine("            public override void OnTableOpened(EvlaVia.BookCore.Book.TableObject table)");
             pBuilder.AppendLine("            {");
             pBuilder.AppendLine("                try");
             pBuilder.AppendLine("                {");
@@ -333,7 +334,7 @@ namespace EvlaVia.BookWindows.ScriptEngine
         /// </summary>
         private static void AppendOnTableClosingMethod(System.Text.StringBuilder pBuilder)
         {
-            pBuilder.AppendLine("            public override void OnTableClosing(EvlaVia.BookCore.Book.Table table, ref bool cancel)");
+            pBuilder.AppendLine("            public override void OnTableClosing(EvlaVia.BookCore.Book.TableObject table, ref bool cancel)");
             pBuilder.AppendLine("            {");
             pBuilder.AppendLine("                try");
             pBuilder.AppendLine("                {");
@@ -356,7 +357,7 @@ namespace EvlaVia.BookWindows.ScriptEngine
         /// </summary>
         private static void AppendOnTableClosedMethod(System.Text.StringBuilder pBuilder)
         {
-            pBuilder.AppendLine("            public override void OnTableClosed(EvlaVia.BookCore.Book.Table table)");
+            pBuilder.AppendLine("            public override void OnTableClosed(EvlaVia.BookCore.Book.TableObject table)");
             pBuilder.AppendLine("            {");
             pBuilder.AppendLine("                try");
             pBuilder.AppendLine("                {");

@@ -5,10 +5,12 @@ using System.Data;
 
 using DevExpress.Utils;
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookCore.Book.Lookup;
 
 namespace EvlaVia.BookWindows.ScriptEngine
 {
+    using LookupReplacement = EvlaVia.BookCore.Book.FieldObject.LookupObject.LookupReplacement;
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
     /// <summary>
     /// 代表腳本引擎的表達式.
     /// 作用在配置修改小幫手時，會自動把表達式中的語法轉換掉.
@@ -85,14 +87,14 @@ namespace EvlaVia.BookWindows.ScriptEngine
         /// <summary>
         /// 設定目前關聯的參考表格.
         /// </summary>
-        public EvlaVia.BookCore.Book.Table LookupTable
+        public Table LookupTable
         {
             get { return _LookupTable; } set { _LookupTable = value; }
         }
         /// <summary>
         /// 設定目前的表格.
         /// </summary>
-        public EvlaVia.BookCore.Book.Table CurrentTable
+        public Table CurrentTable
         {
             get { return _CurrentTable; } set { _CurrentTable = value; }
         }
@@ -103,11 +105,11 @@ namespace EvlaVia.BookWindows.ScriptEngine
         {
             get { return _UseExtend; } set { _UseExtend = value; }
         }
-        private EvlaVia.BookCore.Book.Table _CurrentTable = null;
+        private Table _CurrentTable = null;
         /// <summary>
         /// 參考的表格.
         /// </summary>
-        private EvlaVia.BookCore.Book.Table _LookupTable = null;
+        private Table _LookupTable = null;
         /// <summary>
         /// 是否要進行全部測試.
         /// </summary>

@@ -2,6 +2,8 @@ using EvlaVia.BookCore.Book;
 
 namespace EvlaVia.BookWindows.ScriptEngine
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
     /// <summary>
     /// Each "-ing" hook gets cancel by ref so it can report a veto back to its caller. The matching
     /// "-ed" hook has no such flag.

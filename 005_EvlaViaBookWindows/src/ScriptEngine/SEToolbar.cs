@@ -10,6 +10,7 @@ using Common;
 
 namespace EvlaVia.BookWindows.ScriptEngine
 {
+    using Field = EvlaVia.BookCore.Book.FieldObject;
     /// <summary>
     /// Four drop-downs whose first item is always a placeholder; picking any other item raises
     /// ItemSelected with its text and resets the list.

@@ -1,10 +1,8 @@
 using System.Windows.Forms;
-using EvlaVia.BookCore.Data;
 using EvlaVia.BookWindows.Properties;
 using System.Windows.Forms.Layout;
 using System.Drawing.Text;
 using EvlaVia.BookWindows.Window;
-using EvlaVia.BookCore.Event;
 using Common = EvlaVia.BookCore.Common;
 
 namespace EvlaVia.BookWindows.Search

@@ -13,7 +13,6 @@ namespace EvlaVia.BookWindows.Search
 
     using EvlaVia.BookBusinessObjects;
     using DevExpress.XtraEditors.Controls;
-    using EvlaVia.BookCore.DB;
     using EvlaVia.BookWindows.App;
 
     /// <summary>

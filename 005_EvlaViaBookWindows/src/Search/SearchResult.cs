@@ -7,6 +7,10 @@ using EvlaVia.BookCore.VistaDBBook;
 
 namespace EvlaVia.BookWindows.Search
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
 	public partial class SearchResult : Base.UserControl
 	{
 		private SearchOptions _Options = new SearchOptions();

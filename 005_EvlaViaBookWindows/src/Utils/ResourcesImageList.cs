@@ -7,7 +7,7 @@ using DevExpress.Utils.Design;
 using System.ComponentModel.Design;
 using System.Windows.Forms;
 using EvlaVia.BookCore;
-using EvlaVia.BookCore.Book.Data;
+using EvlaVia.BookCore.Book.Plugin;
 using EvlaVia.BookImageSet;
 using EvlaVia.BookWindows.Properties;
 

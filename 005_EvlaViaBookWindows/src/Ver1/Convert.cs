@@ -1,15 +1,16 @@
 using System;
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookCore.Book.Data;
-using EvlaVia.BookCore.IO;
+using EvlaVia.BookCore.Book.Plugin;
 using System.Windows.Forms;
 using EvlaVia.BookWindows.BookItem.Report;
 using System.Xml;
 using System.IO;
-using EvlaVia.BookCore.Class;
 
 namespace EvlaVia.BookWindows.Ver1
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using BaseData = EvlaVia.BookCore.Book.Plugin.BasePluginObject;
     /// <summary>
     /// Builds a Report from a layout file and its XML settings file, binding the layout to a table
     /// of pNewBook.

@@ -141,5 +141,106 @@ namespace EvlaVia.BookCore.Book.Plugin
         {
             return string.Format("{0}+{1}+{2}+{3}", Table.Owner.BookName, Table.Caption, Kind.ToString().ToLower(), Caption);
         }
+
+        [NonSerialized()]
+        private BookObject _OwnerBook = null;
+        /// <summary>
+        /// The book of the plugin's table, or the book set here while no table is bound.
+        /// </summary>
+        public BookObject OwnerBook
+        {
+            get { return Table != null ? Table.Owner : _OwnerBook; }
+            set { _OwnerBook = value; }
+        }
+        /// <summary>
+        /// The plugin's name (Caption).
+        /// </summary>
+        public string Name
+        {
+            get { return Caption; }
+            set { Caption = value; }
+        }
+        /// <summary>
+        /// The plugin's saved design (DesignerData).
+        /// </summary>
+        public byte[] Data
+        {
+            get { return DesignerData; }
+            set { DesignerData = value; }
+        }
+        /// <summary>
+        /// The plugin's file or key (SourcePath).
+        /// </summary>
+        public string Key
+        {
+            get { return SourcePath; }
+            set { SourcePath = value; }
+        }
+        /// <summary>
+        /// The indexes of the plugin's tables: TableIndex, when bound.
+        /// </summary>
+        public System.Collections.Generic.List<long> TableIndexList
+        {
+            get { return TableIndex >= 0 ? new System.Collections.Generic.List<long>() { TableIndex } : new System.Collections.Generic.List<long>(); }
+        }
+        private string _ViewerType = "";
+        /// <summary>
+        /// Full name of the class that shows the plugin.
+        /// </summary>
+        public string ViewerType
+        {
+            get { return _ViewerType; }
+            set { _ViewerType = value; }
+        }
+        private string _DesignerType = "";
+        /// <summary>
+        /// Full name of the class that designs the plugin.
+        /// </summary>
+        public string DesignerType
+        {
+            get { return _DesignerType; }
+            set { _DesignerType = value; }
+        }
+
+        /// <summary>
+        /// Orders plugins by name.
+        /// </summary>
+        public virtual int CompareTo(object pObject)
+        {
+            BasePluginObject _Other = pObject as BasePluginObject;
+            return string.Compare(Caption, _Other == null ? null : _Other.Caption, StringComparison.CurrentCulture);
+        }
+        /// <summary>
+        /// A designer for the plugin (GetDesigner).
+        /// </summary>
+        public virtual IPluginDesigner DesignData()
+        {
+            return GetDesigner();
+        }
+        /// <summary>
+        /// A viewer for the plugin (GetViewer); pPresetDataSet is the data to show instead of the table's, when given.
+        /// </summary>
+        public virtual IPluginViewer ViewData(System.Data.DataSet pPresetDataSet)
+        {
+            return GetViewer();
+        }
+        /// <summary>
+        /// Takes the design from pDesigner (its GetData).
+        /// </summary>
+        public virtual void SaveDesignerData(IPluginDesigner pDesigner)
+        {
+            BasePluginObject _Data = pDesigner.GetData();
+            if (_Data != null)
+            {
+                DesignerData = _Data.DesignerData;
+            }
+        }
+        /// <summary>
+        /// Closes pViewer; pData is what the viewer hands back.
+        /// </summary>
+        public virtual void CloseViewer(IPluginViewer pViewer, object pData)
+        {
+            pViewer.Close();
+        }
     }
 }

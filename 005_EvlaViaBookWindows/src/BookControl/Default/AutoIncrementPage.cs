@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using EvlaVia.BookWindows.Base;
-using EvlaVia.BookCore.Book.DefaultValue;
 
 namespace EvlaVia.BookWindows.BookControl.Default
 {
+    using AutoIncrement = EvlaVia.BookCore.Book.FieldObject.AutoIncrementObject;
     public partial class AutoIncrementPage : LayoutUserControl
     {
         /// <summary>

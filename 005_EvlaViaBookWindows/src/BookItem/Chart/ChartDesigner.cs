@@ -1,4 +1,10 @@
 namespace EvlaVia.BookWindows.BookItem.Chart {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
+    using BaseData = EvlaVia.BookCore.Book.Plugin.BasePluginObject;
+    using IDesigner = EvlaVia.BookCore.Book.Plugin.IPluginDesigner;
+    using IViewer = EvlaVia.BookCore.Book.Plugin.IPluginViewer;
 
     using System;
     using System.Collections.Generic;
@@ -10,10 +16,8 @@ namespace EvlaVia.BookWindows.BookItem.Chart {
 
     using EvlaVia.BookCore;
     using EvlaVia.BookCore.Book;
-    using EvlaVia.BookCore.Book.Data;
+    using EvlaVia.BookCore.Book.Plugin;
     using EvlaVia.BookCore.Book.View;
-    using EvlaVia.BookCore.Utils;
-    using EvlaVia.BookCore.Utils.Math;
     using EvlaVia.BookCore.VistaDBBook;
     using EvlaVia.BookWindows.Utils;
     using EvlaVia.BookWindows.Base;
@@ -240,10 +244,10 @@ namespace EvlaVia.BookWindows.BookItem.Chart {
                     dtSource.TableName = _Table.Caption;
                     // The book's internal id, parent-id and "$_check" columns are dropped so they
                     // cannot be picked as chart data members.
-                    if (dtSource.Columns.Contains(BookCore.Book.Book.AutoIDFieldName))
-                        dtSource.Columns.Remove(BookCore.Book.Book.AutoIDFieldName);
-                    if (dtSource.Columns.Contains(BookCore.Book.Book.AutoIDParentFieldName))
-                        dtSource.Columns.Remove(BookCore.Book.Book.AutoIDParentFieldName);
+                    if (dtSource.Columns.Contains(Book.AutoIDFieldName))
+                        dtSource.Columns.Remove(Book.AutoIDFieldName);
+                    if (dtSource.Columns.Contains(Book.AutoIDParentFieldName))
+                        dtSource.Columns.Remove(Book.AutoIDParentFieldName);
                     if (dtSource.Columns.Contains("$_check"))
                         dtSource.Columns.Remove("$_check");
 

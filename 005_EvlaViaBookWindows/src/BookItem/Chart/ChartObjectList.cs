@@ -8,6 +8,7 @@ using DevExpress.XtraTreeList.Nodes;
 using EvlaVia.BookCore.Book;
 
 namespace EvlaVia.BookWindows.BookItem.Chart {
+    using Table = EvlaVia.BookCore.Book.TableObject;
     public class ChartObjectList : EvlaVia.BookWindows.Base.UserControl, IDisposable {
         private Table _Table;
         private System.ComponentModel.IContainer components;

@@ -1,11 +1,14 @@
 using System;
-using EvlaVia.BookCore.Book.Data;
+using EvlaVia.BookCore.Book.Plugin;
 using System.Data;
 
 namespace EvlaVia.BookWindows.BookItem.Report
 {
+    using BaseData = EvlaVia.BookCore.Book.Plugin.BasePluginObject;
+    using IDesigner = EvlaVia.BookCore.Book.Plugin.IPluginDesigner;
+    using IViewer = EvlaVia.BookCore.Book.Plugin.IPluginViewer;
     [Serializable]
-    public class Report : EvlaVia.BookCore.Book.Data.BaseData
+    public class Report : BaseData
     {
         /// <summary>
         /// Viewer and designer are stored as full type names, not as Type objects.
@@ -37,7 +40,7 @@ namespace EvlaVia.BookWindows.BookItem.Report
         {
             return 0;
         }
-        public override void SaveDesignerData(EvlaVia.BookCore.Book.Data.IDesigner pDesigner)
+        public override void SaveDesignerData(IDesigner pDesigner)
         {
             // Only a ReportDesigner is saved; any other designer leaves Name and Data untouched.
             // The designer caption becomes the report name.

@@ -3,10 +3,15 @@ using System.Collections.Generic;
 
 namespace EvlaVia.BookWindows.BookItem.Schedule
 {
-    using Book = EvlaVia.BookCore.Book;
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
+    using BaseData = EvlaVia.BookCore.Book.Plugin.BasePluginObject;
+    using IDesigner = EvlaVia.BookCore.Book.Plugin.IPluginDesigner;
+    using IViewer = EvlaVia.BookCore.Book.Plugin.IPluginViewer;
+    using Book = EvlaVia.BookCore.Book.BookObject;
 
     [Serializable]
-    public class Schedule:Book.Data.BaseData
+    public class Schedule:BaseData
     {
         public Schedule()
         {
@@ -25,7 +30,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
             return 0;
         }
 
-        public void CleanDatabase(Book.Book pBook)
+        public void CleanDatabase(Book pBook)
         {
             if (Data != null)
             {
@@ -33,17 +38,17 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
                 lScheduleData=lScheduleData.Deserialize(Data) as ScheduleData;
                 if (lScheduleData != null)
                 {
-                    using (EvlaVia.BookCore.VistaDBBook.BookDB lDB = new EvlaVia.BookCore.VistaDBBook.BookDB(pBook.FileFullName, "", false))
+                    using (BookDB lDB = new BookDB(pBook.FileFullName, "", false))
                     {
                         // Appointments are removed by the GUID string. Nothing is deleted when
                         // Data is null or does not deserialize to ScheduleData.
-                        EvlaVia.BookCore.VistaDBBook.BookData.DeleteSchedule((EvlaVia.BookCore.VistaDBBook.BookDB)lDB, lScheduleData.GUID.ToString());
+                        EvlaVia.BookCore.VistaDBBook.BookData.DeleteSchedule((BookDB)lDB, lScheduleData.GUID.ToString());
                     }
                 }
             }
         }
 
-        public override Book.Data.IDesigner DesignData()
+        public override IDesigner DesignData()
         {
             ScheduleDesigner lScheduleDesigner = new ScheduleDesigner();
             lScheduleDesigner.BaseData = this;
@@ -76,7 +81,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
             return lScheduleDesigner;
         }
 
-        public override Book.Data.IViewer ViewData(System.Data.DataSet pPresetDataSet)
+        public override IViewer ViewData(System.Data.DataSet pPresetDataSet)
         {
             ScheduleViewer lScheduleViewer = new ScheduleViewer();
             lScheduleViewer.BaseData = this;
@@ -91,13 +96,13 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
 
                     // A table index not found in the book leaves the table null, and that null is
                     // passed on to ReadSchedules.
-                    Book.Table lTable=null;                    
+                    Table lTable=null;                    
                     if (OwnerBook.Tables.ContainsKey(lScheduleData.TableIndex))
                     {
                         lTable = OwnerBook.Tables[lScheduleData.TableIndex];
                     }
 
-                    Book.Table lTable2 = null;
+                    Table lTable2 = null;
                     if (OwnerBook.Tables.ContainsKey(lScheduleData.TableIndex2))
                     {
                         lTable2 = OwnerBook.Tables[lScheduleData.TableIndex2];
@@ -120,9 +125,9 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
                         }
                     }
 
-                    using (EvlaVia.BookCore.VistaDBBook.BookDB lDB = new EvlaVia.BookCore.VistaDBBook.BookDB(OwnerBook.FileFullName, "", false))
+                    using (BookDB lDB = new BookDB(OwnerBook.FileFullName, "", false))
                     {
-                        lMainDataSet = EvlaVia.BookCore.VistaDBBook.BookData.ReadSchedules((EvlaVia.BookCore.VistaDBBook.BookDB)lDB, lTable, lScheduleData.CaptionFieldName, lScheduleData.ImageFieldName, lScheduleData.ColorFieldName, lTable2, lScheduleData.GUID.ToString(), lPresetIDs, "",lScheduleData.HideShared);
+                        lMainDataSet = EvlaVia.BookCore.VistaDBBook.BookData.ReadSchedules((BookDB)lDB, lTable, lScheduleData.CaptionFieldName, lScheduleData.ImageFieldName, lScheduleData.ColorFieldName, lTable2, lScheduleData.GUID.ToString(), lPresetIDs, "",lScheduleData.HideShared);
                     }
 
                     lScheduleViewer.PresetDataSet = pPresetDataSet;
@@ -140,7 +145,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
             return lScheduleViewer;
         }
 
-        public override void SaveDesignerData(Book.Data.IDesigner pDesigner)
+        public override void SaveDesignerData(IDesigner pDesigner)
         {
             ScheduleDesigner lScheduleDesigner = pDesigner as ScheduleDesigner;
             if (lScheduleDesigner != null)
@@ -152,7 +157,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
             }
         }
 
-        public override void CloseViewer(Book.Data.IViewer pViewer, object pData)
+        public override void CloseViewer(IViewer pViewer, object pData)
         {
             Layout.BookMainPanel lBookMainPanel = pData as Layout.BookMainPanel;
             if (lBookMainPanel != null)

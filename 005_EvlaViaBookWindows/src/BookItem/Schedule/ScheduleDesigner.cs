@@ -10,15 +10,18 @@ using        DevExpress.XtraLayout;
 using        DevExpress.Utils;
 using        DevExpress.XtraEditors.Controls;
 
-using        EvlaVia.BookCore.Base;
 using        EvlaVia.BookCore.Book;
-using        EvlaVia.BookCore.Book.Data;
+using        EvlaVia.BookCore.Book.Plugin;
 
 using        EvlaVia.BookWindows.Base;
 using        EvlaVia.BookWindows.BookItem;
 
 namespace EvlaVia.BookWindows.BookItem.Schedule
 {
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
+    using BaseData = EvlaVia.BookCore.Book.Plugin.BasePluginObject;
+    using IDesigner = EvlaVia.BookCore.Book.Plugin.IPluginDesigner;
 	///////////////////////////////////////////////////////////////////////////
 	// ScheduleDesigner
 	///////////////////////////////////////////////////////////////////////////

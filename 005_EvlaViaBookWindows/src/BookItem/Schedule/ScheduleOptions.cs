@@ -13,6 +13,8 @@ using EvlaVia.BookCore.Book;
 
 namespace EvlaVia.BookWindows.BookItem.Schedule
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
     /// <summary>
     /// The UserControl used to customize the appointment labels.
     /// </summary>
@@ -112,7 +114,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
         /// </summary>
         /// <param name="pBook">Book</param>
         /// <param name="pTable">Table</param>
-        public void SetBookTable(Book pBook, BookCore.Book.Table pTable)
+        public void SetBookTable(Book pBook, Table pTable)
         {
             aStatusList.SetBookTable(pBook, pTable);
             aLabelList.SetBookTable(pBook, pTable);
@@ -248,11 +250,11 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
                 try
                 {
                     _Exporter.Export(dlg.FileName);
-                    BookCore.Common.ShowMessage("Appointments exported.", BookCore.Common.MessageType.Information);
+                    Common.ShowMessage("Appointments exported.", Common.MessageType.Information);
                 }
                 catch (Exception ex)
                 {
-                    BookCore.Common.ShowMessage("Export file error!", BookCore.Common.MessageType.Alert, ex.Message);
+                    Common.ShowMessage("Export file error!", Common.MessageType.Alert, ex.Message);
                 }
             }
             Cursor = Cursors.Default;
@@ -272,11 +274,11 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
                 try
                 {
                     _Importer.Import(dlg.FileName);
-                    BookCore.Common.ShowMessage("Appointments imported.", BookCore.Common.MessageType.Information);
+                    Common.ShowMessage("Appointments imported.", Common.MessageType.Information);
                 }
                 catch (Exception ex)
                 {
-                    BookCore.Common.ShowMessage("Import file error!", BookCore.Common.MessageType.Alert, ex.Message);
+                    Common.ShowMessage("Import file error!", Common.MessageType.Alert, ex.Message);
                 }
             }
             Cursor = Cursors.Default;

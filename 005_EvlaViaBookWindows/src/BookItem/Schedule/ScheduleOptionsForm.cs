@@ -8,6 +8,8 @@ using EvlaVia.BookWindows.BookItem.Schedule;
 
 namespace EvlaVia.BookWindows.BookItem.Schedule
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
     public partial class ScheduleOptionsForm : BaseForm
     {
         #region Constructor
@@ -41,7 +43,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
             aScheduleOptions.SetDefaultLabel(pValue);
         }
 
-        public void SetBookTable(Book.Book pBook, Book.Table pTable)
+        public void SetBookTable(Book pBook, Table pTable)
         {
             aScheduleOptions.SetBookTable(pBook, pTable);
         }

@@ -15,10 +15,15 @@ using DevExpress.XtraScheduler.Native;
 using DevExpress.XtraScheduler.iCalendar.Components;
 using EvlaVia.BookCore.VistaDBBook;
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookCore.Book.Data;
+using EvlaVia.BookCore.Book.Plugin;
 using EvlaVia.BookWindows.Dev;
 
 namespace EvlaVia.BookWindows.BookItem.Schedule {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
+    using BaseData = EvlaVia.BookCore.Book.Plugin.BasePluginObject;
+    using IViewer = EvlaVia.BookCore.Book.Plugin.IPluginViewer;
     /// <summary>
     /// Calendar panel over the "Resources" and "Schedules" tables of MainDataSet. Each appointment
     /// insert, change and delete is written to the book file from the storage events as it happens,
@@ -76,7 +81,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule {
         private DevExpress.XtraEditors.SplitContainerControl aRightSplit;
         private System.ComponentModel.IContainer components;
         private BaseData _BaseData;
-        private EvlaVia.BookCore.Book.Book _Book;
+        private Book _Book;
         private DataSet _PresetDataSet;
         private ScheduleData _ScheduleData;
         private Table _Table;
@@ -367,7 +372,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule {
             }
         }
 
-        public void LoadBook(EvlaVia.BookCore.Book.Book pBook) {
+        public void LoadBook(Book pBook) {
             this._Book = pBook;
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using EvlaVia.BookCore.DataSource;
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookCore.Book.View;
 
@@ -14,6 +13,7 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace EvlaVia.BookWindows.BookItem.View
 {
+    using Field = EvlaVia.BookCore.Book.FieldObject;
     /// <summary>
     /// Extends the field list with Aggregate, Sort and Format columns. Each node's Tag holds the
     /// FieldView it edits, and the getters copy the cells back into that object.

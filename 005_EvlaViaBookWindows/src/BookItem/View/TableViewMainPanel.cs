@@ -1,6 +1,8 @@
 namespace EvlaVia.BookWindows.BookItem.View
 {
-    using EvlaVia.BookCore.Book.Data;
+    using BaseData = EvlaVia.BookCore.Book.Plugin.BasePluginObject;
+    using IViewer = EvlaVia.BookCore.Book.Plugin.IPluginViewer;
+    using EvlaVia.BookCore.Book.Plugin;
     using EvlaVia.BookCore.Book.View;
     using EvlaVia.BookWindows.Layout;
     using System.ComponentModel;
@@ -12,7 +14,7 @@ namespace EvlaVia.BookWindows.BookItem.View
         #region Members
         private BaseData _BaseData;
 
-        private View _View;
+        private EvlaVia.BookCore.Book.View.View _View;
         #endregion
 
         #region Constructor
@@ -61,7 +63,7 @@ namespace EvlaVia.BookWindows.BookItem.View
         /// </summary>
         [Category("Book.General")]
         [Browsable(false)]
-        public View View
+        public EvlaVia.BookCore.Book.View.View View
         {
             get
             {

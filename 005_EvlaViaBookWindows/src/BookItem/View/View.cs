@@ -5,12 +5,18 @@ using System.Data;
 
 namespace EvlaVia.BookWindows.BookItem.View
 {
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
+    using BaseData = EvlaVia.BookCore.Book.Plugin.BasePluginObject;
+    using IDesigner = EvlaVia.BookCore.Book.Plugin.IPluginDesigner;
+    using IViewer = EvlaVia.BookCore.Book.Plugin.IPluginViewer;
     /// <summary>
     /// Saved data item that opens a table view in a designer and shows the table's records in a
     /// viewer.
     /// </summary>
     [Serializable]
-    public class View : EvlaVia.BookCore.Book.Data.BaseData
+    public class View : BaseData
     {
         public View()
         {
@@ -30,7 +36,7 @@ namespace EvlaVia.BookWindows.BookItem.View
             return 0;
         }
 
-        public override void SaveDesignerData(EvlaVia.BookCore.Book.Data.IDesigner pDesigner)
+        public override void SaveDesignerData(IDesigner pDesigner)
         {
             ViewDesigner vd = pDesigner as ViewDesigner;
             if (vd != null)
@@ -43,11 +49,11 @@ namespace EvlaVia.BookWindows.BookItem.View
             }                   
         }
 
-        public override void CloseViewer(EvlaVia.BookCore.Book.Data.IViewer pViewer, object pData)
+        public override void CloseViewer(IViewer pViewer, object pData)
         {
         }
 
-        public override EvlaVia.BookCore.Book.Data.IDesigner DesignData()
+        public override IDesigner DesignData()
         {
             EvlaVia.BookCore.Book.View.View v = new EvlaVia.BookCore.Book.View.View();
             object vo = v.Deserialize(Data);
@@ -69,7 +75,7 @@ namespace EvlaVia.BookWindows.BookItem.View
                 }
                 // After both loops the view matches the table. For example, view {A,B} on table
                 // {B,C} becomes {B,C}, and B keeps its settings.
-                foreach (EvlaVia.BookCore.Book.Field f in theView.TableView.Table.Fields.Values)
+                foreach (Field f in theView.TableView.Table.Fields.Values)
                 {
                     if (!theView.TableView.Fields.ContainsKey(f.Name))
                     {
@@ -83,7 +89,7 @@ namespace EvlaVia.BookWindows.BookItem.View
             }
             else if (this.TableIndexList.Count > 0 && this.OwnerBook.Tables.ContainsKey(this.TableIndexList[0]))
             {
-                EvlaVia.BookCore.Book.Table theTable = this.OwnerBook.Tables[this.TableIndexList[0]];                
+                Table theTable = this.OwnerBook.Tables[this.TableIndexList[0]];                
                 theView = new EvlaVia.BookCore.Book.View.View();
                 theView.Description = "";
                 theView.TableView = new EvlaVia.BookCore.Book.View.TableView(theTable);                
@@ -97,7 +103,7 @@ namespace EvlaVia.BookWindows.BookItem.View
             }            
         }
 
-        public override EvlaVia.BookCore.Book.Data.IViewer ViewData(System.Data.DataSet pPresetDataSet)
+        public override IViewer ViewData(System.Data.DataSet pPresetDataSet)
         {
             EvlaVia.BookCore.Book.View.View v = new EvlaVia.BookCore.Book.View.View();
             object vo = v.Deserialize(Data);
@@ -124,17 +130,17 @@ namespace EvlaVia.BookWindows.BookItem.View
             }
         }
 
-        public static EvlaVia.BookCore.Book.Table GenerateTable(EvlaVia.BookCore.Book.View.View pView)
+        public static Table GenerateTable(EvlaVia.BookCore.Book.View.View pView)
         {
             // Only visible field views are added. Each one must name a field of
             // pView.TableView.Table. The added field gets the new table as Owner and the view's
             // caption.
-            EvlaVia.BookCore.Book.Table theTable = new EvlaVia.BookCore.Book.Table();            
+            Table theTable = new Table();            
             foreach (EvlaVia.BookCore.Book.View.FieldView fv in pView.TableView.Fields.Values)
             {
                 if (fv.Visible)
                 {
-                    theTable.Fields[fv.FieldName] = pView.TableView.Table.Fields[fv.FieldName].Clone<EvlaVia.BookCore.Book.Field>();
+                    theTable.Fields[fv.FieldName] = pView.TableView.Table.Fields[fv.FieldName].Clone<Field>();
                     theTable.Fields[fv.FieldName].Owner = theTable;
                     theTable.Fields[fv.FieldName].Caption = fv.Caption;
                 }

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookCore.Book.Data;
+using EvlaVia.BookCore.Book.Plugin;
 using System.ComponentModel;
 using EvlaVia.BookCore;
 using EvlaVia.BookCore.Book.View;
@@ -10,9 +10,11 @@ using EvlaVia.BookWindows.Entity;
 
 namespace EvlaVia.BookWindows.BookItem.View
 {
-    public partial class ViewDesigner : EvlaVia.BookWindows.Base.UserControl, EvlaVia.BookCore.Book.Data.IDesigner
+    using BaseData = EvlaVia.BookCore.Book.Plugin.BasePluginObject;
+    using IDesigner = EvlaVia.BookCore.Book.Plugin.IPluginDesigner;
+    public partial class ViewDesigner : EvlaVia.BookWindows.Base.UserControl, IDesigner
     {
-        private EvlaVia.BookCore.Book.Data.BaseData _BaseData;
+        private BaseData _BaseData;
         private EvlaVia.BookCore.Book.View.View _View;
         public ViewDesigner()
         {

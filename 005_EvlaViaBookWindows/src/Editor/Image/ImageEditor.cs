@@ -16,7 +16,6 @@ using DevExpress.XtraEditors.Popup;
 
 using EvlaVia.BookCore;
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookCore.Book.FieldType;
 
 using EvlaVia.BookWindows;
 using EvlaVia.BookWindows.UControl;
@@ -24,6 +23,7 @@ using EvlaVia.BookWindows.MultiLanguage;
 
 namespace EvlaVia.BookWindows.Editor.Image
 {
+    using Field = EvlaVia.BookCore.Book.FieldObject;
     [EditorType("Image Editor", FieldBaseType.Binary, true)]
     public class ImageEditor : PictureEdit, IEditor<byte[]>
     {
@@ -59,7 +59,7 @@ namespace EvlaVia.BookWindows.Editor.Image
         private byte[] _DefaultValue = null;
         private ImageEditorOptions _Options = new ImageEditorOptions();
         private bool _IsDirty = false;
-        private EvlaVia.BookCore.Book.Field _Field = null;
+        private Field _Field = null;
         System.Drawing.Image _Image = null;
 
         public ImageEditor()
@@ -265,7 +265,7 @@ namespace EvlaVia.BookWindows.Editor.Image
 
         [Browsable(false),
         Category("Book.General")]
-        public virtual EvlaVia.BookCore.Book.Field Field
+        public virtual Field Field
         {
             get { return _Field; }
             set { _Field = value; }

@@ -10,6 +10,7 @@ using DevExpress.XtraEditors.Mask;
 
 namespace EvlaVia.BookWindows.Editor.Number
 {
+    using Field = EvlaVia.BookCore.Book.FieldObject;
 	[EditorType("Calculator Editor", FieldBaseType.Decimal, false)]
 	public class CalcEditor : CalcEdit, IEditor<Decimal>
 	{

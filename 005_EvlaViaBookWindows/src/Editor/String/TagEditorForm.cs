@@ -1,5 +1,6 @@
 namespace EvlaVia.BookWindows.Editor.String
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
   using System;
   using System.Collections.Generic;
   using System.ComponentModel;

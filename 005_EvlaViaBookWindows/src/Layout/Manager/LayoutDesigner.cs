@@ -21,6 +21,8 @@ using System.Linq;
 
 namespace EvlaVia.BookWindows.Layout.Manager
 {
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
     /// <summary>
     /// 서적의 Layout 을 편집하는 Control
     /// </summary>
@@ -28,7 +30,7 @@ namespace EvlaVia.BookWindows.Layout.Manager
     {
         #region 내부변수
 
-        private BookCore.Book.Table _Table;
+        private Table _Table;
 
         private byte[] _MainLayout;
 
@@ -75,7 +77,7 @@ namespace EvlaVia.BookWindows.Layout.Manager
         /// <summary>
         /// Table 을 CardViewer 에 Open 합니다.
         /// </summary>
-        public void OpenTable(BookCore.Book.Table pTable)
+        public void OpenTable(Table pTable)
         {
             this._Table = pTable;
 
@@ -413,7 +415,7 @@ namespace EvlaVia.BookWindows.Layout.Manager
         /// <summary>
         /// BOOK Database 의 Setting 에서 해당 테이블의 Layout List 를 가져옴
         /// </summary>
-        static public Dictionary<string, List<byte[]>> GetLayoutList(BookCore.Book.Table pTable)
+        static public Dictionary<string, List<byte[]>> GetLayoutList(Table pTable)
         {
             Dictionary<string, List<byte[]>> tDictionary = new Dictionary<string, List<byte[]>>();
             // A null table yields an empty dictionary.
@@ -422,7 +424,7 @@ namespace EvlaVia.BookWindows.Layout.Manager
                 // Key 값을 가져오기 위한 Pattern
                 string tPattern = string.Format("$_layout_{0}_%", pTable.Index);
 
-                using (BookCore.VistaDBBook.BookDB aBookDB = new BookCore.VistaDBBook.BookDB(pTable.Owner.FileFullName, string.Empty, true))
+                using (BookDB aBookDB = new BookDB(pTable.Owner.FileFullName, string.Empty, true))
                 {
                     Dictionary<string, List<BookCore.VistaDBBook.BookSettings.SettingKeyPair>> tList = BookCore.VistaDBBook.BookSettings.LoadCustomPatternSettings(aBookDB, tPattern);
 

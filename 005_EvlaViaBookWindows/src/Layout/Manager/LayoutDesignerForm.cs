@@ -6,12 +6,13 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using EvlaVia.BookCore.VistaDBBook;
-using EvlaVia.BookCore.VistaDBBook.BookSettings;
+using static EvlaVia.BookCore.VistaDBBook.BookSettings;
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookWindows.Base;
 
 namespace EvlaVia.BookWindows.Layout.Manager
 {
+    using Table = EvlaVia.BookCore.Book.TableObject;
     public class LayoutDesignerForm : BaseForm
     {
         private IContainer components;

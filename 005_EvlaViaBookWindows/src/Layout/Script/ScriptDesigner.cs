@@ -9,11 +9,13 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookCore.VistaDBBook;
-using EvlaVia.BookCore.VistaDBBook.BookSettings;
+using static EvlaVia.BookCore.VistaDBBook.BookSettings;
 using EvlaVia.BookWindows.Base;
 
 namespace EvlaVia.BookWindows.Layout.Script
 {
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
     public class ScriptDesigner : Base.UserControl
     {
         private IContainer components;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using EvlaVia.BookCore.CaptionScript;
 using EvlaVia.BookWindows.Base;
 
 using DevExpress.XtraBars;

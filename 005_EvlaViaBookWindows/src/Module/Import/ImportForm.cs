@@ -25,7 +25,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookCore.BookException;
 using EvlaVia.BookCore.VistaDBBook;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.BookControl;
@@ -35,6 +34,10 @@ using EvlaVia.BookWindows.Resource;
 using EvlaVia.BookWindows.Utils;
 
 namespace EvlaVia.BookWindows.Module.Import {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
 	/// <summary>
 	/// Form for importing data into a table
 	/// </summary>

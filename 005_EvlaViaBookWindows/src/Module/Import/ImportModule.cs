@@ -4,13 +4,10 @@ using EvlaVia.BookWindows.ScriptEngine;
 using EvlaVia.BookWindows.Export;
 using EvlaVia.BookWindows.Window;
 using Common = EvlaVia.BookCore.Common;
-using EvlaVia.BookCore.Person;
 using EvlaVia.BookWindows.Menu;
 using EvlaVia.BookWindows.Layout;
-using EvlaVia.BookCore.Data;
 using EvlaVia.BookCore.Book;
 using ICSharpCode.SharpZipLib.Zip;
-using EvlaVia.BookCore.Command;
 
 namespace EvlaVia.BookWindows.Module.Import
 {

@@ -8,6 +8,8 @@ using EvlaVia.BookWindows.Document;
 
 namespace EvlaVia.BookWindows.Module.MailMerge
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
     [ModuleType("01mailmerge", "Mail Merge", typeof(MailMergeModule), true)]
     public class MailMergeModule : BaseModule
     {

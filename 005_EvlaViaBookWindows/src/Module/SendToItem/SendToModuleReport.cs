@@ -3,13 +3,14 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 
-using EvlaVia.BookCore.Book.Data;
+using EvlaVia.BookCore.Book.Plugin;
 using EvlaVia.BookWindows.BookItem.Report;
 using EvlaVia.BookWindows.Layout;
 using EvlaVia.BookWindows.Properties;
 
 namespace EvlaVia.BookWindows.Module.SendToItem
 {
+    using BaseData = EvlaVia.BookCore.Book.Plugin.BasePluginObject;
     [ModuleType("00sendtoreport", "Reports", typeof(SendToModuleReport), true)]
     public class SendToModuleReport : BaseModule
     {

@@ -3,13 +3,14 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 
-using EvlaVia.BookCore.Book.Data;
+using EvlaVia.BookCore.Book.Plugin;
 using EvlaVia.BookWindows.BookItem.Schedule;
 using EvlaVia.BookWindows.Layout;
 using EvlaVia.BookWindows.Properties;
 
 namespace EvlaVia.BookWindows.Module.SendToItem
 {
+    using BaseData = EvlaVia.BookCore.Book.Plugin.BasePluginObject;
     [ModuleType("00sendtoschedule", "Schedules", typeof(SendToModuleSchedule), true)]
     public class SendToModuleSchedule : BaseModule
     {

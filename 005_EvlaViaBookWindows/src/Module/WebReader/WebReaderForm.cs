@@ -25,6 +25,10 @@ using Bitmap = System.Drawing.Bitmap;
 
 namespace EvlaVia.BookWindows.Module.WebReader
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
     public partial class WebReaderForm : BaseForm
     {
         #region Private Fields

@@ -1,11 +1,7 @@
 using System.Windows.Forms;
 using EvlaVia.BookWindows.Layout;
 using System.IO;
-using EvlaVia.BookCore.Book.Column.Filter;
-using EvlaVia.BookCore.Book.Column;
-using EvlaVia.BookCore.Database;
 using ICSharpCode.SharpZipLib.Zip;
-using EvlaVia.BookCore.Book.Module;
 using EvlaVia.BookCore.Common;
 using EvlaVia.BookWindows.Utility.Merge;
 using EvlaVia.BookCore.Book;

@@ -14,6 +14,9 @@ using DevExpress.Skins;
 
 namespace EvlaVia.BookWindows.Search.Tag
 {
+    using Book = EvlaVia.BookCore.Book.BookObject;
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
     public partial class TagCloud : EvlaVia.BookWindows.Base.UserControl, IDisposable
     {
 

@@ -23,6 +23,81 @@ namespace EvlaVia.BookCore.Book.BookDB.VistaDBBook
     /// <remarks></remarks>
     public class VistaDBBookConnection : BaseBookDBConnection
     {
+        #region Book file
+
+        /// <summary>
+        /// A connection to be set up by Init.
+        /// </summary>
+        public VistaDBBookConnection()
+        {
+        }
+
+        /// <summary>
+        /// A connection to the book file pFileFullName, opened with pPassword, read-only when pReadonly.
+        /// </summary>
+        public VistaDBBookConnection(string pFileFullName, string pPassword, bool pReadonly)
+        {
+            this.Init(pFileFullName, "", "", pPassword, pReadonly);
+        }
+
+        /// <summary>
+        /// The book file's full path (ConnectionString).
+        /// </summary>
+        public string FileFullName
+        {
+            get { return this.ConnectionString; }
+        }
+
+        /// <summary>
+        /// Whether the licence allows opening books (License.IsOk).
+        /// </summary>
+        public static bool IsOk()
+        {
+            return License.IsOk();
+        }
+
+        /// <summary>
+        /// The connection opened for a batch of commands; disposing it closes what it opened.
+        /// pOpen opens the book file first when it is not open yet.
+        /// </summary>
+        public OpenDBConnection GetBookSql(bool pOpen)
+        {
+            if (pOpen && !this.IsOpened())
+            {
+                this.OpenConnectionOnly();
+            }
+            return this.OpenConnection();
+        }
+
+        /// <summary>
+        /// Whether the book has an admin login, so opening it asks for a password.
+        /// </summary>
+        public bool IsProtectedBook()
+        {
+            BookObject _Book = this.Open();
+            return _Book != null && _Book.AdminAuthentication != null && !string.IsNullOrEmpty(_Book.AdminAuthentication.Login);
+        }
+
+        /// <summary>
+        /// Whether pPassword opens the book for pLogin ("default" stands for the admin login); an unprotected book needs none.
+        /// </summary>
+        public bool CheckPassword(string pLogin, string pPassword)
+        {
+            BookObject _Book = this.Open();
+            if (_Book == null)
+            {
+                return false;
+            }
+            if (_Book.AdminAuthentication == null || string.IsNullOrEmpty(_Book.AdminAuthentication.Login))
+            {
+                return true;
+            }
+            AuthenticationObject _Login = string.Compare(pLogin, "default", true) == 0 ? _Book.AdminAuthentication : _Book.Authentication.Concat(new[] { _Book.AdminAuthentication }).FirstOrDefault(_Item => string.Compare(_Item.Login, pLogin, true) == 0);
+            return _Login != null && string.Compare(Utilities.GetMD5String(pPassword ?? ""), _Login.Password, false) == 0;
+        }
+
+        #endregion
+
         #region Overrides Base class
 
         /// <summary>

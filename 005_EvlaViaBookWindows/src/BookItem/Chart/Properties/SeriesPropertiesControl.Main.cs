@@ -8,6 +8,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
 namespace EvlaVia.BookWindows.BookItem.Chart.Properties {
+    using Table = EvlaVia.BookCore.Book.TableObject;
+    using Field = EvlaVia.BookCore.Book.FieldObject;
     public partial class SeriesPropertiesControl : LayoutUserControl {
         private bool _Loading;
         private Dictionary<String, int> _ImageMapping = new Dictionary<String, int>();
@@ -28,7 +30,7 @@ namespace EvlaVia.BookWindows.BookItem.Chart.Properties {
 
             // Field names match ignoring case. If none matches, the previous selection stays.
             if (!String.IsNullOrEmpty(pSeries.ArgumentDataMember)) {
-                foreach (BookCore.Book.Field wField in aArgumentDataMember.Properties.Items) {
+                foreach (Field wField in aArgumentDataMember.Properties.Items) {
                     if (String.Compare(wField.Name, pSeries.ArgumentDataMember, true) == 0) {
                         aArgumentDataMember.SelectedItem = wField;
                         break;
@@ -38,7 +40,7 @@ namespace EvlaVia.BookWindows.BookItem.Chart.Properties {
 
             // Only the first value member is shown.
             if (!String.IsNullOrEmpty(pSeries.ValueDataMembers[0])) {
-                foreach (BookCore.Book.Field wField in aValueDataMember.Properties.Items) {
+                foreach (Field wField in aValueDataMember.Properties.Items) {
                     if (String.Compare(wField.Name, pSeries.ValueDataMembers[0], true) == 0) {
                         aValueDataMember.SelectedItem = wField;
                         break;
@@ -72,13 +74,13 @@ namespace EvlaVia.BookWindows.BookItem.Chart.Properties {
             _Loading = false;
         }
 
-        public void LoadTable(BookCore.Book.Table pTable) {
+        public void LoadTable(Table pTable) {
             // Cleared first so another table's fields are not kept.
             aArgumentDataMember.Properties.Items.Clear();
             aValueDataMember.Properties.Items.Clear();
             // The argument list takes string, date, decimal and integer fields. The value list
             // takes only the numeric ones.
-            foreach (BookCore.Book.Field wField in pTable.Fields.Values) {
+            foreach (Field wField in pTable.Fields.Values) {
                 if (wField.BaseType == BookCore.Book.FieldBaseType.String ||
                     wField.BaseType == BookCore.Book.FieldBaseType.DateTime ||
                     wField.BaseType == BookCore.Book.FieldBaseType.Decimal ||

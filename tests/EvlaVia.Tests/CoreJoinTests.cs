@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using System.Linq;
+using EvlaVia.BookCore.Book;
+using EvlaVia.BookCore.Book.BookDB.VistaDBBook;
+using EvlaVia.BookCore.Common;
+using EvlaVia.BookCore.VistaDBBook;
+using Xunit;
+
+// The licence key is process-wide and BookCoreTests clears it, so the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace EvlaVia.Tests
+{
+    /// <summary>
+    /// The record job of the 005 half (table browser, card viewer) through the core's 005 names: BookDB, BookSchema, BookData, BookSettings.
+    /// </summary>
+    public class CoreJoinTests : IDisposable
+    {
+        private readonly string _Folder = Path.Combine(Path.GetTempPath(), "evlavia-join-" + Guid.NewGuid().ToString("N"));
+
+        public CoreJoinTests()
+        {
+            Directory.CreateDirectory(_Folder);
+            License.UpdateInfo("LICENSE-KEY-PLACEHOLDER");
+        }
+
+        public void Dispose()
+        {
+            License.UpdateInfo("");
+            try { Directory.Delete(_Folder, true); } catch (IOException) { }
+        }
+
+        [Fact]
+        public void Record_AddEditTagDelete_AndTableSetting_ThroughBookData()
+        {
+            string _Path = Path.Combine(_Folder, "Join.esb");
+            new FileInfo(Utilities.GetAppPath("Default.esb")).CopyTo(_Path, true);
+            long _Index;
+            using (var _DB = new VistaDBBookConnection(_Path, "", false))
+            {
+                BookObject _Book = BookSchema.ReadBook(_DB);
+                var _New = new TableObject(_Book, -1, -1, "People", "", "tester", DateTime.Today);
+                _New.PrepareFieldSchemaUpdate(new[] { new FieldObject(_New) { Name = "Name", Caption = "Name", Action = RequireAction.Insert } }.ToList());
+                _New.ID = _DB.GetNextTableIndex();
+                Assert.True(_DB.AddNewTableSchema(_New));
+                _Index = _New.ID;
+            }
+            using (var _DB = new VistaDBBookConnection(_Path, "", false))
+            {
+                BookObject _Book = BookSchema.ReadBook(_DB);
+                Assert.Equal(_Path, _Book.FileFullName);
+                TableObject _Table = _Book.Tables[_Index];
+                Assert.True(_Table.Fields.ContainsKey("name"));
+
+                var _Row = BookData.WriteEmptyRecord(_DB, _Table, -1).Rows[0];
+                BookData.UpdateField(_DB, _Table.Fields["Name"], "Ada", _Row);
+                BookData.WriteTag(_DB, _Table, _Row, "first");
+                Assert.Equal("first", BookData.ReadTag(_DB, _Table, _Row));
+                var _Read = BookData.ReadTable(_DB, _Table, "", "");
+                Assert.Equal("Ada", _Read.Rows.Cast<System.Data.DataRow>().Single()["Name"]);
+
+                _Table.StringSettings["layout_mode"] = "2";
+                using (var _Sql = _DB.GetBookSql(true))
+                {
+                    BookSettings.SaveTableSettings(_Table, _Sql);
+                }
+                BookData.DeleteRecord(_DB, _Table, _Row);
+                Assert.False(BookData.CheckRecordExist(_DB, _Table, Convert.ToInt64(_Row[BookObject.FieldNameAutoID])));
+            }
+            using (var _DB = new VistaDBBookConnection(_Path, "", true))
+            {
+                Assert.Equal("2", BookSchema.ReadBook(_DB).Tables[_Index].StringSettings["layout_mode", "0"]);
+            }
+        }
+    }
+}
