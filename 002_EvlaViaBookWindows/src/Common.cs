@@ -9,7 +9,7 @@ using Skin = EvlaVia.BookWindows.DevControl.Skin;
 
 namespace EvlaVia.BookWindows
 {
-    public static class Common
+    public static partial class Common
     {
         public const string Category = "GENERAL";
         public const string LicenseMessage = "Please register a license key to use this function!";

@@ -4,7 +4,7 @@ using EvlaVia.BookCore.Book;
 
 namespace EvlaVia.BookWindows
 {
-    public static class Common
+    public static partial class Common
     {
         public static bool SystemThreadStop = false;
 
@@ -167,7 +167,7 @@ namespace EvlaVia.BookWindows
                 // Boolean, Photo and Memo have no masks and yield an empty list.
                 case FieldBaseType.Boolean:
                     break;
-                case FieldBaseType.Photo:
+                case FieldBaseType.Image:
                     break;
                 case FieldBaseType.Memo:
                     break;
@@ -211,22 +211,22 @@ namespace EvlaVia.BookWindows
             if (path.EndsWith("\\")) return path + pFileName; else return path + "\\" + pFileName;
         }
 
-        public static string GetViewsPath(Book pBook)
+        public static string GetViewsPath(BookObject pBook)
         {
             return GetBaseDataPath(pBook, "views");
         }
 
-        public static string GetChartsPath(Book pBook)
+        public static string GetChartsPath(BookObject pBook)
         {
             return GetBaseDataPath(pBook, "charts");
         }
 
-        public static string GetReportsPath(Book pBook)
+        public static string GetReportsPath(BookObject pBook)
         {
             return GetBaseDataPath(pBook, "reports");
         }
 
-        public static string GetSchedulesPath(Book pBook)
+        public static string GetSchedulesPath(BookObject pBook)
         {
             return GetBaseDataPath(pBook, "schedules");
         }
@@ -236,7 +236,7 @@ namespace EvlaVia.BookWindows
         /// rather than the file name. Example: a book in D:\Books titled Sales gives
         /// D:\Books\Sales.data\views for "views", with no trailing backslash.
         /// </summary>
-        private static string GetBaseDataPath(Book pBook, string pName)
+        private static string GetBaseDataPath(BookObject pBook, string pName)
         {
             string path = "";
             System.IO.FileInfo fi = new System.IO.FileInfo(pBook.FileFullName);

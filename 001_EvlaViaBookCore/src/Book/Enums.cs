@@ -31,6 +31,16 @@ namespace EvlaVia.BookCore.Book
         DetailAggregate = 8,
 
         /// <summary>
+        /// A field added in the table designer.
+        /// </summary>
+        AddNewField = 32,
+
+        /// <summary>
+        /// A field copied from the field before it.
+        /// </summary>
+        UpdateBeforeField = 64,
+
+        /// <summary>
         /// Equals 22, so it also sets the Lookup and FieldExpression bits; testing (x &amp; Lookup)
         /// is true for AutoIncrement.
         /// </summary>

@@ -15,41 +15,17 @@ using EvlaVia.BookWindows.General;
 using DevExpress.XtraBars.Toolbar;
 
 using EvlaVia.BookWindows.Options;
-using EvlaVia.BookWindows.Common;
+using static EvlaVia.BookWindows.Common;
 using EvlaVia.BookWindows.Editor;
 using EvlaVia.BookWindows.Dashboard;
 using DevExpress.XtraBars.Helpers;
-using EvlaVia.BookWindows.Editor.Viewer;
-using EvlaVia.BookWindows.Viewer.Grid;
-using EvlaVia.BookWindows.Viewer.Scheduler;
 
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookCore.Book.BookDB;
 using EvlaVia.BookCore.Book.BookDB.VistaDBBook;
-using EvlaVia.BookCore.Book.Script;
-using EvlaVia.BookCore.Book.Event;
-using EvlaVia.BookCore.Book.FormView;
-using EvlaVia.BookCore.Book.BusinessRule;
-using EvlaVia.BookCore.Book.View;
-using EvlaVia.BookWindows.Dialog;
-using EvlaVia.BookWindows.Dialog.View.ViewFolder;
-using EvlaVia.BookWindows.Grid;
-using EvlaVia.BookCore.Book.TablePermission;
-using EvlaVia.BookWindows.Dialog.View;
-using EvlaVia.BookWindows.Book.Mail;
-using EvlaVia.BookWindows.Dialog.TablePermission;
-using EvlaVia.BookWindows.Viewer.Dialog;
-using EvlaVia.BookWindows.Diagmater;
-using EvlaVia.BookCore.Book.BusinessRule.Trigger;
-using EvlaVia.BookWindows.Dialog.BusinessRule;
-using EvlaVia.BookCore.Book.BusinessRule.ActionHandler;
-using EvlaVia.BookCore.Book.BusinessRule.ActionListener;
-using EvlaVia.BookWindows.Book.BookPanel;
-using EvlaVia.BookWindows.Dashboard.SearchTable;
+using static EvlaVia.BookWindows.Book.BookPanel;
 using DevExpress.XtraBars.Docking2010.Customization;
 using DevExpress.XtraBars.Docking2010;
-using EvlaVia.BookWindows.Viewer;
-using EvlaVia.BookWindows.Dialog.Script.Action;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraTreeList;
 using EvlaVia.BookWindows.Book;
@@ -57,10 +33,6 @@ using DevExpress.XtraRichEdit;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraCharts;
 using DevExpress.XtraScheduler;
-using EvlaVia.BookCore.Book.ExceptionHandler;
-using EvlaVia.BookWindows.Book.Table.Dashboard;
-using EvlaVia.BookCore.Book.InternetMessage;
-using EvlaVia.BookWindows.Service.EMail;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraGrid.Columns;
@@ -70,22 +42,12 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraVerticalGrid.ViewInfo;
-using EvlaVia.BookWindows.Viewer.VerticalGrid;
-using EvlaVia.BookWindows.Diagrammer;
-using EvlaVia.BookCore.Book.TableIntegration;
-using DevExpress.XtraCharts.Native;
-using EvlaVia.BookWindows.Viewer.View;
-using EvlaVia.BookWindows.Editor.View;
-using EvlaVia.BookCore.Book.ViewIntegration;
 using DevExpress.Office;
 using DevExpress.XtraWizard;
 using System.IO;
-using EvlaVia.BookWindows.Book.Backup;
 using EvlaVia.BookCore.Common;
 using EvlaVia.BookCore.Book.Plugin;
 using EvlaVia.BookCore.License;
-using EvlaVia.BookCore.Copyright;
-using EvlaVia.BookWindows.Editor.RichEdit.Dashboard;
 using NPOI.SS.Formula.Functions;
 using System.Security;
 
@@ -187,7 +149,7 @@ namespace EvlaVia.BookWindows.Base
                 ShortcutPanel pShortcutPanel = e.Item.Tag as ShortcutPanel;
                 if (pShortcutPanel != null)
                 {
-                    if (CheckAuthenticationRight("$_layout", AuthenticationObject.AuthenticationRight.Write, true))
+                    if (CheckAuthenticationRight("$_layout", AuthenticationObject.AuthenticationRight.Writable, true))
                     {
                         if (_PanelItem.ActualItem is TableObject) pShortcutPanel.AddItem(_PanelItem.ActualItem as TableObject);
                         else if (_PanelItem.ActualItem is BasePluginObject) pShortcutPanel.AddItem(_PanelItem.ActualItem as BasePluginObject);
@@ -466,8 +428,8 @@ namespace EvlaVia.BookWindows.Base
                 ShowEmptyStatus();
             }
 
-            bool pAllowLayout = CheckAuthenticationRight("$_layout", AuthenticationObject.AuthenticationRight.Write, false);
-            _ShortcutPanelCollection.ForEach(item => item.AllowDesign = pAllowLayout);
+            bool pAllowLayout = CheckAuthenticationRight("$_layout", AuthenticationObject.AuthenticationRight.Writable, false);
+            _ShortcutPanelCollection.ForEach(item => item.AllowItemDrop = pAllowLayout);
 
             aLoginLogout.SuperTip.Items.Clear();
             aLoginLogout.SuperTip.Items.AddTitle(aLoginLogout.Caption);
@@ -478,17 +440,17 @@ namespace EvlaVia.BookWindows.Base
 
         private void RefreshAuthentication()
         {
-            SetupPageGroup(aCreatePageGroup, CheckAuthenticationRight("$_addtable", AuthenticationObject.AuthenticationRight.Write, false));
-            SetupPageGroup(aSearchPageGroup, CheckAuthenticationRight("$_search", AuthenticationObject.AuthenticationRight.Write, false));
-            SetupPageGroup(aTabTagPageGroup, CheckAuthenticationRight("$_tag", AuthenticationObject.AuthenticationRight.Write, false));
-            SetupPageGroup(aDashboardPageGroup, CheckAuthenticationRight("$_dashboard", AuthenticationObject.AuthenticationRight.Write, false));
-            SetupPageGroup(aSchedulePageGroup, CheckAuthenticationRight("$_schedule", AuthenticationObject.AuthenticationRight.Write, false));
-            SetupPageGroup(aToolsMaintenanceGroup, CheckAuthenticationRight("$_maintenance", AuthenticationObject.AuthenticationRight.Write, false));
-            SetupPageGroup(aToolsOptionsGroup, CheckAuthenticationRight("$_bookoptions", AuthenticationObject.AuthenticationRight.Write, false));
-            SetupPageGroup(aToolsSkinGroup, CheckAuthenticationRight("$_skin", AuthenticationObject.AuthenticationRight.Write, false));
+            SetupPageGroup(aCreatePageGroup, CheckAuthenticationRight("$_addtable", AuthenticationObject.AuthenticationRight.Writable, false));
+            SetupPageGroup(aSearchPageGroup, CheckAuthenticationRight("$_search", AuthenticationObject.AuthenticationRight.Writable, false));
+            SetupPageGroup(aTabTagPageGroup, CheckAuthenticationRight("$_tag", AuthenticationObject.AuthenticationRight.Writable, false));
+            SetupPageGroup(aDashboardPageGroup, CheckAuthenticationRight("$_dashboard", AuthenticationObject.AuthenticationRight.Writable, false));
+            SetupPageGroup(aSchedulePageGroup, CheckAuthenticationRight("$_schedule", AuthenticationObject.AuthenticationRight.Writable, false));
+            SetupPageGroup(aToolsMaintenanceGroup, CheckAuthenticationRight("$_maintenance", AuthenticationObject.AuthenticationRight.Writable, false));
+            SetupPageGroup(aToolsOptionsGroup, CheckAuthenticationRight("$_bookoptions", AuthenticationObject.AuthenticationRight.Writable, false));
+            SetupPageGroup(aToolsSkinGroup, CheckAuthenticationRight("$_skin", AuthenticationObject.AuthenticationRight.Writable, false));
 
-            aDesignLayout.Enabled = CheckAuthenticationRight("$_layout", AuthenticationObject.AuthenticationRight.Write, false);
-            aResetLayout.Enabled = CheckAuthenticationRight("$_layout", AuthenticationObject.AuthenticationRight.Write, false);
+            aDesignLayout.Enabled = CheckAuthenticationRight("$_layout", AuthenticationObject.AuthenticationRight.Writable, false);
+            aResetLayout.Enabled = CheckAuthenticationRight("$_layout", AuthenticationObject.AuthenticationRight.Writable, false);
         }
 
         private bool IsAuthenticationRequire()
@@ -503,7 +465,7 @@ namespace EvlaVia.BookWindows.Base
             return false;
         }
 
-        public static bool CheckLicense(BookLicense.Edition pEdition = BookLicense.Edition.Advanced, bool pShowDialog = true)
+        public static bool CheckLicense(BookLicense.Edition pEdition = BookLicense.Edition.Professional, bool pShowDialog = true)
         {
             bool pCheck = false;
 

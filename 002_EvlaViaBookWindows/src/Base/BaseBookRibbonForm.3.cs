@@ -16,15 +16,9 @@ using EvlaVia.BookCore.Book.BookDB;
 using EvlaVia.BookCore.Book.BookDB.VistaDBBook;
 using EvlaVia.BookCore.Book.Plugin;
 using EvlaVia.BookCore.Common;
-using EvlaVia.BookWindows.About;
-using EvlaVia.BookWindows.Authentication;
 using EvlaVia.BookWindows.Book;
-using EvlaVia.BookWindows.BookPanel;
 using EvlaVia.BookWindows.Dashboard;
-using EvlaVia.BookWindows.DataMigration;
-using EvlaVia.BookWindows.DesignForm;
 using EvlaVia.BookWindows.General;
-using EvlaVia.BookWindows.Import;
 using EvlaVia.BookWindows.Options;
 using EvlaVia.BookWindows.Version;
 
@@ -155,7 +149,7 @@ namespace EvlaVia.BookWindows.Base
             if (File.Exists(e.Link.Item.Caption))
             {
                 VistaDBBookConnection _Connection = new VistaDBBookConnection();
-                _Connection.Init(e.Link.Item.Caption, "", "", "", false, ConnectionType.None);
+                _Connection.Init(e.Link.Item.Caption, "", "", "", false, ConnectionType.BookPath);
                 this.OpenBook(_Connection);
             }
             else
@@ -194,7 +188,7 @@ namespace EvlaVia.BookWindows.Base
             if (File.Exists(pConnection))
             {
                 VistaDBBookConnection _Connection = new VistaDBBookConnection();
-                _Connection.Init(pConnection, "", "", "", false, ConnectionType.None);
+                _Connection.Init(pConnection, "", "", "", false, ConnectionType.BookPath);
                 this.OpenBook(_Connection);
 
                 if (this.BookObject != null)
@@ -308,7 +302,7 @@ namespace EvlaVia.BookWindows.Base
                 byte[] _FilterByteArray = this.BookObject.GetProperty<byte[]>("dashboard_plugin_list_filter", null);
                 if (_FilterByteArray != null)
                 {
-                    KeyValuePair<string, string>[] _FilterList = EvlaVia.BookCore.Common.Utilities.Deserialize<KeyValuePair<string, string>[]>(_FilterByteArray);
+                    KeyValuePair<string, string>[] _FilterList = EvlaVia.BookCore.Common.Utilities.Deserialize<KeyValuePair<string, string>[]>(_FilterByteArray, null);
                     // Dictionary.Add throws on a repeated key. The outer catch then swallows it,
                     // and the dashboards and the main shortcut layout are left unloaded.
                     if (_FilterList != null) Array.ForEach(_FilterList, p => _PluginFilterListCollection.Add(p.Key, p.Value));
@@ -318,13 +312,13 @@ namespace EvlaVia.BookWindows.Base
                 byte[] _DashboardPluginByteArray = this.BookObject.GetProperty<byte[]>("dashboard_plugin_list", null);
                 if (_DashboardPluginByteArray != null)
                 {
-                    string[] _PluginStringList = EvlaVia.BookCore.Common.Utilities.Deserialize<string[]>(_DashboardPluginByteArray);
+                    string[] _PluginStringList = EvlaVia.BookCore.Common.Utilities.Deserialize<string[]>(_DashboardPluginByteArray, null);
                     if (_PluginStringList != null)
                     {
                         IEnumerable<BasePluginObject> _PluginDataList =
                             from _TableObject in this.BookObject.TableCollection
                             from _PluginItem in _TableObject.PluginDataCollection
-                            where _PluginStringList.Contains(string.Format("{0}-{1}", _TableObject.Index, _PluginItem.Index))
+                            where _PluginStringList.Contains(_PluginItem.GetMD5String())
                             select _PluginItem;
                         this.AddDashboard(_PluginDataList.ToArray(), _PluginFilterListCollection);
                     }
@@ -378,7 +372,7 @@ namespace EvlaVia.BookWindows.Base
             {
                 // Names come from the enum itself, so TryParse always succeeds and every kind,
                 // None included, is cleared.
-                PluginKind _Kind = PluginKind.None;
+                PluginKind _Kind = PluginKind.Unknown;
                 Enum.TryParse(_Name, out _Kind);
                 this.aBookPanel.ClearItem(_Kind);
             }

@@ -1,3 +1,4 @@
+using Utilities = EvlaVia.BookCore.Common.Utilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -13,8 +14,8 @@ using EvlaVia.BookCore.Book.BookDB;
 using EvlaVia.BookCore.Book.Plugin;
 using EvlaVia.BookCore.License;
 using EvlaVia.BookWindows.Book;
-using EvlaVia.BookWindows.Book.BookEvent;
-using EvlaVia.BookWindows.Book.BookPanel;
+using static EvlaVia.BookWindows.Book.BookEvent;
+using static EvlaVia.BookWindows.Book.BookPanel;
 using EvlaVia.BookWindows.Dashboard;
 using EvlaVia.BookWindows.General;
 using EvlaVia.BookWindows.Plugin;
@@ -217,7 +218,7 @@ namespace EvlaVia.BookWindows.Base {
                         TableObject _Table = pObject as TableObject;
                         if (_Table != null) {
                             if (CheckAuthenticationRight(_Table.GetRealTableName(),
-                                AuthenticationObject.AuthenticationRight.Read, true, true)) {
+                                AuthenticationObject.AuthenticationRight.Readonly, true, true)) {
 
                                 TableControlPanel _TablePanel = new TableControlPanel();
                                 _TablePanel.Dock = DockStyle.Fill;
@@ -263,15 +264,15 @@ namespace EvlaVia.BookWindows.Base {
                     #endregion
 
                     #region -- View / Dashboard / Schedule / Mail --
-                    case PluginKind.Plugin:
-                    case PluginKind.Dashboard:
+                    case PluginKind.View:
+                    case PluginKind.Chart: case PluginKind.Report:
                     case PluginKind.Schedule:
-                    case PluginKind.Flow:
+                    case PluginKind.Mining: case PluginKind.Calculator:
                     case PluginKind.Mail:
                         BasePluginObject _PluginObject = pObject as BasePluginObject;
                         if (_PluginObject != null) {
                             if (CheckAuthenticationRight(_PluginObject.GUID,
-                                AuthenticationObject.AuthenticationRight.Read, true, true)) {
+                                AuthenticationObject.AuthenticationRight.Readonly, true, true)) {
                                 // In app panel mode the plugin is embedded in _AppPanel instead of
                                 // opening a window. A caption is built only when the filter is a
                                 // PanelShortcutItem. For example, shortcut caption "Orders" with
@@ -344,7 +345,7 @@ namespace EvlaVia.BookWindows.Base {
             TableObject _Table = GetShortcutTableObject();
             if (_Table != null) {
                 if (CheckAuthenticationRight(_Table.GetRealTableName(),
-                    AuthenticationObject.AuthenticationRight.Update, true, true)) {
+                    AuthenticationObject.AuthenticationRight.Writable, true, true)) {
 
                     // The table is read with false before the dialog and read again with true
                     // after the schema update, and the second copy is what UpdateBookSchema
@@ -361,9 +362,9 @@ namespace EvlaVia.BookWindows.Base {
             } else {
                 BasePluginObject _PluginObject = GetShortcutPluginObject();
                 if (_PluginObject != null) {
-                    if (CheckLicense(BookLicense.Edition.Ultimate, true)) {
+                    if (CheckLicense(BookLicense.Edition.Professional, true)) {
                         if (CheckAuthenticationRight(_PluginObject.GUID,
-                            AuthenticationObject.AuthenticationRight.Update, true, true)) {
+                            AuthenticationObject.AuthenticationRight.Writable, true, true)) {
                             using (BasePluginForm _Frm = new BasePluginForm()) {
                                 if (_Frm.AddPluginData(_PluginObject, true)) {
                                     if (_Frm.ShowDialog() == DialogResult.OK) {
@@ -384,7 +385,7 @@ namespace EvlaVia.BookWindows.Base {
             TableObject _Table = GetShortcutTableObject();
             if (_Table != null) {
                 if (CheckAuthenticationRight(_Table.GetRealTableName(),
-                    AuthenticationObject.AuthenticationRight.Update, true, true)) {
+                    AuthenticationObject.AuthenticationRight.Writable, true, true)) {
                     _Table = BookObject.GetTableObject(Connection, _Table.ID, false);
                     TableObject _Table1 = TablePropertyPanel.ShowAddTableProperty(BookObject, _Table);
                     if (_Table1 != null) {
@@ -396,9 +397,9 @@ namespace EvlaVia.BookWindows.Base {
             } else {
                 BasePluginObject _PluginObject = GetShortcutPluginObject();
                 if (_PluginObject != null) {
-                    if (CheckLicense(BookLicense.Edition.Ultimate, true)) {
+                    if (CheckLicense(BookLicense.Edition.Professional, true)) {
                         if (CheckAuthenticationRight(_PluginObject.GUID,
-                            AuthenticationObject.AuthenticationRight.Update, true, true)) {
+                            AuthenticationObject.AuthenticationRight.Writable, true, true)) {
                             // The clone is given the source's Table object itself, not a cloned
                             // one, so the new view attaches to the same table. SourcePath is
                             // cleared and the caption is set to "New View".
@@ -427,7 +428,7 @@ namespace EvlaVia.BookWindows.Base {
             TableObject _Table = GetShortcutTableObject();
             if (_Table != null) {
                 if (CheckAuthenticationRight(_Table.GetRealTableName(),
-                    AuthenticationObject.AuthenticationRight.Update, true, true)) {
+                    AuthenticationObject.AuthenticationRight.Writable, true, true)) {
                     if (MessageDialog.GetQuestionMessageDialog(String.Format("Do you want to delete the table [{0}]?", _Table.Caption)).ShowDialog() == DialogResult.OK) {
                         UpdateBookSchema(BookChangeType.Delete, _Table);
                     }
@@ -435,9 +436,9 @@ namespace EvlaVia.BookWindows.Base {
             } else {
                 BasePluginObject _PluginObject = GetShortcutPluginObject();
                 if (_PluginObject != null) {
-                    if (CheckLicense(BookLicense.Edition.Ultimate, true)) {
+                    if (CheckLicense(BookLicense.Edition.Professional, true)) {
                         if (CheckAuthenticationRight(_PluginObject.GUID,
-                            AuthenticationObject.AuthenticationRight.Update, true, true)) {
+                            AuthenticationObject.AuthenticationRight.Writable, true, true)) {
 
                             if (MessageDialog.GetQuestionMessageDialog(String.Format("Do you want to delete the plugin \n[{0}]?", _PluginObject.Caption)).ShowDialog() == DialogResult.OK) {
                                 // The book's plugin list is updated before the stored plugin data

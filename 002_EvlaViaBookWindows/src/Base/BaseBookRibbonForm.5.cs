@@ -1,3 +1,4 @@
+using Utilities = EvlaVia.BookCore.Common.Utilities;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using EvlaVia.BookCore.Book;
@@ -130,7 +131,7 @@ namespace EvlaVia.BookWindows.Base
         {
             if (_PanelItem != null)
             {
-                if (CheckAuthenticationRight("$_layout", AuthenticationObject.AuthenticationRight.Add, true, true))
+                if (CheckAuthenticationRight("$_layout", AuthenticationObject.AuthenticationRight.Writable, true, true))
                 {
                     if (_PanelItem.ActualItem is TableObject)
                     {
@@ -148,7 +149,7 @@ namespace EvlaVia.BookWindows.Base
         {
             if (_ShortcutItem != null)
             {
-                if (CheckAuthenticationRight("$_layout", AuthenticationObject.AuthenticationRight.Add, true, true))
+                if (CheckAuthenticationRight("$_layout", AuthenticationObject.AuthenticationRight.Writable, true, true))
                 {
                     if (_ShortcutItem.ActualItem is TableObject)
                     {
@@ -176,7 +177,7 @@ namespace EvlaVia.BookWindows.Base
         {
             if (_ShortcutItem != null)
             {
-                if (CheckAuthenticationRight("$_layout", AuthenticationObject.AuthenticationRight.Add, true, true))
+                if (CheckAuthenticationRight("$_layout", AuthenticationObject.AuthenticationRight.Writable, true, true))
                 {
                     using (var _ShortcutItemPropertyForm = new ShortcutItemPropertyForm())
                     {
@@ -320,7 +321,7 @@ namespace EvlaVia.BookWindows.Base
         {
             if (BookObject == null) return;
 
-            if (CheckLicense(BookLicense.Edition.Enterprise, true))
+            if (CheckLicense(BookLicense.Edition.Professional, true))
             {
                 using (BaseNormalForm _BaseNormalForm = new BaseNormalForm())
                 {
@@ -414,7 +415,7 @@ namespace EvlaVia.BookWindows.Base
 
         private void aUser_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (CheckLicense(BookLicense.Edition.Enterprise, true))
+            if (CheckLicense(BookLicense.Edition.Professional, true))
             {
                 using (BaseNormalRibbonForm _BaseNormalRibbonForm = new BaseNormalRibbonForm())
                 {
@@ -615,7 +616,7 @@ namespace EvlaVia.BookWindows.Base
             {
                 if (_PanelItem.ActualItem is BasePluginObject)
                 {
-                    if (CheckAuthenticationRight("$_dashboard", AuthenticationObject.AuthenticationRight.Add, true, true))
+                    if (CheckAuthenticationRight("$_dashboard", AuthenticationObject.AuthenticationRight.Writable, true, true))
                     {
                         BasePluginObject _BasePluginObject = _PanelItem.ActualItem as BasePluginObject;
                         AddDashboard(_BasePluginObject);
@@ -699,7 +700,7 @@ namespace EvlaVia.BookWindows.Base
             {
                 if (_PanelItem.ActualItem is BasePluginObject)
                 {
-                    if (CheckAuthenticationRight("$_dashboard", AuthenticationObject.AuthenticationRight.Add, true, true))
+                    if (CheckAuthenticationRight("$_dashboard", AuthenticationObject.AuthenticationRight.Writable, true, true))
                     {
                         BasePluginObject _BasePluginObject = _PanelItem.ActualItem as BasePluginObject;
                         RemoveDashboard(_BasePluginObject);

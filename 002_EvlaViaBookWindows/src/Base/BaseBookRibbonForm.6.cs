@@ -8,7 +8,7 @@ using DevExpress.XtraReports.UI;
 
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookCore.Book.Plugin;
-using EvlaVia.BookWindows.Book.BookPanel;
+using static EvlaVia.BookWindows.Book.BookPanel;
 using EvlaVia.BookWindows.Dashboard;
 using EvlaVia.BookWindows.General.BookOptions;
 

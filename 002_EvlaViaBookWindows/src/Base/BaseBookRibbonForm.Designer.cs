@@ -99,7 +99,7 @@ namespace EvlaVia.BookWindows.Base
             switch (e.Kind)
             {
                 case EvlaVia.BookWindows.Dashboard.TagItemCloudPanel.ClickKind.Tag:
-                    foreach (var xTable in this.BookObject.TableCollection.Where(x => x.TableTags.SelectMany(y => y.Tags.Split(new[] { EvlaVia.BookWindows.Dashboard.TagItemCloud.SplitSeparator }, StringSplitOptions.RemoveEmptyEntries)).Distinct().Select(y => y.ToUpper()).Contains(e.Tag.Tag.ToUpper())))
+                    foreach (var xTable in this.BookObject.TableCollection.Where(x => e.AutoIDList.ContainsKey(Convert.ToInt32(x.ID))))
                     {
                         e.TableNameResult.Add(Convert.ToInt32(xTable.ID), xTable.Caption);
                     }
@@ -118,7 +118,7 @@ namespace EvlaVia.BookWindows.Base
         {
             var xTable = this.BookObject.GetTableObject(this.Connection, pTableID, false);
             var xPanelItem = new EvlaVia.BookWindows.Book.BookPanel.PanelItem(xTable);
-            OpenObject(xPanelItem.GetMD5String(), BookCore.Book.PluginKind.UserTable, xTable, string.IsNullOrEmpty(pFilter) ? null : pFilter);
+            OpenObject(xPanelItem.GetMD5String(), BookCore.Book.PluginKind.Table, xTable, string.IsNullOrEmpty(pFilter) ? null : pFilter);
         }
 
         private void aMailOptions_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -539,7 +539,7 @@ namespace EvlaVia.BookWindows.Base
                     if (xIsComplete)
                     {
                         var xConnection = new BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection();
-                        xConnection.Init(xPath, "", "", "", false, BookCore.Book.ConnectionType.None);
+                        xConnection.Init(xPath, "", "", "", false, BookCore.Book.ConnectionType.BookPath);
                         OpenBook(xConnection);
                     }
                 }

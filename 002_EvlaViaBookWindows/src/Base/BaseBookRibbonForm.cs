@@ -159,7 +159,7 @@ namespace EvlaVia.BookWindows.Base {
             if (!(Instance == null || Instance.BookObject == null)) {
                 // A table counts as already present only when both ID and Name match. The query is
                 // lazy and is evaluated at Count() inside the Add case.
-                IEnumerable<TableObject> _Tables = Instance.BookObject.TableCollection.Where(_TableObject => _TableObject.ID == pTableObject.ID && _TableObject.Name == pTableObject.Name);
+                IEnumerable<TableObject> _Tables = Instance.BookObject.TableCollection.Where(_TableObject => _TableObject.ID == pTableObject.ID && _TableObject.GetRealTableName() == pTableObject.GetRealTableName());
                 switch (pType) {
                     case BookEvent.BookChangeType.Add:
                         // Skipping duplicates keeps a repeated Add from listing the same table
@@ -322,7 +322,7 @@ namespace EvlaVia.BookWindows.Base {
                     if (!string.IsNullOrEmpty(_BookPath)) {
                         this.Cursor = Cursors.WaitCursor;
                         VistaDBBookConnection _Connection = new VistaDBBookConnection();
-                        _Connection.Init(_BookPath, "", "", "", false, ConnectionType.Local);
+                        _Connection.Init(_BookPath, "", "", "", false, ConnectionType.BookPath);
                         OpenBook(_Connection);
                         this.Cursor = Cursors.Default;
                     }

@@ -1,4 +1,3 @@
-using EvlaVia.BookWindows.Util;
 using System;
 using System.Collections.Generic;
 using System.Linq;

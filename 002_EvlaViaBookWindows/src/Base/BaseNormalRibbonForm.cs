@@ -1,3 +1,4 @@
+using Utilities = EvlaVia.BookCore.Common.Utilities;
 using System;
 using System.Drawing;
 using System.Drawing.Text;
@@ -280,7 +281,7 @@ namespace EvlaVia.BookWindows.Base
         var lBuffer = Registry.GetUserKey("Windows", string.Format("{0}_quickbar", FormKey), new byte[0]);
         if (lBuffer.Length > 0)
         {
-          var lQuickbarData = Utilities.Deserialize<System.Collections.Generic.List<string>>(lBuffer);
+          var lQuickbarData = Utilities.Deserialize<System.Collections.Generic.List<string>>(lBuffer, null);
           if (lQuickbarData != null)
             lQuickbarData.ForEach(delegate(string _ItemName)
             {

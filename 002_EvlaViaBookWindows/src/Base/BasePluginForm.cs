@@ -185,7 +185,7 @@ namespace EvlaVia.BookWindows.Base
          //----refresh the data pickup menu
          if (!IsDesigner && _DataFilterPage != null)
          {
-            if (PluginData.Kind == PluginKind.Table || PluginData.Kind == PluginKind.TreeList
+            if (PluginData.Kind == PluginKind.Table || PluginData.Kind == PluginKind.View
                || PluginData.Kind == PluginKind.Chart)
             {
                // The old page is torn down completely: its items leave the ribbon, its groups
@@ -274,7 +274,7 @@ namespace EvlaVia.BookWindows.Base
                }
             }
             //----Add the data pickup menu
-            if (PluginData.Kind == PluginKind.Table || PluginData.Kind == PluginKind.TreeList
+            if (PluginData.Kind == PluginKind.Table || PluginData.Kind == PluginKind.View
                || PluginData.Kind == PluginKind.Chart)
             {
                _DataFilterPage = AddDataFilterMenu(aMainRibbon);
@@ -324,7 +324,7 @@ namespace EvlaVia.BookWindows.Base
                   aItem.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
                   aItem.LargeWidth = 80;
                   if (di.ShortcutItem.LargeImage != null)
-                     aItem.LargeGlyph = di.ShortcutItem.LargeImage.ByteConvertToImage();
+                     aItem.LargeGlyph = EvlaVia.BookCore.Common.Utilities.ByteConvertToImage(di.ShortcutItem.LargeImage);
                   // The click handler reads this DragItem back from Tag.
                   aItem.Tag = di;
                   aItem.ItemClick += new ItemClickEventHandler(OnBarItemItemClick);
@@ -353,7 +353,7 @@ namespace EvlaVia.BookWindows.Base
          base.AddPanel(pBasePanel);
          //设置icon
          if (pBasePanel.Image != null)
-            Icon = pBasePanel.Image.ImageConvertToIcon();
+            Icon = EvlaVia.BookCore.Common.Utilities.ImageConvertToIcon(pBasePanel.Image);
       }
 
       #region <summary>Interface Implementation, from IBookForm</summary>

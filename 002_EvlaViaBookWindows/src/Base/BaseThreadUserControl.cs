@@ -179,7 +179,7 @@ namespace EvlaVia.BookWindows.Base
         public void SampleThreading()
         {
             // Returns 0 if a stop was requested before the work body ran, otherwise 1.
-            MainThreadControl.Start(delegate
+            MainThreadControl.Start((Func<int>)delegate
                                     {
                                         if (ThreadControlClass.ShouldStop) return 0;
 

@@ -36,15 +36,15 @@ namespace EvlaVia.BookWindows.Book
                     case PluginKind.Table:
                         aImage.Image = Resources.table_16;
                         break;
-                    case PluginKind.ExecuteCommands:
+                    case PluginKind.View:
                         break;
-                    case PluginKind.ExternalExecutables:
+                    case PluginKind.Chart:
                         break;
-                    case PluginKind.WebPage:
+                    case PluginKind.Report:
                         break;
-                    case PluginKind.CRUD:
+                    case PluginKind.Schedule:
                         break;
-                    case PluginKind.Form:
+                    case PluginKind.Mining:
                         break;
                 }
             }

@@ -158,10 +158,10 @@ namespace EvlaVia.BookWindows.Book
         {
             switch (pKind)
             {
-                case EvlaVia.BookCore.Book.PluginKind.Tabler: return this.aTableGroup;
-                case EvlaVia.BookCore.Book.PluginKind.Viewer: return this.aViewGroup;
-                case EvlaVia.BookCore.Book.PluginKind.Charter: return this.aChartGroup;
-                case EvlaVia.BookCore.Book.PluginKind.Reporter: return this.aReportGroup;
+                case EvlaVia.BookCore.Book.PluginKind.Table: return this.aTableGroup;
+                case EvlaVia.BookCore.Book.PluginKind.View: return this.aViewGroup;
+                case EvlaVia.BookCore.Book.PluginKind.Chart: return this.aChartGroup;
+                case EvlaVia.BookCore.Book.PluginKind.Report: return this.aReportGroup;
                 case EvlaVia.BookCore.Book.PluginKind.Schedule: return this.aScheduleGroup;
                 case EvlaVia.BookCore.Book.PluginKind.Mail: return this.aMailGroup;
             }
@@ -425,7 +425,7 @@ namespace EvlaVia.BookWindows.Book
                 this.Description = pTableObject.Description;
                 this.SmallImage = null;
                 this.LargeImage = null;
-                this.Kind = EvlaVia.BookCore.Book.PluginKind.Tabler;
+                this.Kind = EvlaVia.BookCore.Book.PluginKind.Table;
                 // Requires Owner and its Connection to be non-null, or construction throws.
                 this.ConnectionString = pTableObject.Owner.Connection.ConnectionString;
                 // Table keys are the numeric ID as text, so renaming a table keeps its hash.
@@ -606,7 +606,7 @@ namespace EvlaVia.BookWindows.Book
                 this.Description = pTableObject.Description;
                 this.SmallImage = null;
                 this.LargeImage = null;
-                this.Kind = EvlaVia.BookCore.Book.PluginKind.Tabler;
+                this.Kind = EvlaVia.BookCore.Book.PluginKind.Table;
                 this.ConnectionString = pTableObject.Owner.Connection.ConnectionString;
                 this.Key = pTableObject.ID.ToString();
                 // An empty filter makes both filter getters return an empty string, meaning no

@@ -1,6 +1,5 @@
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookCore.Book.BookDB;
-using EvlaVia.BookCore.Book.Item;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.Dashboard;
 using System;
@@ -14,6 +13,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
 using BookDB = EvlaVia.BookCore.Book.BookDB;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using EvlaVia.BookWindows.Common;
+using static EvlaVia.BookWindows.Common;
 using EvlaVia.BookWindows.General;
 
 namespace EvlaVia.BookWindows.Book {

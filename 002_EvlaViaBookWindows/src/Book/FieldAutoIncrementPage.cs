@@ -189,7 +189,7 @@ namespace EvlaVia.BookWindows.Book
                 aIncrementPattern.Text = "";
                 aResetPattern.Text = "";
             }
-            else if (pFieldObject.BaseType != FieldBaseType.Standard)
+            else if (pFieldObject.BaseType != FieldBaseType.String)
             {
                 // 사용자 정의 필드가 아닌 경우 기능을 비활성화한다.
                 aUseAutoIncrement.Enabled = false;

@@ -74,7 +74,7 @@ namespace EvlaVia.BookWindows.Book
 
             if (pFieldObject == null)
             {
-                aExpressionType.Text = FieldExpressType.Text.ToString();
+                aExpressionType.Text = FieldExpressType.None.ToString();
                 aExpression.Text = "";
                 aAggregateType.SelectedIndex = 0;
                 aTableList.SelectedIndex = 0;
@@ -137,7 +137,7 @@ namespace EvlaVia.BookWindows.Book
         {
             // The expression box is enabled only for non-Text types. The designer starts it
             // disabled, and Init's SelectedIndex = 0 runs this first.
-            aExpression.Enabled = ((FieldExpressType)Enum.Parse(typeof(FieldExpressType), (String)aExpressionType.SelectedItem)) != FieldExpressType.Text;
+            aExpression.Enabled = ((FieldExpressType)Enum.Parse(typeof(FieldExpressType), (String)aExpressionType.SelectedItem)) != FieldExpressType.None;
         }
 
         #endregion

@@ -179,16 +179,16 @@ namespace EvlaVia.BookWindows.Book
 
             // Defaults are allowed for Decimal, Integer, String and Datetime; mask and display
             // format only for Decimal, Integer and String.
-            aDefaultValue.Enabled = (_FieldObject.BaseType == FieldBaseType.Decimal ||
-                                     _FieldObject.BaseType == FieldBaseType.Integer || 
+            aDefaultValue.Enabled = (_FieldObject.BaseType == FieldBaseType.Number ||
+                                     _FieldObject.BaseType == FieldBaseType.Number || 
                                      _FieldObject.BaseType == FieldBaseType.String ||
-                                     _FieldObject.BaseType == FieldBaseType.Datetime);
+                                     _FieldObject.BaseType == FieldBaseType.DateTime);
 
-            aInputMask.Enabled = (_FieldObject.BaseType == FieldBaseType.Decimal ||
-                                  _FieldObject.BaseType == FieldBaseType.Integer) ||
+            aInputMask.Enabled = (_FieldObject.BaseType == FieldBaseType.Number ||
+                                  _FieldObject.BaseType == FieldBaseType.Number) ||
                                  _FieldObject.BaseType == FieldBaseType.String;
-            aDisplayFormat.Enabled = (_FieldObject.BaseType == FieldBaseType.Decimal ||
-                                      _FieldObject.BaseType == FieldBaseType.Integer) ||
+            aDisplayFormat.Enabled = (_FieldObject.BaseType == FieldBaseType.Number ||
+                                      _FieldObject.BaseType == FieldBaseType.Number) ||
                                      _FieldObject.BaseType == FieldBaseType.String;
         }
 

@@ -424,7 +424,7 @@ namespace EvlaVia.BookWindows.Book
 					// Rows flagged new mark their field for adding. Other fields keep their
 					// current Action.
 					if ((bool)_DataRow["isnew"])
-						_FieldObject.Action = RequireAction.Add;
+						_FieldObject.Action = RequireAction.Insert;
 
 					_FieldCollection.Add(_FieldObject);
 				}
@@ -444,7 +444,7 @@ namespace EvlaVia.BookWindows.Book
 					var _FieldObject = _DataRow["instance"] as FieldObject;
 
 					if ((bool)_DataRow["isnew"])
-						_FieldObject.Action = RequireAction.Add;
+						_FieldObject.Action = RequireAction.Insert;
 
 					_FieldCollection.Add(_FieldObject);
 				}

@@ -76,7 +76,7 @@ namespace EvlaVia.BookWindows.Book
             this.RefreshLookupInfo();
             if (pFieldObject == null)
             {
-                this.aLookupType.Text = LookupType.Internal.ToString();
+                this.aLookupType.Text = LookupType.None.ToString();
             }
             else
             {
@@ -285,7 +285,7 @@ namespace EvlaVia.BookWindows.Book
 
             switch (this.GetLookType())
             {
-                case LookupType.Internal:
+                case LookupType.None:
                     this.aBookList.Enabled = false;
                     this.aTableList.Enabled = false;
                     this.aKeyField.Enabled = false;
@@ -293,7 +293,7 @@ namespace EvlaVia.BookWindows.Book
                     break;
                 // Tables for this type come from the host via RequestCommand; the book list stays
                 // disabled.
-                case LookupType.External:
+                case LookupType.Internal:
                     this.aBookList.Enabled = false;
                     this.aTableList.Enabled = true;
                     this.aKeyField.Enabled = true;
@@ -301,7 +301,7 @@ namespace EvlaVia.BookWindows.Book
                     this.LoadTableList();
                     break;
                 // Tables for this type come from the book files found by InitBookList.
-                case LookupType.Shared:
+                case LookupType.External:
                     this.aBookList.Enabled = true;
                     this.aTableList.Enabled = true;
                     this.aKeyField.Enabled = true;
@@ -336,7 +336,7 @@ namespace EvlaVia.BookWindows.Book
                 return;
             }
 
-            if (this.GetLookType() == LookupType.Shared)
+            if (this.GetLookType() == LookupType.External)
             {
                 // Shared tables come from a book opened by this page, so their fields are reloaded
                 // here directly instead of being requested from the host.

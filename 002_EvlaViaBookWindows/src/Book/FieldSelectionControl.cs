@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookCore.Util;
 
 namespace EvlaVia.BookWindows.Book
 {
@@ -29,7 +28,7 @@ namespace EvlaVia.BookWindows.Book
                 {
                     this.aTableList.Properties.Items.Add(_Table);
                 }
-                else if (pAuthenticationObject.CheckRight(_Table.GetRealTableName(), AuthenticationObject.AuthenticationRight.VIEW, true))
+                else if (pAuthenticationObject.CheckRight(_Table.GetRealTableName(), AuthenticationObject.AuthenticationRight.Readonly, true))
                 {
                     this.aTableList.Properties.Items.Add(_Table);
                 }

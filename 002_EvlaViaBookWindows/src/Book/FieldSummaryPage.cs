@@ -218,8 +218,6 @@ namespace EvlaVia.BookWindows.Book {
                     break;
                 default:
                     aAggregate.Properties.Items.Add( AggregateType.Count.ToString() );
-                    aAggregate.Properties.Items.Add( AggregateType.First.ToString() );
-                    aAggregate.Properties.Items.Add( AggregateType.RandomOne.ToString() );
                     break;
                 }
             }

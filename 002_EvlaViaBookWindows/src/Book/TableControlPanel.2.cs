@@ -10,14 +10,11 @@ using EvlaVia.BookCore;
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookCore.Book.Plugin;
 using EvlaVia.BookCore.License;
-using EvlaVia.BookCore.Util;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.General;
 using EvlaVia.BookWindows.Layout;
-using EvlaVia.BookWindows.Localization;
 using EvlaVia.BookWindows.Plugin;
 using EvlaVia.BookWindows.Properties;
-using EvlaVia.BookWindows.Script;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -103,7 +100,7 @@ namespace EvlaVia.BookWindows.Book
             if (_ViewObject != null) return;
             // Saving the default layout requires the Default_Write right on the real table.
             // Without it the method returns and nothing is stored.
-            bool hisDefaultWrite = BaseBookRibbonForm.Instance.CheckAuthenticationRight(_Table.GetRealTableName(), AuthenticationObject.AuthenticationRight.Default_Write, false, true);
+            bool hisDefaultWrite = BaseBookRibbonForm.Instance.CheckAuthenticationRight(_Table.GetRealTableName(), AuthenticationObject.AuthenticationRight.Writable, false, true);
             if (!hisDefaultWrite) return;
             //--
             if (Mode == LayoutMode.TopBottom)
@@ -201,9 +198,9 @@ namespace EvlaVia.BookWindows.Book
                     // never added, because hisPluginMenu stays null.
                     switch (hisPluginData.Kind)
                     {
-                        case PluginKind.None:
+                        case PluginKind.Unknown:
                             break;
-                        case PluginKind.System:
+                        case PluginKind.Calculator:
                             break;
                         case PluginKind.View:
                             hisImageName = "view";
@@ -221,7 +218,7 @@ namespace EvlaVia.BookWindows.Book
                             hisImageName = "schedule";
                             hisPluginMenu = aScheduleList;
                             break;
-                        case PluginKind.Script:
+                        case PluginKind.Mining:
                             break;
                         case PluginKind.Mail:
                             hisImageName = "mail";
@@ -386,7 +383,7 @@ namespace EvlaVia.BookWindows.Book
             {
                 TableObject hisDetailTable = e.Item.Tag as TableObject;
                 // The Read right is required for both design and remove.
-                bool hisRead = BaseBookRibbonForm.Instance.CheckAuthenticationRight(hisDetailTable.GetRealTableName(), AuthenticationObject.AuthenticationRight.Read, true, true);
+                bool hisRead = BaseBookRibbonForm.Instance.CheckAuthenticationRight(hisDetailTable.GetRealTableName(), AuthenticationObject.AuthenticationRight.Readonly, true, true);
                 if (hisRead)
                 {
                     // The detail table is loaded again before it is used, instead of using the
@@ -436,7 +433,7 @@ namespace EvlaVia.BookWindows.Book
         private void OnImportDetailTablesItemClick(object sender, ItemClickEventArgs e)
         {
             // Importing into a detail table requires the Profession edition.
-            if (BaseBookRibbonForm.CheckLicense(BookLicense.Edition.Profession, true))
+            if (BaseBookRibbonForm.CheckLicense(BookLicense.Edition.Professional, true))
             {
                 // A focused grid row is required, because imported rows are attached to its AutoID
                 // as their parent.
@@ -447,7 +444,7 @@ namespace EvlaVia.BookWindows.Book
                     if (hisDetailTable != null)
                     {
                         // Importing requires the Default_Write right on the detail table.
-                        bool hisImport = BaseBookRibbonForm.Instance.CheckAuthenticationRight(hisDetailTable.GetRealTableName(), AuthenticationObject.AuthenticationRight.Default_Write, true, true);
+                        bool hisImport = BaseBookRibbonForm.Instance.CheckAuthenticationRight(hisDetailTable.GetRealTableName(), AuthenticationObject.AuthenticationRight.Writable, true, true);
                         if (hisImport)
                         {
                             DataImportControl hisImportPanel = new DataImportControl();

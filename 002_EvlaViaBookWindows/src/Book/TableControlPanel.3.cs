@@ -7,25 +7,15 @@ using EvlaVia.BookCore.Book;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using EvlaVia.BookCore.Book.BookDB;
-using BookGlobal = EvlaVia.BookCore.Book.BookGlobal;
 using EvlaVia.BookWindows.Layout;
-using EvlaVia.BookWindows.Configuration;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
-using EvlaVia.BookCore.Book.DataExchange;
-using EvlaVia.BookWindows.DataProcessing;
-using EvlaVia.BookCore.Parameter;
 using EvlaVia.BookCore.Book.Plugin;
 using EvlaVia.BookCore.License;
 using DevExpress.XtraBars;
-using EvlaVia.BookWindows.Plugin.Designer;
 using EvlaVia.BookWindows.Plugin;
 using EvlaVia.BookWindows.Base;
 using System.Linq.Expressions;
-using EvlaVia.BookWindows.Document;
-using EvlaVia.BookWindows.PrintLayout;
-using EvlaVia.BookWindows.Parameter;
-using EvlaVia.BookWindows.PrintLayout.Designer;
 
 namespace EvlaVia.BookWindows.Book
 {
@@ -46,7 +36,7 @@ namespace EvlaVia.BookWindows.Book
                 if (e.Item.Tag is BasePluginObject)
                 {
                     BasePluginObject vPlugin = e.Item.Tag as BasePluginObject;
-                    bool bRight = BaseBookRibbonForm.Instance.CheckAuthenticationRight(vPlugin.GUID, AuthenticationObject.AuthenticationRight.Design, true);
+                    bool bRight = BaseBookRibbonForm.Instance.CheckAuthenticationRight(vPlugin.GUID, AuthenticationObject.AuthenticationRight.Customizable, true);
                     if (bRight)
                     {
                         using (BasePluginForm vPluginForm = new BasePluginForm())
@@ -84,7 +74,7 @@ namespace EvlaVia.BookWindows.Book
                 if (e.Item.Tag is BasePluginObject)
                 {
                     BasePluginObject vPlugin = e.Item.Tag as BasePluginObject;
-                    bool bRight = BaseBookRibbonForm.Instance.CheckAuthenticationRight(vPlugin.GUID, AuthenticationObject.AuthenticationRight.Design, true);
+                    bool bRight = BaseBookRibbonForm.Instance.CheckAuthenticationRight(vPlugin.GUID, AuthenticationObject.AuthenticationRight.Customizable, true);
                     if (bRight)
                     {
                         if (MessageDialog.GetQuestionMessageDialog(string.Format("Do you want to delete the plugin \n[{0}]?", vPlugin.Caption)).ShowDialog() == DialogResult.OK)
@@ -107,7 +97,7 @@ namespace EvlaVia.BookWindows.Book
             if (e.Item.Tag is BasePluginObject)
             {
                 BasePluginObject vPlugin = e.Item.Tag as BasePluginObject;
-                bool bRight = BaseBookRibbonForm.Instance.CheckAuthenticationRight(vPlugin.GUID, AuthenticationObject.AuthenticationRight.Read, true);
+                bool bRight = BaseBookRibbonForm.Instance.CheckAuthenticationRight(vPlugin.GUID, AuthenticationObject.AuthenticationRight.Readonly, true);
                 if (bRight)
                 {
                     List<long> autoIDList = GetAutoIDList();
@@ -130,12 +120,12 @@ namespace EvlaVia.BookWindows.Book
 
         #region event data
 
-        public override event EventHandler<FormCloseRequestArgs> FormCloseRequest;
-        public override event EventHandler<DataChangedArgs> DataChanged;
-        public override event EventHandler PathChanged;
-        public override event EventHandler StatusChanged;
-        public override event EventHandler InfoChanged;
-        public override event EventHandler TitleChanged;
+        public override event EventHandler<FormCloseRequestArgs> FormCloseRequest = delegate { };
+        public override event EventHandler<DataChangedArgs> DataChanged = delegate { };
+        public override event EventHandler PathChanged = delegate { };
+        public override event EventHandler StatusChanged = delegate { };
+        public override event EventHandler InfoChanged = delegate { };
+        public override event EventHandler TitleChanged = delegate { };
 
         #endregion
 
@@ -501,7 +491,7 @@ namespace EvlaVia.BookWindows.Book
             {
                 // Rights are checked against the real table name, not the caption. A missing
                 // Update right forces the lock on, but a granted right never clears it.
-                bool vRight = BaseBookRibbonForm.Instance.CheckAuthenticationRight(_Table.GetRealTableName(), AuthenticationObject.AuthenticationRight.Update, false);
+                bool vRight = BaseBookRibbonForm.Instance.CheckAuthenticationRight(_Table.GetRealTableName(), AuthenticationObject.AuthenticationRight.Writable, false);
                 if (!vRight)
                 {
                     aLock.Checked = true;
@@ -543,7 +533,7 @@ namespace EvlaVia.BookWindows.Book
                 SetItemEnabled(aRecordEditingGroup, vRight, vRight);
                 SetItemEnabled(aLookupGroup, vRight, vRight);
 
-                bool vDesignRight = BaseBookRibbonForm.Instance.CheckAuthenticationRight(_Table.GetRealTableName(), AuthenticationObject.AuthenticationRight.Design, false);
+                bool vDesignRight = BaseBookRibbonForm.Instance.CheckAuthenticationRight(_Table.GetRealTableName(), AuthenticationObject.AuthenticationRight.Customizable, false);
                 // Without the Design right the structure page and its commands are hidden as well
                 // as disabled.
                 SetItemEnabled(aStructurePage, vDesignRight, vDesignRight);

@@ -123,7 +123,7 @@ namespace EvlaVia.BookWindows.Book
         {
             // For example, three checked rows give "3 Row(s) Checked".
             PathText = string.Format("{0} Row(s) Checked", aMainGrid.GetCheckedRowsCount(true));
-            StatusTextChangeEvent(this, new EventArgs());
+            PathChanged?.Invoke(this, new EventArgs());
         }
         private void aMainGrid_StatusChanged(object sender, EventArgs e)
         {
@@ -172,7 +172,7 @@ namespace EvlaVia.BookWindows.Book
 
                     foreach (TableObject _ChildTable in _TempTable)
                     {
-                        string _DeleteCommand = _Connection.GetHelper().GetDeleteByParent(_ChildTable.GetRealTableName(), _FocusedAutoID);
+                        string _DeleteCommand = _Connection.GetHelper().GetDeleteByParent(_ChildTable.GetRealTableName(), new long[] { _FocusedAutoID });
                         _Connection.GetCommand(_DeleteCommand).ExecuteNonQuery(_Connection);
                     }
                     
@@ -640,13 +640,13 @@ namespace EvlaVia.BookWindows.Book
 
             aMainGrid.RefreshInfoText();
 
-            if (aMainGrid.FilterInfo.HasFlag(FilterType.GridFilter)) _Info = "Grid Filter";
-            if (aMainGrid.FilterInfo.HasFlag(FilterType.SearchFilter)) _Info = (string.IsNullOrEmpty(_Info) ? "" : _Info + " && ") + "Search Filter";
+            if (aMainGrid.FilterInfo.HasFlag(FilterType.Grid)) _Info = "Grid Filter";
+            if (aMainGrid.FilterInfo.HasFlag(FilterType.Search)) _Info = (string.IsNullOrEmpty(_Info) ? "" : _Info + " && ") + "Search Filter";
 
             _Info = (string.IsNullOrEmpty(_Info) ? "No Filter : " : _Info + " : ") + aMainGrid.InfoText;
 
             InfoText = _Info;
-            InfoTextChangeEvent(this, new EventArgs());
+            InfoChanged?.Invoke(this, new EventArgs());
         }
 
         public void LoadViewObject(ViewObject pViewObject)

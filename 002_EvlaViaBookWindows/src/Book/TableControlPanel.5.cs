@@ -14,7 +14,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookCore.Book.BookDB;
 using EvlaVia.BookCore.Book.Plugin;
-using EvlaVia.BookCore.Formula;
 using EvlaVia.BookCore.License;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.General;
@@ -322,6 +321,7 @@ namespace EvlaVia.BookWindows.Book
                         DataColumn _Column;
                         switch (_Field.BaseType)
                         {
+#if FLOW_STATUS
                             case FieldBaseType.FlowStatus:
                                 // One flow-status field expands into four string/date columns
                                 // named Name + "Action", "ActionSummary", "ActionSignature" and
@@ -340,8 +340,9 @@ namespace EvlaVia.BookWindows.Book
                                 _ColumnFlowStatusSignatureTime.Caption = _Field.Caption + " Action Time";
                                 _ResultTable.Columns.Add(_ColumnFlowStatusSignatureTime);
                                 break;
+#endif
                             default:
-                                _Column = new DataColumn(_Field.Name, _Field.Type, "");
+                                _Column = new DataColumn(_Field.Name, _List[0].Table.Columns.Contains(_Field.Name) ? _List[0].Table.Columns[_Field.Name].DataType : typeof(string), "");
                                 _Column.Caption = _Field.Caption;
                                 _ResultTable.Columns.Add(_Column);
                                 break;
@@ -414,6 +415,7 @@ namespace EvlaVia.BookWindows.Book
                                             break;
                                     }
                                 }
+#if FLOW_STATUS
                                 DataTable _DetailTable = new DataTable();
                                 // Read Field Flow Table
                                 string _ApprovalActionTable = BookObject.FieldFlowTablePrefix + _Table.Index.ToString();
@@ -469,6 +471,7 @@ namespace EvlaVia.BookWindows.Book
                                         _ResultRow[_Field.Name + "ActionSignatureTime"] = _SortDataRow[FieldObject.FieldNameApprovalFlowTableApprovalTime];
                                     }
                                 });
+#endif
                                 _ResultTable.Rows.Add(_ResultRow);
                             });
                         // WriteSchema embeds the column definitions with the data, so ReadXml can

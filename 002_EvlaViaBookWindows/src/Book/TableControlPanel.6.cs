@@ -63,7 +63,7 @@ namespace EvlaVia.BookWindows.Book
                             {
                                 // Check field expression type.
 
-                                if (_Table.GetField(_tSearchControl.LastResult.LastFieldName).FieldExpression.ExpressionType == BookCore.Book.FieldExpressType.NormalText)
+                                if (_Table.GetField(_tSearchControl.LastResult.LastFieldName).FieldExpression.ExpressionType == BookCore.Book.FieldExpressType.None)
                                 {
                                     ReplaceFieldValue(_tSearchControl.LastResult.LastFieldName, _tSearchControl.LastResult.Info.Value, _tSearchControl.LastResult.Info.Start, _tSearchControl.LastResult.Info.Lenght, e.ReplaceText);
 
@@ -311,7 +311,7 @@ namespace EvlaVia.BookWindows.Book
                     {
                         // Check field expression type.
 
-                        if (_FieldObject.FieldExpression.ExpressionType == BookCore.Book.FieldExpressType.NormalText)
+                        if (_FieldObject.FieldExpression.ExpressionType == BookCore.Book.FieldExpressType.None)
                         {
                             _tValue = _Value;
 

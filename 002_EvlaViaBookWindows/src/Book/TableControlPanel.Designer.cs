@@ -2864,7 +2864,7 @@ namespace EvlaVia.BookWindows.Book
             this.aMainGrid.Caption = null;
             this.aMainGrid.DataRowMenu = this.aPopupMenuGridDataRow;
             this.aMainGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.aMainGrid.FilterInfo = EvlaVia.BookCore.Book.FilterType.Off;
+            this.aMainGrid.FilterInfo = EvlaVia.BookCore.Book.FilterType.None;
             this.aMainGrid.FormKey = null;
             this.aMainGrid.GroupRowMenu = null;
             this.aMainGrid.Image = null;
@@ -2918,7 +2918,7 @@ namespace EvlaVia.BookWindows.Book
             this.aMainCard.BufferCommandMode = false;
             this.aMainCard.Caption = null;
             this.aMainCard.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.aMainCard.FilterInfo = EvlaVia.BookCore.Book.FilterType.Off;
+            this.aMainCard.FilterInfo = EvlaVia.BookCore.Book.FilterType.None;
             this.aMainCard.FormKey = null;
             this.aMainCard.Image = null;
             this.aMainCard.InfoText = null;

@@ -17,22 +17,18 @@ using DevExpress.XtraLayout;
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookCore.Book.BookDB;
 using EvlaVia.BookCore.Book.Plugin;
-using EvlaVia.BookCore.Excel;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.Book.Summary;
 using EvlaVia.BookWindows.General.BookOptions;
 using EvlaVia.BookWindows.Layout;
 using EvlaVia.BookWindows.Layout.Search;
-using EvlaVia.BookWindows.Layout.Summary;
 using EvlaVia.BookWindows.Options;
 using EvlaVia.BookWindows.Plugin.Chart;
 using EvlaVia.BookWindows.Plugin.Mail;
 using EvlaVia.BookWindows.Plugin.Report;
 using EvlaVia.BookWindows.Plugin.Schedule;
-using EvlaVia.BookWindows.Plugin.Script;
 using EvlaVia.BookWindows.Plugin.View;
 using EvlaVia.BookWindows.Properties;
-using ExceptionMessage = EvlaVia.BookCore.ExceptionMessage;
 
 namespace EvlaVia.BookWindows.Book
 {
@@ -284,7 +280,7 @@ namespace EvlaVia.BookWindows.Book
     {
       // The constant list is shown only with a Professional license. The dialog is disposed when
       // it closes.
-      if (BaseBookRibbonForm.CheckLicense(BookCore.License.BookLicense.Edition.PROFESSIONAL, true))
+      if (BaseBookRibbonForm.CheckLicense(BookCore.License.BookLicense.Edition.Professional, true))
       {
         using (BookOptionsForm _Form = new BookOptionsForm())
         {
@@ -344,7 +340,7 @@ namespace EvlaVia.BookWindows.Book
               SaveDefaultLayout();
               Init(e.TableObject.Owner, e.TableObject);
               Open(e.TableObject.Owner.Connection);
-              DisplayWorkspaceChanged(this, new EventArgs());
+              TitleChanged?.Invoke(this, new EventArgs());
             }
             break;
           case BookEvent.BookChangeType.Delete:
@@ -403,13 +399,13 @@ namespace EvlaVia.BookWindows.Book
       aDesignPluginMenu.ItemLinks.Add(_DesignPluginMenu[PluginKind.Chart]);
       aDesignPluginMenu.ItemLinks.Add(_DesignPluginMenu[PluginKind.Schedule]);
       aDesignPluginMenu.ItemLinks.Add(_DesignPluginMenu[PluginKind.Mail]);
-      aDesignPluginMenu.ItemLinks.Add(_DesignPluginMenu[PluginKind.Script]);
+      aDesignPluginMenu.ItemLinks.Add(_DesignPluginMenu[PluginKind.View]);
 
       aDeletePluginMenu.ItemLinks.Add(_DeletePluginMenu[PluginKind.Report]);
       aDeletePluginMenu.ItemLinks.Add(_DeletePluginMenu[PluginKind.Chart]);
       aDeletePluginMenu.ItemLinks.Add(_DeletePluginMenu[PluginKind.Schedule]);
       aDeletePluginMenu.ItemLinks.Add(_DeletePluginMenu[PluginKind.Mail]);
-      aDeletePluginMenu.ItemLinks.Add(_DeletePluginMenu[PluginKind.Script]);
+      aDeletePluginMenu.ItemLinks.Add(_DeletePluginMenu[PluginKind.View]);
     }
 
     private void aLock_CheckedChanged(object sender, ItemClickEventArgs e)
@@ -420,7 +416,7 @@ namespace EvlaVia.BookWindows.Book
         {
           // Unlocking requires the Update right on the real table name. If the right is refused,
           // the lock is checked again.
-          if (!BaseBookRibbonForm.Instance.CheckAuthenticationRight(_Table.GetRealTableName(), AuthenticationObject.AuthenticationRight.Update, true, true))
+          if (!BaseBookRibbonForm.Instance.CheckAuthenticationRight(_Table.GetRealTableName(), AuthenticationObject.AuthenticationRight.Writable, true, true))
           {
             aLock.Checked = true;
           }

@@ -402,11 +402,11 @@ namespace EvlaVia.BookWindows.Book
             // matching check wins. GroupIndex 1 makes the type buttons exclusive.
             FieldBaseType wType = FieldBaseType.String;
             if (aTypeString.Checked) wType = FieldBaseType.String;
-            if (aTypeNumber.Checked) wType = FieldBaseType.Int;
+            if (aTypeNumber.Checked) wType = FieldBaseType.Number;
             if (aTypeDateTime.Checked) wType = FieldBaseType.DateTime;
-            if (aTypeBoolean.Checked) wType = FieldBaseType.Bool;
+            if (aTypeBoolean.Checked) wType = FieldBaseType.Boolean;
             if (aTypeImage.Checked) wType = FieldBaseType.Image;
-            if (aTypeMemo.Checked) wType = FieldBaseType.Text;
+            if (aTypeMemo.Checked) wType = FieldBaseType.Memo;
 
             // Cleared first, so an unknown pType leaves the combo empty.
             pComboBox.Items.Clear();
@@ -534,11 +534,11 @@ namespace EvlaVia.BookWindows.Book
 
             // Falls back to String when no type button is checked.
             if (aTypeString.Checked) wNewField.BaseType = FieldBaseType.String;
-            else if (aTypeNumber.Checked) wNewField.BaseType = FieldBaseType.Int;
-            else if (aTypeBoolean.Checked) wNewField.BaseType = FieldBaseType.Bool;
+            else if (aTypeNumber.Checked) wNewField.BaseType = FieldBaseType.Number;
+            else if (aTypeBoolean.Checked) wNewField.BaseType = FieldBaseType.Boolean;
             else if (aTypeDateTime.Checked) wNewField.BaseType = FieldBaseType.DateTime;
             else if (aTypeImage.Checked) wNewField.BaseType = FieldBaseType.Image;
-            else if (aTypeMemo.Checked) wNewField.BaseType = FieldBaseType.Text;
+            else if (aTypeMemo.Checked) wNewField.BaseType = FieldBaseType.Memo;
             else wNewField.BaseType = FieldBaseType.String;
 
             // The field is added to the table before the list, so the list shows a field the table
@@ -681,7 +681,7 @@ namespace EvlaVia.BookWindows.Book
         {
             // Lookup options need the Advance edition. Otherwise the method returns without
             // opening the form.
-            if (!BaseBookRibbonForm.CheckLicense(BookLicense.Edition.Advance, true))
+            if (!BaseBookRibbonForm.CheckLicense(BookLicense.Edition.Professional, true))
                 return;
 
             FieldObject wFieldObject = aFieldList.GetCurrentFieldObject();

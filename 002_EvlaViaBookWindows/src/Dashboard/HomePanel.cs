@@ -11,7 +11,6 @@ using EvlaVia.BookWindows.Book;
 using EvlaVia.BookWindows.General;
 using EvlaVia.BookWindows.DevControl;
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookCore.Data;
 
 namespace EvlaVia.BookWindows.Dashboard
 {

@@ -42,7 +42,7 @@ namespace EvlaVia.BookWindows.Dashboard
             this.aMainGridResult.Caption = null;
             this.aMainGridResult.DataRowMenu = null;
             this.aMainGridResult.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.aMainGridResult.FilterInfo = EvlaVia.BookCore.Book.FilterType.ALL;
+            this.aMainGridResult.FilterInfo = EvlaVia.BookCore.Book.FilterType.Grid | EvlaVia.BookCore.Book.FilterType.Search | EvlaVia.BookCore.Book.FilterType.User;
             this.aMainGridResult.FormKey = null;
             this.aMainGridResult.GroupRowMenu = null;
             this.aMainGridResult.Image = null;

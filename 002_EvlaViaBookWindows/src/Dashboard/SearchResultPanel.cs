@@ -6,9 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookCore.Book.BookDB;
-using EvlaVia.BookCore.Utility;
 using EvlaVia.BookWindows.Base;
-using EvlaVia.BookCore.Base;
 using System.Threading;
 
 namespace EvlaVia.BookWindows.Dashboard
@@ -331,7 +329,7 @@ namespace EvlaVia.BookWindows.Dashboard
 
             switch (pFieldObject.BaseType)
             {
-                case FieldBaseType.StringType:
+                case FieldBaseType.String:
                     // Single quotes are doubled so the keyword stays inside the string literal;
                     // the field matches when it contains the keyword anywhere.
                     inResult = string.Format("(#[{0}] like '%{1}%')", pFieldObject.Name,
@@ -339,13 +337,13 @@ namespace EvlaVia.BookWindows.Dashboard
                     break;
                 // Number fields match only when the keyword parses as a decimal, and then only on
                 // equality, so "5" matches 5 but not 15.
-                case FieldBaseType.NumberType:
+                case FieldBaseType.Number:
                     decimal inValue = 0;
                     if (decimal.TryParse(pValue.ToString(), out inValue))
                         inResult = string.Format("(#[{0}] = {1})", pFieldObject.Name,
                         inValue);
                     break;
-                case FieldBaseType.DateTimeType:
+                case FieldBaseType.DateTime:
                     DateTime inDateTime;
                     if (DateTime.TryParse(pValue.ToString(), out inDateTime))
                     {
@@ -383,16 +381,16 @@ namespace EvlaVia.BookWindows.Dashboard
                     else
                         inResult = string.Format("({0} or {1})", inResult, string.Join(" or ", inDateTimeList));
                     break;
-                case FieldBaseType.BoolType:
+                case FieldBaseType.Boolean:
                     bool inBoolValue = false;
                     if (bool.TryParse(pValue.ToString(), out inBoolValue))
                         inResult = string.Format("(#[{0}] = {1})", pFieldObject.Name,
                         inBoolValue);
                     break;
                 // Key fields never contribute a condition.
-                case FieldBaseType.IndexKeyType:
+                case FieldBaseType.Image:
                     break;
-                case FieldBaseType.ManyToOneKeyType:
+                case FieldBaseType.Memo:
                     break;
             }
             return inResult;

@@ -1,6 +1,6 @@
 using System;
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookWindows.Book.BookPanel;
+using static EvlaVia.BookWindows.Book.BookPanel;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.Properties;
 
@@ -105,13 +105,13 @@ namespace EvlaVia.BookWindows.Dashboard
                         aSmallImage.Image = Resources.table_16;
                         aLargeImage.Image = Resources.table_32;
                         break;
-                    case PluginKind.EditData:
+                    case PluginKind.View:
                         break;
-                    case PluginKind.Link:
+                    case PluginKind.Chart:
                         break;
-                    case PluginKind.HTML:
+                    case PluginKind.Schedule:
                         break;
-                    case PluginKind.Screen:
+                    case PluginKind.Mining:
                         break;
                     case PluginKind.Report:
                         break;
@@ -168,13 +168,13 @@ namespace EvlaVia.BookWindows.Dashboard
                         aSmallImage.Image = Resources.table_16;
                         aLargeImage.Image = Resources.table_32;
                         break;
-                    case PluginKind.EditData:
+                    case PluginKind.View:
                         break;
-                    case PluginKind.Link:
+                    case PluginKind.Chart:
                         break;
-                    case PluginKind.HTML:
+                    case PluginKind.Schedule:
                         break;
-                    case PluginKind.Screen:
+                    case PluginKind.Mining:
                         break;
                     case PluginKind.Report:
                         break;

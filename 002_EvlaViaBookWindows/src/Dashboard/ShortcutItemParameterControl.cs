@@ -1,11 +1,9 @@
 using System.Windows.Forms;
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookCore.Book.Plugin;
-using EvlaVia.BookCore.DataHandler;
 using EvlaVia.BookWindows.Base;
-using EvlaVia.BookWindows.Book.BookPanel;
+using static EvlaVia.BookWindows.Book.BookPanel;
 using EvlaVia.BookWindows.Book.Filter;
-using EvlaVia.BookWindows.Book.SqlManager;
 using EvlaVia.BookWindows.Plugin;
 
 namespace EvlaVia.BookWindows.Dashboard

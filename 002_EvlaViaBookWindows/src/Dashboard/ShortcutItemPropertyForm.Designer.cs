@@ -81,7 +81,7 @@ namespace EvlaVia.BookWindows.Dashboard
             this.aShortcutItemIcon.DefaultImage = null;
             this.aShortcutItemIcon.DefaultLargeImage = null;
             this.aShortcutItemIcon.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.aShortcutItemIcon.FilterInfo = EvlaVia.BookCore.Book.FilterType.Nothing;
+            this.aShortcutItemIcon.FilterInfo = EvlaVia.BookCore.Book.FilterType.None;
             this.aShortcutItemIcon.FormKey = null;
             this.aShortcutItemIcon.Image = null;
             this.aShortcutItemIcon.InfoText = null;
@@ -115,7 +115,7 @@ namespace EvlaVia.BookWindows.Dashboard
             this.aShortcutItemParameter.Description = "";
             this.aShortcutItemParameter.DescriptionVisible = true;
             this.aShortcutItemParameter.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.aShortcutItemParameter.FilterInfo = EvlaVia.BookCore.Book.FilterType.Nothing;
+            this.aShortcutItemParameter.FilterInfo = EvlaVia.BookCore.Book.FilterType.None;
             this.aShortcutItemParameter.FilterString = "";
             this.aShortcutItemParameter.FormKey = null;
             this.aShortcutItemParameter.Image = null;

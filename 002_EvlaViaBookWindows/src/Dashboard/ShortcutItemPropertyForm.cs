@@ -5,7 +5,7 @@ using EvlaVia.BookCore.Book.Plugin;
 using EvlaVia.BookCore.Common;
 using EvlaVia.BookCore.License;
 using EvlaVia.BookWindows.Base;
-using EvlaVia.BookWindows.Book.BookPanel;
+using static EvlaVia.BookWindows.Book.BookPanel;
 using EvlaVia.BookWindows.Plugin;
 using EvlaVia.BookWindows.Properties;
 using EvlaVia.BookCore.Book;
@@ -20,7 +20,7 @@ namespace EvlaVia.BookWindows.Dashboard
 
             // Without an Enterprise licence the parameters page stays visible, but its control is
             // disabled and a red notice explains why. The icon page still works.
-            if (!BaseBookRibbonForm.CheckLicense(BookLicense.Edition.Enterprise, false))
+            if (!BaseBookRibbonForm.CheckLicense(BookLicense.Edition.Professional, false))
             {
                 aShortcutItemParameter.Enabled = false;
                 aMessage.Text = "Please register a license key to use this function!";

@@ -8,7 +8,7 @@ using System.Linq;
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookCore.Book.Plugin;
 using EvlaVia.BookCore.Common;
-using EvlaVia.BookWindows.Book.BookPanel;
+using static EvlaVia.BookWindows.Book.BookPanel;
 using EvlaVia.BookWindows.Plugin;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.Book;
@@ -19,7 +19,7 @@ namespace EvlaVia.BookWindows.Dashboard
 	/// <summary>
 	/// A dashboard shortcut container panel
 	/// </summary>
-	public class ShortcutPanel : BaseThreadUserControl, IDashboardPanel, DevExpress.Utils.Controls.IXtraResizableControl
+	public partial class ShortcutPanel : BaseThreadUserControl, IDashboardPanel, DevExpress.Utils.Controls.IXtraResizableControl
 	{
 		#region Private memebers - Event
 

@@ -8,10 +8,8 @@ using System.Net;
 using System.Windows.Forms;
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookCore.Book.BookDB;
-using EvlaVia.BookCore.DevWork;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.DevControl;
-using EvlaVia.BookWindows.DevEx.Dialog;
 
 namespace EvlaVia.BookWindows.Dashboard
 {

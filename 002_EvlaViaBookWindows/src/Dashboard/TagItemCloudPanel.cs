@@ -6,12 +6,9 @@ using System.Windows.Forms;
 using System.Data;
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookWindows.DevControl;
-using EvlaVia.BookCore.Management;
 using EvlaVia.BookCore.Book.BookDB;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookCore;
-using EvlaVia.BookCore.DBProvider;
-using EvlaVia.BookCore.Language;
 
 namespace EvlaVia.BookWindows.Dashboard
 {

@@ -14,7 +14,7 @@ namespace EvlaVia.BookWindows.Editor
     using EvlaVia.BookCore.Common;
     using EvlaVia.BookWindows.General;
     using EvlaVia.BookWindows.Editor.String;
-    using EvlaVia.BookWindows.Editor.String.FileEditor;
+    using static EvlaVia.BookWindows.Editor.String.FileEditor;
 
     /// <summary>
     /// Editor Option Form

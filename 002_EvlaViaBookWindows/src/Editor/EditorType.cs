@@ -9,7 +9,7 @@ namespace EvlaVia.BookWindows.Editor
     public class EditorType : Attribute
     {
         public static Dictionary<FieldBaseType, List<Type>> EditorList = new Dictionary<FieldBaseType, List<Type>>();
-        public FieldBaseType Type = FieldBaseType.ftString;
+        public FieldBaseType Type = FieldBaseType.String;
         public string Name = "";
         public bool Default = false;
         public bool Enabled = true;
@@ -139,22 +139,22 @@ namespace EvlaVia.BookWindows.Editor
                 // A base type without a case here leaves editorClass null, and null is returned.
                 switch (pField.BaseType)
                 {
-                    case FieldBaseType.ftString:
+                    case FieldBaseType.String:
                         editorClass = typeof(BookWindows.Editor.String.StringEditor);
                         break;
-                    case FieldBaseType.ftNumber:
+                    case FieldBaseType.Number:
                         editorClass = typeof(BookWindows.Editor.Number.NumberEditor);
                          break;
-                    case FieldBaseType.ftDateTime:
+                    case FieldBaseType.DateTime:
                         editorClass = typeof(BookWindows.Editor.Date.DateTimeEditor);
                         break;
-                   case FieldBaseType.ftBoolean:
+                   case FieldBaseType.Boolean:
                         editorClass = typeof(BookWindows.Editor.Boolean.BooleanEditor);
                         break;
-                   case FieldBaseType.ftImage:
+                   case FieldBaseType.Image:
                         editorClass = typeof(BookWindows.Editor.Image.ImageEditor);
                         break;
-                   case FieldBaseType.ftMemo:
+                   case FieldBaseType.Memo:
                         editorClass = typeof(BookWindows.Editor.Memo.MemoEditor);
                         break;
                 }
@@ -228,7 +228,7 @@ namespace EvlaVia.BookWindows.Editor
                     editorBase.ShowEmptyValue();
 
                     // A field with a non-empty expression gets a read-only editor.
-                    if (pField.FieldExpression.ExpressionType != FieldExpressType.etNone && !string.IsNullOrEmpty(pField.FieldExpression.ExpressionString))
+                    if (pField.FieldExpression.ExpressionType != FieldExpressType.None && !string.IsNullOrEmpty(pField.FieldExpression.ExpressionString))
                     {
                         editorBase.SetReadonly(true);
                     }

@@ -26,7 +26,7 @@ namespace EvlaVia.BookWindows.Editor
     {
         public T OldValue;
         public T NewValue;
-        public Boolean Cancel = false;
+        public bool Cancel = false;
 
         public ControlEditorValueChangingArgs(T oOldValue, T oNewValue)
         {

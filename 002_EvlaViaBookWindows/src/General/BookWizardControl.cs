@@ -8,10 +8,7 @@ using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraEditors;
 
 using EvlaVia.BookCore.Common;
-using EvlaVia.BookCore.Message;
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookCore.Cache;
-using EvlaVia.BookCore.Environment;
 
 namespace EvlaVia.BookWindows.General
 {

@@ -134,7 +134,7 @@ namespace EvlaVia.BookWindows.General
                 {
                     bool _IsRichEdit = false;
                     // Check if it is RTF
-                    _IsRichEdit = (_FieldObject.BaseType == FieldBaseType.RTF);
+                    _IsRichEdit = (_FieldObject.BaseType == FieldBaseType.Memo);
                     // For table Orders and field Qty the key is "Orders.Qty". GetDisplayInfo
                     // builds the same format, so both must stay identical.
                     string _Key = string.Format("{0}.{1}", pTableObject.GetRealTableName(), _FieldObject.Name);
@@ -302,12 +302,12 @@ namespace EvlaVia.BookWindows.General
                             case FieldBaseType.Boolean:
                                 _IsMatch = (_FieldType == typeof(Boolean));
                                 break;
-                            case FieldBaseType.Blob:
+                            case FieldBaseType.Image:
                                 _IsMatch = (_FieldType == typeof(Byte[]));
                                 break;
                             // RTF content is held in a string column, so it uses the same test as
                             // String.
-                            case FieldBaseType.RTF:
+                            case FieldBaseType.Memo:
                                 _IsMatch = (_FieldType == typeof(string));
                                 break;
                         }

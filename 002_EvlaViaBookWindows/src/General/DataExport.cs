@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 
 using EvlaVia.BookCore.Common;
-using EvlaVia.BookCore.Message;
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookWindows.Plugin.View;
 
@@ -99,7 +98,7 @@ namespace EvlaVia.BookWindows.General
             // list with no header.
             if (pViewObject.DesignerData != null)
             {
-                _ViewFieldCollection = Utilities.Deserialize<ViewObject.ViewFieldCollection>(pViewObject.DesignerData, null, false);
+                _ViewFieldCollection = EvlaVia.BookCore.Common.Utilities.Deserialize<ViewObject.ViewFieldCollection>(pViewObject.DesignerData, null, false);
             }
 
             if (_ViewFieldCollection == null)
@@ -168,7 +167,7 @@ namespace EvlaVia.BookWindows.General
                                 // quotes. An empty quote string gives the bare value.
                                 _ResultList.Add(string.Format("{0}{1}{0}", pQuote, pDataRow[_FieldName].ToString()));
                             }
-                            else if (Utilities.IsNumber(pDataRow[_FieldName]))
+                            else if (EvlaVia.BookCore.Common.Utilities.IsNumber(pDataRow[_FieldName]))
                             {
                                 _ResultList.Add(pDataRow[_FieldName].ToString());
                             }

@@ -10,7 +10,6 @@ using System.Xml;
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.Book;
-using Common;
 using EvlaVia.BookWindows.General.ImportOptions;
 using DevExpress.XtraEditors;
 using EvlaVia.BookCore.Book.BookDB;
@@ -19,7 +18,6 @@ using EvlaVia.BookCore.Book.BookDB.VistaDBBook;
 using System.Text;
 using EvlaVia.BookWindows.General.Database.Access;
 using DevExpress.Utils;
-using EvlaVia.BookCore.Delegate;
 using Regex = System.Text.RegularExpressions.Regex;
 using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraVerticalGrid;
@@ -106,7 +104,7 @@ namespace EvlaVia.BookWindows.General
 			}
 		}
 		
-		public override RibbonControl GetRibbonMenu()
+		public override DevExpress.XtraBars.Ribbon.RibbonControl GetRibbonMenu()
 		{
 			return aRibbon;
 		}
@@ -226,7 +224,7 @@ namespace EvlaVia.BookWindows.General
 		{
 			switch(pBaseType)
 			{
-				case FieldBaseType.Text:
+				case FieldBaseType.String:
 					return "";
 					
 				case FieldBaseType.Number:
@@ -241,7 +239,7 @@ namespace EvlaVia.BookWindows.General
 				case FieldBaseType.Image:
 					return null;
 					
-				case FieldBaseType.Command:
+				case FieldBaseType.Memo:
 					return "";
 			}
 			
@@ -252,7 +250,7 @@ namespace EvlaVia.BookWindows.General
 		{
 			switch(pBaseType)
 			{
-				case FieldBaseType.Text:
+				case FieldBaseType.String:
 					return typeof(string);
 					
 				case FieldBaseType.Number:
@@ -267,7 +265,7 @@ namespace EvlaVia.BookWindows.General
 				case FieldBaseType.Image:
 					return typeof(Image);
 					
-				case FieldBaseType.Command:
+				case FieldBaseType.Memo:
 					return typeof(string);
 			}
 			
@@ -955,7 +953,7 @@ namespace EvlaVia.BookWindows.General
 			try
 			{
 				VistaDBBookConnection aConnection = new VistaDBBookConnection();
-				aConnection.Init(pFile, "", "", "", false, ConnectionType.Import);
+				aConnection.Init(pFile, "", "", "", false, ConnectionType.BookPath);
 				
 				BookObject aTempBook = aConnection.Open();
 				
@@ -1095,7 +1093,7 @@ namespace EvlaVia.BookWindows.General
 			
 			{
 				_MainDataTable.Columns.Add(aColumnName, typeof(string));
-				_MainDataTable.Columns[aColumnName].DefaultValue = GetDefaultValue(FieldBaseType.Text);
+				_MainDataTable.Columns[aColumnName].DefaultValue = GetDefaultValue(FieldBaseType.String);
 				
 				// The grid column is set up here by hand rather than through ReloadMainGrid.
 				// ReloadMainGrid reruns AutoMatching, which would overwrite the mapping choices

@@ -244,18 +244,18 @@ namespace EvlaVia.BookWindows.General
                             Type _DataType = pDataTable.Columns[_GridColumn.FieldName].DataType;
                             switch (_FieldObject.BaseType)
                             {
-                                case FieldBaseType.Text:
+                                case FieldBaseType.String:
                                     _DataTypeOK = _DataType == typeof(string); break;
-                                case FieldBaseType.Numeric:
+                                case FieldBaseType.Number:
                                     _DataTypeOK = _DataType == typeof(decimal) || _DataType == typeof(short) ||
                                         _DataType == typeof(int) || _DataType == typeof(long) || _DataType == typeof(float); break;
-                                case FieldBaseType.Date:
+                                case FieldBaseType.DateTime:
                                     _DataTypeOK = _DataType == typeof(DateTime); break;
-                                case FieldBaseType.Bool:
+                                case FieldBaseType.Boolean:
                                     _DataTypeOK = _DataType == typeof(bool); break;
                                 case FieldBaseType.Image:
                                     _DataTypeOK = _DataType == typeof(byte[]); break;
-                                case FieldBaseType.RichText:
+                                case FieldBaseType.Memo:
                                     _DataTypeOK = _DataType == typeof(string); break;
                             }
                             if (_DataTypeOK)

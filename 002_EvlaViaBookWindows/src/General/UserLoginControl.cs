@@ -532,7 +532,7 @@ namespace EvlaVia.BookWindows.General
 				if ( aBookObject != null )
 				{
 					var _Username = aUserLoginControl.Username;
-					var pMD5Password = Utilities.GetMD5String( aUserLoginControl.Password );
+					var pMD5Password = EvlaVia.BookCore.Common.Utilities.GetMD5String( aUserLoginControl.Password );
 					if ( !string.IsNullOrEmpty( aBookObject.AdminAuthentication.Login ) )
 					{
 						if ( string.Compare( _Username, aBookObject.AdminAuthentication.Login,true ) == 0 )

@@ -430,7 +430,7 @@ namespace EvlaVia.BookWindows.General
 
                 SqlExpressionEditor _ExpressionEditor = new SqlExpressionEditor();
                 // The editor works with SQL-type expressions and has its Lookup item removed.
-                _ExpressionEditor.InitCollection(FieldExpressType.Sql);
+                _ExpressionEditor.InitCollection(FieldExpressType.SQLExpression);
                 _ExpressionEditor.Init(pTableObject.Owner,pTableObject);
                 _ExpressionEditor.RemoveItem("Lookup");
                 _ExpressionEditor.ShowMessage(pMessage);

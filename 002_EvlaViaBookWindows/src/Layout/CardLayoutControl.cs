@@ -1,3 +1,4 @@
+using Utilities = EvlaVia.BookCore.Common.Utilities;
 using System;
 using System.IO;
 using System.Data;
@@ -186,10 +187,10 @@ namespace EvlaVia.BookWindows.Layout
                             // book has an admin login, the user must log in and that session must
                             // have visibility on the table. With no admin login it passes.
                             bool auth_pass = true;
-                            if (_FocusedEditor.Field.Lookup != null && (_FocusedEditor.Field.Lookup.SourceType == LookupType.Table || _FocusedEditor.Field.Lookup.SourceType == LookupType.Custom))
+                            if (_FocusedEditor.Field.Lookup != null && (_FocusedEditor.Field.Lookup.SourceType == LookupType.Internal || _FocusedEditor.Field.Lookup.SourceType == LookupType.External))
                             {
                                 // Now we permit table authority if it is designed by designer. (to prevent visitor can not see any information.)
-                                if (_FocusedEditor.Field.Lookup.SourceType == LookupType.Table && BaseBookRibbonForm.Instance.CheckAuthenticationRight(lookup_table.GetRealTableName(), AuthenticationObject.AuthenticationRight.Visibility, false, true))
+                                if (_FocusedEditor.Field.Lookup.SourceType == LookupType.Internal && BaseBookRibbonForm.Instance.CheckAuthenticationRight(lookup_table.GetRealTableName(), AuthenticationObject.AuthenticationRight.Readonly, false, true))
                                 {
                                     // DO NOT CHECK ANY AUTHENTICATION AND LET USER KEEP ON.
                                     auth_pass = true;
@@ -200,10 +201,10 @@ namespace EvlaVia.BookWindows.Layout
                                     {
                                         AuthenticationObject init_session_login = UserLoginControl.ShowLoginForm(lookup_table.Owner, string.Format("(Lookup table [{0}] requires user login. Please login to continue.)", lookup_table.Caption));
                                         auth_pass = (init_session_login != null);
-                                        if (auth_pass && _FocusedEditor.Field.Lookup.SourceType == LookupType.Table)
-                                            auth_pass = BaseBookRibbonForm.CheckAuthenticationRightBookObject(lookup_table.GetRealTableName(), AuthenticationObject.AuthenticationRight.Visibility, lookup_table.Owner, init_session_login);
-                                        else if (auth_pass && _FocusedEditor.Field.Lookup.SourceType == LookupType.Custom)
-                                            auth_pass = BaseBookRibbonForm.CheckAuthenticationRightBookObject(lookup_table.GetRealTableName(), AuthenticationObject.AuthenticationRight.Visibility, lookup_table.Owner, init_session_login);
+                                        if (auth_pass && _FocusedEditor.Field.Lookup.SourceType == LookupType.Internal)
+                                            auth_pass = BaseBookRibbonForm.CheckAuthenticationRightBookObject(lookup_table.GetRealTableName(), AuthenticationObject.AuthenticationRight.Readonly, lookup_table.Owner, init_session_login);
+                                        else if (auth_pass && _FocusedEditor.Field.Lookup.SourceType == LookupType.External)
+                                            auth_pass = BaseBookRibbonForm.CheckAuthenticationRightBookObject(lookup_table.GetRealTableName(), AuthenticationObject.AuthenticationRight.Readonly, lookup_table.Owner, init_session_login);
                                     }
                                     else
                                     {
@@ -478,7 +479,7 @@ namespace EvlaVia.BookWindows.Layout
                             (pEditor as IEditor<decimal>).ControlEditorValueChanging += OnEditorValueChanging;
                             (pEditor as IEditor<decimal>).ControlEditorValueChanged += OnEditorValueChanged;
                             break;
-                        case FieldBaseType.Date:
+                        case FieldBaseType.DateTime:
                             (pEditor as IEditor<DateTime>).ControlEditorEnter += OnEditorEnter;
                             (pEditor as IEditor<DateTime>).ControlEditorLeave += OnEditorLeave;
                             (pEditor as IEditor<DateTime>).ControlEditorValueChanging += OnEditorValueChanging;
@@ -496,7 +497,7 @@ namespace EvlaVia.BookWindows.Layout
                             (pEditor as IEditor<byte[]>).ControlEditorValueChanging += OnEditorValueChanging;
                             (pEditor as IEditor<byte[]>).ControlEditorValueChanged += OnEditorValueChanged;
                             break;
-                        case FieldBaseType.Expression:
+                        case FieldBaseType.Memo:
                             (pEditor as IEditor<string>).ControlEditorEnter += OnEditorEnter;
                             (pEditor as IEditor<string>).ControlEditorLeave += OnEditorLeave;
                             (pEditor as IEditor<string>).ControlEditorValueChanging += OnEditorValueChanging;
@@ -567,7 +568,7 @@ namespace EvlaVia.BookWindows.Layout
                             if (!pNoInitValue)
                                 (pEditor as IEditor<decimal>).InitValue = (pEditor as IEditor<decimal>).GetEditValue();
                             break;
-                        case FieldBaseType.Date:
+                        case FieldBaseType.DateTime:
                             if (pValue is DateTime)
                                 (pEditor as IEditor<DateTime>).SetEditValue(Convert.ToDateTime(pValue), pFireEvent);
                             else
@@ -622,7 +623,7 @@ namespace EvlaVia.BookWindows.Layout
                                     (pEditor as IEditor<byte[]>).InitValue = null;
                             }
                             break;
-                        case FieldBaseType.Expression:
+                        case FieldBaseType.Memo:
                             // A non-string expression value becomes null, not the empty string
                             // used by the String case.
                             if (pValue is string)
@@ -1140,7 +1141,7 @@ namespace EvlaVia.BookWindows.Layout
                             {
                                 if (_EditorCollection.ContainsKey(field))
                                 {
-                                    decimal sum = _TableEditor.Compute(field.DetailAggregate);
+                                    decimal sum = _TableEditor.Compute(field.DetailAggregate, 0);
 
                                     SetEditorValue(_EditorCollection[field], sum, false, false);
                                     // SetEditorValue runs without firing events, so the sum is
@@ -1351,7 +1352,7 @@ namespace EvlaVia.BookWindows.Layout
                     case FieldBaseType.Number:
                         result = System.Data.DbType.Decimal;
                         break;
-                    case FieldBaseType.Date:
+                    case FieldBaseType.DateTime:
                         result = System.Data.DbType.DateTime;
                         break;
                     case FieldBaseType.Boolean:
@@ -1360,7 +1361,7 @@ namespace EvlaVia.BookWindows.Layout
                     case FieldBaseType.Image:
                         result = System.Data.DbType.Binary;
                         break;
-                    case FieldBaseType.Expression:
+                    case FieldBaseType.Memo:
                         result = System.Data.DbType.String;
                         break;
                     default:

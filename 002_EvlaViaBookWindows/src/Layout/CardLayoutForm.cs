@@ -69,7 +69,7 @@ namespace EvlaVia.BookWindows.Layout
 
             // The customization menu is offered only with Modify right on the table. This
             // overrides the constructor's default of true.
-            bool aTableRight = BaseBookRibbonForm.Instance.CheckAuthenticationRight(pTable.GetRealTableName(), AuthenticationObject.AuthenticationRight.Modify, false, true);
+            bool aTableRight = BaseBookRibbonForm.Instance.CheckAuthenticationRight(pTable.GetRealTableName(), AuthenticationObject.AuthenticationRight.Writable, false, true);
             _CardLayout.AllowCustomizationMenu = aTableRight;
         }
 

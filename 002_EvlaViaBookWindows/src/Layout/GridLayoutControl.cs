@@ -20,7 +20,7 @@ using EvlaVia.BookCore.Book;
 using EvlaVia.BookCore.Book.BookDB;
 using EvlaVia.BookCore.Common;
 using EvlaVia.BookWindows.Base;
-using EvlaVia.BookWindows.Book.BookPanel;
+using static EvlaVia.BookWindows.Book.BookPanel;
 using EvlaVia.BookWindows.DevControl;
 using EvlaVia.BookWindows.Editor;
 using EvlaVia.BookWindows.Editor.Number;
@@ -227,9 +227,9 @@ namespace EvlaVia.BookWindows.Layout
 
             if (!_IsFirstLoad) aMainGridView.FocusedRowHandle = originalRow;
 
-            if (FilterInfo.HasFlag(FilterType.Structure))
+            if (FilterInfo.HasFlag(FilterType.Search))
             {
-                FilterInfo ^= FilterType.Structure;
+                FilterInfo ^= FilterType.Search;
             }
             RefreshInfoText();
             InfoChanged(this, new EventArgs());
@@ -321,9 +321,9 @@ namespace EvlaVia.BookWindows.Layout
                     if (string.IsNullOrEmpty((string)pFilter))
                     {
                         aDataView.RowFilter = "";
-                        if (FilterInfo.HasFlag(FilterType.Structure))
+                        if (FilterInfo.HasFlag(FilterType.Search))
                         {
-                            FilterInfo = FilterInfo ^ FilterType.Structure;
+                            FilterInfo = FilterInfo ^ FilterType.Search;
                         }
                     }
                     else
@@ -331,7 +331,7 @@ namespace EvlaVia.BookWindows.Layout
                         try
                         {
                             aDataView.RowFilter = (string)pFilter;
-                            FilterInfo = FilterInfo | FilterType.Structure;
+                            FilterInfo = FilterInfo | FilterType.Search;
                         }
                         catch (Exception) { }
                     }
@@ -389,7 +389,7 @@ namespace EvlaVia.BookWindows.Layout
                 // Detect Aggreagate Type
                 switch (_AggregateData.AggregateType)
                 {
-                    case AggregateType.Normal:
+                    case AggregateType.None:
                         if (aField != null) baseType = aField.BaseType;
                         else return;
                         break;
@@ -402,11 +402,11 @@ namespace EvlaVia.BookWindows.Layout
                     case AggregateType.Average:
                         baseType = FieldBaseType.Number;
                         break;
-                    case AggregateType.Min:
+                    case AggregateType.Minimum:
                         if (aField != null) baseType = aField.BaseType;
                         else return;
                         break;
-                    case AggregateType.Max:
+                    case AggregateType.Maximum:
                         if (aField != null) baseType = aField.BaseType;
                         else return;
                         break;
@@ -430,7 +430,7 @@ namespace EvlaVia.BookWindows.Layout
                 if (pRepository.ContainsKey(baseType)) repository = pRepository[baseType];
                 switch (baseType)
                 {
-                    case FieldBaseType.MemoText:
+                    case FieldBaseType.Memo:
                     case FieldBaseType.Image:
                         aColumn.OptionsFilter.AllowAutoFilter = false;
                         aColumn.OptionsFilter.AllowFilter = false;
@@ -440,7 +440,7 @@ namespace EvlaVia.BookWindows.Layout
                         aColumn.Width = 80;
 
                         if (baseType == FieldBaseType.Image) aColumn.ColumnEdit = repository.Clone() as RepositoryItem;
-                        else if (baseType == FieldBaseType.MemoText) aColumn.ColumnEdit = repository.Clone() as RepositoryItem;
+                        else if (baseType == FieldBaseType.Memo) aColumn.ColumnEdit = repository.Clone() as RepositoryItem;
 
                         // Summary
                         aColumn.AllowSummaryMenu = false;
@@ -540,7 +540,7 @@ namespace EvlaVia.BookWindows.Layout
 
                 switch (_FieldObject.BaseType)
                 {
-                    case FieldBaseType.MemoText:
+                    case FieldBaseType.Memo:
                     case FieldBaseType.Image:
                         aColumn.OptionsFilter.AllowAutoFilter = false;
                         aColumn.OptionsFilter.AllowFilter = false;
@@ -550,7 +550,7 @@ namespace EvlaVia.BookWindows.Layout
                         aColumn.Width = 80;
 
                         if (_FieldObject.BaseType == FieldBaseType.Image) aColumn.ColumnEdit = repository.Clone() as RepositoryItem;
-                        else if (_FieldObject.BaseType == FieldBaseType.MemoText) aColumn.ColumnEdit = repository.Clone() as RepositoryItem;
+                        else if (_FieldObject.BaseType == FieldBaseType.Memo) aColumn.ColumnEdit = repository.Clone() as RepositoryItem;
 
                         // Summary
                         aColumn.AllowSummaryMenu = false;
@@ -725,7 +725,7 @@ namespace EvlaVia.BookWindows.Layout
             aRepository[FieldBaseType.DateTime] = aDateTimeEditor;
             aRepository[FieldBaseType.Boolean] = aBooleanEditor;
             aRepository[FieldBaseType.Image] = aImageEditor;
-            aRepository[FieldBaseType.MemoText] = aMemoEditor;
+            aRepository[FieldBaseType.Memo] = aMemoEditor;
             
             // Elementary Columns
             if (_ViewObject != null)
@@ -792,13 +792,13 @@ namespace EvlaVia.BookWindows.Layout
             if ((aMainGridView.ActiveFilterEnabled && !string.IsNullOrEmpty(aMainGridView.ActiveFilterString)) ||
                 !string.IsNullOrEmpty(aMainGridView.FindFilterText))
             {
-                FilterInfo = FilterInfo | FilterType.Report;
+                FilterInfo = FilterInfo | FilterType.Grid;
             }
             else
             {
-                if (FilterInfo.HasFlag(FilterType.Report))
+                if (FilterInfo.HasFlag(FilterType.Grid))
                 {
-                    FilterInfo = FilterInfo ^ FilterType.Report;
+                    FilterInfo = FilterInfo ^ FilterType.Grid;
                 }
             }
 

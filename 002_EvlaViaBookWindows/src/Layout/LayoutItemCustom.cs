@@ -2,7 +2,6 @@ using System.ComponentModel;
 
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraRichEdit.Internal;
 using DevExpress.XtraLayout;
 
 namespace EvlaVia.BookWindows.Layout

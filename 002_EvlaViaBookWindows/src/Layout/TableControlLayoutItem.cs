@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using EvlaVia.BookWindows.Helper;
-using EvlaVia.BookCore.Book.Enumeration;
 
 using DevExpress;
 using DevExpress.XtraEditors;

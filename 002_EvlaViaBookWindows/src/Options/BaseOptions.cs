@@ -1,3 +1,4 @@
+using Utilities = EvlaVia.BookCore.Common.Utilities;
 using System;
 using System.Drawing;
 using EvlaVia.BookWindows.General;

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookCore.Pictures;
-using EvlaVia.BookCore.Tools;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.DevControl;
 

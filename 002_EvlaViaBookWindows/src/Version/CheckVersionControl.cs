@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookCore.Common;
-using EvlaVia.BookCore.Entities;
 using DevExpress.XtraReports.UI;
 using System.Diagnostics;
 

@@ -296,7 +296,7 @@ namespace EvlaVia.BookWindows.Version {
         // Connect
         //
         try {
-          objConnection.Init(objOldBookFile.FullName, "", "", "", false, ConnectionType.VistaDB);
+          objConnection.Init(objOldBookFile.FullName, "", "", "", false, ConnectionType.BookPath);
           objConnection.OpenConnectionOnly();
         } catch (Exception ex) {
           throw new Exception("Cannot open the new Book file!");

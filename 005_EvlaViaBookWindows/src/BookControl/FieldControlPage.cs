@@ -24,11 +24,11 @@ using EvlaVia.BookCore.Book;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.Editor;
 using EvlaVia.BookWindows.Editor.String;
-using EvlaVia.BookWindows.DataLayer;
 
 namespace EvlaVia.BookWindows.BookControl {
     using Table = EvlaVia.BookCore.Book.TableObject;
     using Field = EvlaVia.BookCore.Book.FieldObject;
+    using Exception = System.Exception;
     /// <summary>
     /// Database field value editor properties page.
     /// </summary>

@@ -109,7 +109,7 @@ namespace EvlaVia.BookWindows.BookControl {
 
                             switch(pField.BaseType) {
 
-                                case FieldBaseType.AutoIncrement: {
+                                case FieldBaseType.String: {
                                         AutoIncrement xAutoIncrement = new AutoIncrement();
                                         xAutoIncrement = xAutoIncrement.Deserialize(pData) as AutoIncrement;
                                         if(xAutoIncrement != null) {
@@ -121,15 +121,9 @@ namespace EvlaVia.BookWindows.BookControl {
                                         }
                                     }
                                     break;
-                                case FieldBaseType.Binary:
-                                    break;
-                                case FieldBaseType.Decimal:
+                                case FieldBaseType.Number:
                                     break;
                                 case FieldBaseType.Image:
-                                    break;
-                                case FieldBaseType.Integer:
-                                    break;
-                                case FieldBaseType.String:
                                     break;
                             }
                         }
@@ -166,7 +160,7 @@ namespace EvlaVia.BookWindows.BookControl {
                 aNoDefault.Checked = true;
                 aAdvanceDefault.Enabled = false;
             } else {
-                if(_Field.BaseType == FieldBaseType.AutoIncrement) {
+                if(_Field.BaseType == FieldBaseType.String) {
                     if(_Field.DefaultOptions != null) {
 
                         if(_Field.DefaultOptions.Enabled) {
@@ -205,7 +199,7 @@ namespace EvlaVia.BookWindows.BookControl {
                 object pData = null;
 
                 switch(pField.BaseType) {
-                    case FieldBaseType.AutoIncrement: {
+                    case FieldBaseType.String: {
                             AutoIncrement xAutoIncrement = new AutoIncrement();
 
                             if(pField.DefaultOptions.Data != null) {
@@ -224,15 +218,9 @@ namespace EvlaVia.BookWindows.BookControl {
                             pData = xAutoIncrement;
                         }
                         break;
-                    case FieldBaseType.Binary:
-                        break;
-                    case FieldBaseType.Decimal:
+                    case FieldBaseType.Number:
                         break;
                     case FieldBaseType.Image:
-                        break;
-                    case FieldBaseType.Integer:
-                        break;
-                    case FieldBaseType.String:
                         break;
                 }
 
@@ -266,7 +254,7 @@ namespace EvlaVia.BookWindows.BookControl {
             Control pControl = null;
 
             switch(pField.BaseType) {
-                case FieldBaseType.AutoIncrement: {
+                case FieldBaseType.String: {
                         if(!_FieldDefaultList.ContainsKey(pField)) {
                             pControl = new AutoIncrementPage();
                             _FieldDefaultList[pField] = pControl;
@@ -278,15 +266,9 @@ namespace EvlaVia.BookWindows.BookControl {
                         xPage.FieldRequest += new EventHandler<AutoIncrement.FieldRequestArgs>(OnFieldRequest);
                     }
                     break;
-                case FieldBaseType.Binary:
-                    break;
-                case FieldBaseType.Decimal:
+                case FieldBaseType.Number:
                     break;
                 case FieldBaseType.Image:
-                    break;
-                case FieldBaseType.Integer:
-                    break;
-                case FieldBaseType.String:
                     break;
             }
 
@@ -298,7 +280,7 @@ namespace EvlaVia.BookWindows.BookControl {
 
             foreach(Field pField in xEvent.FieldList) {
                 //以下欄位類別不produce default值
-                if(pField.BaseType == FieldBaseType.Image || pField.BaseType == FieldBaseType.Binary) {
+                if(pField.BaseType == FieldBaseType.Image) {
                     continue;
                 }
 

@@ -237,7 +237,7 @@ namespace EvlaVia.BookWindows.BookControl
             {
                 // The field being edited is left out so it cannot be inserted into its own
                 // formula.
-                if (anObj.BaseType == FieldBaseType.Title || anObj == this._Field) { continue; }
+                if (anObj == this._Field) { continue; }
                 // A name "Qty" is listed as "[Qty]".
                 this.aFieldList.Properties.Items.Add(string.Format("[{0}]", anObj.Name));
             }

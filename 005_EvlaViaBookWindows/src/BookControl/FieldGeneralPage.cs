@@ -39,7 +39,7 @@ namespace EvlaVia.BookWindows.BookControl
             this.aFieldType.Properties.Items.Clear();
             this.aFieldType.Properties.Items.AddRange(
                 Enum.GetNames(typeof(FieldBaseType)));
-            this.aFieldType.SelectedItem = FieldBaseType.AsString.ToString();
+            this.aFieldType.SelectedItem = FieldBaseType.String.ToString();
         }
 
         ~FieldGeneralPage()
@@ -53,7 +53,7 @@ namespace EvlaVia.BookWindows.BookControl
                 typeof(FieldBaseType), this.aFieldType.SelectedItem.ToString());
 
             // Set Field Size
-            this.aFieldActualSize.Enabled = (BaseType == FieldBaseType.AsString);
+            this.aFieldActualSize.Enabled = (BaseType == FieldBaseType.String);
             if (this.aFieldActualSize.Enabled)
             {
                 // Read the value before changing the bounds. Non-string types pin the range to
@@ -89,9 +89,7 @@ namespace EvlaVia.BookWindows.BookControl
 
             // Clearing these texts raises EditValueChanged, which writes empty strings to the
             // field unless a load is in progress.
-            if ((BaseType == FieldBaseType.AsObject) ||
-                (BaseType == FieldBaseType.AsBlob) ||
-                (BaseType == FieldBaseType.AsPicture))
+            if ((BaseType == FieldBaseType.Image))
             {
                 this.aFieldDefaultValue.Enabled = false;
                 this.aFieldDisplayFormat.Enabled = false;
@@ -108,7 +106,7 @@ namespace EvlaVia.BookWindows.BookControl
             }
 
             // Set Aggregate
-            if (BaseType == FieldBaseType.AsFloat)
+            if (BaseType == FieldBaseType.Number)
             {
                 this.aUseSummary.Enabled = true;
             }
@@ -210,7 +208,7 @@ namespace EvlaVia.BookWindows.BookControl
             {
                 this.aFieldName.Text = "";
                 this.aFieldCaption.Text = "";
-                this.aFieldType.SelectedItem = FieldBaseType.AsString;
+                this.aFieldType.SelectedItem = FieldBaseType.String;
                 this.aFieldDescription.Text = "";
                 this.aFieldInputMask.Text = "";
                 this.aFieldDisplayFormat.Text = "";
@@ -250,7 +248,7 @@ namespace EvlaVia.BookWindows.BookControl
                 if (pField.DetailAggregate == null)
                     pField.DetailAggregate = new DetailAggregate(_Field);
 
-                this.aUseSummary.Enabled = (pField.BaseType == FieldBaseType.AsFloat);
+                this.aUseSummary.Enabled = (pField.BaseType == FieldBaseType.Number);
                 this.aUseSummary.Checked = pField.DetailAggregate.Enabled;
 
                 // Each selection here cascades. Choosing a table refills the field list, and
@@ -415,7 +413,7 @@ namespace EvlaVia.BookWindows.BookControl
                 {
                     // Fields of type AsObject cannot be aggregated and are left out.
                     foreach (Field itemField in SelectedTab.Fields.Values)
-                        if (itemField.BaseType != FieldBaseType.AsObject) 
+                        if (itemField.BaseType != FieldBaseType.Image) 
                             this.aDetailFieldList.Properties.Items.Add(itemField);
                     if (this.aDetailFieldList.Properties.Items.Count > 0)
                         this.aDetailFieldList.SelectedIndex = 0;
@@ -451,11 +449,11 @@ namespace EvlaVia.BookWindows.BookControl
                     // Sum is offered only for float fields, while Max, Min and Count are always
                     // offered. A float field therefore starts on Sum, and any other type starts on
                     // Max.
-                    if (SelectedField.BaseType == FieldBaseType.AsFloat)
-                        this.aDetailAggregate.Properties.Items.Add(AggregateType.atSum);
-                    this.aDetailAggregate.Properties.Items.Add(AggregateType.atMax);
-                    this.aDetailAggregate.Properties.Items.Add(AggregateType.atMin);
-                    this.aDetailAggregate.Properties.Items.Add(AggregateType.atCount);
+                    if (SelectedField.BaseType == FieldBaseType.Number)
+                        this.aDetailAggregate.Properties.Items.Add(AggregateType.Sum);
+                    this.aDetailAggregate.Properties.Items.Add(AggregateType.Maximum);
+                    this.aDetailAggregate.Properties.Items.Add(AggregateType.Minimum);
+                    this.aDetailAggregate.Properties.Items.Add(AggregateType.Count);
                     if (this.aDetailAggregate.Properties.Items.Count > 0)
                         this.aDetailAggregate.SelectedIndex = 0;
                 }

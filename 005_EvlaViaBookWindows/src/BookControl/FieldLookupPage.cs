@@ -23,6 +23,7 @@ namespace EvlaVia.BookWindows.BookControl
     using Table = EvlaVia.BookCore.Book.TableObject;
     using Field = EvlaVia.BookCore.Book.FieldObject;
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
+    using Exception = System.Exception;
     public class FieldLookupPage : EvlaVia.BookWindows.Base.LayoutUserControl, IFieldPropertyPage
     {
 		#region Designer
@@ -1255,7 +1256,7 @@ namespace EvlaVia.BookWindows.BookControl
                 // owner-table values, then functions.
                 foreach (Field vField in pTable.Fields.Values)
                 {
-                    if (vField.BaseType != FieldBaseType.File)
+                    if (vField.BaseType != FieldBaseType.Image)
                     {
                         aSEToolbar.AddItem(vField, "", "", SEPrefix.LookupTable, SEToolbar.ListType.Name);
                         vName = aSEToolbar.AddItem(vField, "", "", SEPrefix.LookupTable, SEToolbar.ListType.Value);
@@ -1274,7 +1275,7 @@ namespace EvlaVia.BookWindows.BookControl
 
                     foreach (Field vField in e.FieldList)
                     {
-                        if (vField.BaseType != FieldBaseType.File)
+                        if (vField.BaseType != FieldBaseType.Image)
                         {
                             vName = aSEToolbar.AddItem(vField, "", "", SEPrefix.OwnerTable, SEToolbar.ListType.Value);
                             _FieldListEditor.Items.Add(vName);
@@ -1286,7 +1287,7 @@ namespace EvlaVia.BookWindows.BookControl
             {
                 foreach (Field vField in pOwnerTableFieldList)
                 {
-                    if (vField.BaseType != FieldBaseType.File)
+                    if (vField.BaseType != FieldBaseType.Image)
                     {
                         vName = aSEToolbar.AddItem(vField, "", "", SEPrefix.OwnerTable, SEToolbar.ListType.Value);
                         _FieldListEditor.Items.Add(vName);
@@ -1328,7 +1329,7 @@ namespace EvlaVia.BookWindows.BookControl
 					// File fields and the field being edited get no replacement row. All rows
 					// share the single _FieldListEditor, so refilling its items changes the
 					// choices in every row.
-					if (vField.BaseType != FieldBaseType.File && vField != _Field)
+					if (vField.BaseType != FieldBaseType.Image && vField != _Field)
 					{
 						PGridEditorRow vEditRow = new PGridEditorRow(vField.Name, vIndex++);
 						vEditRow.Properties.Caption = vField.ToString();

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using EvlaVia.VisualControl;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookCore.Book;
 

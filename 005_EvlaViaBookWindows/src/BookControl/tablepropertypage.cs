@@ -12,7 +12,6 @@ using EvlaVia.BookCore.Book;
 using DevExpress.XtraEditors;
 
 using EvlaVia.BookWindows.Utils;
-using EvlaVia.BookWindows.Shell;
 using System.Text.RegularExpressions;
 
 #endregion
@@ -21,6 +20,8 @@ namespace EvlaVia.BookWindows.BookControl
 {
     using Table = EvlaVia.BookCore.Book.TableObject;
     using Field = EvlaVia.BookCore.Book.FieldObject;
+    using Exception = System.Exception;
+    using FileDialog = EvlaVia.BookWindows.Utils.FileDialog;
     public partial class TablePropertyPage : LayoutUserControl, IDisposable
     {
         #region Private Field

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookWindows.Base;
-using EvlaVia.BookWindows.Common;
+using static EvlaVia.BookWindows.Common;
 
 using DevExpress.XtraNavBar;
 using DevExpress.XtraGrid.Views.Grid;

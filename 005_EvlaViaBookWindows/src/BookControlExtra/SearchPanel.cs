@@ -4,7 +4,7 @@ using System;
 
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookWindows.Base;
-using EvlaVia.BookWindows.Common;
+using static EvlaVia.BookWindows.Common;
 using EvlaVia.BookWindows.Properties;
 using DevExpress.XtraBars;
 using System.Drawing;

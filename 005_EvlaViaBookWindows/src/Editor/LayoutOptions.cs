@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using DevExpress.Utils;
 
 namespace EvlaVia.BookWindows.Editor
@@ -13,5 +14,29 @@ namespace EvlaVia.BookWindows.Editor
     {
         public bool IndividualTab = false;
         public Locations Locations = Locations.Left;
+
+        /// <summary>The caption shows.</summary>
+        public bool CaptionVisible = true;
+
+        /// <summary>The size asked for (empty for the layout's own).</summary>
+        public Size Size = Size.Empty;
+
+        /// <summary>
+        /// The default options.
+        /// </summary>
+        public LayoutOptions()
+        {
+        }
+
+        /// <summary>
+        /// Options with the given caption place, tab, size and caption visibility.
+        /// </summary>
+        public LayoutOptions(Locations pLocations, bool pIndividualTab, Size pSize, bool pCaptionVisible)
+        {
+            Locations = pLocations;
+            IndividualTab = pIndividualTab;
+            Size = pSize;
+            CaptionVisible = pCaptionVisible;
+        }
     }
 }

@@ -23,6 +23,7 @@ namespace EvlaVia.BookWindows.Layout
     using Table = EvlaVia.BookCore.Book.TableObject;
     using Field = EvlaVia.BookCore.Book.FieldObject;
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
+    using Exception = System.Exception;
     public class CardViewer : EvlaVia.BookWindows.Base.LayoutUserControl, ICardView, ILayoutBase
     {
         private Boolean _IsReadonly = false;
@@ -76,7 +77,7 @@ namespace EvlaVia.BookWindows.Layout
             _LookupButton.LookupBeforeOpen += new EventHandler(OnLookupButtonLookupBeforeOpen);
             _LookupButton.LookupOpened += new EventHandler(OnLookupButtonLookupOpened);
             _LookupButton.LookupClosed += new EventHandler(OnLookupButtonLookupClosed);
-            _LookupButton.LookupSelected += new EventHandler<EvlaVia.Common.ItemSelectedArgs<DataRow>>(OnLookupButtonLookupSelected);
+            _LookupButton.LookupSelected += new EventHandler<Common.ItemSelectedArgs<DataRow>>(OnLookupButtonLookupSelected);
             _LookupButton.LookupCancelled += new EventHandler(OnLookupButtonLookupCancelled);
             _LookupButton.EditValueChanged += new EventHandler(OnLookupButtonEditValueChanged);
 
@@ -89,7 +90,7 @@ namespace EvlaVia.BookWindows.Layout
         {
         }
 
-        private void OnLookupButtonLookupSelected(object sender, EvlaVia.Common.ItemSelectedArgs<DataRow> e)
+        private void OnLookupButtonLookupSelected(object sender, Common.ItemSelectedArgs<DataRow> e)
         {
             Boolean summaryChanged = false;
             if (_LookupButton.CurrentField == null)
@@ -186,7 +187,7 @@ namespace EvlaVia.BookWindows.Layout
                                             this.LoadRowData(_DataRow);
                                             if (_LastLookupTableEditor == null)
                                             {
-                                                this.LookupReplacementValueChanged(this, new EvlaVia.Common.ItemValueChangedArgs<List<String>>(_LookupButton.CurrentField.Name, changedColumns));
+                                                this.LookupReplacementValueChanged(this, new Common.ItemValueChangedArgs<List<String>>(_LookupButton.CurrentField.Name, changedColumns));
                                             }
                                         }
                                     }
@@ -473,7 +474,7 @@ namespace EvlaVia.BookWindows.Layout
         #region Events
 
         [Category("Book.General"), Browsable(true)]
-        public event EventHandler<EvlaVia.Common.ItemValueChangedArgs<DataRow>> DataValueChanged = delegate { };
+        public event EventHandler<Common.ItemValueChangedArgs<DataRow>> DataValueChanged = delegate { };
 
         [Category("Book.General"), Browsable(true)]
         public event EventHandler RequestRefreshFocusedData = delegate { };
@@ -488,7 +489,7 @@ namespace EvlaVia.BookWindows.Layout
         public event EventHandler HideCustomization = delegate { };
 
         [Category("Book.General"), Browsable(true)]
-        public event EventHandler<EvlaVia.Common.ItemValueChangedArgs<List<String>>> LookupReplacementValueChanged = delegate { };
+        public event EventHandler<Common.ItemValueChangedArgs<List<String>>> LookupReplacementValueChanged = delegate { };
 
         [Category("Book.General"), Browsable(true)]
         public event EventHandler ResetLayoutRequest = delegate { };
@@ -1217,7 +1218,7 @@ namespace EvlaVia.BookWindows.Layout
                     }
                 }
                 this._DataRow[pEditor.Field.Name] = pValue;
-                this.DataValueChanged(this, new EvlaVia.Common.ItemValueChangedArgs<DataRow>(pEditor.Field.Name, this._DataRow));
+                this.DataValueChanged(this, new Common.ItemValueChangedArgs<DataRow>(pEditor.Field.Name, this._DataRow));
             }
         }
 

@@ -2,7 +2,7 @@ using System;
 
 using DevExpress.XtraEditors;
 using EvlaVia.BookCore;
-using EvlaVia.BookWindows.Common;
+using static EvlaVia.BookWindows.Common;
 
 namespace EvlaVia.BookWindows.Layout
 {

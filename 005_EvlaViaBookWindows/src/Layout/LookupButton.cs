@@ -20,6 +20,7 @@ namespace EvlaVia.BookWindows.Layout
     using Table = EvlaVia.BookCore.Book.TableObject;
     using Field = EvlaVia.BookCore.Book.FieldObject;
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
+    using Exception = System.Exception;
     /// <summary>
     /// A button for table field lookup.
     /// </summary>
@@ -442,7 +443,7 @@ namespace EvlaVia.BookWindows.Layout
                                 // For example a format "n2" becomes the summary format "{0:n2}".
                                 collumn.SummaryItem.DisplayFormat = "{0:" + field.DisplayFormat + "}";
                             }
-                            if (field.BaseType == FieldBaseType.Picture)
+                            if (field.BaseType == FieldBaseType.Image)
                             {
                                 // One repository item is shared by all picture columns.
                                 _PictureEdit.SizeMode = DevExpress.XtraEditors.Controls.PictureSizeMode.Zoom;

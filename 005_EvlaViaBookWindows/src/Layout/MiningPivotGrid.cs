@@ -242,7 +242,7 @@ namespace EvlaVia.BookWindows.Layout
                 if (String.Compare(aField.Name, Book.AutoIDFieldName, true) != 0 &&
                     String.Compare(aField.Name, Book.AutoIDParentFieldName, true) != 0 &&
                     String.Compare(aField.Name, "$__check", true) != 0 &&
-                    aField.BaseType != FieldBaseType.Blob &&
+                    aField.BaseType != FieldBaseType.Image &&
                     aField.BaseType != FieldBaseType.Memo
                     )
                 {
@@ -282,7 +282,7 @@ namespace EvlaVia.BookWindows.Layout
                     // visible: in the row, column and data area respectively. Strings and dates
                     // can never be dropped into the data area. Types other than these three keep
                     // the default allowed areas and start hidden.
-                    if (aField.BaseType == FieldBaseType.AString)
+                    if (aField.BaseType == FieldBaseType.String)
                     {
                         aMainPivotGrid.Fields[aField.Name].AllowedAreas = PivotGridAllowedAreas.RowArea | PivotGridAllowedAreas.ColumnArea | PivotGridAllowedAreas.FilterArea;
 
@@ -293,7 +293,7 @@ namespace EvlaVia.BookWindows.Layout
                             FirstRowAssigned = true;
                         }
                     }
-                    if (aField.BaseType == FieldBaseType.Date)
+                    if (aField.BaseType == FieldBaseType.DateTime)
                     {
                         aMainPivotGrid.Fields[aField.Name].AllowedAreas = PivotGridAllowedAreas.RowArea | PivotGridAllowedAreas.ColumnArea | PivotGridAllowedAreas.FilterArea;
 
@@ -370,7 +370,7 @@ namespace EvlaVia.BookWindows.Layout
                         if (String.Compare(aField.Name, Book.AutoIDFieldName, true) != 0 &&
                             String.Compare(aField.Name, Book.AutoIDParentFieldName, true) != 0 &&
                             String.Compare(aField.Name, "$__check", true) != 0 &&
-                            aField.BaseType != FieldBaseType.Blob &&
+                            aField.BaseType != FieldBaseType.Image &&
                             aField.BaseType != FieldBaseType.Memo &&
                             aMainPivotGrid.Fields.FieldByName("_pivot_" + aField.Name) != null)
                         {
@@ -423,7 +423,7 @@ namespace EvlaVia.BookWindows.Layout
                         {
                             #region field is date time
 
-                            if (_Table.Fields[e.Field.FieldName].BaseType == FieldBaseType.Date)
+                            if (_Table.Fields[e.Field.FieldName].BaseType == FieldBaseType.DateTime)
                             {
                                 newMenu.Caption = "Group Interval";
 
@@ -496,7 +496,7 @@ namespace EvlaVia.BookWindows.Layout
                         case PivotArea.RowArea:
                         case PivotArea.ColumnArea:
                             {
-                                if (_Table.Fields[field.FieldName].BaseType == FieldBaseType.Date)
+                                if (_Table.Fields[field.FieldName].BaseType == FieldBaseType.DateTime)
                                 {
                                     field.GroupInterval = (PivotGroupInterval)Enum.Parse(typeof(PivotGroupInterval), item.Caption);
                                     // The caption gets the interval as a suffix, e.g. "Order Date
@@ -550,7 +550,7 @@ namespace EvlaVia.BookWindows.Layout
         /// </summary>
         private void ChangeFieldFormat(PivotGridField pField)
         {
-            if (_Table.Fields[pField.FieldName].BaseType == FieldBaseType.Date)
+            if (_Table.Fields[pField.FieldName].BaseType == FieldBaseType.DateTime)
             {
                 if (pField.GroupInterval == PivotGroupInterval.Default || pField.GroupInterval == PivotGroupInterval.Date)
                 {

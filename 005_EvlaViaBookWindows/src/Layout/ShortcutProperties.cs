@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 namespace EvlaVia.BookWindows.Layout
 {
+    using Exception = System.Exception;
     public partial class ShortcutProperties : Base.UserControl
     {
         #region Variables

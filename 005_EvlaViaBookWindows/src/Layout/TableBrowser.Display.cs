@@ -90,7 +90,7 @@ namespace EvlaVia.BookWindows.Layout
                         case FieldBaseType.String:
                             e.Column.UnboundType = UnboundColumnType.String;
                             break;
-                        case FieldBaseType.Decimal:
+                        case FieldBaseType.Number:
                             e.Column.UnboundType = UnboundColumnType.Decimal;
                             break;
                         case FieldBaseType.DateTime:
@@ -103,7 +103,7 @@ namespace EvlaVia.BookWindows.Layout
                             e.Column.ColumnEdit = aPictureEditor;
                             e.Column.UnboundType = UnboundColumnType.Object;
                             break;
-                        case FieldBaseType.RichText:
+                        case FieldBaseType.Memo:
                             e.Column.UnboundType = UnboundColumnType.String;
                             break;
                     }

@@ -29,6 +29,7 @@ namespace EvlaVia.BookWindows.Layout
     using Book = EvlaVia.BookCore.Book.BookObject;
     using Table = EvlaVia.BookCore.Book.TableObject;
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
+    using Exception = System.Exception;
 	public partial class TableBrowser : Base.UserControl, IBrowserView, ILayoutBase
 	{
 		private bool _IsReadonly = true;
@@ -270,7 +271,7 @@ namespace EvlaVia.BookWindows.Layout
 			_Table = pTable;
 			Dictionary<FieldBaseType, RepositoryItem> extenedField = new Dictionary<FieldBaseType, RepositoryItem>();
 			extenedField[FieldBaseType.Image] = aPictureEditor;
-			extenedField[FieldBaseType.RichText] = aRichTextEdit;
+			extenedField[FieldBaseType.Memo] = aRichTextEdit;
 			// resetting the original grid View			
 			Tools.LoadTableToGrid(_Table, this.aMainGridView, extenedField, false, false);
 			// Fields that belong to a group start hidden. They stay in the column list, so a saved

@@ -14,12 +14,8 @@ using EvlaVia.BookCore.Book;
 using EvlaVia.BookCore.Book.View;
 using EvlaVia.BookCore.Book.Plugin;
 using EvlaVia.BookCore.VistaDBBook;
-using EvlaVia.BookWindows.Helper;
 using EvlaVia.BookWindows.Book;
-using EvlaVia.BookWindows.Design;
 using EvlaVia.BookWindows.Base;
-using EvlaVia.BookWindows.Menu;
-using EvlaVia.BookWindows.Lookup;
 
 namespace EvlaVia.BookWindows.Layout
 {
@@ -27,6 +23,7 @@ namespace EvlaVia.BookWindows.Layout
     using Book = EvlaVia.BookCore.Book.BookObject;
     using Table = EvlaVia.BookCore.Book.TableObject;
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
+    using Exception = System.Exception;
     public partial class TableMainPanel : LayoutUserControl, IControl, ILayoutBase
     {
         private Table _Table;

@@ -20,6 +20,7 @@ namespace EvlaVia.BookWindows.Layout
     using Table = EvlaVia.BookCore.Book.TableObject;
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
     using BaseData = EvlaVia.BookCore.Book.Plugin.BasePluginObject;
+    using Exception = System.Exception;
     /// <summary>
     /// This control implements a usercontrol that
     /// interacts with Book

@@ -9,10 +9,6 @@ using DevExpress.XtraEditors;
 using EvlaVia.BookCore;
 using EvlaVia.BookWindows.Utils;
 using EvlaVia.BookWindows.Base;
-using EvlaVia.BookWindows.Collection;
-using EvlaVia.BookWindows.Dialog;
-using EvlaVia.BookWindows.Dialog.Search;
-using EvlaVia.BookWindows.Dialog.Layout;
 #endregion
 
 namespace EvlaVia.BookWindows.Layout {

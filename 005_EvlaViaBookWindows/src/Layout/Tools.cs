@@ -67,8 +67,6 @@ namespace EvlaVia.BookWindows.Layout
                                 break;
                             case EvlaVia.BookCore.Book.AggregateType.Minimum:
                                 break;
-                            case EvlaVia.BookCore.Book.AggregateType.Action:
-                                break;
                         }
                         // DataColumn.MaxLength is -1 unless the column sets a limit, so only a
                         // positive limit overrides the table's size. That size then drives both

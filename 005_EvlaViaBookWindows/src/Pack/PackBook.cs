@@ -3,17 +3,15 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using EvlaVia.BookWindows.Base;
-using EvlaVia.BookWindows.Constraint;
-using EvlaVia.BookWindows.Resources;
 using EvlaVia.BookWindows.Utils;
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookImageSet.ImageSetControl;
 using System.IO;
 
 
 namespace EvlaVia.BookWindows.Pack
 {
     using Book = EvlaVia.BookCore.Book.BookObject;
+    using FileInfo = System.IO.FileInfo;
     public partial class PackBook : LayoutUserControl
     {
         private Book _Book;

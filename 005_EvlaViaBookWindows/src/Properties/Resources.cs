@@ -10,7 +10,7 @@ namespace EvlaVia.BookWindows.Properties {
     // with the /str option, or rebuild your VS project.
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0")]
-    internal class Resources {
+    internal partial class Resources {
         
         /// <summary>
         /// Holds the one lookup object that every property below shares. It stays null until

@@ -6,7 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using EvlaVia.BookCore.Book;
 
-using Common;
+using static EvlaVia.BookWindows.Common;
 
 namespace EvlaVia.BookWindows.ScriptEngine
 {

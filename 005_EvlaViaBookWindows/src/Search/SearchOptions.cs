@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using EvlaVia.BookWindows.Properties;
 using System.Windows.Forms.Layout;
 using System.Drawing.Text;
-using EvlaVia.BookWindows.Window;
 using Common = EvlaVia.BookCore.Common;
 
 namespace EvlaVia.BookWindows.Search

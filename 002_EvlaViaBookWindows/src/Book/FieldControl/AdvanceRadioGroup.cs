@@ -3,7 +3,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookCore.Format;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.Editor;
 using System;

@@ -50,10 +50,10 @@ namespace EvlaVia.BookWindows.Book.FieldControl
             // Data types other than these three keep the repository item's default mask type.
             switch (_FieldObject.BaseType)
             {
-                case FieldBaseType.Varchar:
+                case FieldBaseType.String:
                     _MaskEditor.Mask.MaskType = MaskType.Simple;
                     break;
-                case FieldBaseType.Numeric:
+                case FieldBaseType.Number:
                     _MaskEditor.Mask.MaskType = MaskType.Numeric;
                     break;
                 case FieldBaseType.DateTime:
@@ -161,10 +161,10 @@ namespace EvlaVia.BookWindows.Book.FieldControl
             {
                 switch (_FieldObject.BaseType)
                 {
-                    case FieldBaseType.Varchar:
+                    case FieldBaseType.String:
                         _MaskTypeComboBoxEdit.Text = "Simple";
                         break;
-                    case FieldBaseType.Numeric:
+                    case FieldBaseType.Number:
                         _MaskTypeComboBoxEdit.Text = "Numeric";
                         break;
                     case FieldBaseType.DateTime:

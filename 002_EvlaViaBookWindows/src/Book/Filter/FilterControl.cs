@@ -289,7 +289,7 @@ namespace EvlaVia.BookWindows.Book.Filter
                         case FieldBaseType.DateTime: return typeof(System.DateTime);
                         case FieldBaseType.Boolean: return typeof(System.Boolean);
                         case FieldBaseType.Image: break;
-                        case FieldBaseType.RichText: break;
+                        case FieldBaseType.Memo: break;
                     }
                     // Image, RichText and any unlisted type fall back to String. Image and
                     // RichText never get here through FieldFilterColumnCollection, because it
@@ -312,7 +312,7 @@ namespace EvlaVia.BookWindows.Book.Filter
                         case FieldBaseType.DateTime: return DevExpress.Data.Filtering.Helpers.FilterColumnClauseClass.DateTime;
                         case FieldBaseType.Boolean: return DevExpress.Data.Filtering.Helpers.FilterColumnClauseClass.Generic;
                         case FieldBaseType.Image: break;
-                        case FieldBaseType.RichText: break;
+                        case FieldBaseType.Memo: break;
                     }
                     return DevExpress.Data.Filtering.Helpers.FilterColumnClauseClass.Generic;
                 }
@@ -329,7 +329,7 @@ namespace EvlaVia.BookWindows.Book.Filter
                         case FieldBaseType.DateTime: return new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
                         case FieldBaseType.Boolean: return new RepositoryItemCheckEdit();
                         case FieldBaseType.Image: return new DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
-                        case FieldBaseType.RichText: return new DevExpress.XtraEditors.Repository.RepositoryItemRichTextEdit();
+                        case FieldBaseType.Memo: return new DevExpress.XtraEditors.Repository.RepositoryItemRichTextEdit();
                         default: return new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
                     }
                 }
@@ -348,7 +348,7 @@ namespace EvlaVia.BookWindows.Book.Filter
                     // Image and RichText fields are left out, so they never appear as filter
                     // columns.
                     if (_Field.BaseType == FieldBaseType.Image ||
-                        _Field.BaseType == FieldBaseType.RichText)
+                        _Field.BaseType == FieldBaseType.Memo)
                     { }
                     else
                     {

@@ -415,7 +415,7 @@ namespace EvlaVia.BookWindows.Book.Lookup
             aReplacement.BufferCommandMode = false;
             aReplacement.Caption = null;
             aReplacement.Dock = DockStyle.Fill;
-            aReplacement.FilterInfo = FilterType.All;
+            aReplacement.FilterInfo = FilterType.Grid | FilterType.Search | FilterType.User;
             aReplacement.FormKey = null;
             aReplacement.Image = null;
             aReplacement.InfoText = null;
@@ -444,7 +444,7 @@ namespace EvlaVia.BookWindows.Book.Lookup
             aAdvanceFilter.BufferCommandMode = false;
             aAdvanceFilter.Caption = null;
             aAdvanceFilter.Dock = DockStyle.Fill;
-            aAdvanceFilter.FilterInfo = FilterType.All;
+            aAdvanceFilter.FilterInfo = FilterType.Grid | FilterType.Search | FilterType.User;
             aAdvanceFilter.FormKey = null;
             aAdvanceFilter.Image = null;
             aAdvanceFilter.InfoText = null;

@@ -45,7 +45,7 @@ namespace EvlaVia.BookWindows.Book.Script
         /// <summary>
         /// Boolean is the default until InitCollection sets the type.
         /// </summary>
-        private FieldExpressType _ExpressionType = FieldExpressType.Boolean;
+        private FieldExpressType _ExpressionType = FieldExpressType.None;
 
         public SqlExpressionEditor()
         {
@@ -140,13 +140,13 @@ namespace EvlaVia.BookWindows.Book.Script
                 _LookupCollection.Clear();
                 // Entries are built only after InitCollection has set the type to Lookup. Before
                 // that call the collection is just cleared and left empty.
-                if (_ExpressionType == FieldExpressType.Lookup)
+                if (_ExpressionType == FieldExpressType.SQLExpression)
                 {
                     if (_Table != null)
                     {
                         // Only cross lookups with a positive TableID qualify. All other fields are
                         // skipped.
-                        IEnumerable<FieldObject> mFieldCollection = _Table.FieldCollection.Where(_Field => _Field.Lookup != null && _Field.Lookup.SourceType == LookupType.Cross && _Field.Lookup.TableID > 0);
+                        IEnumerable<FieldObject> mFieldCollection = _Table.FieldCollection.Where(_Field => _Field.Lookup != null && _Field.Lookup.SourceType == LookupType.Internal && _Field.Lookup.TableID > 0);
                         // Each qualifying field is paired with its lookup table. The pairing is
                         // resolved when the query is forced by ToList.
                         var mLookupTableCollection = mFieldCollection.Select(_Field => new { OriginalField = _Field, LookupField = _Table.Owner.GetTableObject(_Table.Owner.Connection, _Field.Lookup.TableID, false) });
@@ -202,7 +202,7 @@ namespace EvlaVia.BookWindows.Book.Script
             _ExpressionType = pType;
             // The "Lookup" entry is only removed here and never added back. Calling this again
             // with Lookup on the same instance will not restore the category.
-            if (_ExpressionType != FieldExpressType.Lookup) aTypeList.Items.Remove("Lookup");
+            if (_ExpressionType != FieldExpressType.SQLExpression) aTypeList.Items.Remove("Lookup");
 
             //Operator
             _OperatorCollection.Clear();
@@ -228,9 +228,9 @@ namespace EvlaVia.BookWindows.Book.Script
             // type. Value and Lookup each use their own set.
             switch (pType)
             {
-                case FieldExpressType.Boolean:
+                case FieldExpressType.None:
                     break;
-                case FieldExpressType.Value:
+                case FieldExpressType.Expression:
                     // The Value set uses FunctionKind.Expression. The Lookup set uses
                     // FunctionKind.SQL, even where the function names are the same, such as Len
                     // and SubString.
@@ -257,7 +257,7 @@ namespace EvlaVia.BookWindows.Book.Script
                                                               new Parameter("Length", Function.FieldValueType.Number)));
 
                     break;
-                case FieldExpressType.Lookup:
+                case FieldExpressType.SQLExpression:
                     //###String###
                     _FunctionCollection.Add(new Function("Len", "Gets the length of a expression",
                                                           Function.FunctionKind.SQL, Function.FieldValueType.Number,
@@ -660,11 +660,11 @@ namespace EvlaVia.BookWindows.Book.Script
                         case Function.FieldValueType.String:
                             // String parameters are offered only Character fields. Number maps to
                             // Decimal, Boolean to Boolean, and DateTime to DateTime.
-                            var mFieldS = _Table.FieldCollection.Where(_Field => _Field.BaseType == FieldBaseType.Character).Select(_Field => String.Format("[{0}]", _Field.Name));
+                            var mFieldS = _Table.FieldCollection.Where(_Field => _Field.BaseType == FieldBaseType.String).Select(_Field => String.Format("[{0}]", _Field.Name));
                             rpComboBox.Items.AddRange(mFieldS.ToArray());
                             break;
                         case Function.FieldValueType.Number:
-                            var mFieldN = _Table.FieldCollection.Where(_Field => _Field.BaseType == FieldBaseType.Decimal).Select(_Field => String.Format("[{0}]", _Field.Name));
+                            var mFieldN = _Table.FieldCollection.Where(_Field => _Field.BaseType == FieldBaseType.Number).Select(_Field => String.Format("[{0}]", _Field.Name));
                             rpComboBox.Items.AddRange(mFieldN.ToArray());
                             break;
                         case Function.FieldValueType.Boolean:

@@ -54,7 +54,7 @@ namespace EvlaVia.BookWindows.Book.Security
                 /// <summary>
                 /// 
                 /// </summary>
-                public AuthenticationObject.AuthenticationRight Right = AuthenticationObject.AuthenticationRight.DISABLED;
+                public AuthenticationObject.AuthenticationRight Right = AuthenticationObject.AuthenticationRight.None;
 
                 /// <summary>
                 /// 
@@ -85,7 +85,7 @@ namespace EvlaVia.BookWindows.Book.Security
                 /// <summary>
                 /// 
                 /// </summary>
-                private AuthenticationObject.AuthenticationRight _Right = AuthenticationObject.AuthenticationRight.DISABLED;
+                private AuthenticationObject.AuthenticationRight _Right = AuthenticationObject.AuthenticationRight.None;
 
                 /// <summary>
                 /// 
@@ -164,7 +164,7 @@ namespace EvlaVia.BookWindows.Book.Security
                                     // system items) take only DISABLED, NOT_SETTING or ALLOWED.
                                     // Any other right leaves the cell as it was. This matches the
                                     // three choices offered in aRightList_QueryPopUp.
-                                    if (_Right == AuthenticationObject.AuthenticationRight.DISABLED || _Right == AuthenticationObject.AuthenticationRight.NOT_SETTING || _Right == AuthenticationObject.AuthenticationRight.ALLOWED)
+                                    if (_Right == AuthenticationObject.AuthenticationRight.None || _Right == AuthenticationObject.AuthenticationRight.Default || _Right == AuthenticationObject.AuthenticationRight.Writable)
                                     {
                                         node.SetValue(_Column, _Right.ToString());
                                     }
@@ -258,32 +258,32 @@ namespace EvlaVia.BookWindows.Book.Security
                     _FC.Condition = DevExpress.XtraGrid.FormatConditionEnum.Equal;
                     _FC.Value1 = _It;
 
-                    AuthenticationObject.AuthenticationRight _Item = AuthenticationObject.AuthenticationRight.NOT_SETTING;
+                    AuthenticationObject.AuthenticationRight _Item = AuthenticationObject.AuthenticationRight.Default;
                     // The names come from GetNames, so every one parses.
                     Enum.TryParse(_It, out _Item);
 
                     switch (_Item)
                     {
-                        case AuthenticationObject.AuthenticationRight.NOT_SETTING:
+                        case AuthenticationObject.AuthenticationRight.Default:
                             // NOT_SETTING keeps the default look.
                             _FC.Appearance.Reset();
                             break;
                         
-                        case AuthenticationObject.AuthenticationRight.DISABLED:
+                        case AuthenticationObject.AuthenticationRight.None:
                             _FC.Appearance.BackColor = Color.Red;
                             _FC.Appearance.ForeColor = Color.White;
                             _FC.Appearance.Options.UseBackColor = true;
                             _FC.Appearance.Options.UseForeColor = true;
                             break;
 
-                        case AuthenticationObject.AuthenticationRight.READ_ONLY:
+                        case AuthenticationObject.AuthenticationRight.Readonly:
                             _FC.Appearance.BackColor = Color.Blue;
                             _FC.Appearance.ForeColor = Color.White;
                             _FC.Appearance.Options.UseBackColor = true;
                             _FC.Appearance.Options.UseForeColor = true;
                             break;
 
-                        case AuthenticationObject.AuthenticationRight.EDITED:
+                        case AuthenticationObject.AuthenticationRight.Writable:
                             _FC.Appearance.BackColor = Color.Green;
                             _FC.Appearance.ForeColor = Color.White;
                             _FC.Appearance.Options.UseBackColor = true;
@@ -291,7 +291,7 @@ namespace EvlaVia.BookWindows.Book.Security
                             break;
 
                         // ALLOWED shares the EDITED colours.
-                        case AuthenticationObject.AuthenticationRight.ALLOWED:
+                        case AuthenticationObject.AuthenticationRight.Customizable:
                             _FC.Appearance.BackColor = Color.Green;
                             _FC.Appearance.ForeColor = Color.White;
                             _FC.Appearance.Options.UseBackColor = true;
@@ -322,7 +322,7 @@ namespace EvlaVia.BookWindows.Book.Security
 
                 _Node.SetValue(acolName, pCaption);
                 // Every new row starts as NOT_SETTING until LoadUser applies a user's rights.
-                _Node.SetValue(acolRight, AuthenticationObject.AuthenticationRight.NOT_SETTING.ToString());
+                _Node.SetValue(acolRight, AuthenticationObject.AuthenticationRight.Default.ToString());
                 _Node.SetValue(acolObject, pObject);
 
                 // IndexOf gives -1 when pImage is not a key of SmallImageCollection.
@@ -395,7 +395,7 @@ namespace EvlaVia.BookWindows.Book.Security
                             _Node = aMainList.Nodes.Add(_TableObject);
 
                             _Node.SetValue(acolName, _TableObject.Caption);
-                            _Node.SetValue(acolRight, AuthenticationObject.AuthenticationRight.NOT_SETTING.ToString());
+                            _Node.SetValue(acolRight, AuthenticationObject.AuthenticationRight.Default.ToString());
                             _Node.SetValue(acolObject, _TableObject);
 
                             _Node.StateImageIndex = SmallImageCollection.Images.Keys.IndexOf("table");
@@ -406,7 +406,7 @@ namespace EvlaVia.BookWindows.Book.Security
                                 {
                                     TreeListNode _NodePlugin = _Node.Nodes.Add(_Plugin);
                                     _NodePlugin.SetValue(acolName, _Plugin.Caption);
-                                    _NodePlugin.SetValue(acolRight, AuthenticationObject.AuthenticationRight.NOT_SETTING.ToString());
+                                    _NodePlugin.SetValue(acolRight, AuthenticationObject.AuthenticationRight.Default.ToString());
                                     _NodePlugin.SetValue(acolObject, _Plugin);
 
                                     this._GUIDCollection[_Plugin.GUID] = _NodePlugin;
@@ -422,7 +422,7 @@ namespace EvlaVia.BookWindows.Book.Security
                                 {
                                     TreeListNode _DetailNode = _Node.Nodes.Add(_DetailTable);
                                     _DetailNode.SetValue(acolName, _DetailTable.Caption);
-                                    _DetailNode.SetValue(acolRight, AuthenticationObject.AuthenticationRight.NOT_SETTING.ToString());
+                                    _DetailNode.SetValue(acolRight, AuthenticationObject.AuthenticationRight.Default.ToString());
                                     _DetailNode.SetValue(acolObject, _DetailTable);
 
                                     _DetailNode.StateImageIndex = SmallImageCollection.Images.Keys.IndexOf("table");
@@ -458,7 +458,7 @@ namespace EvlaVia.BookWindows.Book.Security
                 aMainList.BeginUnboundLoad();
 
                 //重新設定所有節點未設定
-                aMainList.NodesIterator.DoOperation(new TableNodeOperator(acolRight, AuthenticationObject.AuthenticationRight.NOT_SETTING));
+                aMainList.NodesIterator.DoOperation(new TableNodeOperator(acolRight, AuthenticationObject.AuthenticationRight.Default));
 
                 if (pAuthenticationObject != null)
                 {
@@ -542,7 +542,7 @@ namespace EvlaVia.BookWindows.Book.Security
                     DevExpress.XtraEditors.ComboBoxEdit _ComboBoxEdit = sender as DevExpress.XtraEditors.ComboBoxEdit;
                     if (_ComboBoxEdit != null)
                     {
-                        AuthenticationObject.AuthenticationRight _Right = AuthenticationObject.AuthenticationRight.NOT_SETTING;
+                        AuthenticationObject.AuthenticationRight _Right = AuthenticationObject.AuthenticationRight.Default;
                         // The editor has its text box disabled, so the text is one of the names
                         // offered in the popup.
                         Enum.TryParse(_ComboBoxEdit.Text, out _Right);
@@ -571,9 +571,9 @@ namespace EvlaVia.BookWindows.Book.Security
                     // three rights. Table, detail table and plugin rows get every right.
                     if (aMainList.FocusedNode.GetValue(acolObject) is BookObject)
                     {
-                        _ComboBoxEdit.Properties.Items.Add(AuthenticationObject.AuthenticationRight.DISABLED.ToString());
-                        _ComboBoxEdit.Properties.Items.Add(AuthenticationObject.AuthenticationRight.ALLOWED.ToString());
-                        _ComboBoxEdit.Properties.Items.Add(AuthenticationObject.AuthenticationRight.NOT_SETTING.ToString());
+                        _ComboBoxEdit.Properties.Items.Add(AuthenticationObject.AuthenticationRight.None.ToString());
+                        _ComboBoxEdit.Properties.Items.Add(AuthenticationObject.AuthenticationRight.Writable.ToString());
+                        _ComboBoxEdit.Properties.Items.Add(AuthenticationObject.AuthenticationRight.Default.ToString());
                     }
                     else
                     {

@@ -1,3 +1,4 @@
+using Utilities = EvlaVia.BookCore.Common.Utilities;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -12,7 +13,6 @@ using DevExpress.XtraCharts;
 
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.General;
-using EvlaVia.BookWindows.Widget;
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookCore.Common;
 
@@ -447,7 +447,7 @@ namespace EvlaVia.BookWindows.Book.Security
             this.aUserList.BufferCommandMode = false;
             this.aUserList.Caption = null;
             this.aUserList.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.aUserList.FilterInfo = EvlaVia.BookCore.Book.FilterType.NONE;
+            this.aUserList.FilterInfo = EvlaVia.BookCore.Book.FilterType.None;
             this.aUserList.FormKey = null;
             this.aUserList.Image = null;
             this.aUserList.InfoText = null;
@@ -471,7 +471,7 @@ namespace EvlaVia.BookWindows.Book.Security
             this.aTableList.BufferCommandMode = false;
             this.aTableList.Caption = null;
             this.aTableList.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.aTableList.FilterInfo = EvlaVia.BookCore.Book.FilterType.NONE;
+            this.aTableList.FilterInfo = EvlaVia.BookCore.Book.FilterType.None;
             this.aTableList.FormKey = null;
             this.aTableList.Image = null;
             this.aTableList.InfoText = null;

@@ -179,7 +179,7 @@ namespace EvlaVia.BookWindows.Book.Summary
                 {
                     // The three property keys read here must match the keys written in
                     // SaveSetting.
-                    byte[] data = _TableObject.GetProperty<byte[]>("Summary_Panel_Grid");
+                    byte[] data = _TableObject.GetProperty<byte[]>("Summary_Panel_Grid", null);
                     if (data != null)
                     {
                         using (MemoryStream ms = new MemoryStream(data))
@@ -191,7 +191,7 @@ namespace EvlaVia.BookWindows.Book.Summary
                 //载入参数
                 try
                 {
-                    byte[] data = _TableObject.GetProperty<byte[]>("Summary_Panel_Setting");
+                    byte[] data = _TableObject.GetProperty<byte[]>("Summary_Panel_Setting", null);
                     if (data != null)
                     {
                         // A stored setting whose SummaryCollection comes back null is replaced
@@ -209,7 +209,7 @@ namespace EvlaVia.BookWindows.Book.Summary
                 {
                     // Unlike the two blocks above, a failure here propagates to the caller and
                     // RefreshSummary is not reached.
-                    byte[] data = _TableObject.GetProperty<byte[]>("Summary_Panel_Style");
+                    byte[] data = _TableObject.GetProperty<byte[]>("Summary_Panel_Style", null);
                     if (data != null)
                     {
                         GridLayoutControl.SetFormatConditionByte(data, aMainGridView);

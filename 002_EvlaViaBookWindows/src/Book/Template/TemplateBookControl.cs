@@ -397,7 +397,7 @@ namespace EvlaVia.BookWindows.Book.Template
                 try
                 {
                     BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection db = new BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection();
-                    db.Init(file.FullName, "", "", "", false, ConnectionType.Reader);
+                    db.Init(file.FullName, "", "", "", false, ConnectionType.BookPath);
                     BookObject book = db.Open();
                     if (book != null)
                     {
@@ -455,7 +455,7 @@ namespace EvlaVia.BookWindows.Book.Template
             {
                 // Creating from a template needs both a focused template and a target path; an
                 // empty result means the user cancelled.
-                string file = Utilities.ShowSaveBookDialog();
+                string file = Utilities.ShowSaveBookDialog("");
                 if (!string.IsNullOrEmpty(file))
                 {
                     // NewFilePath is filled before the close request so the handler can read the
@@ -474,7 +474,7 @@ namespace EvlaVia.BookWindows.Book.Template
         {
             // Unlike CloseByCreate, no focused file is required here, because the blank book comes
             // from Default.esb and not from the list.
-            string file = Utilities.ShowSaveBookDialog();
+            string file = Utilities.ShowSaveBookDialog("");
             if (!string.IsNullOrEmpty(file))
             {
                 this.NewFilePath = file;

@@ -157,7 +157,7 @@ namespace EvlaVia.BookWindows.Book.Template {
         aBookInformationPanel.Enabled = true;
         aMainTab.Enabled = true;
 
-        aTableObjectList.LoadBook(pBookObject, defaultFilter: true);
+        aTableObjectList.LoadBook(pBookObject, true);
       } else {
         ClearBookInfo();
       }
@@ -176,7 +176,7 @@ namespace EvlaVia.BookWindows.Book.Template {
       aBookInformationPanel.Enabled = false;
       aMainTab.Enabled = false;
 
-      aTableObjectList.LoadBook(null, defaultFilter: true);
+      aTableObjectList.LoadBook(null, true);
     }
 
     private void aMainSplit_SplitGroupPanelCollapsed(object sender, DevExpress.XtraEditors.SplitGroupPanelCollapsedEventArgs e) {

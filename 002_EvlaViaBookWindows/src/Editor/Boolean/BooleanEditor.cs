@@ -12,11 +12,10 @@ using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraLayout.Resizing;
 using DevExpress.XtraLayout.Customization;
 using DevExpress.XtraLayout.Printing;
-using EvlaVia.Common.Editor;
 
 namespace EvlaVia.BookWindows.Editor.Boolean
 {
-    [EditorType("Boolean Editor", FieldBaseType.BooleanEditor, true)]
+    [EditorType("Boolean Editor", FieldBaseType.Boolean, true)]
     [EditorOptions.EditorOption(typeof(BooleanEditor.BooleanEditorOptions))]
     public partial class BooleanEditor : CheckEdit, IEditor<System.Boolean>, IEditorBase
     {

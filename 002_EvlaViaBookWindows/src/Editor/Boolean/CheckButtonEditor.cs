@@ -6,13 +6,13 @@ using EvlaVia.BookCore.Book;
 using DevExpress.Utils.Serializing;
 using System.CodeDom;
 using System.CodeDom.Compiler;
-using EvlaVia.BookCore.Query;
 using System.ComponentModel;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
 
 namespace EvlaVia.BookWindows.Editor.Boolean
 {
+    using Image = System.Drawing.Image;
 	/// <summary>
 	/// Registers this class as the "Check Button Editor" for Boolean fields. The options type comes
 	/// from the EditorOption attribute below.

@@ -6,7 +6,6 @@ using EvlaVia.BookCore.Book;
 using DevExpress.Utils.Serializing;
 using System.CodeDom;
 using System.CodeDom.Compiler;
-using EvlaVia.BookCore.Query;
 using System.ComponentModel;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraEditors.Controls;

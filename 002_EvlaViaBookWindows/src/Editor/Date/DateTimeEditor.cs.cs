@@ -8,8 +8,9 @@ using DevExpress.XtraEditors.Mask;
 
 namespace EvlaVia.BookWindows.Editor.Date
 {
+    using String = System.String;
 	[EditorOptions.EditorOptionAttribute(typeof(DateTimeEditor.DateTimeEditorOptions))]
-	[EditorType("DateTime Editor", BookCore.Book.FieldBaseType.Date, true)]
+	[EditorType("DateTime Editor", BookCore.Book.FieldBaseType.DateTime, true)]
 	public class DateTimeEditor : DateEdit, IEditor<DateTime>, IEditorBase
 	{
 

@@ -1,6 +1,4 @@
 using System;
-using DevExpress.XtraReports.Native;
-using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.BrickExporters;
 using System.Drawing;
@@ -12,10 +10,9 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors.Repository;
-using GalleryEditor;
+using static EvlaVia.BookWindows.Editor.Image.GalleryEditor;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraReports.Design;
 
 
 namespace EvlaVia.BookWindows.Editor.Image

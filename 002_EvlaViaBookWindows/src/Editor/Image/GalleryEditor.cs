@@ -14,7 +14,7 @@ namespace EvlaVia.BookWindows.Editor.Image
     using EvlaVia.BookCore.Book;
     using EvlaVia.BookCore.Common;
 
-    [EditorOptions.EditorOptionAttribute(typeof(GalleryEditor.GalleryEditorOptions)), EditorType("Gallery Editor", FieldBaseType.Blob, false)]
+    [EditorOptions.EditorOptionAttribute(typeof(GalleryEditor.GalleryEditorOptions)), EditorType("Gallery Editor", FieldBaseType.Image, false)]
     public partial class GalleryEditor : UserControl, IEditor<byte[]>, IEditorBase
     {
         private bool _IsDirty = false;

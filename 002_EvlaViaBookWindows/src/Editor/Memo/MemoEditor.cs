@@ -4,11 +4,12 @@ using System.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.Windows.Forms;
-using EvlaVia.BookCore.Options;
 using EvlaVia.BookCore.Book;
 
 namespace EvlaVia.BookWindows.Editor.Memo
 {
+    using String = System.String;
+    using Boolean = System.Boolean;
     #region Class MemoEditor
     /// <summary>
     /// Multi-line string editor. In a buffered mode, edits are held until a save commits them

@@ -8,6 +8,7 @@ using EvlaVia.BookCore.Book;
 
 namespace EvlaVia.BookWindows.Editor.Number
 {
+    using String = System.String;
     [EditorType("Color Editor", FieldBaseType.Number, false)]
     [EditorOptions.EditorOptionAttribute(typeof(ColorEditorOptions))]
     public class ColorEditor : ColorEdit, IEditor<decimal>

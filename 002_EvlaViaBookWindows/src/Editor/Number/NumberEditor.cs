@@ -11,8 +11,10 @@ using System.Windows.Forms;
 
 namespace EvlaVia.BookWindows.Editor.Number
 {
+    using String = System.String;
+    using Boolean = System.Boolean;
     [EditorOptions.EditorOption(typeof(NumberEditor.NumberEditorOptions))]
-    [EditorType("Number Editor", FieldBaseType.Object, true)]
+    [EditorType("Number Editor", FieldBaseType.Number, true)]
     public class NumberEditor : SpinEdit, IEditor<decimal>, IEditorBase
     {
 

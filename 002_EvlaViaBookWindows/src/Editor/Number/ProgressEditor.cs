@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using EvlaVia.BookCore.BookBase;
 using System.ComponentModel;
 using DevExpress.XtraEditors.Controls;
-using EvlaVia.BookCore.Annotate;
 using EvlaVia.BookCore.Book;
 
 namespace EvlaVia.BookWindows.Editor.Number
@@ -12,9 +10,9 @@ namespace EvlaVia.BookWindows.Editor.Number
     /// <summary>
     /// ProgressEditor
     /// </summary>
-    [EditorType("Progress Editor", BookCore.Book.FieldBaseType._Number, false)]
+    [EditorType("Progress Editor", BookCore.Book.FieldBaseType.Number, false)]
     [EditorOptions.EditorOptionAttribute(typeof(ProgressEditor.ProgressEditorOptions))]
-    public class ProgressEditor : ProgressBarControl, IEditor<Decimal>, IEditorBase
+    public class ProgressEditor : DevExpress.XtraEditors.ProgressBarControl, IEditor<Decimal>, IEditorBase
     {
         #region Definitions
 

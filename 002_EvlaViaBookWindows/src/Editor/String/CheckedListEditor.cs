@@ -8,13 +8,12 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookCore.Log;
-using EvlaVia.BookCore.Utility.Validator;
 
 namespace EvlaVia.BookWindows.Editor.String
 {
+    using Boolean = System.Boolean;
     [EditorOptions.EditorOption(typeof(CheckedListEditor.CheckedListEditorOptions))]
-    [EditorType("Checked List Editor", FieldBaseType.None, false)]
+    [EditorType("Checked List Editor", FieldBaseType.String, false)]
     public class CheckedListEditor : CheckedListBoxControl, IEditor<string>, IEditorBase
     {
         #region Private Variables

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Xml.Serialization;
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookWindows.Editor;
-using EvlaVia.BookWindows.Report;
 using EvlaVia.BookWindows.Layout;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraTreeList;
@@ -22,6 +21,7 @@ using DevExpress.Utils;
 
 namespace EvlaVia.BookWindows.Editor.String
 {
+    using String = System.String;
     /// <summary>
     /// Combo box editor for string fields with optional buffered editing. In buffered modes, edits
     /// are held until Enter, the save button or leaving the control commits them. Escape or the

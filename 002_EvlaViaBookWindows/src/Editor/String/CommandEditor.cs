@@ -12,7 +12,7 @@ namespace EvlaVia.BookWindows.Editor.String
     /// String editor whose button runs a configured program. Every "%1" in CommandFile, Parameters
     /// and InitialDirectory is replaced by the field value.
     /// </summary>
-    [EditorType("Command Editor")]
+    [EditorType("Command Editor", FieldBaseType.String, false)]
     [EditorOptions.EditorOption(typeof(CommandEditorOptions))]
     public class CommandEditor : StringEditor
     {

@@ -15,7 +15,7 @@ namespace EvlaVia.BookWindows.Editor.String
     /// String editor holding a file path, with a browse button that picks a file and an open button
     /// that starts the current file. The options supply the dialog's filters and starting folder.
     /// </summary>
-    [EditorType("File Editor")]
+    [EditorType("File Editor", FieldBaseType.String, false)]
     [EditorOptions.EditorOption(typeof(FileEditorOptions))]
     public class FileEditor : StringEditor
     {

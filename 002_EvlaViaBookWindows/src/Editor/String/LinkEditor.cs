@@ -9,7 +9,7 @@ using WinBase = EvlaVia.BookWindows.Base;
 namespace EvlaVia.BookWindows.Editor.String
 {
     [EditorOptions.EditorOptionAttribute(typeof(LinkEditor.LinkEditorOptions))]
-	[EditorType("Link Editor",BookCore.Book.FieldBaseType.Character,false)]
+	[EditorType("Link Editor",BookCore.Book.FieldBaseType.String,false)]
 	public class LinkEditor : DevExpress.XtraEditors.HyperLinkEdit , IEditor<string>, IEditorBase
 	{
 		private string _InitValue="";

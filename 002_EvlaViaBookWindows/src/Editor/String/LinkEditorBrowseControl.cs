@@ -14,6 +14,7 @@ using EvlaVia.BookWindows.Base;
 
 namespace EvlaVia.BookWindows.Editor.String
 {
+    using Image = System.Drawing.Image;
     public partial class LinkEditorBrowseControl : BaseThreadUserControl
     {
         private string _DefaultUrl;

@@ -20,7 +20,7 @@ namespace EvlaVia.BookWindows.Editor.String
   /// or leaving the control) and dropped on cancel (button or Escape); otherwise every change is
   /// reported at once.
   /// </summary>
-  [EditorType("Single Line Editor", FieldBaseType.StringField, true)]
+  [EditorType("Single Line Editor", FieldBaseType.String, true)]
   [EditorOptions.EditorOptionAttribute(typeof(StringEditorOptions))]
   public class StringEditor : DevExpress.XtraEditors.ButtonEdit, IEditor<string>, IEditorBase {
     [Serializable]

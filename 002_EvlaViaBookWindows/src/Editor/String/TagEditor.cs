@@ -6,20 +6,18 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using EvlaVia.BookCore.Book;
 using System.Drawing.Design;
-using EvlaVia.BookCore.Script;
 using EvlaVia.BookWindows.General;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Data;
 using DevExpress.Utils;
-using EvlaVia.BookWindows.Editor.EditorOptions;
+using static EvlaVia.BookWindows.Editor.EditorOptions;
 using EvlaVia.BookWindows.Base;
-using EvlaVia.BookWindows.General.SelectBookObject;
 
 namespace EvlaVia.BookWindows.Editor.String
 {
 	[EditorOptionAttribute(typeof(StringEditor.StringEditorOptions))]
-	[EditorType("Tag Editor", FieldBaseType.CString, false, false)]
+	[EditorType("Tag Editor", FieldBaseType.String, false, false)]
 	public class TagEditor : StringEditor
 	{
 		public TagEditor() 

@@ -16,6 +16,8 @@ using System.Windows.Forms;
 
 namespace EvlaVia.BookWindows.Editor.Table
 {
+    using String = System.String;
+    using Boolean = System.Boolean;
     public class TableEditor : UserControl, IEditor<long>, IEditorBase, IDetailTable, DevExpress.Utils.Controls.IXtraResizableControl
     {
         #region ControlEditor
@@ -137,7 +139,7 @@ namespace EvlaVia.BookWindows.Editor.Table
             {
                 if (_DetailTableObject != null)
                 {
-                    bool right = BaseBookRibbonForm.Instance.CheckAuthenticationRight(_DetailTableObject.GetRealTableName(), AuthenticationObject.AuthenticationRight.Modify, false, true);
+                    bool right = BaseBookRibbonForm.Instance.CheckAuthenticationRight(_DetailTableObject.GetRealTableName(), AuthenticationObject.AuthenticationRight.Writable, false, true);
                     _Readonly = !right;
                 }
             }
@@ -427,14 +429,14 @@ namespace EvlaVia.BookWindows.Editor.Table
             {
                 if (_DetailTableObject != null)
                 {
-                    bool right = BaseBookRibbonForm.Instance.CheckAuthenticationRight(_DetailTableObject.GetRealTableName(), AuthenticationObject.AuthenticationRight.Modify, false, true);
+                    bool right = BaseBookRibbonForm.Instance.CheckAuthenticationRight(_DetailTableObject.GetRealTableName(), AuthenticationObject.AuthenticationRight.Writable, false, true);
                     SetReadonly(!right);
                 }
             }
 
             if (_DetailTableObject != null)
             {
-                bool right = BaseBookRibbonForm.Instance.CheckAuthenticationRight(_DetailTableObject.GetRealTableName(), AuthenticationObject.AuthenticationRight.Select, false, true);
+                bool right = BaseBookRibbonForm.Instance.CheckAuthenticationRight(_DetailTableObject.GetRealTableName(), AuthenticationObject.AuthenticationRight.Readonly, false, true);
                 this.Enabled = right;
                 if (!this.Enabled)
                 {
@@ -447,8 +449,8 @@ namespace EvlaVia.BookWindows.Editor.Table
 
         private void RefreshAuthentication()
         {
-            bool existsRightSelect = BaseBookRibbonForm.Instance.CheckAuthenticationRight(_DetailTableObject.GetRealTableName(), AuthenticationObject.AuthenticationRight.Select, false, true);
-            bool existsRightModify = BaseBookRibbonForm.Instance.CheckAuthenticationRight(_DetailTableObject.GetRealTableName(), AuthenticationObject.AuthenticationRight.Modify, false, true);
+            bool existsRightSelect = BaseBookRibbonForm.Instance.CheckAuthenticationRight(_DetailTableObject.GetRealTableName(), AuthenticationObject.AuthenticationRight.Readonly, false, true);
+            bool existsRightModify = BaseBookRibbonForm.Instance.CheckAuthenticationRight(_DetailTableObject.GetRealTableName(), AuthenticationObject.AuthenticationRight.Writable, false, true);
         }
 
 
@@ -479,7 +481,7 @@ namespace EvlaVia.BookWindows.Editor.Table
                 Dictionary<FieldBaseType, RepositoryItem> _RepositoryItem = new Dictionary<FieldBaseType, RepositoryItem>();
                 _RepositoryItem[FieldBaseType.String] = aStringEditor;
                 _RepositoryItem[FieldBaseType.Number] = aNumberEditor;
-                _RepositoryItem[FieldBaseType.Date] = aDateEditor;
+                _RepositoryItem[FieldBaseType.DateTime] = aDateEditor;
                 _RepositoryItem[FieldBaseType.Boolean] = aBooleanEditor;
                 _RepositoryItem[FieldBaseType.Image] = aImageEditor;
                 _RepositoryItem[FieldBaseType.Memo] = aMemoEditor;
@@ -933,7 +935,7 @@ namespace EvlaVia.BookWindows.Editor.Table
                 // AutoType expression fields are computed by the database. After each write they
                 // are fetched again by AutoID and copied into the row, and only columns the result
                 // actually contains are copied.
-                IEnumerable<FieldObject> _ExpressionFieldArray = _DetailTableObject.FieldCollection.Where(_FieldObject => _FieldObject.FieldExpression.ExpressionType == FieldExpressType.AutoType && !String.IsNullOrEmpty(_FieldObject.FieldExpression.ExpressionString));
+                IEnumerable<FieldObject> _ExpressionFieldArray = _DetailTableObject.FieldCollection.Where(_FieldObject => _FieldObject.FieldExpression.ExpressionType == FieldExpressType.SQLExpression && !String.IsNullOrEmpty(_FieldObject.FieldExpression.ExpressionString));
 
                 if (_ExpressionFieldArray != null && _ExpressionFieldArray.Count() > 0)
                 {
@@ -1018,7 +1020,7 @@ namespace EvlaVia.BookWindows.Editor.Table
                 {
                     // Copy and paste are gated by the license edition, not by read-only mode. Copy
                     // takes every row under the current parent, not only the focused one.
-                    if (BaseBookRibbonForm.CheckLicense(BookLicense.Edition.Edit, true))
+                    if (BaseBookRibbonForm.CheckLicense(BookLicense.Edition.Professional, true))
                     {
                         if (_DataView != null)
                         {
@@ -1056,7 +1058,7 @@ namespace EvlaVia.BookWindows.Editor.Table
                 }
                 else if (String.Compare(tag, "paste", true) == 0)
                 {
-                    if (BaseBookRibbonForm.CheckLicense(BookLicense.Edition.Edit, true))
+                    if (BaseBookRibbonForm.CheckLicense(BookLicense.Edition.Professional, true))
                     {
                         if (General.DataClipboard.HasPasteData())
                         {

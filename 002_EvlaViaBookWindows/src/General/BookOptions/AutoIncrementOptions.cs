@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data;
 using EvlaVia.BookCore.Book.BookDB;
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookCore.Tools;
 using EvlaVia.BookWindows.Base;
 
 namespace EvlaVia.BookWindows.General.BookOptions

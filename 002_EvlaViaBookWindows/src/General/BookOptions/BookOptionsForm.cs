@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using EvlaVia.BookCore.Book.BookDB;
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookCore.Tools;
 using EvlaVia.BookWindows.Base;
 
 namespace EvlaVia.BookWindows.General.BookOptions

@@ -130,7 +130,7 @@ namespace EvlaVia.BookWindows.General.BookOptions
             aMainGridView.CloseEditor();
          List<ConstantObject> _List = GetConstantList();
 
-            byte[] _ConstantByte = Utilities.Serialize(_List, false);
+            byte[] _ConstantByte = EvlaVia.BookCore.Common.Utilities.Serialize(_List, false);
             _BookObject.AddProperty("Constant_Options", _ConstantByte);
 
 

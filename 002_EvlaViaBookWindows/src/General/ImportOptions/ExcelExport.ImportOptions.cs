@@ -11,6 +11,7 @@ using NPOI.POIFS.FileSystem;
 using NPOI.SS.Util;
 using NPOI.SS.UserModel;
 using EvlaVia.BookCore.Book;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 
 namespace EvlaVia.BookWindows.General.ImportOptions
 {
@@ -126,7 +127,7 @@ namespace EvlaVia.BookWindows.General.ImportOptions
                             // Create style
                             _Style = _Workbook.CreateCellStyle();
                             // Set to left
-                            _Style.Alignment = HorizontalAlignment.LEFT;
+                            _Style.Alignment = HorizontalAlignment.Left;
                             // Record it in cache
                             _StyleList[_Field] = _Style;
                             // Set format
@@ -146,11 +147,11 @@ namespace EvlaVia.BookWindows.General.ImportOptions
                             if (_Field.BaseType == FieldBaseType.Number)
                             {
                                 // Number data align to right
-                                _Style.Alignment = HorizontalAlignment.RIGHT;
+                                _Style.Alignment = HorizontalAlignment.Right;
                             }
                         }
                         // Infer data type of cell
-                        CellType _CellType = CellType.STRING;
+                        CellType _CellType = CellType.String;
                         // DateTime is declared STRING here, but SetCellValue with a DateTime
                         // stores the date as a number, and the style's date format decides how it
                         // shows. A null date stays an empty string.
@@ -159,17 +160,17 @@ namespace EvlaVia.BookWindows.General.ImportOptions
                             case FieldBaseType.String:
                                 break;
                             case FieldBaseType.Number:
-                                _CellType = CellType.NUMERIC;
+                                _CellType = CellType.Numeric;
                                 break;
                             case FieldBaseType.DateTime:
-                                _CellType = CellType.STRING;
+                                _CellType = CellType.String;
                                 break;
                             case FieldBaseType.Boolean:
-                                _CellType = CellType.BOOLEAN;
+                                _CellType = CellType.Boolean;
                                 break;
-                            case FieldBaseType.Blob:
+                            case FieldBaseType.Image:
                                 break;
-                            case FieldBaseType.RTF:
+                            case FieldBaseType.Memo:
                                 break;
                         }
                         // Create cell
@@ -192,9 +193,9 @@ namespace EvlaVia.BookWindows.General.ImportOptions
                 // Create font object
                 IFont _Font = _Workbook.CreateFont();
                 // Set font style to bold
-                _Font.Boldweight = (short)FontBoldWeight.BOLD;
+                _Font.Boldweight = (short)FontBoldWeight.Bold;
                 // Create cell with string type
-                ICell _Cell = _NewRow.CreateCell(_ColIndex++, CellType.STRING);
+                ICell _Cell = _NewRow.CreateCell(_ColIndex++, CellType.String);
                 // Set caption
                 _Cell.SetCellValue(pUseCaption ? _Field.Caption : _Field.Name);
                 // Create style
@@ -207,12 +208,12 @@ namespace EvlaVia.BookWindows.General.ImportOptions
                 if (_Field.BaseType == FieldBaseType.Number)
                 {
                     // Set align
-                    _NewStyle.Alignment = HorizontalAlignment.RIGHT;
+                    _NewStyle.Alignment = HorizontalAlignment.Right;
                     // Create sum row
                     if (_SumRow == null)
                         _SumRow = _MySheet.CreateRow(pRowList.Count() + 1);
                     // Create sum cell
-                    ICell _SumCell = _SumRow.CreateCell(_ColIndex - 1, CellType.NUMERIC);
+                    ICell _SumCell = _SumRow.CreateCell(_ColIndex - 1, CellType.Numeric);
                     // Set the range
                     CellRangeAddress _Range = new CellRangeAddress(1, pRowList.Count(), _Cell.ColumnIndex, _Cell.ColumnIndex);
                     // Set cell formula
@@ -223,7 +224,7 @@ namespace EvlaVia.BookWindows.General.ImportOptions
                 }
                 else
                     // Set align
-                    _NewStyle.Alignment = HorizontalAlignment.LEFT;
+                    _NewStyle.Alignment = HorizontalAlignment.Left;
                 // Set style
                 _Cell.CellStyle = _NewStyle;
                 // Set width
@@ -277,10 +278,10 @@ namespace EvlaVia.BookWindows.General.ImportOptions
                     case FieldBaseType.Boolean:
                         pCell.SetCellValue(false);
                         break;
-                    case FieldBaseType.Blob:
+                    case FieldBaseType.Image:
                         pCell.SetCellValue("");
                         break;
-                    case FieldBaseType.RTF:
+                    case FieldBaseType.Memo:
                         pCell.SetCellValue("");
                         break;
                 }
@@ -305,10 +306,10 @@ namespace EvlaVia.BookWindows.General.ImportOptions
                         pCell.SetCellValue(Convert.ToBoolean(pRow[pField.Name]));
                         break;
                     // Blob and RTF values are always exported as empty text.
-                    case FieldBaseType.Blob:
+                    case FieldBaseType.Image:
                         pCell.SetCellValue("");
                         break;
-                    case FieldBaseType.RTF:
+                    case FieldBaseType.Memo:
                         pCell.SetCellValue("");
                         break;
                 }

@@ -133,7 +133,7 @@ namespace EvlaVia.BookWindows.Layout.Lookup {
             // Without a lookup definition the popup grid keeps its old setup, but the dialog grid
             // below is still initialised.
             if (_ParentField.Lookup != null &&
-                _ParentField.Lookup.SourceType != LookupType.Null) {
+                _ParentField.Lookup.SourceType != LookupType.None) {
 
                 aMainEditor.Properties.DataSource = this._CurrentDataView;
                 aMainEditor.Properties.ValueMember = _ParentField.Lookup.KeyField;
@@ -159,7 +159,7 @@ namespace EvlaVia.BookWindows.Layout.Lookup {
 
 
                     switch (_FieldObject.BaseType) {
-                        case FieldBaseType.Integer:
+                        case FieldBaseType.String:
                             // Integer columns auto-filter by substring, not by equality.
                             _GridColumn.OptionsFilter.AutoFilterCondition = DevExpress.XtraGrid.Columns.AutoFilterCondition.Contains; // part of string
                             if (!string.IsNullOrEmpty(_FieldObject.DisplayFormat)) {
@@ -174,7 +174,7 @@ namespace EvlaVia.BookWindows.Layout.Lookup {
                                 _GridColumn.SummaryItem.DisplayFormat = "";
                             }
                             break;
-                        case FieldBaseType.Decimal:
+                        case FieldBaseType.Number:
                             // Decimal columns show a sum in the footer.
                             _GridColumn.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
                             if (!string.IsNullOrEmpty(_FieldObject.DisplayFormat)) {
@@ -198,12 +198,12 @@ namespace EvlaVia.BookWindows.Layout.Lookup {
                                 _GridColumn.SummaryItem.DisplayFormat = "";
                             }
                             break;
-                        case FieldBaseType.String:
+                        case FieldBaseType.Boolean:
                             _GridColumn.RealColumnEdit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.None;
                             _GridColumn.RealColumnEdit.DisplayFormat.FormatString = "";
                             _GridColumn.SummaryItem.DisplayFormat = "";
                             break;
-                        case FieldBaseType.BLOB:
+                        case FieldBaseType.Image:
                             // Binary columns show as pictures squeezed to fit the cell.
                             RepositoryItemPictureEdit _RepositoryItemPictureEdit = new RepositoryItemPictureEdit();
                             _RepositoryItemPictureEdit.SizeMode = DevExpress.XtraEditors.Controls.PictureSizeMode.Squeeze;
@@ -284,7 +284,7 @@ namespace EvlaVia.BookWindows.Layout.Lookup {
         public void Relocation(Control pParent, Control pControl, FieldObject pField) {
             // Returns -1 when no button has the tag "filter"; that button is then left as it is.
             int _btnIndex = FindButtonIndexByTag("filter");
-            if (pField.Lookup != null && pField.Lookup.SourceType != LookupType.Null) {
+            if (pField.Lookup != null && pField.Lookup.SourceType != LookupType.None) {
                 this.Visible = true;
                 this.aMainEditor.Properties.Buttons[aMainEditor.Properties.ActionButtonIndex].Enabled = true;
                 aMainEditor.Properties.Buttons[aMainEditor.Properties.ActionButtonIndex].SuperTip.Items.Clear();

@@ -45,7 +45,7 @@ namespace EvlaVia.BookWindows.Layout.Lookup
             _CurrentDataView = aDataView;
             _CurrentEditor = pEditor;
 
-            if ((aParentField.Lookup != null) && (aParentField.Lookup.SourceType != LookupType.Name))
+            if ((aParentField.Lookup != null) && (aParentField.Lookup.SourceType != LookupType.None))
             {
                 //Bind GridControl
                 aMainGrid.DataSource = aDataView;
@@ -76,7 +76,7 @@ namespace EvlaVia.BookWindows.Layout.Lookup
                     // Base types not listed here keep the grid's default editor and formatting.
                     switch (_FieldObject.BaseType)
                     {
-                        case FieldBaseType.Name:
+                        case FieldBaseType.String:
                             aGridColumn.OptionsFilter.AutoFilterCondition = AutoFilterCondition.Contains;
                             if (!String.IsNullOrEmpty(_FieldObject.DisplayFormat))
                             {
@@ -94,7 +94,7 @@ namespace EvlaVia.BookWindows.Layout.Lookup
                             }
                             break;
 
-                        case FieldBaseType.UserDefined:
+                        case FieldBaseType.Number:
                             // Only this base type gets a Sum footer summary.
                             aGridColumn.SummaryItem.SummaryType = SummaryItemType.Sum;
                             if (!String.IsNullOrEmpty(_FieldObject.DisplayFormat))
@@ -111,7 +111,7 @@ namespace EvlaVia.BookWindows.Layout.Lookup
                             }
                             break;
 
-                        case FieldBaseType.Number:
+                        case FieldBaseType.DateTime:
                             if (!String.IsNullOrEmpty(_FieldObject.DisplayFormat))
                             {
                                 aGridColumn.RealColumnEdit.DisplayFormat.FormatType = FormatType.DateTime;
@@ -126,14 +126,14 @@ namespace EvlaVia.BookWindows.Layout.Lookup
                             }
                             break;
 
-                        case FieldBaseType.Date:
+                        case FieldBaseType.Boolean:
                             aGridColumn.RealColumnEdit.DisplayFormat.FormatType = FormatType.None;
                             aGridColumn.RealColumnEdit.DisplayFormat.FormatString = "";
                             aGridColumn.SummaryItem.DisplayFormat = "";
 
                             break;
 
-                        case FieldBaseType.Binary:
+                        case FieldBaseType.Image:
                             RepositoryItemPictureEdit aPictureEdit;
                             aPictureEdit = new RepositoryItemPictureEdit();
                             aPictureEdit.SizeMode = PictureSizeMode.Squeeze;

@@ -24,7 +24,6 @@ using System.Drawing;
 
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookWindows.Base;
-using EvlaVia.BookWindows.Helper;
 using DevExpress.XtraBars.Ribbon;
 
 namespace EvlaVia.BookWindows.Layout.Search

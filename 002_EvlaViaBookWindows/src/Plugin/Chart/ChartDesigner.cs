@@ -18,7 +18,7 @@ using DevExpress.XtraCharts.Wizard;
 using EvlaVia.BookCore.Book.BookDB;
 using EvlaVia.BookWindows.Book.Filter;
 using EvlaVia.BookWindows.Book;
-using EvlaVia.BookWindows.Book.BookPanel;
+using static EvlaVia.BookWindows.Book.BookPanel;
 
 namespace EvlaVia.BookWindows.Plugin.Chart
 {

@@ -19,7 +19,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPivotGrid;
-using DevExpress.XtraPivotGrid.Data;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
 
@@ -240,7 +239,7 @@ namespace EvlaVia.BookWindows.Plugin.Mining {
             // column area, the first DateTime field to the row area and the first Number field to
             // the data area.
             foreach (FieldObject oFI in this._PluginData.Table.FieldCollection) {
-                if (oFI.BaseType == FieldBaseType.Blob || oFI.BaseType == FieldBaseType.Binary)
+                if (oFI.BaseType == FieldBaseType.Image || oFI.BaseType == FieldBaseType.Image)
                     continue;
 
                 PivotGridField vField = this.aPivotGrid.Fields.Add(oFI.Name, PivotArea.ColumnArea);

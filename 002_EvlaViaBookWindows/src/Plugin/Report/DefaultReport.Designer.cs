@@ -59,22 +59,22 @@ namespace EvlaVia.BookWindows.Plugin.Report
 
                 switch (vField.BaseType)
                 {
-                    case FieldBaseType.INTEGER:
+                    case FieldBaseType.Memo:
                         vControlCaption.TextAlignment = TextAlignment.MiddleLeft;
                         break;
-                    case FieldBaseType.NUMBER:
+                    case FieldBaseType.Number:
                         vControlCaption.TextAlignment = TextAlignment.MiddleRight;
                         break;
-                    case FieldBaseType.TEXT:
+                    case FieldBaseType.String:
                         vControlCaption.TextAlignment = TextAlignment.MiddleLeft;
                         break;
-                    case FieldBaseType.DATE:
+                    case FieldBaseType.DateTime:
                         vControlCaption.TextAlignment = TextAlignment.MiddleCenter;
                         break;
-                    case FieldBaseType.IMAGE:
+                    case FieldBaseType.Image:
                         vControlCaption.TextAlignment = TextAlignment.MiddleCenter;
                         break;
-                    case FieldBaseType.FORMULA:
+                    case FieldBaseType.Boolean:
                         vControlCaption.TextAlignment = TextAlignment.MiddleCenter;
                         break;
                 }
@@ -99,7 +99,7 @@ namespace EvlaVia.BookWindows.Plugin.Report
             XRFieldEmbeddableControl vControl = null;
             switch (pFieldObject.BaseType)
             {
-                case FieldBaseType.INTEGER:
+                case FieldBaseType.Memo:
                     vControl = new XRLabel
                     {
                         Text=pFieldObject.Caption,
@@ -112,7 +112,7 @@ namespace EvlaVia.BookWindows.Plugin.Report
                         }
                     };
                     break;
-                case FieldBaseType.NUMBER:
+                case FieldBaseType.Number:
                     vControl = new XRLabel
                     {
                         Text = pFieldObject.Caption,
@@ -125,13 +125,13 @@ namespace EvlaVia.BookWindows.Plugin.Report
                         }
                     };
                     break;
-                case FieldBaseType.TEXT:
+                case FieldBaseType.String:
                     break;
-                case FieldBaseType.DATE:
+                case FieldBaseType.DateTime:
                     break;
-                case FieldBaseType.IMAGE:
+                case FieldBaseType.Image:
                     break;
-                case FieldBaseType.FORMULA:
+                case FieldBaseType.Boolean:
                     break;
             }
             return vControl;

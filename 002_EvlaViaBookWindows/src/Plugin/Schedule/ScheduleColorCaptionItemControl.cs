@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using ScheduleObject;
+using static EvlaVia.BookWindows.Plugin.Schedule.ScheduleObject;
 using System.Drawing.Drawing2D;
 using System.Drawing;
 using DevExpress.XtraEditors.Controls;

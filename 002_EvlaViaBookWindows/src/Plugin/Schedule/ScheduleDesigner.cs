@@ -188,15 +188,15 @@ namespace EvlaVia.BookWindows.Plugin.Schedule
                 _PluginData.Table.FieldCollection.ForEach(_FieldObject =>
                 {
                     //Filter by Types
-                    if (_FieldObject.BaseType == FieldBaseType.Text)
+                    if (_FieldObject.BaseType == FieldBaseType.String)
                     {
                         aCaptionField.Properties.Items.Add(_FieldObject);
                     }
-                    else if (_FieldObject.BaseType == FieldBaseType.List)
+                    else if (_FieldObject.BaseType == FieldBaseType.Number)
                     {
                         aColorField.Properties.Items.Add(_FieldObject);
                     }
-                    else if (_FieldObject.BaseType == FieldBaseType.Media)
+                    else if (_FieldObject.BaseType == FieldBaseType.Image)
                     {
                         aImageField.Properties.Items.Add(_FieldObject);
                     }
@@ -604,7 +604,7 @@ namespace EvlaVia.BookWindows.Plugin.Schedule
         /// The image order assigned below must follow the item order of the "Change View To"
         /// submenu, which needs at least five items.
         /// </summary>
-        private void aMainScheduler_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
+        private void aMainScheduler_PopupMenuShowing(object sender, DevExpress.XtraScheduler.PopupMenuShowingEventArgs e)
         {
             foreach (Object aItem in e.Menu.Items)
             {
@@ -870,7 +870,7 @@ namespace EvlaVia.BookWindows.Plugin.Schedule
             using (BaseNormalForm aForm = new BaseNormalForm())
             {
                 EvlaVia.BookWindows.Book.FieldSelectionControl aChooseFieldUserControl = new EvlaVia.BookWindows.Book.FieldSelectionControl();
-                aChooseFieldUserControl.SetFilterBaseType(FieldBaseType.Text);
+                aChooseFieldUserControl.SetFilterBaseType(FieldBaseType.String);
                 aChooseFieldUserControl.ShowCheckbox = false;
                 if (_PluginData.Table == null)
                     aChooseFieldUserControl.LoadBookObject(((ScheduleObject)_PluginData).BookObject, false, null);

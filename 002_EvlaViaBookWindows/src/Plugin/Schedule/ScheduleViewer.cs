@@ -12,7 +12,6 @@ using System.Drawing.Printing;
 using EvlaVia.BookCore.Book.BookDB;
 using EvlaVia.BookWindows.Base;
 using System.IO;
-using EvlaVia.BookWindows.Designer;
 using EvlaVia.BookWindows.Book;
 using EvlaVia.BookWindows.General;
 using DevExpress.XtraScheduler.Native;
@@ -1433,7 +1432,7 @@ namespace EvlaVia.BookWindows.Plugin.Schedule
             // The user needs add permission on the underlying table. After a record is added, the
             // data is reloaded so the new resource appears. This button is hidden when there is no
             // table.
-            if (BaseBookRibbonForm.Instance.CheckAuthenticationRight(_PluginData.Table.GetRealTableName(), AuthenticationObject.AuthenticationRight.Add, true, true))
+            if (BaseBookRibbonForm.Instance.CheckAuthenticationRight(_PluginData.Table.GetRealTableName(), AuthenticationObject.AuthenticationRight.Writable, true, true))
             {
                 this.Cursor = Cursors.WaitCursor;
                 if (CardLayoutForm.AddNewRecord(_PluginData.Table, FindForm().Text))

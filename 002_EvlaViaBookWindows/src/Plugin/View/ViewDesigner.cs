@@ -26,7 +26,6 @@ using NPOI.HSSF.UserModel;
 
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookCore.Common;
-using EvlaVia.BookCore.Export;
 using EvlaVia.BookCore.License;
 using EvlaVia.BookCore.Book.Plugin;
 using EvlaVia.BookWindows.Base;
@@ -56,8 +55,8 @@ namespace EvlaVia.BookWindows.Plugin.View
         public ViewDesigner()
         {
             InitializeComponent();
-            Image = EvlaVia.BookCore.Book.Plugin.PluginHandler.GetPluginImage(PluginKind.View, false);
-            LargeImage = BookCore.Book.Plugin.PluginHandler.GetPluginImage(PluginKind.View, true);
+            Image = EvlaVia.BookWindows.Plugin.PluginHandler.GetPluginImage(PluginKind.View, false);
+            LargeImage = EvlaVia.BookWindows.Plugin.PluginHandler.GetPluginImage(PluginKind.View, true);
             StatusText = "View";
 
             aFieldList.HideCustomButton();
@@ -208,7 +207,7 @@ namespace EvlaVia.BookWindows.Plugin.View
                 aFieldList.LoadTable(tTableObject, false);
                 // Binary fields are hidden, matching the empty aggregate list they would get in
                 // aFieldList_FocusedFieldChanged.
-                aFieldList.HideFieldTypeFilter(FieldBaseType.BinaryList, FieldBaseType.Binary);
+                aFieldList.HideFieldTypeFilter(FieldBaseType.Memo, FieldBaseType.Image);
 
                 _ViewFieldCollection.SelectFieldCollection.ForEach(_Data =>
                 {
@@ -260,21 +259,21 @@ namespace EvlaVia.BookWindows.Plugin.View
 
                 switch (tFocusedField.BaseType)
                 {
-                    case FieldBaseType.Identity:
+                    case FieldBaseType.Boolean:
                         break;
-                    case FieldBaseType.Reference:
+                    case FieldBaseType.Number:
                         // Only Reference fields change their aggregate on check. Checking sets
                         // Distint and unchecking resets it to None, while other field types keep
                         // what the user chose.
-                        aFieldList.SetCustomValue(tFocusedField.Name, "View Aggregate", !tChecked ? AggregateType.None.ToString() : AggregateType.Distint.ToString());
+                        aFieldList.SetCustomValue(tFocusedField.Name, "View Aggregate", !tChecked ? AggregateType.None.ToString() : AggregateType.Count.ToString());
                         break;
-                    case FieldBaseType.Character:
+                    case FieldBaseType.String:
                         break;
-                    case FieldBaseType.Integer:
+                    case FieldBaseType.DateTime:
                         break;
-                    case FieldBaseType.BinaryList:
+                    case FieldBaseType.Memo:
                         break;
-                    case FieldBaseType.Binary:
+                    case FieldBaseType.Image:
                         break;
                 }
             }
@@ -297,19 +296,19 @@ namespace EvlaVia.BookWindows.Plugin.View
                     tTypeEdit.Items.Clear();
                     switch (tFocusedField.BaseType)
                     {
-                        case FieldBaseType.Identity:
-                        case FieldBaseType.Character:
-                        case FieldBaseType.Integer:
+                        case FieldBaseType.Boolean:
+                        case FieldBaseType.String:
+                        case FieldBaseType.DateTime:
                             tTypeEdit.Items.Add(AggregateType.None);
                             tTypeEdit.Items.Add(AggregateType.Count);
-                            tTypeEdit.Items.Add(AggregateType.CountDistint);
-                            tTypeEdit.Items.Add(AggregateType.Max);
+                            tTypeEdit.Items.Add(AggregateType.Minimum);
+                            tTypeEdit.Items.Add(AggregateType.Maximum);
                             break;
-                        case FieldBaseType.Reference:
+                        case FieldBaseType.Number:
                             tTypeEdit.Items.AddRange(Enum.GetNames(typeof(AggregateType)));
                             break;
-                        case FieldBaseType.BinaryList:
-                        case FieldBaseType.Binary:
+                        case FieldBaseType.Memo:
+                        case FieldBaseType.Image:
                             break;
                     }
                 }

@@ -19,7 +19,7 @@ namespace EvlaVia.BookWindows.Plugin.View
         public ViewObject()
         {
             Caption = "New View";
-            Kind = PluginKind._View;
+            Kind = PluginKind.View;
         }
         #endregion
 
@@ -99,7 +99,7 @@ namespace EvlaVia.BookWindows.Plugin.View
                 FieldObject oField = Table.GetField(pData.FieldName);
                 if (oField != null)
                 {
-                    if (oField.FieldExpression.ExpressionType == FieldExpressType._AutoInsertCalculated && !string.IsNullOrEmpty(oField.FieldExpression.ExpressionString))
+                    if (oField.FieldExpression.ExpressionType == FieldExpressType.Expression && !string.IsNullOrEmpty(oField.FieldExpression.ExpressionString))
                     {
                         rString = oField.FieldExpression.ExpressionString;
                     }
@@ -112,7 +112,7 @@ namespace EvlaVia.BookWindows.Plugin.View
         {
             string rString = "";
 
-            if (pData.AggregateType != AggregateType._None)
+            if (pData.AggregateType != AggregateType.None)
             {
                 // The alias is the field name, not the expression, so the result column keeps the
                 // field's name even when GetFieldName substituted an expression.
@@ -128,17 +128,17 @@ namespace EvlaVia.BookWindows.Plugin.View
         {
             switch (pType)
             {
-                case AggregateType._Sum:
+                case AggregateType.Sum:
                     return "Sum";
-                case AggregateType._Avg:
+                case AggregateType.Average:
                     return "Avg";
-                case AggregateType._Count:
+                case AggregateType.Count:
                     return "Count";
-                case AggregateType._Max:
+                case AggregateType.Maximum:
                     return "Max";
-                case AggregateType._Min:
+                case AggregateType.Minimum:
                     return "Min";
-                case AggregateType._None:
+                case AggregateType.None:
                 default:
                     break;
             }

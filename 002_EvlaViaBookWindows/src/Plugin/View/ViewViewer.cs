@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookCore.Book.DBAccess;
 using EvlaVia.BookCore.Book.Plugin;
 using EvlaVia.BookCore.Common;
 using EvlaVia.BookWindows.Base;
@@ -20,8 +19,8 @@ namespace EvlaVia.BookWindows.Plugin.View
             : base()
             
         {
-            Image = PluginHandler.GetPluginImage(PluginKind._View, false);
-            LargeImage = PluginHandler.GetPluginImage(PluginKind._View, true);
+            Image = PluginHandler.GetPluginImage(PluginKind.View, false);
+            LargeImage = PluginHandler.GetPluginImage(PluginKind.View, true);
         }
         #endregion
 

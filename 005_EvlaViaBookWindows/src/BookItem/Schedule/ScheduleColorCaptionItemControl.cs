@@ -500,7 +500,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
                     form.ShowCheckbox = false;
                     form.ShowNewIndicator = false;
                     form.IsUseFilter = true;
-                    form.FilterType = FieldBaseType.Text;
+                    form.FilterType = FieldBaseType.String;
                     form.LoadBook(this._Book);
                     if (form.ShowDialog() == DialogResult.OK)
                     {

@@ -94,11 +94,11 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
 					// other type appear in no list.
 					switch(tField.BaseType)
 					{
-						case FieldBaseType.Str:
+						case FieldBaseType.String:
 							this.aCaptionField.Properties.Items.Add(tFieldName);
 							break;
 						
-						case FieldBaseType.Long:
+						case FieldBaseType.Number:
 							this.aColorField.Properties.Items.Add(tFieldName);
 							break;
 
@@ -296,11 +296,11 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
 				string tFieldName = tField.Name;
 				switch(tField.BaseType)
 				{
-					case FieldBaseType.Str:
+					case FieldBaseType.String:
 						this.aCaptionField2.Properties.Items.Add(tFieldName);
 						break;
 						
-					case FieldBaseType.Long:
+					case FieldBaseType.Number:
 						this.aColorField2.Properties.Items.Add(tFieldName);
 						break;
 

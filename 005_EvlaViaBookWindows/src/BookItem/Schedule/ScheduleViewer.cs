@@ -24,6 +24,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule {
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
     using BaseData = EvlaVia.BookCore.Book.Plugin.BasePluginObject;
     using IViewer = EvlaVia.BookCore.Book.Plugin.IPluginViewer;
+    using Exception = System.Exception;
     /// <summary>
     /// Calendar panel over the "Resources" and "Schedules" tables of MainDataSet. Each appointment
     /// insert, change and delete is written to the book file from the storage events as it happens,

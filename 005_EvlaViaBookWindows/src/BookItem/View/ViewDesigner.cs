@@ -5,7 +5,6 @@ using EvlaVia.BookCore.Book.Plugin;
 using System.ComponentModel;
 using EvlaVia.BookCore;
 using EvlaVia.BookCore.Book.View;
-using EvlaVia.BookWindows.Entity;
 
 
 namespace EvlaVia.BookWindows.BookItem.View

@@ -30,7 +30,7 @@ using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.BookControl;
 using EvlaVia.BookWindows.Import;
 using EvlaVia.BookWindows.Layout;
-using EvlaVia.BookWindows.Resource;
+using EvlaVia.BookWindows.Exception;
 using EvlaVia.BookWindows.Utils;
 
 namespace EvlaVia.BookWindows.Module.Import {
@@ -38,6 +38,7 @@ namespace EvlaVia.BookWindows.Module.Import {
     using Table = EvlaVia.BookCore.Book.TableObject;
     using Field = EvlaVia.BookCore.Book.FieldObject;
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
+    using Exception = System.Exception;
 	/// <summary>
 	/// Form for importing data into a table
 	/// </summary>
@@ -119,7 +120,7 @@ namespace EvlaVia.BookWindows.Module.Import {
 				int i = 0;
 				foreach (Field oField in this._Table.Fields.Values) {
 					// Chart fields get no mapping row and so are never imported.
-					if (oField.BaseType != FieldBaseType.Chart) {
+					if (oField.BaseType != FieldBaseType.Image) {
 						var oRow = new PGridEditorRow(oField.Name, i++);
 						oRow.Properties.Caption = oField.ToString();
 						oRow.Properties.RowEdit = _FieldListEditor;
@@ -170,7 +171,7 @@ namespace EvlaVia.BookWindows.Module.Import {
 				appPath = _Table.Owner.FileFullName;
 				if(File.Exists(appPath))
 				{
-					appPath = new FileInfo(appPath).DirectoryName;
+					appPath = new System.IO.FileInfo(appPath).DirectoryName;
 				}
 				else
 				{

@@ -1,10 +1,7 @@
 using System.Windows.Forms;
 using EvlaVia.BookWindows.Editor;
 using EvlaVia.BookWindows.ScriptEngine;
-using EvlaVia.BookWindows.Export;
-using EvlaVia.BookWindows.Window;
 using Common = EvlaVia.BookCore.Common;
-using EvlaVia.BookWindows.Menu;
 using EvlaVia.BookWindows.Layout;
 using EvlaVia.BookCore.Book;
 using ICSharpCode.SharpZipLib.Zip;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using EvlaVia.BookWindows.Layout;
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookWindows.Document;
 
 namespace EvlaVia.BookWindows.Module.MailMerge
 {
@@ -60,7 +59,7 @@ namespace EvlaVia.BookWindows.Module.MailMerge
                 // them.
                 foreach (Field lField in pBookInfo.Table.Fields.Values)
                 {
-                    if (lField.BaseType == FieldBaseType.RecordLink && lTable.Columns.Contains(lField.Name))
+                    if (lField.BaseType == FieldBaseType.Image && lTable.Columns.Contains(lField.Name))
                     {
                         lTable.Columns.Remove(lField.Name);
                     }

@@ -29,6 +29,7 @@ namespace EvlaVia.BookWindows.Module.WebReader
     using Table = EvlaVia.BookCore.Book.TableObject;
     using Field = EvlaVia.BookCore.Book.FieldObject;
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
+    using Exception = System.Exception;
     public partial class WebReaderForm : BaseForm
     {
         #region Private Fields
@@ -283,7 +284,7 @@ namespace EvlaVia.BookWindows.Module.WebReader
                                 WriteTemplateParts(pTemplateParts, tColumnName, tFieldInfo.Caption, tColumnName + "_s", "number", pTablePrefix, _TemplateGridRate, _TemplateFilterJS, tControlOptionsString);
                             }
                             break;
-                        case FieldBaseType.Date:
+                        case FieldBaseType.DateTime:
                             rTable.Columns.Add(tColumnName, typeof(String));
                             rTable.Columns.Add(tColumnName + "_s", typeof(String));
                             WriteTemplateParts(pTemplateParts, tColumnName, tFieldInfo.Caption, tColumnName + "_s", "datetime", pTablePrefix, _TemplateGridDateTime, _TemplateFilterJS, tControlOptionsString);
@@ -297,7 +298,7 @@ namespace EvlaVia.BookWindows.Module.WebReader
                             rTable.Columns.Add(tColumnName, typeof(Byte[]));
                             WriteTemplateParts(pTemplateParts, tColumnName, tFieldInfo.Caption, tColumnName, "string", pTablePrefix, _TemplateGridImage, _TemplateFilterJS, tControlOptionsString);
                             break;
-                        case FieldBaseType.Binary:
+                        case FieldBaseType.Memo:
                             rTable.Columns.Add(tColumnName, typeof(String));
                             rTable.Columns.Add(tColumnName + "_s", typeof(String));
                             if (tFieldInfo.ControlEnabled && (String.Compare(tFieldInfo.ControlClassName, "EvlaVia.BookWindows.Editor.Memo.RichTextEditor", true) == 0)) {
@@ -351,7 +352,7 @@ namespace EvlaVia.BookWindows.Module.WebReader
                                         tNewRow[tColumnName] = ((String)tNewRow[tColumnName]).Substring(0, 50) + "...";
                                     }
                                     break;
-                                case FieldBaseType.Date:
+                                case FieldBaseType.DateTime:
                                     tNewRow[tColumnName + "_s"] = tRow.IsNull(tFieldInfo.Name) ? "" : ((DateTime)tRow[tFieldInfo.Name]).ToString("yyyy/MM/dd HH:mm:ss");
                                     if (!String.IsNullOrEmpty(tFieldInfo.DisplayFormat)) {
                                         tNewRow[tColumnName] = String.Format("{0:" + tFieldInfo.DisplayFormat + "}", tRow[tFieldInfo.Name]);
@@ -393,7 +394,7 @@ namespace EvlaVia.BookWindows.Module.WebReader
                                         tNewRow[tColumnName] = tRow[tFieldInfo.Name] as Byte[];
                                     }
                                     break;
-                                case FieldBaseType.Binary:
+                                case FieldBaseType.Memo:
                                     if (!String.IsNullOrEmpty(tRow[tFieldInfo.Name] as String) && tFieldInfo.ControlEnabled && (String.Compare(tFieldInfo.ControlClassName, "EvlaVia.BookWindows.Editor.Memo.RichTextEditor", true) == 0)) {
                                         _RichEditControl.RtfText = (String)tRow[tFieldInfo.Name];
                                         String tHtmlText = _RichEditControl.HtmlText;

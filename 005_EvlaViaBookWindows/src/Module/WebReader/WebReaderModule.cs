@@ -3,11 +3,9 @@ using EvlaVia.BookWindows.Layout;
 using System.IO;
 using ICSharpCode.SharpZipLib.Zip;
 using EvlaVia.BookCore.Common;
-using EvlaVia.BookWindows.Utility.Merge;
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookWindows.BookItem.View;
 using DevExpress.XtraEditors;
-using EvlaVia.BookWindows.Utility;
 namespace EvlaVia.BookWindows.Module.WebReader
 {
     public class WebReaderModule : BaseModule

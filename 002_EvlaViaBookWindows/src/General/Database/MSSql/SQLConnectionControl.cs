@@ -27,7 +27,7 @@ namespace EvlaVia.BookWindows.General.Database.MSSql
             InitializeComponent();
 
             //Check authority
-            bool bResult = BaseBookRibbonForm.Instance.CheckAuthenticationRight("$_bookoptions", AuthenticationObject.AuthenticationRight.FullControl, false, true);
+            bool bResult = BaseBookRibbonForm.Instance.CheckAuthenticationRight("$_bookoptions", AuthenticationObject.AuthenticationRight.Customizable, false, true);
             if (!bResult)
             {
                 aName.Properties.Buttons[1].Visible = false;
@@ -156,7 +156,7 @@ namespace EvlaVia.BookWindows.General.Database.MSSql
             byte[] _Profile = _BookObject.GetProperty<byte[]>("MSSQL_Profile", null);
             if (_Profile != null)
             {
-                _ProfileList = Utilities.Deserialize<List<MSSqlConnectionInfo>>(_Profile, new List<MSSqlConnectionInfo>(), false);
+                _ProfileList = EvlaVia.BookCore.Common.Utilities.Deserialize<List<MSSqlConnectionInfo>>(_Profile, new List<MSSqlConnectionInfo>(), false);
                 if (_ProfileList == null)
                 {
                     _ProfileList = new List<MSSqlConnectionInfo>();
@@ -184,7 +184,7 @@ namespace EvlaVia.BookWindows.General.Database.MSSql
             }
 
             //Save as binary
-            byte[] _Profile = Utilities.Serialize<List<MSSqlConnectionInfo>>(_ProfileList, false);
+            byte[] _Profile = EvlaVia.BookCore.Common.Utilities.Serialize<List<MSSqlConnectionInfo>>(_ProfileList, false);
             _BookObject.AddProperty<byte[]>("MSSQL_Profile", _Profile);
             using (_BookObject.Connection.OpenConnection())
             {

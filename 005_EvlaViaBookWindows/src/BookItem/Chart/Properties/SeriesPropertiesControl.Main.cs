@@ -83,11 +83,9 @@ namespace EvlaVia.BookWindows.BookItem.Chart.Properties {
             foreach (Field wField in pTable.Fields.Values) {
                 if (wField.BaseType == BookCore.Book.FieldBaseType.String ||
                     wField.BaseType == BookCore.Book.FieldBaseType.DateTime ||
-                    wField.BaseType == BookCore.Book.FieldBaseType.Decimal ||
-                    wField.BaseType == BookCore.Book.FieldBaseType.Integer) {
+                    wField.BaseType == BookCore.Book.FieldBaseType.Number) {
                     aArgumentDataMember.Properties.Items.Add(wField);
-                    if (wField.BaseType == BookCore.Book.FieldBaseType.Decimal ||
-                        wField.BaseType == BookCore.Book.FieldBaseType.Integer) {
+                    if (wField.BaseType == BookCore.Book.FieldBaseType.Number) {
                         aValueDataMember.Properties.Items.Add(wField);
                     }
                 }

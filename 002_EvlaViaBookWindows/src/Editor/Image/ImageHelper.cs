@@ -1,0 +1,36 @@
+namespace EvlaVia.BookWindows.Editor.Image
+{
+    using System;
+    using EvlaVia.BookCore.Common;
+    using static EvlaVia.BookWindows.Editor.Image.GalleryEditor;
+
+    /// <summary>
+    /// Conversions between the value of an image field (the bytes of one picture) and the value of
+    /// a gallery (a serialized list of pictures).
+    /// </summary>
+    public static class ImageHelper
+    {
+        /// <summary>
+        /// Returns gallery bytes: a gallery value is returned as it is, the bytes of one picture
+        /// become a gallery holding that picture, anything else (or null) is returned unchanged.
+        /// </summary>
+        public static byte[] ConvertToGalleryByte(byte[] pValue)
+        {
+            if (pValue == null) return null;
+            try
+            {
+                if (Utilities.Deserialize<ImageInfo[]>(pValue, null, false) != null) return pValue;
+            }
+            catch (Exception)
+            {
+            }
+            using (System.Drawing.Image vImage = Utilities.ByteConvertToImage(pValue))
+            {
+                if (vImage == null) return pValue;
+                ImageInfo vInfo = new ImageInfo();
+                vInfo.InitImageInfo("Image", vImage, null, null);
+                return Utilities.Serialize<ImageInfo[]>(new ImageInfo[] { vInfo }, false);
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using DevExpress.XtraEditors;
+
+namespace EvlaVia.BookWindows.Base
+{
+    /// <summary>
+    /// The base of the book window's panels and controls (Base.UserControl in their declarations): a skinned user control.
+    /// </summary>
+    public class UserControl : XtraUserControl
+    {
+    }
+}
