@@ -116,10 +116,6 @@ namespace DevExpress.Skins
         public const string Control = "Control";
         public const string ControlText = "ControlText";
         public const string Highlight = "Highlight";
-        public const string HighlightText = "HighlightText";
-        public const string Window = "Window";
-        public const string WindowText = "WindowText";
-        public const string DisabledText = "DisabledText";
     }
 
     /// <summary>
@@ -129,16 +125,11 @@ namespace DevExpress.Skins
     {
         private readonly Dictionary<string, Color> _Colors = new Dictionary<string, Color>(StringComparer.OrdinalIgnoreCase)
         {
-            { CommonColors.Control, SystemColors.Control }, { CommonColors.ControlText, SystemColors.ControlText },
-            { CommonColors.Highlight, SystemColors.Highlight }, { CommonColors.HighlightText, SystemColors.HighlightText },
-            { CommonColors.Window, SystemColors.Window }, { CommonColors.WindowText, SystemColors.WindowText }, { CommonColors.DisabledText, SystemColors.GrayText }
+            { CommonColors.Control, SystemColors.Control }, { CommonColors.ControlText, SystemColors.ControlText }, { CommonColors.Highlight, SystemColors.Highlight }
         };
 
         /// <summary>The colour of a name; Color.Empty for an unknown name.</summary>
         public Color GetColor(string pName) { Color _Color; return _Colors.TryGetValue(pName ?? string.Empty, out _Color) ? _Color : Color.Empty; }
-
-        /// <summary>Stores the colour of a name.</summary>
-        public void SetColor(string pName, Color pColor) { _Colors[pName ?? string.Empty] = pColor; }
     }
 
     /// <summary>
@@ -146,10 +137,10 @@ namespace DevExpress.Skins
     /// </summary>
     public class SkinImage
     {
-        public ImageCollection Images { get; } = new ImageCollection();
+        private readonly ImageCollection _Images = new ImageCollection();
 
         /// <summary>The element's images as a collection.</summary>
-        public ImageCollection GetImages() { return Images; }
+        public ImageCollection GetImages() { return _Images; }
     }
 
     /// <summary>

@@ -164,6 +164,20 @@ namespace DevExpress.Utils
     }
 
     /// <summary>
+    /// Which parts of a control's layout a save keeps (the callers create it and use the defaults: everything).
+    /// </summary>
+    public class OptionsLayoutBase
+    {
+    }
+
+    /// <summary>
+    /// Which parts of a grid's layout a save keeps (defaults: everything).
+    /// </summary>
+    public class OptionsLayoutGrid : OptionsLayoutBase
+    {
+    }
+
+    /// <summary>
     /// Argument checks.
     /// </summary>
     public static class Guard
@@ -288,9 +302,6 @@ namespace DevExpress.Utils
             if (pControl == null) return;
             _ToolTip.SetToolTip(pControl, pText);
         }
-
-        /// <summary>The tooltip text attached to a control.</summary>
-        public string GetToolTip(Control pControl) { return pControl == null ? null : _ToolTip.GetToolTip(pControl); }
 
         protected override void Dispose(bool pDisposing)
         {

@@ -109,6 +109,10 @@ namespace DevExpress.XtraEditors
         private readonly ToolStripLabel _Text = new ToolStripLabel();
         private INavigatableControl _NavigatableControl;
         private bool _Building;
+        private NavigatorButtonsTextLocation _TextLocation = NavigatorButtonsTextLocation.Center;
+        private string _TextStringFormat = "Record {0} of {1}";
+        /// <summary>Center puts the record text before this standard button (Next).</summary>
+        private const int CenterIndex = 3;
 
         public ControlNavigator()
         {
@@ -123,8 +127,6 @@ namespace DevExpress.XtraEditors
 
         public ControlNavigatorButtons Buttons { get; }
         public NavigatorCustomButtonCollection CustomButtons { get; }
-        private NavigatorButtonsTextLocation _TextLocation = NavigatorButtonsTextLocation.Center;
-        private string _TextStringFormat = "Record {0} of {1}";
         public NavigatorButtonsTextLocation TextLocation { get => _TextLocation; set { _TextLocation = value; Rebuild(); } }
         public string TextStringFormat { get => _TextStringFormat; set { _TextStringFormat = value; ShowPosition(); } }
         public bool ShowToolTips { get => _Strip.ShowItemToolTips; set => _Strip.ShowItemToolTips = value; }
@@ -139,8 +141,8 @@ namespace DevExpress.XtraEditors
             set { _NavigatableControl = value; ShowPosition(); }
         }
 
-        /// <summary>Shows the buttons again with the current record text.</summary>
-        public override void Refresh() { Rebuild(); base.Refresh(); }
+        /// <summary>Shows the current record text again.</summary>
+        public override void Refresh() { ShowPosition(); base.Refresh(); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); Rebuild(); }
 
@@ -150,12 +152,18 @@ namespace DevExpress.XtraEditors
             _Building = true;
             try
             {
-                _Strip.Items.Clear();
+                for (int i = _Strip.Items.Count - 1; i >= 0; i--)
+                {
+                    ToolStripItem old = _Strip.Items[i];
+                    _Strip.Items.RemoveAt(i);
+                    if (old == _Text) continue;
+                    old.Image = null;
+                    old.Dispose();
+                }
                 if (TextLocation == NavigatorButtonsTextLocation.Begin) _Strip.Items.Add(_Text);
-                int middle = 3;
                 for (int i = 0; i < Buttons.Standard.Length; i++)
                 {
-                    if (i == middle && TextLocation == NavigatorButtonsTextLocation.Center) _Strip.Items.Add(_Text);
+                    if (i == CenterIndex && TextLocation == NavigatorButtonsTextLocation.Center) _Strip.Items.Add(_Text);
                     AddButton(Buttons.Standard[i], _Glyphs[(int)Buttons.Standard[i].ButtonType]);
                 }
                 foreach (NavigatorCustomButton b in CustomButtons)

@@ -74,6 +74,7 @@ namespace DevExpress.XtraEditors
             _Inner.KeyUp += (s, e) => OnKeyUp(e);
             _Inner.MouseDown += (s, e) => OnMouseDown(e);
             _Inner.MouseUp += (s, e) => OnMouseUp(e);
+            _Inner.MouseMove += (s, e) => OnMouseMove(e);
             _Inner.GotFocus += (s, e) => OnGotFocus(e);
             _Inner.LostFocus += (s, e) => OnLostFocus(e);
         }

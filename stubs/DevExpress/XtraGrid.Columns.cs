@@ -87,7 +87,20 @@ namespace DevExpress.XtraGrid.Columns
         public System.Drawing.StringAlignment ImageAlignment { get; set; }
         /// <summary>The type of the column's field in the data source.</summary>
         public Type ColumnType { get { return _View?.FieldTypeOf(_FieldName) ?? typeof(object); } }
-        public System.Windows.Forms.SortOrder SortOrder { get; set; }
+        internal DevExpress.Data.ColumnSortOrder _SortOrder;
+        /// <summary>The column's sort order: setting it puts the column first in the view's SortInfo (None takes it out).</summary>
+        public DevExpress.Data.ColumnSortOrder SortOrder
+        {
+            get { return _SortOrder; }
+            set
+            {
+                if (_View == null) { _SortOrder = value; return; }
+                GridColumnSortInfo aOld = _View.SortInfo.FirstOrDefault(i => i.Column == this);
+                if (aOld != null) _View.SortInfo.Remove(aOld);
+                _SortOrder = value;
+                if (value != DevExpress.Data.ColumnSortOrder.None) _View.SortInfo.Insert(0, new GridColumnSortInfo(this, value));
+            }
+        }
         public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         public string UnboundExpression { get; set; }
         public ColumnFilterMode FilterMode { get; set; }
@@ -103,8 +116,11 @@ namespace DevExpress.XtraGrid.Columns
                 _View?.OnGroupingChanged();
             }
         }
-        /// <summary>True when the column's cells come from the view's CustomUnboundColumnData (no field, or an unbound type).</summary>
-        internal bool IsUnbound { get { return UnboundType != DevExpress.Data.UnboundColumnType.Bound || string.IsNullOrEmpty(_FieldName); } }
+        /// <summary>True when the column's cells come from the view's CustomUnboundColumnData: it has no field, or an unbound type and no such field in the data source.</summary>
+        internal bool IsUnbound
+        {
+            get { return string.IsNullOrEmpty(_FieldName) || (UnboundType != DevExpress.Data.UnboundColumnType.Bound && _View != null && _View.FieldTypeOf(_FieldName) == null); }
+        }
         public int AbsoluteIndex { get { return _View == null ? -1 : _View.Columns.IndexOf(this); } }
         public DevExpress.Utils.FormatInfo DisplayFormat { get; } = new DevExpress.Utils.FormatInfo();
         public DevExpress.Utils.FormatInfo GroupFormat { get; } = new DevExpress.Utils.FormatInfo();
@@ -169,6 +185,40 @@ namespace DevExpress.XtraGrid.Columns
 
         private void Changed() { _View?.OnColumnsChanged(); }
         public override string ToString() { return Caption; }
+    }
+
+    /// <summary>A sorted column and its direction.</summary>
+    public class GridColumnSortInfo
+    {
+        public GridColumnSortInfo(GridColumn pColumn, DevExpress.Data.ColumnSortOrder pSortOrder) { Column = pColumn; SortOrder = pSortOrder; }
+        public GridColumn Column { get; }
+        public DevExpress.Data.ColumnSortOrder SortOrder { get; }
+    }
+
+    /// <summary>The sorted columns of a view; the first GroupCount of them (as set before) group the view.</summary>
+    public class GridColumnSortInfoCollection : System.Collections.ObjectModel.Collection<GridColumnSortInfo>
+    {
+        private readonly ColumnView _View;
+        internal GridColumnSortInfoCollection(ColumnView pView) { _View = pView; }
+        public void AddRange(GridColumnSortInfo[] pItems) { foreach (GridColumnSortInfo aItem in pItems) Add(aItem); }
+        protected override void InsertItem(int pIndex, GridColumnSortInfo pItem)
+        {
+            base.InsertItem(pIndex, pItem);
+            pItem.Column._SortOrder = pItem.SortOrder;
+            if (Count <= _View._GroupCount) pItem.Column.GroupIndex = Count - 1;
+            _View.ApplySort();
+        }
+        protected override void RemoveItem(int pIndex)
+        {
+            this[pIndex].Column._SortOrder = DevExpress.Data.ColumnSortOrder.None;
+            base.RemoveItem(pIndex);
+            _View.ApplySort();
+        }
+        protected override void ClearItems()
+        {
+            foreach (GridColumnSortInfo aItem in this) aItem.Column._SortOrder = DevExpress.Data.ColumnSortOrder.None;
+            base.ClearItems();
+        }
     }
 
     /// <summary>The columns of a view.</summary>

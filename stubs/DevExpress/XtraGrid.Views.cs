@@ -164,6 +164,7 @@ namespace DevExpress.XtraGrid.Views.Base
         protected ColumnView()
         {
             Columns = new GridColumnCollection(this);
+            SortInfo = new GridColumnSortInfoCollection(this);
             FormatConditions._Changed = () => { _ExpressionRows.Clear(); Grid?.Invalidate(); };
         }
 
@@ -232,6 +233,15 @@ namespace DevExpress.XtraGrid.Views.Base
             RowCountChanged?.Invoke(this, EventArgs.Empty);
         }
 
+        private bool _RowCountPosted;
+        /// <summary>Rows came or went: the count is checked once, on the next message.</summary>
+        private void PostRowCount()
+        {
+            if (_Binding || _RowCountPosted || Grid == null || !Grid.IsHandleCreated || RowCountChanged == null) return;
+            _RowCountPosted = true;
+            Grid.BeginInvoke(new Action(() => { _RowCountPosted = false; CheckRowCount(); }));
+        }
+
         /// <summary>A column's grouping changed.</summary>
         internal virtual void OnGroupingChanged() { }
 
@@ -252,9 +262,18 @@ namespace DevExpress.XtraGrid.Views.Base
             DataGridView g = Grid;
             if (g == null) return;
             g.CurrentCellChanged += (s, e) => SyncFocus();
-            g.RowsAdded += (s, e) => InvalidateMap();
-            g.RowsRemoved += (s, e) => InvalidateMap();
-            g.Sorted += (s, e) => InvalidateMap();
+            g.RowsAdded += (s, e) => { InvalidateMap(); PostRowCount(); };
+            g.RowsRemoved += (s, e) => { InvalidateMap(); PostRowCount(); };
+            g.Sorted += (s, e) =>
+            {
+                InvalidateMap();
+                GridColumn aSorted = g.SortedColumn?.Tag as GridColumn;
+                if (_Binding || _Sorting || aSorted == null) return;
+                _Sorting = true;
+                SortInfo.Clear();
+                SortInfo.Add(new GridColumnSortInfo(aSorted, g.SortOrder == System.Windows.Forms.SortOrder.Descending ? DevExpress.Data.ColumnSortOrder.Descending : DevExpress.Data.ColumnSortOrder.Ascending));
+                _Sorting = false;
+            };
             g.DataBindingComplete += (s, e) => { InvalidateMap(); ApplyFilterLater(); RefreshFooter(); };
             g.CellValueChanged += (s, e) =>
             {
@@ -304,7 +323,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             GridColumn aColumn = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
-            if (aColumn != null && aColumn.IsUnbound && CustomUnboundColumnData != null) e.Value = UnboundValue(aColumn, e.RowIndex);
+            if (CustomUnboundColumnData != null && aColumn != null && aColumn.IsUnbound) e.Value = UnboundValue(aColumn, e.RowIndex);
             if (aColumn != null && e.Value != null && !(e.Value is DBNull) && !string.IsNullOrEmpty(aColumn.DisplayFormat.FormatString) && e.Value is IFormattable)
             {
                 try
@@ -393,8 +412,38 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 _Binding = false;
             }
+            ApplySort();
             ApplyFilter();
             SyncFocus();
+        }
+
+        private bool _Sorting;
+        /// <summary>The sorted (and grouped) columns, in order.</summary>
+        public GridColumnSortInfoCollection SortInfo { get; private set; }
+        internal int _GroupCount;
+
+        /// <summary>Sorts the shown rows by the first sorted column (the DataGridView sorts by one column).</summary>
+        internal void ApplySort()
+        {
+            DataGridView g = Grid;
+            if (g == null || _Binding || _Sorting || g.DataSource == null || SortInfo.Count == 0) return;
+            EnsureColumns();
+            GridColumnSortInfo aInfo = SortInfo[0];
+            DataGridViewColumn aGridColumn = g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == aInfo.Column);
+            if (aGridColumn == null || string.IsNullOrEmpty(aGridColumn.DataPropertyName) || aInfo.SortOrder == DevExpress.Data.ColumnSortOrder.None) return;
+            _Sorting = true;
+            try
+            {
+                g.Sort(aGridColumn, aInfo.SortOrder == DevExpress.Data.ColumnSortOrder.Descending ? ListSortDirection.Descending : ListSortDirection.Ascending);
+            }
+            catch (InvalidOperationException)
+            {
+            }
+            finally
+            {
+                _Sorting = false;
+            }
+            ApplyFilter();
         }
 
         /// <summary>Rebuilds the DataGridView's columns from the view's visible columns.</summary>
@@ -586,21 +635,33 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
             }
             CurrencyManager aManager = Manager();
+            bool[] aShow = new bool[g.Rows.Count];
+            for (int i = 0; i < g.Rows.Count; i++)
+            {
+                if (g.Rows[i].IsNewRow) { aShow[i] = true; continue; }
+                bool aVisible = (aKept == null || aKept.Contains((g.Rows[i].DataBoundItem as DataRowView)?.Row)) && (_FindFilterText.Length == 0
+                    || g.Rows[i].Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.FormattedValue).IndexOf(_FindFilterText, StringComparison.CurrentCultureIgnoreCase) >= 0));
+                RowFilterEventArgs aArgs = new RowFilterEventArgs(i, aVisible);
+                CustomRowFilter?.Invoke(this, aArgs);
+                aShow[i] = aArgs.Handled ? aArgs.Visible : aVisible;
+            }
+            // The row at the currency manager's position cannot be hidden: the position moves to the first kept row first.
+            int aFirstKept = Array.FindIndex(aShow, v => v);
+            if (aManager != null && aManager.Position >= 0 && aManager.Position < aShow.Length && !aShow[aManager.Position] && aFirstKept >= 0 && aFirstKept < aManager.Count) aManager.Position = aFirstKept;
             aManager?.SuspendBinding();
             try
             {
                 for (int i = 0; i < g.Rows.Count; i++)
                 {
-                    if (g.Rows[i].IsNewRow) continue;
-                    bool aVisible = (aKept == null || aKept.Contains((g.Rows[i].DataBoundItem as DataRowView)?.Row)) && (_FindFilterText.Length == 0
-                        || g.Rows[i].Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.FormattedValue).IndexOf(_FindFilterText, StringComparison.CurrentCultureIgnoreCase) >= 0));
-                    RowFilterEventArgs aArgs = new RowFilterEventArgs(i, aVisible);
-                    CustomRowFilter?.Invoke(this, aArgs);
-                    if (aArgs.Handled) aVisible = aArgs.Visible;
-                    if (g.Rows[i].Visible != aVisible)
+                    if (g.Rows[i].Visible == aShow[i]) continue;
+                    if (!aShow[i] && g.CurrentCell != null && g.CurrentCell.RowIndex == i) g.CurrentCell = null;
+                    try
                     {
-                        if (!aVisible && g.CurrentCell != null && g.CurrentCell.RowIndex == i) g.CurrentCell = null;
-                        g.Rows[i].Visible = aVisible;
+                        g.Rows[i].Visible = aShow[i];
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // Every row is filtered out: the current one stays shown.
                     }
                 }
             }
@@ -729,7 +790,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetRowCellValue(int pRowHandle, GridColumn pColumn)
         {
             if (pColumn == null) return null;
-            if (pColumn.IsUnbound && CustomUnboundColumnData != null) return IsDataRow(pRowHandle) ? UnboundValue(pColumn, GridRow(pRowHandle)) : null;
+            if (CustomUnboundColumnData != null && pColumn.IsUnbound) return IsDataRow(pRowHandle) ? UnboundValue(pColumn, GridRow(pRowHandle)) : null;
             return GetRowCellValue(pRowHandle, pColumn.FieldName);
         }
         public object GetRowCellValue(int pRowHandle, string pFieldName)
@@ -908,7 +969,11 @@ namespace DevExpress.XtraGrid.Views.Base
             Grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
         }
 
-        /// <summary>Writes the columns' caption, visibility, order and width.</summary>
+        /// <summary>The key a column is saved under: its field, or its name when it has none.</summary>
+        private static string LayoutKey(GridColumn pColumn) { return string.IsNullOrEmpty(pColumn.FieldName) ? "#" + pColumn.Name : pColumn.FieldName; }
+        private GridColumn ColumnOfKey(string pKey) { return pKey.StartsWith("#") ? Columns.ColumnByName(pKey.Substring(1)) : Columns.ColumnByFieldName(pKey); }
+
+        /// <summary>Writes the columns' visibility, order and width, the filter, and the sorted and grouped columns.</summary>
         public override void SaveLayoutToStream(Stream pStream)
         {
             BinaryWriter aWriter = new BinaryWriter(pStream);
@@ -916,12 +981,19 @@ namespace DevExpress.XtraGrid.Views.Base
             aWriter.Write(Columns.Count);
             foreach (GridColumn aColumn in Columns)
             {
-                aWriter.Write(aColumn.FieldName ?? "");
+                aWriter.Write(LayoutKey(aColumn));
                 aWriter.Write(aColumn.Visible);
                 aWriter.Write(aColumn.VisibleIndex);
                 aWriter.Write(aColumn.Width);
             }
             aWriter.Write(_ActiveFilterString);
+            aWriter.Write(SortInfo.Count);
+            foreach (GridColumnSortInfo aInfo in SortInfo)
+            {
+                aWriter.Write(LayoutKey(aInfo.Column));
+                aWriter.Write((int)aInfo.SortOrder);
+                aWriter.Write(aInfo.Column.GroupIndex);
+            }
             aWriter.Flush();
         }
         public void SaveLayoutToXml(string pFileName) { using (FileStream aStream = File.Create(pFileName)) SaveLayoutToStream(aStream); }
@@ -937,7 +1009,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 int aCount = aReader.ReadInt32();
                 for (int i = 0; i < aCount; i++)
                 {
-                    GridColumn aColumn = Columns.ColumnByFieldName(aReader.ReadString());
+                    GridColumn aColumn = ColumnOfKey(aReader.ReadString());
                     bool aVisible = aReader.ReadBoolean();
                     int aIndex = aReader.ReadInt32();
                     int aWidth = aReader.ReadInt32();
@@ -947,6 +1019,19 @@ namespace DevExpress.XtraGrid.Views.Base
                     aColumn._Width = aWidth;
                 }
                 _ActiveFilterString = aReader.ReadString();
+                int aSorted = aReader.ReadInt32();
+                SortInfo.Clear();
+                foreach (GridColumn aColumn in Columns) aColumn.GroupIndex = -1;
+                _GroupCount = 0;
+                for (int i = 0; i < aSorted; i++)
+                {
+                    GridColumn aColumn = ColumnOfKey(aReader.ReadString());
+                    DevExpress.Data.ColumnSortOrder aOrder = (DevExpress.Data.ColumnSortOrder)aReader.ReadInt32();
+                    int aGroup = aReader.ReadInt32();
+                    if (aColumn == null) continue;
+                    SortInfo.Add(new GridColumnSortInfo(aColumn, aOrder));
+                    aColumn.GroupIndex = aGroup;
+                }
             }
             catch (Exception aException) when (aException is EndOfStreamException || aException is IOException)
             {
@@ -956,6 +1041,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 _Updating--;
             }
             RebuildColumns();
+            ApplySort();
             ApplyFilter();
         }
         public void RestoreLayoutFromXml(string pFileName) { if (File.Exists(pFileName)) using (FileStream aStream = File.OpenRead(pFileName)) RestoreLayoutFromStream(aStream); }
@@ -1094,8 +1180,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public NewItemRowPosition NewItemRowPosition { get; set; }
         public bool ShowAutoFilterRow { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
-        public bool ShowFooter { get; set; }
-        public bool ShowGroupPanel { get; set; } = true;
+        private bool _ShowFooter;
+        private bool _ShowGroupPanel = true;
+        public bool ShowFooter { get { return _ShowFooter; } set { _ShowFooter = value; _Changed?.Invoke(); } }
+        public bool ShowGroupPanel { get { return _ShowGroupPanel; } set { _ShowGroupPanel = value; _Changed?.Invoke(); } }
         public bool ShowViewCaption { get; set; }
         public bool ShowHorizontalLines { get; set; } = true;
         public bool ShowVerticalLines { get; set; } = true;
@@ -1141,11 +1229,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int FixedLineWidth { get; set; } = 2;
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public string GroupFormat { get; set; } = "{0}: [#image]{1} {2}";
-        private int _GroupCount;
         /// <summary>Number of grouped columns; set before SortInfo, the first sorted columns become the groups.</summary>
         public int GroupCount
         {
-            get { return Math.Max(_GroupCount, Columns.Count(c => c.GroupIndex >= 0)); }
+            get { return Columns.Count(c => c.GroupIndex >= 0); }
             set { _GroupCount = value; }
         }
 
@@ -1154,7 +1241,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event EventHandler EndGrouping;
         public event GridMenuEventHandler ShowGridMenu;
 
-        internal override void OnGroupingChanged() { EndGrouping?.Invoke(this, EventArgs.Empty); }
+        internal override void OnGroupingChanged()
+        {
+            ApplyOptions();
+            EndGrouping?.Invoke(this, EventArgs.Empty);
+        }
 
         public event RowClickEventHandler RowClick;
         public event RowCellClickEventHandler RowCellClick;
@@ -1171,6 +1262,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (g == null) return;
             g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
             GridControl._FindBox.Visible = OptionsFind.AlwaysVisible && OptionsFind.AllowFindPanel;
+            GridControl._GroupPanel.Visible = OptionsView.ShowGroupPanel;
+            List<GridColumn> aGrouped = Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList();
+            GridControl._GroupPanel.Text = aGrouped.Count == 0 ? "" : string.Join(" > ", aGrouped.Select(c => c.Caption));
             RefreshFooter();
             g.RowHeadersVisible = OptionsView.ShowIndicator;
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
@@ -1186,6 +1280,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             ApplyOptions();
             GridControl._FindBox.TextChanged += (s, e) => { if (GridControl?.MainView == this) FindFilterText = GridControl._FindBox.Text; };
+            GridControl._GroupPanel.MouseUp += (s, e) =>
+            {
+                if (GridControl?.MainView == this && e.Button == MouseButtons.Right && OptionsMenu.EnableGroupPanelMenu) ShowMenu(GridMenuType.Group, GridControl.PointToClient(Control.MousePosition));
+            };
             Layout += (s, e) => ApplyOptions();
             pGrid.CellMouseClick += (s, e) =>
             {
@@ -1268,6 +1366,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (pMenuType == GridMenuType.Column && !OptionsMenu.EnableColumnMenu) return;
             DevExpress.Utils.Menu.DXPopupMenu aMenu = new DevExpress.Utils.Menu.DXPopupMenu();
+            if (pMenuType == GridMenuType.Group)
+            {
+                aMenu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("Full Expand", (s, e) => ExpandAllGroups()));
+                aMenu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("Full Collapse", (s, e) => CollapseAllGroups()));
+                aMenu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("Clear Grouping", (s, e) => { foreach (GridColumn aColumn in Columns) aColumn.GroupIndex = -1; }));
+                aMenu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("Hide Group By Box", (s, e) => OptionsView.ShowGroupPanel = false));
+            }
             GridMenuEventArgs aArgs = new GridMenuEventArgs(pMenuType, aMenu, CalcHitInfo(pPoint));
             ShowGridMenu?.Invoke(this, aArgs);
             PopupMenuShowing?.Invoke(this, aArgs);
@@ -1337,6 +1442,16 @@ namespace DevExpress.XtraGrid.Views.Layout
     /// <summary>Layout view: shown like the table view.</summary>
     public class LayoutView : DevExpress.XtraGrid.Views.Base.ColumnView
     {
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Layout.ViewInfo
+{
+    /// <summary>What lies under a point of a layout view.</summary>
+    public class LayoutViewHitInfo
+    {
+        public int RowHandle { get; set; } = GridControl.InvalidRowHandle;
+        public DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
     }
 }
 

@@ -18,6 +18,7 @@ namespace DevExpress.XtraGrid
         public const int AutoFilterRowHandle = int.MinValue + 3;
         internal readonly DataGridView _Grid = new DataGridView();
         internal readonly TextBox _FindBox = new TextBox { Dock = DockStyle.Top, Visible = false };
+        internal readonly Label _GroupPanel = new Label { Dock = DockStyle.Top, Visible = false, AutoSize = false, Height = 22, TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.ControlDark, ForeColor = SystemColors.ControlLightLight };
         internal readonly Label _Footer = new Label { Dock = DockStyle.Bottom, Visible = false, AutoSize = false, Height = 20, TextAlign = ContentAlignment.MiddleLeft, BorderStyle = BorderStyle.FixedSingle };
         private object _DataSource;
         private BaseView _MainView;
@@ -39,6 +40,7 @@ namespace DevExpress.XtraGrid
             EmbeddedNavigator.Visible = false;
             Controls.Add(_Grid);
             Controls.Add(_FindBox);
+            Controls.Add(_GroupPanel);
             Controls.Add(_Footer);
             Controls.Add(EmbeddedNavigator);
         }

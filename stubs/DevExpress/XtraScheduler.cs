@@ -663,11 +663,15 @@ namespace DevExpress.XtraScheduler
         public SchedulerControl()
         {
             Views = new SchedulerViewRepository(this);
-            _List.MouseMove += (s, e) => OnMouseMove(ToControl(e));
+            // Mouse input goes through the IMouseHandlerService, which a caller may wrap; the default one raises this control's events.
+            _Services[typeof(DevExpress.Services.IMouseHandlerService)] = new DefaultMouseHandler(this);
+            _List.MouseMove += (s, e) => MouseHandler.OnMouseMove(ToControl(e));
+            _List.MouseDown += (s, e) => MouseHandler.OnMouseDown(ToControl(e));
+            _List.MouseUp += (s, e) => MouseHandler.OnMouseUp(ToControl(e));
             _List.MouseEnter += (s, e) => OnMouseEnter(e);
             _List.MouseLeave += (s, e) => OnMouseLeave(e);
             _List.MouseHover += (s, e) => OnMouseHover(e);
-            _List.MouseWheel += (s, e) => OnMouseWheel(ToControl(e));
+            _List.MouseWheel += (s, e) => MouseHandler.OnMouseWheel(ToControl(e));
             _Header.Paint += (s, e) => { if (CustomDrawDayHeader != null) CustomDrawDayHeader(this, new CustomDrawObjectEventArgs(VisibleInterval, e.Graphics, _Header.ClientRectangle, null)); };
             _List.MouseDown += (s, e) =>
             {
@@ -726,6 +730,17 @@ namespace DevExpress.XtraScheduler
         public event AppointmentEventHandler InitNewAppointment;
         public event AppointmentImagesEventHandler InitAppointmentImages;
 
+        private DevExpress.Services.IMouseHandlerService MouseHandler { get { return GetService(typeof(DevExpress.Services.IMouseHandlerService)) as DevExpress.Services.IMouseHandlerService ?? new DefaultMouseHandler(this); } }
+        /// <summary>Raises the scheduler's own mouse events.</summary>
+        private class DefaultMouseHandler : DevExpress.Services.IMouseHandlerService
+        {
+            private readonly SchedulerControl _Owner;
+            public DefaultMouseHandler(SchedulerControl pOwner) { _Owner = pOwner; }
+            public void OnMouseDown(MouseEventArgs e) { _Owner.OnMouseDown(e); }
+            public void OnMouseUp(MouseEventArgs e) { _Owner.OnMouseUp(e); }
+            public void OnMouseMove(MouseEventArgs e) { _Owner.OnMouseMove(e); }
+            public void OnMouseWheel(MouseEventArgs e) { _Owner.OnMouseWheel(e); }
+        }
         private MouseEventArgs ToControl(MouseEventArgs e) { Point p = PointToClient(_List.PointToScreen(e.Location)); return new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta); }
         /// <summary>The appointment listed under a point of this control, or null.</summary>
         internal Appointment AppointmentAt(Point pPoint)

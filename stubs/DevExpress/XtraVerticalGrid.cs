@@ -148,8 +148,10 @@ namespace DevExpress.XtraVerticalGrid
         /// <summary>Opens the editor of the focused value cell.</summary>
         public void ShowEditor()
         {
-            if (_Grid.CurrentCell == null && _Grid.Rows.Count > 0) _Grid.CurrentCell = _Grid.Rows[0].Cells[1];
-            if (_Grid.CurrentCell != null && _Grid.CurrentCell.ColumnIndex == 1) _Grid.BeginEdit(true);
+            if (_Grid.Rows.Count == 0) return;
+            int aRow = _Grid.CurrentCell?.RowIndex ?? 0;
+            if (_Grid.CurrentCell == null || _Grid.CurrentCell.ColumnIndex != 1) _Grid.CurrentCell = _Grid.Rows[aRow].Cells[1];
+            _Grid.BeginEdit(true);
         }
         public void BeginDataUpdate() { BeginUpdate(); }
         public void EndDataUpdate() { EndUpdate(); }
@@ -338,22 +340,40 @@ namespace DevExpress.XtraVerticalGrid
             }
         }
 
+        /// <summary>The property a row shows and the object holding it: the generated row's property, or the row's field name as a dotted path from the selected object.</summary>
+        private PropertyDescriptor PropertyOf(BaseRow pRow, out object pOwner)
+        {
+            pOwner = _SelectedObject;
+            PropertyDescriptor aProperty = (pRow as PGridEditorRow)?._Descriptor;
+            if (aProperty != null || _SelectedObject == null || string.IsNullOrEmpty(pRow.Properties.FieldName)) return aProperty;
+            string[] aParts = pRow.Properties.FieldName.Split('.');
+            for (int i = 0; i < aParts.Length && pOwner != null; i++)
+            {
+                aProperty = TypeDescriptor.GetProperties(pOwner).Find(aParts[i], false);
+                if (aProperty == null) return null;
+                if (i < aParts.Length - 1) pOwner = aProperty.GetValue(pOwner);
+            }
+            return pOwner == null ? null : aProperty;
+        }
+
         internal override object ReadValue(BaseRow pRow)
         {
-            PropertyDescriptor aProperty = (pRow as PGridEditorRow)?._Descriptor;
-            if (aProperty == null || _SelectedObject == null) return base.ReadValue(pRow);
-            object aValue = aProperty.GetValue(_SelectedObject);
+            object aOwner;
+            PropertyDescriptor aProperty = PropertyOf(pRow, out aOwner);
+            if (aProperty == null) return base.ReadValue(pRow);
+            object aValue = aProperty.GetValue(aOwner);
             return aProperty.Converter != null && aProperty.Converter.CanConvertTo(typeof(string)) ? aProperty.Converter.ConvertToString(aValue) : aValue;
         }
 
         internal override bool WriteValue(BaseRow pRow, object pValue)
         {
-            PropertyDescriptor aProperty = (pRow as PGridEditorRow)?._Descriptor;
-            if (aProperty == null || _SelectedObject == null) return base.WriteValue(pRow, pValue);
+            object aOwner;
+            PropertyDescriptor aProperty = PropertyOf(pRow, out aOwner);
+            if (aProperty == null) return base.WriteValue(pRow, pValue);
             try
             {
                 object aValue = pValue is string && aProperty.PropertyType != typeof(string) ? aProperty.Converter.ConvertFromString((string)pValue) : pValue;
-                aProperty.SetValue(_SelectedObject, aValue);
+                aProperty.SetValue(aOwner, aValue);
                 return true;
             }
             catch (Exception aException) when (aException is FormatException || aException is NotSupportedException || aException is ArgumentException || aException is InvalidCastException)
@@ -364,7 +384,8 @@ namespace DevExpress.XtraVerticalGrid
 
         internal override IEnumerable ChoicesOf(BaseRow pRow)
         {
-            PropertyDescriptor aProperty = (pRow as PGridEditorRow)?._Descriptor;
+            object aOwner;
+            PropertyDescriptor aProperty = PropertyOf(pRow, out aOwner);
             if (aProperty != null && aProperty.Converter != null && aProperty.Converter.GetStandardValuesSupported() && aProperty.Converter.GetStandardValuesExclusive())
             {
                 return aProperty.Converter.GetStandardValues().Cast<object>().Select(v => aProperty.Converter.ConvertToString(v)).ToList();
@@ -412,7 +433,7 @@ namespace DevExpress.XtraVerticalGrid.Rows
             get
             {
                 PropertyGridControl aGrid = _Row.Grid as PropertyGridControl;
-                return aGrid != null && _Row is PGridEditorRow && ((PGridEditorRow)_Row)._Descriptor != null ? aGrid.GetRowValue(_Row) : _Value;
+                return aGrid != null && aGrid.SelectedObject != null && !(_Row is CategoryRow) ? aGrid.GetRowValue(_Row) : _Value;
             }
             set
             {

@@ -553,7 +553,7 @@ namespace EvlaVia.BookWindows.Book
                         (_Field.BaseType == FieldBaseType.Memo && (bool)aIncludeMemo.EditValue) ||
                         (_Field.BaseType != FieldBaseType.Memo))
                         .Select(_Field => _Field.Name);
-                    _StringList = DataExport.Export(_Table, _List, (bool)aIncludeHeader.EditValue, (string)aExportDelimiter.EditValue, (string)aExportQuote.EditValue, (bool)aIncludeMemo.EditValue, (bool)aIncludeTag.EditValue);
+                    _StringList = DataExport.Export(_Table.FieldCollection.Where(_Field => _FieldList.Contains(_Field.Name)).ToList(), _List, (bool)aIncludeHeader.EditValue, (string)aExportDelimiter.EditValue, (string)aExportQuote.EditValue, (bool)aIncludeMemo.EditValue, (bool)aIncludeTag.EditValue);
                 }
                 // Exported lines are joined with CRLF.
                 _Result = string.Join("\r\n", _StringList);
@@ -732,7 +732,7 @@ namespace EvlaVia.BookWindows.Book
                 _NewText = _NewText.Remove(pStart, pLenght);
             }
             _NewText = _NewText.Insert(pStart, pNewValue);
-            aMainCard.SetFieldValue(pFieldName, _NewText);
+            aMainCard.SetFieldValue(pFieldName, _NewText, false, true);
             return _NewText;
         }
 

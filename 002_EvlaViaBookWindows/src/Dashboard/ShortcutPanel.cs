@@ -629,7 +629,7 @@ namespace EvlaVia.BookWindows.Dashboard
 			// on top of the shortcut badge.
 			if (pDragItem.ShortcutItem.LargeImage != null)
 			{
-				pDragItem.Image = Utilities.AddShortCutImage(Utilities.ByteConvertToImage(pDragItem.ShortcutItem.LargeImage), Properties.Resources.shortcut_16, false);
+				pDragItem.Image = Utilities.AddShortCutImage(Utilities.ByteConvertToImage(pDragItem.ShortcutItem.LargeImage), Properties.Resources.shortcut_16.ToBitmap(), false);
 				if (!String.IsNullOrEmpty(pDragItem.ShortcutItem.FilterString))
 					pDragItem.Image = Utilities.AddShortCutImage(pDragItem.Image, Properties.Resources.shortcut_filter_32, false);
 			}
@@ -676,7 +676,7 @@ namespace EvlaVia.BookWindows.Dashboard
 						_ActualImage = PluginHandler.GetPluginImage(_PanelShortcutItem.Kind, true);
 					}
 				}
-				Item.Image = Utilities.AddShortCutImage(_ActualImage, Properties.Resources.shortcut_16, false);
+				Item.Image = Utilities.AddShortCutImage(_ActualImage, Properties.Resources.shortcut_16.ToBitmap(), false);
 				if (!String.IsNullOrEmpty(_PanelShortcutItem.FilterString))
 					Item.Image = Utilities.AddShortCutImage(Item.Image, Properties.Resources.shortcut_filter_32, false);
 			}

@@ -1574,6 +1574,7 @@ namespace EvlaVia.BookWindows.Layout
             if (_TagEditor != null)
             {
                 _TagEditor.SetEditValue(pValue, true);
+                _TagEditor.SaveEdit();
             }
         }
 

@@ -117,20 +117,20 @@ namespace EvlaVia.BookWindows.Plugin
                     if (pIsLargeImage) return Resources.table_32;
                     return Resources.table_16;
                 case PluginKind.View:
-                    if (pIsLargeImage) return Resources.view_32;
-                    return Resources.view_16;
+                    if (pIsLargeImage) return Resources.view_32.ToBitmap();
+                    return Resources.view_16.ToBitmap();
                 case PluginKind.Chart:
-                    if (pIsLargeImage) return Resources.chart_32;
-                    return Resources.chart_16;
+                    if (pIsLargeImage) return Resources.chart_32.ToBitmap();
+                    return Resources.chart_16.ToBitmap();
                 case PluginKind.Report:
-                    if (pIsLargeImage) return Resources.report_32;
-                    return Resources.report_16;
+                    if (pIsLargeImage) return Resources.report_32.ToBitmap();
+                    return Resources.report_16.ToBitmap();
                 case PluginKind.Schedule:
-                    if (pIsLargeImage) return Resources.schedule_32;
-                    return Resources.schedule_16;
+                    if (pIsLargeImage) return Resources.schedule_32.ToBitmap();
+                    return Resources.schedule_16.ToBitmap();
                 case PluginKind.Mining:
-                    if (pIsLargeImage) return Resources.mining_32;
-                    return Resources.mining_16;
+                    if (pIsLargeImage) return Resources.mining_32.ToBitmap();
+                    return Resources.mining_16.ToBitmap();
                 case PluginKind.Mail:
                     if (pIsLargeImage) return Resources.mail_32;
                     return Resources.mail_16;

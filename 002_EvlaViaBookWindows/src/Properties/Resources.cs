@@ -1,36 +1,15 @@
-// The resources of EvlaVia.BookWindows: blank placeholder images and icons (the originals are not in this tree), read from Resources.resx.
+// The other half of EvlaVia.BookWindows.Properties.Resources (005's Properties/Resources.cs holds the manager): the names 002 reads that 005's half lacks, read from Resources.resx.
 namespace EvlaVia.BookWindows.Properties
 {
     /// <summary>
-    /// The images, icons and texts that the UI reads by name, from the embedded EvlaVia.BookWindows.Properties.Resources.
+    /// The images, icons and texts that 002 reads by name and 005's half of the class does not have.
     /// </summary>
-    internal class Resources
+    internal partial class Resources
     {
-        private static global::System.Resources.ResourceManager _ResourceManager;
-
-        /// <summary>
-        /// The manager that reads the embedded resources, made on first use.
-        /// </summary>
-        internal static global::System.Resources.ResourceManager ResourceManager
-        {
-            get
-            {
-                if (_ResourceManager == null) _ResourceManager = new global::System.Resources.ResourceManager("EvlaVia.BookWindows.Properties.Resources", typeof(Resources).Assembly);
-                return _ResourceManager;
-            }
-        }
-
-        /// <summary>
-        /// The culture of the lookups (null for the current UI culture).
-        /// </summary>
-        internal static global::System.Globalization.CultureInfo Culture { get; set; }
-
         internal static string BaseHTML => ResourceManager.GetString("BaseHTML", Culture);
-        internal static string Schema => ResourceManager.GetString("Schema", Culture);
         internal static System.Drawing.Bitmap appearance_16 => (System.Drawing.Bitmap)ResourceManager.GetObject("appearance_16", Culture);
         internal static System.Drawing.Icon barcode1_16 => (System.Drawing.Icon)ResourceManager.GetObject("barcode1_16", Culture);
         internal static System.Drawing.Icon barcode1_32 => (System.Drawing.Icon)ResourceManager.GetObject("barcode1_32", Culture);
-        internal static System.Drawing.Bitmap blank => (System.Drawing.Bitmap)ResourceManager.GetObject("blank", Culture);
         internal static System.Drawing.Icon book1_16 => (System.Drawing.Icon)ResourceManager.GetObject("book1_16", Culture);
         internal static System.Drawing.Icon book1_32 => (System.Drawing.Icon)ResourceManager.GetObject("book1_32", Culture);
         internal static System.Drawing.Icon book2_16 => (System.Drawing.Icon)ResourceManager.GetObject("book2_16", Culture);
@@ -67,8 +46,6 @@ namespace EvlaVia.BookWindows.Properties
         internal static System.Drawing.Icon chart1_32 => (System.Drawing.Icon)ResourceManager.GetObject("chart1_32", Culture);
         internal static System.Drawing.Icon chart2_16 => (System.Drawing.Icon)ResourceManager.GetObject("chart2_16", Culture);
         internal static System.Drawing.Icon chart2_32 => (System.Drawing.Icon)ResourceManager.GetObject("chart2_32", Culture);
-        internal static System.Drawing.Bitmap chart_16 => (System.Drawing.Bitmap)ResourceManager.GetObject("chart_16", Culture);
-        internal static System.Drawing.Bitmap chart_32 => (System.Drawing.Bitmap)ResourceManager.GetObject("chart_32", Culture);
         internal static System.Drawing.Icon cinema1_16 => (System.Drawing.Icon)ResourceManager.GetObject("cinema1_16", Culture);
         internal static System.Drawing.Icon cinema1_32 => (System.Drawing.Icon)ResourceManager.GetObject("cinema1_32", Culture);
         internal static System.Drawing.Icon cinema2_16 => (System.Drawing.Icon)ResourceManager.GetObject("cinema2_16", Culture);
@@ -140,8 +117,6 @@ namespace EvlaVia.BookWindows.Properties
         internal static System.Drawing.Bitmap logo_16 => (System.Drawing.Bitmap)ResourceManager.GetObject("logo_16", Culture);
         internal static System.Drawing.Bitmap mail_16 => (System.Drawing.Bitmap)ResourceManager.GetObject("mail_16", Culture);
         internal static System.Drawing.Bitmap mail_32 => (System.Drawing.Bitmap)ResourceManager.GetObject("mail_32", Culture);
-        internal static System.Drawing.Bitmap mining_16 => (System.Drawing.Bitmap)ResourceManager.GetObject("mining_16", Culture);
-        internal static System.Drawing.Bitmap mining_32 => (System.Drawing.Bitmap)ResourceManager.GetObject("mining_32", Culture);
         internal static System.Drawing.Icon money1_16 => (System.Drawing.Icon)ResourceManager.GetObject("money1_16", Culture);
         internal static System.Drawing.Icon money1_32 => (System.Drawing.Icon)ResourceManager.GetObject("money1_32", Culture);
         internal static System.Drawing.Icon money2_16 => (System.Drawing.Icon)ResourceManager.GetObject("money2_16", Culture);
@@ -164,17 +139,12 @@ namespace EvlaVia.BookWindows.Properties
         internal static System.Drawing.Icon people5_32 => (System.Drawing.Icon)ResourceManager.GetObject("people5_32", Culture);
         internal static System.Drawing.Icon people6_16 => (System.Drawing.Icon)ResourceManager.GetObject("people6_16", Culture);
         internal static System.Drawing.Icon people6_32 => (System.Drawing.Icon)ResourceManager.GetObject("people6_32", Culture);
-        internal static System.Drawing.Bitmap report_16 => (System.Drawing.Bitmap)ResourceManager.GetObject("report_16", Culture);
-        internal static System.Drawing.Bitmap report_32 => (System.Drawing.Bitmap)ResourceManager.GetObject("report_32", Culture);
         internal static System.Drawing.Icon save1_16 => (System.Drawing.Icon)ResourceManager.GetObject("save1_16", Culture);
         internal static System.Drawing.Icon save1_32 => (System.Drawing.Icon)ResourceManager.GetObject("save1_32", Culture);
-        internal static System.Drawing.Bitmap schedule_16 => (System.Drawing.Bitmap)ResourceManager.GetObject("schedule_16", Culture);
-        internal static System.Drawing.Bitmap schedule_32 => (System.Drawing.Bitmap)ResourceManager.GetObject("schedule_32", Culture);
         internal static System.Drawing.Icon shop1_16 => (System.Drawing.Icon)ResourceManager.GetObject("shop1_16", Culture);
         internal static System.Drawing.Icon shop1_32 => (System.Drawing.Icon)ResourceManager.GetObject("shop1_32", Culture);
         internal static System.Drawing.Icon shopping1_16 => (System.Drawing.Icon)ResourceManager.GetObject("shopping1_16", Culture);
         internal static System.Drawing.Icon shopping1_32 => (System.Drawing.Icon)ResourceManager.GetObject("shopping1_32", Culture);
-        internal static System.Drawing.Bitmap shortcut_16 => (System.Drawing.Bitmap)ResourceManager.GetObject("shortcut_16", Culture);
         internal static System.Drawing.Bitmap shortcut_filter_32 => (System.Drawing.Bitmap)ResourceManager.GetObject("shortcut_filter_32", Culture);
         internal static System.Drawing.Bitmap size_mode_16 => (System.Drawing.Bitmap)ResourceManager.GetObject("size_mode_16", Culture);
         internal static System.Drawing.Bitmap table_16 => (System.Drawing.Bitmap)ResourceManager.GetObject("table_16", Culture);
@@ -182,8 +152,6 @@ namespace EvlaVia.BookWindows.Properties
         internal static System.Drawing.Bitmap text_position_16 => (System.Drawing.Bitmap)ResourceManager.GetObject("text_position_16", Culture);
         internal static System.Drawing.Bitmap user_16 => (System.Drawing.Bitmap)ResourceManager.GetObject("user_16", Culture);
         internal static System.Drawing.Bitmap user_32 => (System.Drawing.Bitmap)ResourceManager.GetObject("user_32", Culture);
-        internal static System.Drawing.Bitmap view_16 => (System.Drawing.Bitmap)ResourceManager.GetObject("view_16", Culture);
-        internal static System.Drawing.Bitmap view_32 => (System.Drawing.Bitmap)ResourceManager.GetObject("view_32", Culture);
         internal static System.Drawing.Bitmap window_trigger_close_16 => (System.Drawing.Bitmap)ResourceManager.GetObject("window_trigger_close_16", Culture);
         internal static System.Drawing.Bitmap window_trigger_open_16 => (System.Drawing.Bitmap)ResourceManager.GetObject("window_trigger_open_16", Culture);
         internal static System.Drawing.Icon work1_16 => (System.Drawing.Icon)ResourceManager.GetObject("work1_16", Culture);

@@ -18,6 +18,11 @@ namespace EvlaVia.BookWindows.Base {
         protected internal DevExpress.XtraLayout.LayoutControlGroup aLayoutGroup;
         protected internal SmallResourcesImageList SmallResourcesImageList;
         protected internal LargeResourcesImageList LargeResourcesImageList;
+
+        /// <summary>
+        /// The window state the control is laid out for (set by the designers of its hosts).
+        /// </summary>
+        public FormWindowState FormWindowState { get; set; }
 		
 		protected override void Dispose( bool disposing )
 		{

@@ -7,5 +7,9 @@ namespace EvlaVia.BookWindows.Base
     /// </summary>
     public class UserControl : XtraUserControl
     {
+        /// <summary>
+        /// The window state the control is laid out for (set by the designers of its hosts).
+        /// </summary>
+        public System.Windows.Forms.FormWindowState FormWindowState { get; set; }
     }
 }

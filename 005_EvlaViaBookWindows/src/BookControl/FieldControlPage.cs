@@ -28,7 +28,6 @@ using EvlaVia.BookWindows.Editor.String;
 namespace EvlaVia.BookWindows.BookControl {
     using Table = EvlaVia.BookCore.Book.TableObject;
     using Field = EvlaVia.BookCore.Book.FieldObject;
-    using Exception = System.Exception;
     /// <summary>
     /// Database field value editor properties page.
     /// </summary>

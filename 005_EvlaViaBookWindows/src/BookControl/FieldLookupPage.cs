@@ -23,7 +23,6 @@ namespace EvlaVia.BookWindows.BookControl
     using Table = EvlaVia.BookCore.Book.TableObject;
     using Field = EvlaVia.BookCore.Book.FieldObject;
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
-    using Exception = System.Exception;
     public class FieldLookupPage : EvlaVia.BookWindows.Base.LayoutUserControl, IFieldPropertyPage
     {
 		#region Designer
@@ -1011,7 +1010,7 @@ namespace EvlaVia.BookWindows.BookControl
 			if (vTable == null)
 				_Field.Lookup.TableIndex = -1;
 			else
-				_Field.Lookup.TableIndex = vTable.Index;
+				_Field.Lookup.TableIndex = (int)vTable.Index;
 
 			if (ValueChanged != null)
 			{

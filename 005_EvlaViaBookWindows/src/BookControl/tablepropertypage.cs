@@ -20,8 +20,8 @@ namespace EvlaVia.BookWindows.BookControl
 {
     using Table = EvlaVia.BookCore.Book.TableObject;
     using Field = EvlaVia.BookCore.Book.FieldObject;
-    using Exception = System.Exception;
     using FileDialog = EvlaVia.BookWindows.Utils.FileDialog;
+    using Registry = EvlaVia.BookWindows.General.Registry;
     public partial class TablePropertyPage : LayoutUserControl, IDisposable
     {
         #region Private Field
@@ -228,7 +228,7 @@ namespace EvlaVia.BookWindows.BookControl
             _Table = pTable;
             _Loading = true;            
 
-            string path = Registry.GetSetting("General", "LookupFolder", "");
+            string path = Registry.GetUserKey("General", "LookupFolder", "");
             if (string.IsNullOrEmpty(path))
             {
                 path = new System.IO.FileInfo(pTable.Owner.FileFullName).DirectoryName;

@@ -16,6 +16,7 @@ namespace EvlaVia.BookWindows.Layout {
     using BookSQL = EvlaVia.BookCore.Book.BookDB.BaseBookDBConnection.OpenDBConnection;
     using Table = EvlaVia.BookCore.Book.TableObject;
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
+    using Registry = EvlaVia.BookWindows.General.Registry;
 	public partial class CardViewForm : DevExpress.XtraEditors.XtraForm {
 		private bool _IsDirty = false;
 		private Table _Table;
@@ -112,7 +113,7 @@ namespace EvlaVia.BookWindows.Layout {
 				WindowState = FormWindowState.Normal;
 			}
 
-			Registry.SaveSetting("Windows", string.Format("{0}+{1}+{2}", _Table.Owner.GetTitle(), _Table.GetTableName(), "wizard"),
+			Registry.SaveUserKey("Windows", string.Format("{0}+{1}+{2}", _Table.Owner.GetTitle(), _Table.GetTableName(), "wizard"),
 				string.Format("{0},{1},{2},{3}", Left, Top, Width, Height));
 		}
 
@@ -156,7 +157,7 @@ namespace EvlaVia.BookWindows.Layout {
 		}
 
 		private void Relocation() {
-			var rect = Registry.GetSetting("Windows", string.Format("{0}+{1}+{2}", _Table.Owner.GetTitle(), _Table.GetTableName(), "wizard"),"");
+			var rect = Registry.GetUserKey("Windows", string.Format("{0}+{1}+{2}", _Table.Owner.GetTitle(), _Table.GetTableName(), "wizard"),"");
 			if (!string.IsNullOrEmpty(rect)) {
 				var parts = rect.Split(new char[] {','});
 				var v = 0;

@@ -23,7 +23,6 @@ namespace EvlaVia.BookWindows.Layout
     using Table = EvlaVia.BookCore.Book.TableObject;
     using Field = EvlaVia.BookCore.Book.FieldObject;
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
-    using Exception = System.Exception;
     public class CardViewer : EvlaVia.BookWindows.Base.LayoutUserControl, ICardView, ILayoutBase
     {
         private Boolean _IsReadonly = false;
@@ -584,7 +583,7 @@ namespace EvlaVia.BookWindows.Layout
                     aLayout.RestoreLayoutFromStream(ms);
                     aLayout.Refresh();
 
-                    foreach (BaseLayoutItem bi in aLayout.Items)
+                    foreach (DevExpress.XtraLayout.BaseLayoutItem bi in aLayout.Items)
                     {
                         if (bi is LayoutControlItem)
                         {
@@ -1117,7 +1116,7 @@ namespace EvlaVia.BookWindows.Layout
         {
             try
             {
-                foreach (BaseLayoutItem bi in aLayout.HiddenItems)
+                foreach (DevExpress.XtraLayout.BaseLayoutItem bi in aLayout.HiddenItems)
                 {
                     if (bi is LayoutControlItem)
                     {

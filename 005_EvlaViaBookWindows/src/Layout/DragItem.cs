@@ -16,7 +16,6 @@ using View = EvlaVia.BookWindows.BookItem.View.View;
 
 namespace EvlaVia.BookWindows.Layout {
     using Table = EvlaVia.BookCore.Book.TableObject;
-    using Exception = System.Exception;
     [Serializable]
     public partial class DragItem : XtraUserControl, ICloneable, ISerializable {
 

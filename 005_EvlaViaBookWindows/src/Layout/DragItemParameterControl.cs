@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using DragItem;
+using static EvlaVia.BookWindows.Layout.DragItem;
 
 using EvlaVia.BookWindows.Base;
 

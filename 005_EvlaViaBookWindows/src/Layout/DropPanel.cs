@@ -6,10 +6,8 @@ namespace EvlaVia.BookWindows.Layout
   using System.ComponentModel;
   using DevExpress.Utils;
   using System.Collections.Generic;
-  using EvlaVia.BookWindows.Components;
-  using EvlaVia.BookWindows.Interface;
   using EvlaVia.BookWindows.Utils;
-  using EvlaVia.BookWindows.Tools;
+  using EvlaVia.BookWindows.General;
 
   public class DropPanel : EvlaVia.BookWindows.Base.UserControl
   {
@@ -409,9 +407,9 @@ namespace EvlaVia.BookWindows.Layout
             System.Drawing.Icon lIcon;
             // The bitmaps are copies made by ToBitmap, so they stay valid after the FileIcon is
             // disposed. If no large icon is returned, the small shell icon is used for both sizes.
-            using (FileIcon lFileIcon = new FileIcon(str, FileIcon.SHGetFileInfoConstants.SHGFI_ICON | FileIcon.SHGetFileInfoConstants.SHGFI_SMALLICON))
+            using (FileIcon lFileIcon = new FileIcon(str))
             {
-              udragItem.SmallImage = lFileIcon.ShellIcon.ToBitmap();
+              udragItem.SmallImage = lFileIcon.GetSmallIcon().ToBitmap();
 
               lIcon = lFileIcon.GetLargeIcon();
               if (lIcon != null)
@@ -420,7 +418,7 @@ namespace EvlaVia.BookWindows.Layout
               }
               else
               {
-                udragItem.LargeImage = lFileIcon.ShellIcon.ToBitmap();
+                udragItem.LargeImage = lFileIcon.GetSmallIcon().ToBitmap();
               }
             }
             udragItem.DragItemClicked += new EventHandler<DragItem.DragItemClickedArgs>(OnDragItemClicked);

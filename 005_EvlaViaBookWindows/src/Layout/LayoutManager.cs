@@ -7,6 +7,7 @@ using static EvlaVia.BookWindows.Common;
 namespace EvlaVia.BookWindows.Layout
 {
     using Table = EvlaVia.BookCore.Book.TableObject;
+    using Registry = EvlaVia.BookWindows.General.Registry;
     public class LayoutManager : System.ComponentModel.Component
     {
         private System.ComponentModel.IContainer components;
@@ -119,8 +120,8 @@ namespace EvlaVia.BookWindows.Layout
             {
                 // A missing AddNewDialog setting counts as "1", so the wizard is the default.
                 // BrowseOnly always uses the wizard.
-                if (LayoutMode == LayoutMode.BrowseOnly ||
-                    Registry.GetSetting("Book", "AddNewDialog", "1") == "1")
+                if (LayoutMode == LayoutMode.GridOnly ||
+                    Registry.GetUserKey("Book", "AddNewDialog", "1") == "1")
                     _Browser.AddNewRowWizard();
                 else
                     _Browser.AddNewRow();
@@ -149,7 +150,7 @@ namespace EvlaVia.BookWindows.Layout
                 _LayoutMode = value;
                 // Any mode other than BrowseOnly reloads the card from the current selection.
                 // Setting BrowseOnly leaves the card untouched.
-                if (_LayoutMode != LayoutMode.BrowseOnly)
+                if (_LayoutMode != LayoutMode.GridOnly)
                 {
                     RefreshCardDataRow();
                 }
@@ -181,7 +182,7 @@ namespace EvlaVia.BookWindows.Layout
             // is skipped there.
             if (e.Item != null && _Browser != null)
                 _Browser.MakeRowVisible(e.Item);
-            if (LayoutMode == LayoutMode.BrowseOnly)
+            if (LayoutMode == LayoutMode.GridOnly)
                 return;
             if (_Card != null)
             {
@@ -206,7 +207,7 @@ namespace EvlaVia.BookWindows.Layout
         {
             // The navigator is refreshed in every mode, the card only outside BrowseOnly.
             _Navigator.RefreshNavigator();
-            if (LayoutMode == LayoutMode.BrowseOnly)
+            if (LayoutMode == LayoutMode.GridOnly)
                 return;
             RefreshCardDataRow();
         }
@@ -217,7 +218,7 @@ namespace EvlaVia.BookWindows.Layout
             // The navigator is refreshed and the public event raised before the BrowseOnly exit,
             // so subscribers hear of every selection in any mode.
             BrowserRowSelectionChanged(this, new EventArgs());
-            if (LayoutMode == LayoutMode.BrowseOnly)
+            if (LayoutMode == LayoutMode.GridOnly)
                 return;
             if (_Card != null)
             {

@@ -20,7 +20,7 @@ namespace EvlaVia.BookWindows.Layout
     using Table = EvlaVia.BookCore.Book.TableObject;
     using Field = EvlaVia.BookCore.Book.FieldObject;
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
-    using Exception = System.Exception;
+    using Registry = EvlaVia.BookWindows.General.Registry;
     /// <summary>
     /// A button for table field lookup.
     /// </summary>
@@ -287,7 +287,7 @@ namespace EvlaVia.BookWindows.Layout
                         // The registry folder takes precedence; without it the current book's own
                         // folder is used. For example, folder "D:\Data" and FilePath "Parts" give
                         // "D:\Data\Parts.esb".
-                        string settingFolder = Registry.GetSetting("General", "LookupFolder", "");
+                        string settingFolder = Registry.GetUserKey("General", "LookupFolder", "");
                         if (string.IsNullOrEmpty(settingFolder))
                         {
                             settingFolder = new System.IO.FileInfo(pField.Owner.Owner.FileFullName).DirectoryName;

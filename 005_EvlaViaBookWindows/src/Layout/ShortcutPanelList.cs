@@ -3,6 +3,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using EvlaVia.BookWindows.Dashboard;
 
 #endregion
 

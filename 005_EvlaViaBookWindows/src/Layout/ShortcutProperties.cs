@@ -2,13 +2,13 @@ using System.Collections.Generic;
 using DevExpress.XtraEditors.Controls;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.Utils;
+using EvlaVia.BookWindows.General;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace EvlaVia.BookWindows.Layout
 {
-    using Exception = System.Exception;
     public partial class ShortcutProperties : Base.UserControl
     {
         #region Variables

@@ -17,6 +17,7 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace EvlaVia.BookWindows.Layout
 {
+    using Registry = EvlaVia.BookWindows.General.Registry;
     public partial class TableBrowser
     {
         private void aMainGridView_ShowCustomizationForm(object sender, EventArgs e)
@@ -199,7 +200,7 @@ namespace EvlaVia.BookWindows.Layout
 		{
 			// "DoubleClickEdit" defaults to "1", so a double-click edits unless the setting holds
 			// another value.
-			if (aMainGridView.IsDataRow(aMainGridView.FocusedRowHandle) && Registry.GetSetting("Book", "DoubleClickEdit", "1") == "1")
+			if (aMainGridView.IsDataRow(aMainGridView.FocusedRowHandle) && Registry.GetUserKey("Book", "DoubleClickEdit", "1") == "1")
 			{
 				EditRowWizard(aMainGridView.GetDataRow(aMainGridView.FocusedRowHandle));
 			}
@@ -209,7 +210,7 @@ namespace EvlaVia.BookWindows.Layout
 		{
 			if (e.KeyCode == Keys.Enter)
 			{
-				if (aMainGridView.IsDataRow(aMainGridView.FocusedRowHandle) && Registry.GetSetting("Book", "EnterEdit", "1") == "1")
+				if (aMainGridView.IsDataRow(aMainGridView.FocusedRowHandle) && Registry.GetUserKey("Book", "EnterEdit", "1") == "1")
 				{
 					EditRowWizard(aMainGridView.GetDataRow(aMainGridView.FocusedRowHandle));
 					e.Handled = true;

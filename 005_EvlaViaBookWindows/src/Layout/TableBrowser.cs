@@ -29,7 +29,6 @@ namespace EvlaVia.BookWindows.Layout
     using Book = EvlaVia.BookCore.Book.BookObject;
     using Table = EvlaVia.BookCore.Book.TableObject;
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
-    using Exception = System.Exception;
 	public partial class TableBrowser : Base.UserControl, IBrowserView, ILayoutBase
 	{
 		private bool _IsReadonly = true;

@@ -139,7 +139,7 @@ namespace EvlaVia.BookWindows.Layout
             // 
             this.aMainLayoutManager.Browser = this.aMainTableBrowser;
             this.aMainLayoutManager.Card = this.aMainCardView;
-            this.aMainLayoutManager.LayoutMode = LayoutMode.Both;
+            this.aMainLayoutManager.LayoutMode = LayoutMode.TopBottom;
             this.aMainLayoutManager.Navigator = this.aMainNavigator;
             this.aMainLayoutManager.BrowserRowSelectionChanged += new System.EventHandler(this.aMainLayoutManager_BrowserRowSelectionChanged);
             // 
@@ -184,7 +184,7 @@ namespace EvlaVia.BookWindows.Layout
             // aMainNavigator
             // 
             this.aMainNavigator.FormWindowState = System.Windows.Forms.FormWindowState.Normal;
-            this.aMainNavigator.LayoutMode = LayoutMode.Both;
+            this.aMainNavigator.LayoutMode = LayoutMode.TopBottom;
             this.aMainNavigator.Location = new System.Drawing.Point(3, 374);
             this.aMainNavigator.MinimumSize = new System.Drawing.Size(0, 30);
             this.aMainNavigator.Name = "aMainNavigator";
@@ -242,7 +242,7 @@ namespace EvlaVia.BookWindows.Layout
             // 
             // aTag
             // 
-            this.aTag.CurrentValue = "";
+            this.aTag.SetEditValue("", false);
             this.aTag.DefaultValue = "";
             this.aTag.EditValue = "";
             this.aTag.Field = null;

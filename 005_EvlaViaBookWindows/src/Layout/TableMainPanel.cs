@@ -23,7 +23,7 @@ namespace EvlaVia.BookWindows.Layout
     using Book = EvlaVia.BookCore.Book.BookObject;
     using Table = EvlaVia.BookCore.Book.TableObject;
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
-    using Exception = System.Exception;
+    using Registry = EvlaVia.BookWindows.General.Registry;
     public partial class TableMainPanel : LayoutUserControl, IControl, ILayoutBase
     {
         private Table _Table;
@@ -110,11 +110,11 @@ namespace EvlaVia.BookWindows.Layout
             // Both and BrowseOnly focus the grid. Any other value moves no focus.
             switch (this.LayoutMode)
             {
-                case LayoutMode.Both:
+                case LayoutMode.TopBottom:
                     aMainTableBrowser.Focus();
                     break;
 
-                case LayoutMode.BrowseOnly:
+                case LayoutMode.GridOnly:
                     aMainTableBrowser.Focus();
                     break;
 
@@ -134,7 +134,7 @@ namespace EvlaVia.BookWindows.Layout
             }
             
             // The lookup lives on the card, which is hidden in BrowseOnly.
-            if (string.Compare(e.Key, "lookup", true) == 0 && this.LayoutMode != LayoutMode.BrowseOnly)
+            if (string.Compare(e.Key, "lookup", true) == 0 && this.LayoutMode != LayoutMode.GridOnly)
             {
                 aMainCardView.ShowLookup();
             }
@@ -152,7 +152,7 @@ namespace EvlaVia.BookWindows.Layout
             {
                 // In BrowseOnly only Panel1, the grid, is shown. Switching first makes the card
                 // designer visible.
-                if (this.LayoutMode == LayoutMode.BrowseOnly)
+                if (this.LayoutMode == LayoutMode.GridOnly)
                 {
                     this.LayoutMode = LayoutMode.CardOnly;
                 }
@@ -164,7 +164,7 @@ namespace EvlaVia.BookWindows.Layout
                 if (aMainTableBrowser.GetSelectedRow() != null)
                 {
                     // Check if need prompt.
-                    bool __ShowPrompt = (Registry.GetSetting("Book", "PromptDelete", "1") == "1");
+                    bool __ShowPrompt = (Registry.GetUserKey("Book", "PromptDelete", "1") == "1");
 
                     if (!__ShowPrompt || Common.ShowMessage("Do you want to delete the record?", Common.MessageType.Question) == DialogResult.OK)
                     {
@@ -223,7 +223,7 @@ namespace EvlaVia.BookWindows.Layout
         {
             // Panel1 holds the grid and Panel2 holds the card. Any other mode value shows both
             // panels, and the navigator is always synced last.
-            if (this.LayoutMode == LayoutMode.Both)
+            if (this.LayoutMode == LayoutMode.TopBottom)
             {
                 aMainSplit.PanelVisibility = SplitPanelVisibility.Both;
 
@@ -242,7 +242,7 @@ namespace EvlaVia.BookWindows.Layout
 
                 aMainCardView.Focus();
             }
-            else if (this.LayoutMode == LayoutMode.BrowseOnly)
+            else if (this.LayoutMode == LayoutMode.GridOnly)
             {
                 // Close editor
                 aMainCardView.CloseLayoutDesigner();
@@ -314,7 +314,7 @@ namespace EvlaVia.BookWindows.Layout
                 // The mode is stored as its integer text and defaults to Both. A value that does
                 // not parse throws, which also skips the splitter size below. The splitter then
                 // keeps its designer position of 209.
-                LayoutMode = (LayoutMode)Convert.ToInt32(_Table.StringSettings["layout_mode", Convert.ToString((int)LayoutMode.Both)]);
+                LayoutMode = (LayoutMode)Convert.ToInt32(_Table.StringSettings["layout_mode", Convert.ToString((int)LayoutMode.TopBottom)]);
                 aMainSplit.SplitterPosition = Convert.ToInt32(_Table.StringSettings["layout_size", aMainSplit.SplitterPosition.ToString()]);
             }
             catch (Exception)
@@ -329,7 +329,7 @@ namespace EvlaVia.BookWindows.Layout
             if( _Table.Owner != null)
             {
                 // A table without an owner leaves the tag editor without a book.
-                aTag.SetBook(_Table.Owner);
+                aTag.Tag = _Table.Owner;
             }
 
             ResetFocus();

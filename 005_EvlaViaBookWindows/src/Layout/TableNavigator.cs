@@ -114,7 +114,7 @@ namespace EvlaVia.BookWindows.Layout
             // BrowseOnly. With neither selected, no branch matches and the old mode is kept.
             if ((this.FindButton("grid").ImageIndex == 12) && (this.FindButton("card").ImageIndex == 13))
             {
-                this._LayoutMode = LayoutMode.Both;
+                this._LayoutMode = LayoutMode.TopBottom;
             }
             else if ((this.FindButton("grid").ImageIndex == 10) && (this.FindButton("card").ImageIndex == 13))
             {
@@ -122,7 +122,7 @@ namespace EvlaVia.BookWindows.Layout
             }
             else if ((this.FindButton("grid").ImageIndex == 12) && (this.FindButton("card").ImageIndex == 11))
             {
-                this._LayoutMode = LayoutMode.BrowseOnly;
+                this._LayoutMode = LayoutMode.GridOnly;
             }
             NavigatorClickedArgs args = new NavigatorClickedArgs(key, pData);
             this.ButtonClicked(this, args);
@@ -138,12 +138,12 @@ namespace EvlaVia.BookWindows.Layout
         {
             switch (this.LayoutMode)
             {
-                case LayoutMode.Both:
+                case LayoutMode.TopBottom:
                     this.FindButton("grid").ImageIndex = 12;
                     this.FindButton("card").ImageIndex = 13;
                     break;
 
-                case LayoutMode.BrowseOnly:
+                case LayoutMode.GridOnly:
                     this.FindButton("grid").ImageIndex = 12;
                     this.FindButton("card").ImageIndex = 11;
                     break;

@@ -20,7 +20,6 @@ namespace EvlaVia.BookWindows.Layout
     using Table = EvlaVia.BookCore.Book.TableObject;
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
     using BaseData = EvlaVia.BookCore.Book.Plugin.BasePluginObject;
-    using Exception = System.Exception;
     /// <summary>
     /// This control implements a usercontrol that
     /// interacts with Book
@@ -433,11 +432,11 @@ namespace EvlaVia.BookWindows.Layout
             this.aTableList = new EvlaVia.BookWindows.BookControl.TableComboBox();
             this.aBookGeneralPage = new EvlaVia.BookWindows.BookControl.BookGeneralPage();
             this.aViewListPage = new DevExpress.XtraTab.XtraTabPage();
-            this.aViewDropPanel = new EvlaVia.BookWindows.DropPanel();
+            this.aViewDropPanel = new EvlaVia.BookWindows.Layout.DropPanel();
             this.aChartListPage = new DevExpress.XtraTab.XtraTabPage();
-            this.aChartDropPanel = new EvlaVia.BookWindows.DropPanel();
+            this.aChartDropPanel = new EvlaVia.BookWindows.Layout.DropPanel();
             this.aReportListPage = new DevExpress.XtraTab.XtraTabPage();
-            this.aReportDropPanel = new EvlaVia.BookWindows.DropPanel();
+            this.aReportDropPanel = new EvlaVia.BookWindows.Layout.DropPanel();
             this.aBookTitle = new DevExpress.XtraEditors.TextEdit();
             this.aItemBookTitle = new DevExpress.XtraLayout.LayoutControlItem();
             this.aItemMainTabPanel = new DevExpress.XtraLayout.LayoutControlItem();

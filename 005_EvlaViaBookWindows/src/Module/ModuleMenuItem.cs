@@ -44,5 +44,13 @@ namespace EvlaVia.BookWindows.Module
         {
         }
 
+        /// <summary>
+        /// An enabled list item with no shortcut that starts no group.
+        /// </summary>
+        public ModuleMenuItemStringList(string pID, string pCaption, Icon pSmallIcon, Icon pLargeIcon)
+            : this(pID, pCaption, pSmallIcon, pLargeIcon, true, Shortcut.None, false)
+        {
+        }
+
     }
 }

@@ -11,7 +11,6 @@ namespace EvlaVia.BookWindows.ScriptEngine
     using LookupReplacement = EvlaVia.BookCore.Book.FieldObject.LookupObject.LookupReplacement;
     using Table = EvlaVia.BookCore.Book.TableObject;
     using Field = EvlaVia.BookCore.Book.FieldObject;
-    using Exception = System.Exception;
     /// <summary>
     /// 代表腳本引擎的表達式.
     /// 作用在配置修改小幫手時，會自動把表達式中的語法轉換掉.

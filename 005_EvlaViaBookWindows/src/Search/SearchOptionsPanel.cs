@@ -1,5 +1,6 @@
 namespace EvlaVia.BookWindows.Search
 {
+    using Registry = EvlaVia.BookWindows.General.Registry;
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;
@@ -11,9 +12,7 @@ namespace EvlaVia.BookWindows.Search
     using EvlaVia.BookWindows.Base;
     using EvlaVia.BookWindows.Utils;
 
-    using EvlaVia.BookBusinessObjects;
     using DevExpress.XtraEditors.Controls;
-    using EvlaVia.BookWindows.App;
 
     /// <summary>
     /// Panel Search Options
@@ -789,15 +788,15 @@ namespace EvlaVia.BookWindows.Search
         {
             // Flags are stored as "1" or "0". LoadRegistry treats any value other than "1" as
             // unchecked.
-            Registry.SaveSetting("Search", "OpenedBook", aSearchOpenedBook.Checked ? "1" : "0");
-            Registry.SaveSetting("Search", "MyDocument", aSearchMyDocument.Checked ? "1" : "0");
-            Registry.SaveSetting("Search", "UseSearchPath", aUseSearchPath.Checked ? "1" : "0");
+            Registry.SaveUserKey("Search", "OpenedBook", aSearchOpenedBook.Checked ? "1" : "0");
+            Registry.SaveUserKey("Search", "MyDocument", aSearchMyDocument.Checked ? "1" : "0");
+            Registry.SaveUserKey("Search", "UseSearchPath", aUseSearchPath.Checked ? "1" : "0");
             // An empty path is saved as well, so it overwrites a previously stored folder.
-            Registry.SaveSetting("Search", "SearchPath", aSearchPath.Text);
-            Registry.SaveSetting("Search", "SearchString", aSearchString.Checked ? "1" : "0");
-            Registry.SaveSetting("Search", "SearchNumber", aSearchNumber.Checked ? "1" : "0");
-            Registry.SaveSetting("Search", "SearchDate", aSearchDate.Checked ? "1" : "0");
-            Registry.SaveSetting("Search", "SearchBoolean", aSearchBoolean.Checked ? "1" : "0");
+            Registry.SaveUserKey("Search", "SearchPath", aSearchPath.Text);
+            Registry.SaveUserKey("Search", "SearchString", aSearchString.Checked ? "1" : "0");
+            Registry.SaveUserKey("Search", "SearchNumber", aSearchNumber.Checked ? "1" : "0");
+            Registry.SaveUserKey("Search", "SearchDate", aSearchDate.Checked ? "1" : "0");
+            Registry.SaveUserKey("Search", "SearchBoolean", aSearchBoolean.Checked ? "1" : "0");
         }
         /// <summary>
         /// Load Registry
@@ -806,14 +805,14 @@ namespace EvlaVia.BookWindows.Search
         {
             // The defaults apply when no value is stored yet. Opened books and all four field
             // kinds are on, while My Documents and the folder search are off.
-            aSearchOpenedBook.Checked = Registry.GetSetting("Search", "OpenedBook", "1") == "1";
-            aSearchMyDocument.Checked = Registry.GetSetting("Search", "MyDocument", "0") == "1";
-            aUseSearchPath.Checked = Registry.GetSetting("Search", "UseSearchPath", "0") == "1";
-            aSearchPath.Text = Registry.GetSetting("Search", "SearchPath", "");
-            aSearchString.Checked = Registry.GetSetting("Search", "SearchString", "1") == "1";
-            aSearchNumber.Checked = Registry.GetSetting("Search", "SearchNumber", "1") == "1";
-            aSearchDate.Checked = Registry.GetSetting("Search", "SearchDate", "1") == "1";
-            aSearchBoolean.Checked = Registry.GetSetting("Search", "SearchBoolean", "1") == "1";
+            aSearchOpenedBook.Checked = Registry.GetUserKey("Search", "OpenedBook", "1") == "1";
+            aSearchMyDocument.Checked = Registry.GetUserKey("Search", "MyDocument", "0") == "1";
+            aUseSearchPath.Checked = Registry.GetUserKey("Search", "UseSearchPath", "0") == "1";
+            aSearchPath.Text = Registry.GetUserKey("Search", "SearchPath", "");
+            aSearchString.Checked = Registry.GetUserKey("Search", "SearchString", "1") == "1";
+            aSearchNumber.Checked = Registry.GetUserKey("Search", "SearchNumber", "1") == "1";
+            aSearchDate.Checked = Registry.GetUserKey("Search", "SearchDate", "1") == "1";
+            aSearchBoolean.Checked = Registry.GetUserKey("Search", "SearchBoolean", "1") == "1";
         }
         #endregion
 

@@ -11,7 +11,6 @@ namespace EvlaVia.BookWindows.Search
     using Table = EvlaVia.BookCore.Book.TableObject;
     using Field = EvlaVia.BookCore.Book.FieldObject;
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
-    using Exception = System.Exception;
 	public partial class SearchResult : Base.UserControl
 	{
 		private SearchOptions _Options = new SearchOptions();

@@ -6,6 +6,7 @@ using EvlaVia.BookWindows.Base;
 
 namespace EvlaVia.BookWindows.Search
 {
+    using Registry = EvlaVia.BookWindows.General.Registry;
     public partial class SearchResultPanel : EvlaVia.BookWindows.Base.UserControl
     {
         /// <summary>
@@ -86,7 +87,7 @@ namespace EvlaVia.BookWindows.Search
             {
                 // A non-empty "MyDocumentFolder" setting overrides the system Personal folder; a
                 // folder that does not exist is skipped.
-                string lMyDocumentPath = Registry.GetSetting("General", "MyDocumentFolder", "");
+                string lMyDocumentPath = Registry.GetUserKey("General", "MyDocumentFolder", "");
                 if (string.IsNullOrEmpty(lMyDocumentPath))
                 {
                     lMyDocumentPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);

@@ -8,7 +8,6 @@ using System.ComponentModel.Design;
 using System.Windows.Forms;
 using EvlaVia.BookCore;
 using EvlaVia.BookCore.Book.Plugin;
-using EvlaVia.BookImageSet;
 using EvlaVia.BookWindows.Properties;
 
 namespace EvlaVia.BookWindows.Utils

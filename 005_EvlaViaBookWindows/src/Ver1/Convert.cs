@@ -3,6 +3,7 @@ using EvlaVia.BookCore.Book;
 using EvlaVia.BookCore.Book.Plugin;
 using System.Windows.Forms;
 using EvlaVia.BookWindows.BookItem.Report;
+using EvlaVia.BookWindows.Plugin.Report;
 using System.Xml;
 using System.IO;
 

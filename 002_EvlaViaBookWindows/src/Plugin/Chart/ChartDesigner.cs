@@ -69,8 +69,8 @@ namespace EvlaVia.BookWindows.Plugin.Chart
             // A derived class can set this to true before LoadData to show the chart read-only.
             IsHideCustomization = false;
 
-            this.Image = Resources.chart_16;
-            this.LargeImage = Resources.chart_32;
+            this.Image = Resources.chart_16.ToBitmap();
+            this.LargeImage = Resources.chart_32.ToBitmap();
             StatusText = "Chart";
 
             this.GenerateSeriesGallery();

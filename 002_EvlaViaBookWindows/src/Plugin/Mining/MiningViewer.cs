@@ -70,8 +70,8 @@ namespace EvlaVia.BookWindows.Plugin.Mining {
         public MiningViewer() {
             InitializeComponent();
 
-            this.Image = EvlaVia.BookWindows.Properties.Resources.mining_16;
-            this.LargeImage = EvlaVia.BookWindows.Properties.Resources.mining_32;
+            this.Image = EvlaVia.BookWindows.Properties.Resources.mining_16.ToBitmap();
+            this.LargeImage = EvlaVia.BookWindows.Properties.Resources.mining_32.ToBitmap();
             this.StatusText = "Mining";
 
             // The chart only uses the ProvideColumnTotals and ProvideRowTotals options and their

@@ -59,8 +59,8 @@ namespace EvlaVia.BookWindows.Plugin.Schedule
         public ScheduleViewer()
         {
             InitializeComponent();
-            Image = Properties.Resources.schedule_16;
-            LargeImage = Properties.Resources.schedule_32;
+            Image = Properties.Resources.schedule_16.ToBitmap();
+            LargeImage = Properties.Resources.schedule_32.ToBitmap();
             StatusText = "Schedule";
             // The same ResourcesPerPage is used in every view because Zoom reads the active view's
             // value and writes it back to all five.

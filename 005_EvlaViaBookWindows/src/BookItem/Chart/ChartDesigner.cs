@@ -22,7 +22,7 @@ namespace EvlaVia.BookWindows.BookItem.Chart {
     using EvlaVia.BookWindows.Utils;
     using EvlaVia.BookWindows.Base;
     using EvlaVia.BookWindows.Dev;
-    using EvlaVia.BookWindows.Layout.DragItem;
+    using static EvlaVia.BookWindows.Layout.DragItem;
 
     using DevExpress.XtraEditors;
     using DevExpress.XtraBars;
@@ -383,7 +383,7 @@ namespace EvlaVia.BookWindows.BookItem.Chart {
         public ChartData GetChart() {
             ChartData oChartData = new ChartData();
             oChartData.Caption = Caption;
-            oChartData.TableIndex = _Table.Index;
+            oChartData.TableIndex = (int)_Table.Index;
 
             using (System.IO.MemoryStream oStream = new System.IO.MemoryStream(1024)) {
                 this.aMainChart.SaveToStream(oStream);

@@ -13,6 +13,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
     using EvlaVia.BookWindows.Base;
     using EvlaVia.BookWindows.BookControl;
     using EvlaVia.BookWindows.Utils;
+    using EvlaVia.BookWindows.General;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -548,7 +549,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
                                                 strList.Add(selectedBookText);
                                                 item = new ScheduleData.ColorCaptionItem(selectedBookText, selectedBookText, colorFromList, null);
                                                 item.BookName = this._Book.GetTitle();
-                                                item.TableIndex = form.GetSelectedTable().Index;
+                                                item.TableIndex = (int)form.GetSelectedTable().Index;
                                                 item.FieldName = selectedField.Name;
                                                 item.DataAutoID = (long) drow["_auto_id"];
                                                 // The code is the first character in upper case

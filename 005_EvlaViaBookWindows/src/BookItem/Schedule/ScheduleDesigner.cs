@@ -162,7 +162,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
 			// -1 means no resource table; TableIndex2 below uses the same value when no second
 			// table is selected.
 			if(_Table != null)
-				tResult.TableIndex = _Table.Index;
+				tResult.TableIndex = (int)_Table.Index;
 			else
 				tResult.TableIndex = -1;
 
@@ -176,7 +176,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
 			if(aTableList.SelectedItem == null)
 				tResult.TableIndex2 = -1;
 			else
-				tResult.TableIndex2 = ((Table)this.aTableList.SelectedItem).Index;
+				tResult.TableIndex2 = (int)((Table)this.aTableList.SelectedItem).Index;
 
 			tResult.CaptionFieldName2 = this.aCaptionField2.Text;
 			tResult.ImageFieldName2 = this.aImageField2.Text;

@@ -15,7 +15,6 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
 {
     using Book = EvlaVia.BookCore.Book.BookObject;
     using Table = EvlaVia.BookCore.Book.TableObject;
-    using Exception = System.Exception;
     /// <summary>
     /// The UserControl used to customize the appointment labels.
     /// </summary>

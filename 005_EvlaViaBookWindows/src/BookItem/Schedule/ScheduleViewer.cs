@@ -24,13 +24,13 @@ namespace EvlaVia.BookWindows.BookItem.Schedule {
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
     using BaseData = EvlaVia.BookCore.Book.Plugin.BasePluginObject;
     using IViewer = EvlaVia.BookCore.Book.Plugin.IPluginViewer;
-    using Exception = System.Exception;
+    using BookSQLCommandResult = EvlaVia.BookCore.Book.BookDB.BookDBCommandResult;
     /// <summary>
     /// Calendar panel over the "Resources" and "Schedules" tables of MainDataSet. Each appointment
     /// insert, change and delete is written to the book file from the storage events as it happens,
     /// not in a later batch.
     /// </summary>
-    public class ScheduleViewer : Base.UserControl, IViewer, IDisposable {
+    public partial class ScheduleViewer : Base.UserControl, IViewer, IDisposable {
         private DevExpress.XtraBars.BarManager aMainMenu;
         private DevExpress.XtraBars.Bar bar1;
         private DevExpress.XtraBars.Bar aStatusBar;
@@ -200,7 +200,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule {
             }
 
             // Unregistered copies always start locked.
-            if (!Core.Common.Registered()) {
+            if (!Common.Registered()) {
                 this.aMenuLocked.Down = true;
                 this.RefreshLockStatus();
             }
@@ -365,7 +365,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule {
             // Registered copies take the lock state from AllowAppointmentCreate, which the
             // restored layout may have set; None means locked. Unregistered copies are forced
             // locked.
-            if (!Core.Common.Registered()) {
+            if (!Common.Registered()) {
                 this.aMenuLocked.Down = true;
                 this.RefreshLockStatus();
             } else {
@@ -623,7 +623,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule {
                 return;
             }
             this.Cursor = Cursors.WaitCursor;
-            DataRow xParentRow = Layout.TableBrowser.AddNewRowWizard(this._Table, this.LargeResourcesImageList.Images["schedule_res_add"], this.SmallResourcesImageList.Images["schedule_res_add"]);
+            DataRow xParentRow = EvlaVia.BookWindows.Layout.TableBrowser.AddNewRowWizard(this._Table, this.LargeResourcesImageList.Images["schedule_res_add"], this.SmallResourcesImageList.Images["schedule_res_add"]);
             if (xParentRow != null) {
                 this.PresetDataSet = null;
                 this.RetrieveData();
@@ -651,7 +651,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule {
                     }
                 }
             } catch (Exception ex) {
-                Core.Common.ShowMessage("Cannot retrieve the schedule data!", Core.Common.MessageType.Alert, ex.Message);
+                Common.ShowMessage("Cannot retrieve the schedule data!", Common.MessageType.Alert, ex.Message);
             }
             aSchedulerStorage.EndUpdate();
             this.Cursor = Cursors.Default;
@@ -748,7 +748,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule {
 
             // A restored layout can carry customization options that allow editing, so the lock is
             // applied again for unregistered copies.
-            if (!Core.Common.Registered()) {
+            if (!Common.Registered()) {
                 this.aMenuLocked.Down = true;
                 this.RefreshLockStatus();
             }
@@ -1319,10 +1319,10 @@ namespace EvlaVia.BookWindows.BookItem.Schedule {
             } else {
                 // Unlocking an unregistered copy puts the button back down, applies the locked
                 // state and shows the licence message.
-                if (!Core.Common.Registered()) {
+                if (!Common.Registered()) {
                     this.aMenuLocked.Down = true;
                     this.RefreshLockStatus();
-                    Core.Common.ShowMessage(Core.Common.BuyLicenseString, Core.Common.MessageType.Alert);
+                    Common.ShowMessage(Common.BuyLicenseString, Common.MessageType.Alert);
                     return;
                 }
                 this.aMenuLocked.LargeImageIndex = 98;
@@ -1457,8 +1457,8 @@ namespace EvlaVia.BookWindows.BookItem.Schedule {
         /// and inserts from unregistered copies whatever the UI options allow.
         /// </summary>
         private void OnChecking(object sender, PersistentObjectCancelEventArgs e) {
-            if (!Core.Common.Registered()) {
-                Core.Common.ShowMessage(Core.Common.BuyLicenseString, Core.Common.MessageType.Alert);
+            if (!Common.Registered()) {
+                Common.ShowMessage(Common.BuyLicenseString, Common.MessageType.Alert);
                 e.Cancel = true;
             }
         }

@@ -8,7 +8,7 @@ namespace EvlaVia.BookWindows.BookItem.View
     using System.ComponentModel;
     using System.Data;
     using System.Windows.Forms;
-    using EvlaVia.BookWindows.Layout.DragItem;
+    using static EvlaVia.BookWindows.Layout.DragItem;
     public partial class TableViewMainPanel : TableMainPanel, IViewer
     {
         #region Members
@@ -23,7 +23,7 @@ namespace EvlaVia.BookWindows.BookItem.View
         {
             // Browse-only layout, the hidden navigator buttons and the disabled add and edit
             // wizards together keep this panel read-only.
-            this.LayoutMode = LayoutMode.BrowseOnly;
+            this.LayoutMode = LayoutMode.GridOnly;
 
             this.aMainNavigator.FindButton("add").Visible = false;
             this.aMainNavigator.FindButton("delete").Visible = false;

@@ -18,13 +18,11 @@ using EvlaVia.BookCore;
 using EvlaVia.BookCore.Book;
 
 using EvlaVia.BookWindows;
-using EvlaVia.BookWindows.UControl;
-using EvlaVia.BookWindows.MultiLanguage;
 
 namespace EvlaVia.BookWindows.Editor.Image
 {
     using Field = EvlaVia.BookCore.Book.FieldObject;
-    [EditorType("Image Editor", FieldBaseType.Binary, true)]
+    [EditorType("Image Editor", FieldBaseType.Image, true)]
     public class ImageEditor : PictureEdit, IEditor<byte[]>
     {
         #region Class ImageEditorOptions
@@ -52,6 +50,17 @@ namespace EvlaVia.BookWindows.Editor.Image
                 get { return _Border; }
                 set { _Border = value; }
             }
+
+            private string _NullText = "";
+            /// <summary>
+            /// The text shown when there is no picture.
+            /// </summary>
+            [DisplayName("Null Text"), DefaultValue("")]
+            public virtual string NullText
+            {
+                get { return _NullText; }
+                set { _NullText = value; }
+            }
         }
         #endregion
 
@@ -61,6 +70,9 @@ namespace EvlaVia.BookWindows.Editor.Image
         private bool _IsDirty = false;
         private Field _Field = null;
         System.Drawing.Image _Image = null;
+        private EditorBufferMode _Mode = EditorBufferMode.None;
+        private bool _Loading = false;
+        private bool _IsEditing = false;
 
         public ImageEditor()
             : base()
@@ -168,6 +180,7 @@ namespace EvlaVia.BookWindows.Editor.Image
 
         void OnLeave(object sender, EventArgs e)
         {
+            if (_Mode != EditorBufferMode.None) SaveEdit();
             if (ControlEditorLeave != null)
                 ControlEditorLeave(this, new EventArgs());
         }
@@ -180,12 +193,19 @@ namespace EvlaVia.BookWindows.Editor.Image
 
         private void OnEditValueChanged(object sender, EventArgs e)
         {
+            if (_Loading) return;
+            if (_Mode != EditorBufferMode.None)
+            {
+                _IsEditing = true;
+                return;
+            }
             if (ControlEditorValueChanged != null)
                 ControlEditorValueChanged(this, new ControlEditorValueChangedArgs<byte[]>(this.EditValue == null ? null : (byte[])this.EditValue));
         }
 
         private void OnEditValueChanging(object sender, ChangingEventArgs e)
         {
+            if (_Loading || _Mode != EditorBufferMode.None) return;
             if (ControlEditorValueChanging != null)
                 ControlEditorValueChanging(this, new ControlEditorValueChangingArgs<byte[]>(e.OldValue == null ? null : (byte[])e.OldValue, e.NewValue == null ? null : (byte[])e.NewValue));
         }
@@ -255,6 +275,7 @@ namespace EvlaVia.BookWindows.Editor.Image
                 {
                     this.ResetBackColor();
                 }
+                SetBufferMode(_Options.BufferMode);
             }
         }
 
@@ -288,6 +309,119 @@ namespace EvlaVia.BookWindows.Editor.Image
 
         public virtual void UndoValue()
         {
+        }
+        #endregion
+
+        #region IEditor of the 002 half (buffered editing, object values)
+
+        /// <summary>
+        /// Set while a new picture waits for SaveEdit (buffer mode).
+        /// </summary>
+        public virtual bool IsEditing
+        {
+            get { return _IsEditing; }
+        }
+
+        /// <summary>
+        /// Shows the given picture bytes; the change is reported only when pFireEvent is set.
+        /// </summary>
+        public virtual void SetEditValue(byte[] pValue, bool pFireEvent)
+        {
+            if (!pFireEvent) _Loading = true;
+            CurrentValue = pValue;
+            if (!pFireEvent) _Loading = false;
+        }
+
+        /// <summary>
+        /// Returns the picture bytes shown (null when there is none).
+        /// </summary>
+        public virtual byte[] GetEditValue()
+        {
+            return CurrentValue;
+        }
+
+        /// <summary>
+        /// The editor takes at least one layout row.
+        /// </summary>
+        public virtual short GetMinSize()
+        {
+            return 1;
+        }
+
+        /// <summary>
+        /// Asks for a picture file.
+        /// </summary>
+        public virtual void OpenDialog()
+        {
+            LoadImage();
+        }
+
+        /// <summary>
+        /// There is no dialog left open.
+        /// </summary>
+        public virtual void CloseDialog()
+        {
+        }
+
+        /// <summary>
+        /// Commits the picture waiting in buffer mode: it becomes InitValue and is reported.
+        /// </summary>
+        public virtual void SaveEdit()
+        {
+            if (!_IsEditing) return;
+            _IsEditing = false;
+            InitValue = GetEditValue();
+            if (ControlEditorValueChanged != null)
+                ControlEditorValueChanged(this, new ControlEditorValueChangedArgs<byte[]>(InitValue));
+        }
+
+        /// <summary>
+        /// Drops the picture waiting in buffer mode and shows InitValue again, unreported.
+        /// </summary>
+        public virtual void CancelEdit()
+        {
+            SetEditValue(InitValue, false);
+            _IsEditing = false;
+        }
+
+        /// <summary>
+        /// Sets whether a new picture waits for SaveEdit.
+        /// </summary>
+        public virtual void SetBufferMode(EditorBufferMode pMode)
+        {
+            _Mode = pMode;
+        }
+
+        /// <summary>
+        /// Tells whether a new picture waits for SaveEdit.
+        /// </summary>
+        public virtual EditorBufferMode GetBufferMode()
+        {
+            return _Mode;
+        }
+
+        /// <summary>
+        /// Shows an error as the tooltip.
+        /// </summary>
+        public virtual void SetError(string pError)
+        {
+            ToolTip = pError;
+        }
+
+        /// <summary>
+        /// Returns the picture bytes as an object.
+        /// </summary>
+        public object GetObjectValue()
+        {
+            return GetEditValue();
+        }
+
+        /// <summary>
+        /// Shows the given picture bytes (anything else shows no picture).
+        /// </summary>
+        public void SetObjectValue(object pValue)
+        {
+            SetEditValue(pValue as byte[], true);
         }
         #endregion
     }

@@ -33,8 +33,8 @@ namespace EvlaVia.BookWindows.Layout.Script
             this.aScriptDesigner = new EvlaVia.BookWindows.Layout.Script.ScriptDesigner();
             this.aMainSplit = new DevExpress.XtraEditors.SplitContainerControl();
             this.aMainSplitList = new DevExpress.XtraEditors.SplitContainerControl();
-            this.aTableList = new EvlaVia.BookWindows.Base.ItemListPanel();
-            this.aLibraryList = new EvlaVia.BookWindows.Base.ItemListPanel();
+            this.aTableList = new EvlaVia.BookWindows.Layout.ItemListPanel();
+            this.aLibraryList = new EvlaVia.BookWindows.Layout.ItemListPanel();
             this.aBarManager = new DevExpress.XtraBars.BarManager(this.components);
             this.aMenuBar = new DevExpress.XtraBars.Bar();
             this.aToolbar = new DevExpress.XtraBars.Bar();
@@ -182,7 +182,7 @@ namespace EvlaVia.BookWindows.Layout.Script
             this.aTableList.Location = new System.Drawing.Point(0, 0);
             this.aTableList.Name = "aTableList";
             this.aTableList.Padding = new System.Windows.Forms.Padding(3);
-            this.aTableList.ShowMode = EvlaVia.BookWindows.Base.DragItem.ImageShowMode.SmallImage;
+            this.aTableList.ShowMode = EvlaVia.BookWindows.Layout.DragItem.ImageShowMode.SmallImage;
             this.aTableList.Size = new System.Drawing.Size(196, 215);
             this.aTableList.TabIndex = 0;
             // 
@@ -199,7 +199,7 @@ namespace EvlaVia.BookWindows.Layout.Script
             this.aLibraryList.Location = new System.Drawing.Point(0, 0);
             this.aLibraryList.Name = "aLibraryList";
             this.aLibraryList.Padding = new System.Windows.Forms.Padding(3);
-            this.aLibraryList.ShowMode = EvlaVia.BookWindows.Base.DragItem.ImageShowMode.SmallImage;
+            this.aLibraryList.ShowMode = EvlaVia.BookWindows.Layout.DragItem.ImageShowMode.SmallImage;
             this.aLibraryList.Size = new System.Drawing.Size(196, 124);
             this.aLibraryList.TabIndex = 0;
             // 
@@ -381,9 +381,9 @@ namespace EvlaVia.BookWindows.Layout.Script
         private DevExpress.XtraEditors.SimpleButton aOk;
         private EvlaVia.BookWindows.Layout.Script.ScriptDesigner aScriptDesigner;
         private DevExpress.XtraEditors.SplitContainerControl aMainSplit;
-        private EvlaVia.BookWindows.Base.ItemListPanel aTableList;
+        private EvlaVia.BookWindows.Layout.ItemListPanel aTableList;
         private DevExpress.XtraEditors.SplitContainerControl aMainSplitList;
-        private EvlaVia.BookWindows.Base.ItemListPanel aLibraryList;
+        private EvlaVia.BookWindows.Layout.ItemListPanel aLibraryList;
         private DevExpress.XtraBars.BarManager aBarManager;
         private DevExpress.XtraBars.BarDockControl barDockControlTop;
         private DevExpress.XtraBars.BarDockControl barDockControlBottom;

@@ -30,7 +30,6 @@ using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.BookControl;
 using EvlaVia.BookWindows.Import;
 using EvlaVia.BookWindows.Layout;
-using EvlaVia.BookWindows.Exception;
 using EvlaVia.BookWindows.Utils;
 
 namespace EvlaVia.BookWindows.Module.Import {
@@ -38,7 +37,6 @@ namespace EvlaVia.BookWindows.Module.Import {
     using Table = EvlaVia.BookCore.Book.TableObject;
     using Field = EvlaVia.BookCore.Book.FieldObject;
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
-    using Exception = System.Exception;
 	/// <summary>
 	/// Form for importing data into a table
 	/// </summary>

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 using EvlaVia.BookWindows.Layout;
 using EvlaVia.BookCore.Book;
+using EvlaVia.BookWindows.Document;
 
 namespace EvlaVia.BookWindows.Module.MailMerge
 {

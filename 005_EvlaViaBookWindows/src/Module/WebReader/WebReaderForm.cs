@@ -29,7 +29,6 @@ namespace EvlaVia.BookWindows.Module.WebReader
     using Table = EvlaVia.BookCore.Book.TableObject;
     using Field = EvlaVia.BookCore.Book.FieldObject;
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
-    using Exception = System.Exception;
     public partial class WebReaderForm : BaseForm
     {
         #region Private Fields

@@ -17,7 +17,6 @@ namespace EvlaVia.BookWindows.Search.Tag
     using Book = EvlaVia.BookCore.Book.BookObject;
     using Table = EvlaVia.BookCore.Book.TableObject;
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
-    using Exception = System.Exception;
     public partial class TagCloud : EvlaVia.BookWindows.Base.UserControl, IDisposable
     {
 

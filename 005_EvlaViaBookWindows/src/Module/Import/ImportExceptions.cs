@@ -1,4 +1,4 @@
-namespace EvlaVia.BookWindows.Exception
+namespace EvlaVia.BookWindows.Module.Import
 {
     /// <summary>
     /// The base of the book window's own exceptions: a message and the exception that caused it.

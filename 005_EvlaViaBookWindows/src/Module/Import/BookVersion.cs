@@ -1,4 +1,4 @@
-namespace EvlaVia.BookWindows.Exception
+namespace EvlaVia.BookWindows.Module.Import
 {
     /// <summary>
     /// Tells whether a book file has the structure this program reads.
