@@ -1267,7 +1267,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridControl._GroupPanel.Text = aGrouped.Count == 0 ? "" : string.Join(" > ", aGrouped.Select(c => c.Caption));
             RefreshFooter();
             g.RowHeadersVisible = OptionsView.ShowIndicator;
-            g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            try
+            {
+                g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            }
+            catch (InvalidOperationException)
+            {
+                // Mono's grid refuses Fill while a visible column is frozen: the columns keep their widths then.
+                g.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+            }
             g.ReadOnly = !IsEditable();
             foreach (DataGridViewColumn aColumn in g.Columns)
             {

@@ -7,17 +7,11 @@ using System.Diagnostics;
 using EvlaVia.BookWindows.Editor;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.DevControl;
-using EvlaVia.BookWindows.Tools;
 using EvlaVia.BookWindows.General;
-using EvlaVia.BookWindows.Configure.Design;
-using EvlaVia.BookWindows.Designer;
-using EvlaVia.BookWindows.Spotlight;
 using System.Reflection;
-using EvlaVia.BookWindows.Store.LocalAgent;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.UserSkins;
-using EvlaVia.BookWindows.Spotlight.Book;
 using System.Net;
 using System.Web;
 using System.Threading;
@@ -278,7 +272,7 @@ namespace EvlaVia.es_Builder
 
                     if (!string.IsNullOrEmpty(e.Path))
                     {
-                        if (e.Data is int)
+                        if (e.Data is int || e.Data is long)
                         {
                             Form.OpenBookTable(e.Path, Convert.ToInt64(e.Data));
                         }
@@ -337,7 +331,7 @@ namespace EvlaVia.es_Builder
                 BookLicense.RequestLicenseArgs Req = BookLicense.GetLicenseInfo();
 
                 string Info = MaskString(Environment.UserName) + "," + MaskString(Environment.MachineName)
-                    + "," + Utilities.GetVersion();
+                    + "," + BookCore.Common.Utilities.GetVersion();
 
                 if (Req != null)
                 {

@@ -87,7 +87,7 @@ namespace EvlaVia.BookWindows.LIC
                     if (IsReg)
                     {
                         Lic.IsRegistered = true;
-                        Lic.Edition = BookLicense.Edition.Pro;
+                        Lic.Edition = BookLicense.Edition.Professional;
                         Lic.User = User1;
                         Lic.Key = Key1;
                         Lic.UsedDays = Convert.ToInt32(Span.TotalDays);
@@ -96,7 +96,7 @@ namespace EvlaVia.BookWindows.LIC
                     {
                         User = (string)Rk.GetValue("user", "");
                         Key = (string)Rk.GetValue("key", "");
-                        BookLicense.Edition Edition = BookLicense.Edition.Std;
+                        BookLicense.Edition Edition = BookLicense.Edition.Standard;
                         if (!string.IsNullOrEmpty(Key))
                         {
                             Edition = GetEdition(Key);
@@ -112,8 +112,8 @@ namespace EvlaVia.BookWindows.LIC
                 else
                 {
                     TimeSpan Span = GetExpiryDays();
-                    Lic.IsRegistered = CheckKey("", "", BookLicense.Edition.Std);
-                    Lic.Edition = BookLicense.Edition.Std;
+                    Lic.IsRegistered = CheckKey("", "", BookLicense.Edition.Standard);
+                    Lic.Edition = BookLicense.Edition.Standard;
                     Lic.User = User;
                     Lic.Key = Key;
                     Lic.UsedDays = Convert.ToInt32(Span.TotalDays);
@@ -420,7 +420,7 @@ namespace EvlaVia.BookWindows.LIC
             }
             else
             {
-                return BookLicense.Edition.Std;
+                return BookLicense.Edition.Standard;
             }
         }
 
@@ -440,7 +440,7 @@ namespace EvlaVia.BookWindows.LIC
             {
             }
 
-            return BookLicense.Edition.Std;
+            return BookLicense.Edition.Standard;
         }
 
         /// <summary>
