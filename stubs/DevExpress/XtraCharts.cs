@@ -197,8 +197,10 @@ namespace DevExpress.XtraCharts
             if (_Owner != null) _Owner.OnViewChanged(pViewType);
         }
     }
-    public class Series : SeriesBase, ICloneable
+    public class Series : SeriesBase, ICloneable, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public Series() { }
         public Series(string pName, ViewType pViewType) { Name = pName; ChangeView(pViewType); }
         public string Name { get; set; } = "";

@@ -619,6 +619,13 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>Places the items' controls in its client area and paints captions, group frames and tab headers.</summary>
+    /// <summary>The layout control's appearance, with those of its disabled items and group captions.</summary>
+    public class LayoutAppearanceCollection : DevExpress.Utils.AppearanceObject
+    {
+        public DevExpress.Utils.AppearanceObject DisabledLayoutItem { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject DisabledLayoutGroupCaption { get; } = new DevExpress.Utils.AppearanceObject();
+    }
+
     public class LayoutControl : ContainerControl, ISupportInitialize
     {
         private const string LayoutMagic = "EvlaViaLayout1";
@@ -682,7 +689,7 @@ namespace DevExpress.XtraLayout
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
         public OptionsSerialization OptionsSerialization { get; } = new OptionsSerialization();
         public OptionsView OptionsView { get; } = new OptionsView();
-        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+        public LayoutAppearanceCollection Appearance { get; } = new LayoutAppearanceCollection();
         public bool AllowCustomizationMenu { get; set; } = true;
         public object Images { get; set; }
         public DevExpress.Utils.ToolTipController ToolTipController { get; set; }

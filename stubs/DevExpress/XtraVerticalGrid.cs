@@ -136,7 +136,7 @@ namespace DevExpress.XtraVerticalGrid
         public object ImageList { get; set; }
         public int RecordWidth { get; set; } = 100;
         public int RowHeaderWidth { get { return _Grid.Columns[0].Width; } set { _Grid.Columns[0].Width = value; } }
-        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+        public VGridAppearanceCollection Appearance { get; } = new VGridAppearanceCollection();
 
         public event CellValueChangedEventHandler CellValueChanged;
         public event CellValueChangedEventHandler CellValueChanging;
@@ -285,6 +285,12 @@ namespace DevExpress.XtraVerticalGrid
     }
 
     /// <summary>A property grid: rows made from the selected object's properties, or added by code.</summary>
+    /// <summary>The grid's appearance, with that of its empty area.</summary>
+    public class VGridAppearanceCollection : DevExpress.Utils.AppearanceObject
+    {
+        public DevExpress.Utils.AppearanceObject Empty { get; } = new DevExpress.Utils.AppearanceObject();
+    }
+
     public class PropertyGridControl : VGridControlBase
     {
         private object _SelectedObject;

@@ -576,7 +576,7 @@ namespace EvlaVia.BookWindows.Base
                         if (BookObject.Authentication.Count > 0)
                         {
                             var pItemList = from item in BookObject.Authentication
-                                            where string.Compare(pUsername, item.Login, true) == 0
+                                            where string.Compare(pUsername, item.Login, true) == 0 && item.Enabled
                                             select item;
                             if (pItemList.Count() > 0)
                             {

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -31,7 +32,8 @@ namespace EvlaVia.BookWindows.Base
         /// </summary>
         private void CloseBackupForm()
         {
-            foreach (Form vForm in OwnedForms)
+            // ShowDialog(this) sets Owner but, under Mono, leaves OwnedForms empty: the open forms are searched instead.
+            foreach (Form vForm in Application.OpenForms.Cast<Form>().Where(_Form => _Form.Owner == this).ToArray())
             {
                 BaseNormalForm vBackupForm = vForm as BaseNormalForm;
                 if (vBackupForm == null || !(vBackupForm.Tag is Thread)) continue;

@@ -18,7 +18,7 @@ using EvlaVia.BookCore.Book;
 using EvlaVia.BookWindows.DevControl;
 
 namespace EvlaVia.BookWindows.General {
-    public partial class StandardGridControl : UserControl {
+    public partial class StandardGridControl : System.Windows.Forms.UserControl {
         public StandardGridControl() {
             InitializeComponent();
         }

@@ -124,15 +124,15 @@ namespace EvlaVia.BookWindows.BookControl {
                             foreach (String z in _FieldControlSetting[pField].Keys) {
                                 if (String.Compare(z, typeof(ComboBoxEditor).FullName, true) == 0) {
                                     if (!(_FieldControlSetting[pField][z] is ComboBoxEditor.ComboBoxEditorOptions)) {
-                                        _FieldControlSetting[pField][z] = new ComboBoxEditor.ComboBoxEditorOptions(_FieldControlSetting[pField][z] as StringListEditorOption);
+                                        _FieldControlSetting[pField][z] = CopyStringListOptions<ComboBoxEditor.ComboBoxEditorOptions>(_FieldControlSetting[pField][z] as StringListEditorOption);
                                     }
                                 } else if (String.Compare(z, typeof(RadioGroupEditor).FullName, true) == 0) {
                                     if (!(_FieldControlSetting[pField][z] is RadioGroupEditor.RadioGroupEditorOptions)) {
-                                        _FieldControlSetting[pField][z] = new RadioGroupEditor.RadioGroupEditorOptions(_FieldControlSetting[pField][z] as StringListEditorOption);
+                                        _FieldControlSetting[pField][z] = CopyStringListOptions<RadioGroupEditor.RadioGroupEditorOptions>(_FieldControlSetting[pField][z] as StringListEditorOption);
                                     }
                                 } else if (String.Compare(z, typeof(CheckedListEditor).FullName, true) == 0) {
                                     if (!(_FieldControlSetting[pField][z] is CheckedListEditor.CheckedListEditorOptions)) {
-                                        _FieldControlSetting[pField][z] = new CheckedListEditor.CheckedListEditorOptions(_FieldControlSetting[pField][z] as StringListEditorOption);
+                                        _FieldControlSetting[pField][z] = CopyStringListOptions<CheckedListEditor.CheckedListEditorOptions>(_FieldControlSetting[pField][z] as StringListEditorOption);
                                     }
                                 }
                             }

@@ -23,6 +23,7 @@ namespace EvlaVia.BookWindows.Layout
     using Table = EvlaVia.BookCore.Book.TableObject;
     using Field = EvlaVia.BookCore.Book.FieldObject;
     using BookDB = EvlaVia.BookCore.Book.BookDB.VistaDBBook.VistaDBBookConnection;
+    using TableEditor = EvlaVia.BookWindows.Layout.DetailTableEditor;
     public class CardViewer : EvlaVia.BookWindows.Base.LayoutUserControl, ICardView, ILayoutBase
     {
         private Boolean _IsReadonly = false;
@@ -225,23 +226,23 @@ namespace EvlaVia.BookWindows.Layout
 
                 if (_StringEditor != null)
                 {
-                    _StringEditor.CurrentValue = pValue.ToString();
+                    _StringEditor.SetEditValue(pValue.ToString(), true);
                 }
                 if (_NumberEditor != null)
                 {
-                    _NumberEditor.CurrentValue = Convert.ToDecimal(pValue);
+                    _NumberEditor.SetEditValue(Convert.ToDecimal(pValue), true);
                 }
                 if (_DateTimeEditor != null)
                 {
-                    _DateTimeEditor.CurrentValue = Convert.ToDateTime(pValue);
+                    _DateTimeEditor.SetEditValue(Convert.ToDateTime(pValue), true);
                 }
                 if (_BooleanEditor != null)
                 {
-                    _BooleanEditor.CurrentValue = Convert.ToBoolean(pValue);
+                    _BooleanEditor.SetEditValue(Convert.ToBoolean(pValue), true);
                 }
                 if (_ImageEditor != null)
                 {
-                    _ImageEditor.CurrentValue = pValue as Byte[];
+                    _ImageEditor.SetEditValue(pValue as Byte[], true);
                 }
             }
             catch (Exception) { }
@@ -351,7 +352,7 @@ namespace EvlaVia.BookWindows.Layout
                                     }
                                     else
                                     {
-                                        _StringEditor.CurrentValue = pDataRow[dc].ToString();
+                                        _StringEditor.SetEditValue(pDataRow[dc].ToString(), false);
                                     }
                                     break;
                                 case FieldBaseType.Number:
@@ -362,7 +363,7 @@ namespace EvlaVia.BookWindows.Layout
                                     }
                                     else
                                     {
-                                        _NumberEditor.CurrentValue = Convert.ToDecimal(pDataRow[dc]);
+                                        _NumberEditor.SetEditValue(Convert.ToDecimal(pDataRow[dc]), false);
                                     }
                                     break;
                                 case FieldBaseType.DateTime:
@@ -373,7 +374,7 @@ namespace EvlaVia.BookWindows.Layout
                                     }
                                     else
                                     {
-                                        _DateTimeEditor.CurrentValue = Convert.ToDateTime(pDataRow[dc]);
+                                        _DateTimeEditor.SetEditValue(Convert.ToDateTime(pDataRow[dc]), false);
                                     }
                                     break;
                                 case FieldBaseType.Boolean:
@@ -384,7 +385,7 @@ namespace EvlaVia.BookWindows.Layout
                                     }
                                     else
                                     {
-                                        _BooleanEditor.CurrentValue = Convert.ToBoolean(pDataRow[dc]);
+                                        _BooleanEditor.SetEditValue(Convert.ToBoolean(pDataRow[dc]), false);
                                     }
                                     break;
                                 case FieldBaseType.Image:
@@ -395,7 +396,7 @@ namespace EvlaVia.BookWindows.Layout
                                     }
                                     else
                                     {
-                                        _ImageEditor.CurrentValue = (Byte[])pDataRow[dc];
+                                        _ImageEditor.SetEditValue((Byte[])pDataRow[dc], false);
                                     }
                                     break;
                             }

@@ -21,7 +21,6 @@ namespace EvlaVia.BookWindows.Layout
     using DevExpress.XtraCharts.Printing;
     using DevExpress.XtraEditors;
     using DevExpress.XtraPivotGrid;
-    using DevExpress.XtraPivotGrid.Data;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraPrintingLinks;
     using EvlaVia.BookCore.Book;

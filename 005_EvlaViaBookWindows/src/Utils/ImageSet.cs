@@ -1,3 +1,4 @@
+// Stand-in for the EvlaVia.BookImageSet icon-set assembly (not in this tree, not served here): the stock icons are read from this assembly's resources.
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;

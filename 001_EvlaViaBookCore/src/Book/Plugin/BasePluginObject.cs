@@ -242,5 +242,12 @@ namespace EvlaVia.BookCore.Book.Plugin
         {
             pViewer.Close();
         }
+        /// <summary>
+        /// The caption: the item's name where it is listed (shortcuts, menus).
+        /// </summary>
+        public override string ToString()
+        {
+            return Caption;
+        }
     }
 }

@@ -18,7 +18,7 @@ namespace EvlaVia.BookWindows.Editor.Table
 {
     using String = System.String;
     using Boolean = System.Boolean;
-    public class TableEditor : UserControl, IEditor<long>, IEditorBase, IDetailTable, DevExpress.Utils.Controls.IXtraResizableControl
+    public class TableEditor : System.Windows.Forms.UserControl, IEditor<long>, IEditorBase, IDetailTable, DevExpress.Utils.Controls.IXtraResizableControl
     {
         #region ControlEditor
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using EvlaVia.BookWindows.Base;
 using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Views;
 using EvlaVia.BookWindows.BookItem.Schedule;
 
 namespace EvlaVia.BookWindows.BookItem.Schedule

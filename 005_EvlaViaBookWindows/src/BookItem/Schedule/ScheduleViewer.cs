@@ -12,7 +12,6 @@ using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Printing;
 using DevExpress.XtraScheduler.Drawing;
 using DevExpress.XtraScheduler.Native;
-using DevExpress.XtraScheduler.iCalendar.Components;
 using EvlaVia.BookCore.VistaDBBook;
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookCore.Book.Plugin;
