@@ -1,0 +1,217 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Skins;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraNavBar;
+using EvlaVia.BookCore.Book;
+using EvlaVia.BookCore.Book.BookDB.VistaDBBook;
+using EvlaVia.BookCore.Common;
+using EvlaVia.BookWindows.Base;
+using EvlaVia.BookWindows.Book;
+using EvlaVia.BookWindows.Editor;
+using EvlaVia.BookWindows.LIC;
+using EvlaVia.es_Builder;
+using EvlaVia.es_Builder.IPC;
+using Xunit;
+using Registry = EvlaVia.BookWindows.General.Registry;
+
+namespace EvlaVia.Tests
+{
+    /// <summary>
+    /// The program's own start: what Main does before Application.Run, its main window opening a book file, and the
+    /// single-instance channel that hands a second start's book to the first.
+    /// </summary>
+    public class ProgramTests : IDisposable
+    {
+        private const string _Key = "LICENSE-KEY-PLACEHOLDER";
+        // The string that Main hands to the core's licence gate.
+        private const string _ProgramKey = "bf9ae356-b314q-47f4c-a2e98-c230c1e5260b";
+        private static readonly string[] _RecentKeys = new[] { "LastOpenBookv2" }.Concat(Enumerable.Range(1, 10).Select(i => string.Format("Recent_{0:00}", i))).ToArray();
+        private readonly Dictionary<string, string> _Recent;
+        private readonly string _Folder = Path.Combine(Path.GetTempPath(), "evlavia-program-" + Guid.NewGuid().ToString("N"));
+        private readonly List<IDisposable> _Disposables = new List<IDisposable>();
+
+        public ProgramTests()
+        {
+            Directory.CreateDirectory(_Folder);
+            _Recent = _RecentKeys.ToDictionary(_Item => _Item, _Item => Registry.GetUserKey("Main", _Item, ""));
+        }
+
+        public void Dispose()
+        {
+            _Disposables.ForEach(_Item => _Item.Dispose());
+            LoadingScreen.CloseScreen();
+            License.UpdateInfo("");
+            foreach (var _Item in _Recent) Registry.SaveUserKey("Main", _Item.Key, _Item.Value);
+            try { Directory.Delete(_Folder, true); } catch (IOException) { }
+        }
+
+        // Main's calls before its window, in its order (the skin as Main picks it; the command line and channel aside).
+        private static void StartAsMain()
+        {
+            DevExpress.UserSkins.BonusSkins.Register();
+            BookWindows.DevControl.Skin.RemoveSkin();
+            string _SkinName = Registry.GetUserKey("Main", "MainThemeStyle", "");
+            UserLookAndFeel.Default.SkinName = !string.IsNullOrEmpty(_SkinName) ? _SkinName : SkinManager.Default.Skins[7].SkinName;
+            SkinManager.EnableFormSkinsIfNotVista();
+            EditorStyle.Instance.ChangeStyle();
+            LicenseKey.InitLicenseKey();
+            License.UpdateInfo(_ProgramKey);
+        }
+
+        // A book made from the Default.esb template, with the given tables, as "Create Blank Book" and the table designer make it.
+        private string NewBook(string pName, params string[] pTables)
+        {
+            string _Path = Path.Combine(_Folder, pName + ".esb");
+            new FileInfo(Utilities.GetAppPath("Default.esb")).CopyTo(_Path, true);
+            var _Connection = new VistaDBBookConnection();
+            _Connection.Init(_Path, "", "", "", false);
+            License.UpdateInfo(_Key);
+            var _Book = _Connection.Open();
+            foreach (string _Caption in pTables)
+            {
+                var _Table = new TableObject(_Book, -1, 0, _Caption, "", "tester", DateTime.Today);
+                _Table.PrepareFieldSchemaUpdate(new List<FieldObject> { new FieldObject(_Table) { Name = "Name", Caption = "Name", BaseType = FieldBaseType.String, Action = RequireAction.Insert } });
+                _Table.ID = _Connection.GetNextTableIndex();
+                Assert.True(_Connection.AddNewTableSchema(_Table));
+                _Book.TableCollection.Add(_Table);
+            }
+            _Connection.Close();
+            return _Path;
+        }
+
+        private BookForm NewBookForm()
+        {
+            var _Form = new BookForm();
+            _Disposables.Add(_Form);
+            return _Form;
+        }
+
+        private static T Get<T>(object pOwner, string pField)
+        {
+            return (T)typeof(BaseBookRibbonForm).GetField(pField, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pOwner);
+        }
+
+        // A book's tables read straight from the core, for the index that a second start sends.
+        private static List<TableObject> ReadTables(string pPath)
+        {
+            var _Connection = new VistaDBBookConnection();
+            _Connection.Init(pPath, "", "", "", false);
+            var _Tables = _Connection.Open().TableCollection.ToList();
+            _Connection.Close();
+            return _Tables;
+        }
+
+        private static void WaitFor(Func<bool> pDone)
+        {
+            for (var _Until = DateTime.Now.AddSeconds(10); !pDone() && DateTime.Now < _Until; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+        }
+
+        [Fact]
+        public void ProgramKey_DoesNotPassTheCoreGate()
+        {
+            StartAsMain();
+            Assert.False(License.IsOk());
+            var _Connection = new VistaDBBookConnection();
+            _Connection.Init(NewBook("Gate"), "", "", "", false);
+            License.UpdateInfo(_ProgramKey);
+            Assert.Null(_Connection.Open());
+        }
+
+        [Fact]
+        public void StartAsMain_OpenFile_BookTablesInFormAndPanel_ShownClosesLoadingScreen()
+        {
+            string _Path = NewBook("Office", "Contacts", "Invoices");
+            StartAsMain();
+            LoadingScreen.ShowScreen();
+            var _Form = NewBookForm();
+            // Behind the gate with the test's key: with the program's own, the open fails with an error dialog.
+            License.UpdateInfo(_Key);
+            _Form.OpenFile(_Path, -1);
+
+            Assert.Same(_Form, BaseBookRibbonForm.Instance);
+            Assert.Equal(_Path, _Form.BookObject.SourcePath);
+            Assert.Equal(new[] { "Contacts", "Invoices" }, _Form.BookObject.TableCollection.Select(_Table => _Table.Caption));
+            Assert.Equal("Office", Get<RibbonControl>(_Form, "aRibbon").ApplicationDocumentCaption);
+            var _Group = (NavBarGroup)typeof(BookPanel).GetField("aTableGroup", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Get<BookPanel>(_Form, "aBookPanel"));
+            Assert.Equal(new[] { "Contacts", "Invoices" }, _Group.ItemLinks.Cast<NavBarItemLink>().Select(_Link => _Link.Caption));
+            Assert.Equal(_Path, Registry.GetUserKey("Main", "LastOpenBookv2", ""));
+            Assert.Null(_Form.GetChildForm(new BookPanel.PanelItem(_Form.BookObject.TableCollection[0]).GetMD5String()));
+
+            Assert.Single(Application.OpenForms.OfType<LoadingScreen>());
+            _Form.Show();
+            WaitFor(() => !Application.OpenForms.OfType<LoadingScreen>().Any());
+            Assert.Empty(Application.OpenForms.OfType<LoadingScreen>());
+        }
+
+        [Fact]
+        public void SecondServerOnChannel_CannotRegister_ItsRequestReachesTheFirst()
+        {
+            string _Channel = "evlavia-test-" + Guid.NewGuid().ToString("N");
+            var _Requests = new List<IPCData.RequestOpenItemArgs>();
+            EventHandler<IPCData.RequestOpenItemArgs> _Handler = (_Sender, _Args) => { lock (_Requests) _Requests.Add(_Args); };
+            IPCData.RequestOpenItem += _Handler;
+            try
+            {
+                Assert.True(new IPCServer(_Channel).TryRegisterServer());
+                var _Second = new IPCServer(_Channel);
+                Assert.False(_Second.TryRegisterServer());
+                _Second.SendRequestOpenItem("/books/a.esb", 3L);
+                _Second.SendRequestOpenItem("", null);
+
+                lock (_Requests)
+                {
+                    Assert.Equal(new[] { "/books/a.esb", "" }, _Requests.Select(_Args => _Args.Path));
+                    Assert.Equal(3L, _Requests[0].Data);
+                    Assert.Null(_Requests[1].Data);
+                }
+                // Nobody serves a fresh name: a request there reaches no one.
+                new IPCServer(_Channel + "-none").SendRequestOpenItem("/books/b.esb", null);
+                Assert.Equal(2, _Requests.Count);
+            }
+            finally
+            {
+                IPCData.RequestOpenItem -= _Handler;
+            }
+        }
+
+        [Fact]
+        public void IPCOpenRequest_ThroughProgramsHandler_OpensBookAndTableInRunningForm()
+        {
+            string _Path = NewBook("Shared", "Stock", "Orders");
+            StartAsMain();
+            var _Form = NewBookForm();
+            _Form.Show();
+            License.UpdateInfo(_Key);
+            string _Channel = "evlavia-test-" + Guid.NewGuid().ToString("N");
+            // Main's own handler, on the first start's channel; the request comes on the channel's thread and is handed to the window's.
+            var _Handler = (EventHandler<IPCData.RequestOpenItemArgs>)Delegate.CreateDelegate(typeof(EventHandler<IPCData.RequestOpenItemArgs>),
+                typeof(BookForm).Assembly.GetType("EvlaVia.es_Builder.Program").GetMethod("OnIPCDataRequestOpenItem", BindingFlags.Static | BindingFlags.NonPublic));
+            IPCData.RequestOpenItem += _Handler;
+            try
+            {
+                Assert.True(new IPCServer(_Channel).TryRegisterServer());
+                Assert.Equal("", new IPCServer(_Channel).GetBookPath());
+                long _Orders = ReadTables(_Path).Single(_Table => _Table.Caption == "Orders").Index;
+                new IPCServer(_Channel).SendRequestOpenItem(_Path, _Orders);
+                WaitFor(() => _Form.BookObject != null && _Form.GetChildForm(new BookPanel.PanelItem(_Form.BookObject.TableCollection.Single(_Table => _Table.Caption == "Orders")).GetMD5String()) != null);
+
+                Assert.Equal(_Path, _Form.BookObject.SourcePath);
+                var _Opened = _Form.BookObject.TableCollection.Select(_Table => _Form.GetChildForm(new BookPanel.PanelItem(_Table).GetMD5String())).ToList();
+                Assert.Null(_Opened[0]);
+                _Disposables.Add(Assert.IsAssignableFrom<BaseNormalRibbonForm>(_Opened[1]));
+                // The book path question is answered by the window (BookForm's handler).
+                Assert.Equal(_Path, new IPCServer(_Channel).GetBookPath());
+            }
+            finally
+            {
+                IPCData.RequestOpenItem -= _Handler;
+            }
+        }
+    }
+}
