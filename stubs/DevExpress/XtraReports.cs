@@ -6,7 +6,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using DevExpress.XtraPrinting;
 
 namespace DevExpress.XtraReports
@@ -187,6 +189,73 @@ namespace DevExpress.XtraReports.UI
         }
         public void ShowPreview() { CreateDocument(); PrintingSystem.Pages.ShowPreview(); }
         public void Print() { CreateDocument(); PrintingSystem.Pages.Print(); }
+
+        /// <summary>Writes the layout as XML: the page settings, then each band with its controls and their bindings.</summary>
+        public void SaveLayout(Stream pStream)
+        {
+            XElement x = WriteControl(this, Bands);
+            x.Add(new XAttribute("PageWidth", PageWidth), new XAttribute("PageHeight", PageHeight), new XAttribute("PaperKind", PaperKind), new XAttribute("Version", Version ?? ""),
+                new XAttribute("Margins", string.Join(",", Margins.Left, Margins.Right, Margins.Top, Margins.Bottom)));
+            x.Save(pStream);
+        }
+        /// <summary>Reads a layout written by SaveLayout: the bands and controls read replace the report's own.</summary>
+        public void LoadLayout(Stream pStream)
+        {
+            XElement x = XElement.Load(pStream);
+            ReadControl(x, this);
+            PageWidth = (int)x.Attribute("PageWidth");
+            PageHeight = (int)x.Attribute("PageHeight");
+            PaperKind = (PaperKind)Enum.Parse(typeof(PaperKind), (string)x.Attribute("PaperKind"));
+            Version = (string)x.Attribute("Version");
+            int[] m = ((string)x.Attribute("Margins")).Split(',').Select(int.Parse).ToArray();
+            Margins = new Margins(m[0], m[1], m[2], m[3]);
+            Bands.Clear();
+            foreach (XElement e in x.Elements("Control")) Bands.Add((Band)NewControl(e, typeof(Band)));
+        }
+        private static XElement WriteControl(XRControl c, IEnumerable<XRControl> pChildren)
+        {
+            var x = new XElement("Control", new XAttribute("Type", c.GetType().Name), new XAttribute("Name", c.Name ?? ""), new XAttribute("Text", c.Text ?? ""),
+                new XAttribute("FontName", c.Font.OriginalFontName ?? c.Font.Name), new XAttribute("FontSize", c.Font.Size), new XAttribute("FontStyle", c.Font.Style), new XAttribute("FontUnit", c.Font.Unit),
+                new XAttribute("ForeColor", c.ForeColor.ToArgb()), new XAttribute("BackColor", c.BackColor.ToArgb()), new XAttribute("TextAlignment", c.TextAlignment),
+                new XAttribute("Padding", string.Join(",", c.Padding.Left, c.Padding.Right, c.Padding.Top, c.Padding.Bottom, System.Xml.XmlConvert.ToString(c.Padding.Dpi))),
+                new XAttribute("Visible", c.Visible), new XAttribute("X", c.LocationF.X), new XAttribute("Y", c.LocationF.Y), new XAttribute("Width", c.WidthF), new XAttribute("Height", c.HeightF));
+            var lPageInfo = c as XRPageInfo;
+            if (lPageInfo != null) x.Add(new XAttribute("PageInfo", lPageInfo.PageInfo), new XAttribute("Format", lPageInfo.Format ?? ""));
+            foreach (XRBinding b in c.DataBindings) x.Add(new XElement("Binding", new XAttribute("PropertyName", b.PropertyName), new XAttribute("DataMember", b.DataMember ?? ""), new XAttribute("FormatString", b.FormatString ?? "")));
+            foreach (XRControl lChild in pChildren) x.Add(WriteControl(lChild, lChild.Controls));
+            return x;
+        }
+        private void ReadControl(XElement x, XRControl c)
+        {
+            c.Name = (string)x.Attribute("Name");
+            c.Text = (string)x.Attribute("Text");
+            c.Font = new Font((string)x.Attribute("FontName"), (float)x.Attribute("FontSize"), (FontStyle)Enum.Parse(typeof(FontStyle), (string)x.Attribute("FontStyle")), (GraphicsUnit)Enum.Parse(typeof(GraphicsUnit), (string)x.Attribute("FontUnit")));
+            c.ForeColor = Color.FromArgb((int)x.Attribute("ForeColor"));
+            c.BackColor = Color.FromArgb((int)x.Attribute("BackColor"));
+            c.TextAlignment = (TextAlignment)Enum.Parse(typeof(TextAlignment), (string)x.Attribute("TextAlignment"));
+            string[] p = ((string)x.Attribute("Padding")).Split(',');
+            c.Padding = new PaddingInfo(int.Parse(p[0]), int.Parse(p[1]), int.Parse(p[2]), int.Parse(p[3]), System.Xml.XmlConvert.ToSingle(p[4]));
+            c.Visible = (bool)x.Attribute("Visible");
+            c.LocationF = new PointF((float)x.Attribute("X"), (float)x.Attribute("Y"));
+            c.SizeF = new SizeF((float)x.Attribute("Width"), (float)x.Attribute("Height"));
+            var lPageInfo = c as XRPageInfo;
+            if (lPageInfo != null && x.Attribute("PageInfo") != null)
+            {
+                lPageInfo.PageInfo = (PageInfo)Enum.Parse(typeof(PageInfo), (string)x.Attribute("PageInfo"));
+                lPageInfo.Format = (string)x.Attribute("Format");
+            }
+            c.DataBindings.Clear();
+            foreach (XElement b in x.Elements("Binding")) c.DataBindings.Add(new XRBinding((string)b.Attribute("PropertyName"), DataSource, (string)b.Attribute("DataMember"), (string)b.Attribute("FormatString")));
+        }
+        private XRControl NewControl(XElement x, Type pKind)
+        {
+            Type t = typeof(XRControl).Assembly.GetType(typeof(XRControl).Namespace + "." + (string)x.Attribute("Type"));
+            if (t == null || !pKind.IsAssignableFrom(t)) throw new InvalidDataException("Not a report " + pKind.Name.ToLowerInvariant() + ": " + (string)x.Attribute("Type"));
+            var c = (XRControl)Activator.CreateInstance(t);
+            ReadControl(x, c);
+            foreach (XElement e in x.Elements("Control")) c.Controls.Add(NewControl(e, typeof(XRControl)));
+            return c;
+        }
     }
 }
 

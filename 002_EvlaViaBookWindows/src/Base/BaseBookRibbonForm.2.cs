@@ -436,6 +436,7 @@ namespace EvlaVia.BookWindows.Base
             aLoginLogout.SuperTip.Items.Add(aLoginLogout.Description);
 
             aRibbon.StatusBar.Visible = aShowStatusBar.Checked;
+            RefreshModuleMenu();
         }
 
         private void RefreshAuthentication()

@@ -237,6 +237,7 @@ namespace EvlaVia.BookWindows.Base {
         private System.ComponentModel.IContainer components = null;
         public BaseBookRibbonForm() {
             InitializeComponent();
+            LoadModuleMenu();
             // Set after InitializeComponent so the designer code cannot overwrite it.
             DatabaseKind = DBKind.VistaDB;
             aAlwaysOnTop.Visibility = BarItemVisibility.Never;

@@ -177,11 +177,37 @@ namespace EvlaVia.BookCore.Book.Plugin
             set { SourcePath = value; }
         }
         /// <summary>
-        /// The indexes of the plugin's tables: TableIndex, when bound.
+        /// The indexes of the plugin's tables: TableIndex, when bound; adding an index binds the plugin to that table.
         /// </summary>
-        public System.Collections.Generic.List<long> TableIndexList
+        public TableIndexCollection TableIndexList
         {
-            get { return TableIndex >= 0 ? new System.Collections.Generic.List<long>() { TableIndex } : new System.Collections.Generic.List<long>(); }
+            get { return new TableIndexCollection(this); }
+        }
+
+        /// <summary>
+        /// The plugin's tables as a list over its TableIndex.
+        /// </summary>
+        public class TableIndexCollection : System.Collections.ObjectModel.Collection<long>
+        {
+            private readonly BasePluginObject _Owner;
+
+            /// <summary>
+            /// The list of pOwner's table, empty while it is bound to none.
+            /// </summary>
+            public TableIndexCollection(BasePluginObject pOwner)
+            {
+                _Owner = pOwner;
+                if (pOwner.TableIndex >= 0) base.InsertItem(0, pOwner.TableIndex);
+            }
+
+            /// <summary>
+            /// Adds the index; the first one becomes the owner's TableIndex.
+            /// </summary>
+            protected override void InsertItem(int pIndex, long pItem)
+            {
+                base.InsertItem(pIndex, pItem);
+                _Owner.TableIndex = this[0];
+            }
         }
         private string _ViewerType = "";
         /// <summary>

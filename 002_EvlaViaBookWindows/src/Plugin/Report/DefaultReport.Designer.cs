@@ -10,7 +10,7 @@ using EvlaVia.BookCore.Book;
 
 namespace EvlaVia.BookWindows.Plugin.Report
 {
-    public class DefaultReport : XtraReport
+    public partial class DefaultReport : XtraReport
     {
         private DetailBand Detail;
         private TopMarginBand TopMargin;

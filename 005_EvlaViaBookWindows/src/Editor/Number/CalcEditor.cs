@@ -11,7 +11,7 @@ using DevExpress.XtraEditors.Mask;
 namespace EvlaVia.BookWindows.Editor.Number
 {
     using Field = EvlaVia.BookCore.Book.FieldObject;
-	[EditorType("Calculator Editor", FieldBaseType.Decimal, false)]
+	[EditorType("Calculator Editor", FieldBaseType.Number, false)]
 	public class CalcEditor : CalcEdit, IEditor<Decimal>
 	{
 		private Decimal _InitValue = 0;
@@ -19,6 +19,9 @@ namespace EvlaVia.BookWindows.Editor.Number
 		private bool _IsDirty = false;
 
 		private Field _Field;
+		private EditorBufferMode _Mode = EditorBufferMode.None;
+		private bool _Loading = false;
+		private bool _IsEditing = false;
 
 		/// <summary>
 		/// Starts as an empty handler, so raising needs no null check and removing every subscriber
@@ -145,6 +148,7 @@ namespace EvlaVia.BookWindows.Editor.Number
 
 		private void OnLeave(object sender, EventArgs e)
 		{
+			if (_Mode != EditorBufferMode.None) SaveEdit();
 			this._ControlEditorLeave(this, new EventArgs());
 		}
 
@@ -155,6 +159,12 @@ namespace EvlaVia.BookWindows.Editor.Number
 
 		private void OnEditValueChanged(object sender, EventArgs e)
 		{
+			if (_Loading) return;
+			if (_Mode != EditorBufferMode.None)
+			{
+				_IsEditing = true;
+				return;
+			}
 			// Convert.ToDecimal turns a null EditValue into 0, so listeners see an empty editor
 			// and a real zero the same way.
 			this._ControlEditorValueChanged(this, new ControlEditorValueChangedArgs<Decimal>(Convert.ToDecimal(this.EditValue)));
@@ -162,6 +172,7 @@ namespace EvlaVia.BookWindows.Editor.Number
 
 		private void OnEditValueChanging(object sender, ChangingEventArgs e)
 		{
+			if (_Loading || _Mode != EditorBufferMode.None) return;
 			// Old and new values go through the same conversion, so a null on either side arrives
 			// as 0.
 			this._ControlEditorValueChanging(this, new ControlEditorValueChangingArgs<Decimal>(Convert.ToDecimal(e.OldValue), Convert.ToDecimal(e.NewValue)));
@@ -239,7 +250,7 @@ namespace EvlaVia.BookWindows.Editor.Number
 
 		public virtual void SetOptions(string pOptions, string pSettings, Object pData)
 		{
-
+			if (pData is EditorOptions) SetBufferMode(((EditorOptions)pData).BufferMode);
 		}
 
 		public virtual Type GetOptionsType()
@@ -280,6 +291,121 @@ namespace EvlaVia.BookWindows.Editor.Number
 
 		}
 
+		#endregion
+
+		#region IEditor of the 002 half (buffered editing, object values)
+
+		/// <summary>
+		/// Set while a changed value waits for SaveEdit (buffer mode).
+		/// </summary>
+		public virtual bool IsEditing
+		{
+			get { return _IsEditing; }
+		}
+
+		/// <summary>
+		/// Shows the given value; the change is reported only when pFireEvent is set.
+		/// </summary>
+		public virtual void SetEditValue(Decimal pValue, bool pFireEvent)
+		{
+			if (!pFireEvent) _Loading = true;
+			CurrentValue = pValue;
+			if (!pFireEvent) _Loading = false;
+		}
+
+		/// <summary>
+		/// Returns the value shown.
+		/// </summary>
+		public virtual Decimal GetEditValue()
+		{
+			return CurrentValue;
+		}
+
+		/// <summary>
+		/// The editor takes at least one layout row.
+		/// </summary>
+		public virtual short GetMinSize()
+		{
+			return 1;
+		}
+
+		/// <summary>
+		/// Opens the calculator drop-down.
+		/// </summary>
+		public virtual void OpenDialog()
+		{
+			ShowPopup();
+		}
+
+		/// <summary>
+		/// Closes the calculator drop-down when it is open.
+		/// </summary>
+		public virtual void CloseDialog()
+		{
+			if (IsPopupOpen) ClosePopup();
+		}
+
+		/// <summary>
+		/// Commits the value waiting in buffer mode: it becomes InitValue and is reported when it differs.
+		/// </summary>
+		public virtual void SaveEdit()
+		{
+			if (!_IsEditing) return;
+			_IsEditing = false;
+			if (InitValue == Value) return;
+			InitValue = Value;
+			_ControlEditorValueChanged(this, new ControlEditorValueChangedArgs<Decimal>(Value));
+		}
+
+		/// <summary>
+		/// Drops the value waiting in buffer mode and shows InitValue again, unreported.
+		/// </summary>
+		public virtual void CancelEdit()
+		{
+			SetEditValue(InitValue, false);
+			_IsEditing = false;
+		}
+
+		/// <summary>
+		/// Sets whether a changed value waits for SaveEdit.
+		/// </summary>
+		public virtual void SetBufferMode(EditorBufferMode pMode)
+		{
+			_Mode = pMode;
+		}
+
+		/// <summary>
+		/// Tells whether a changed value waits for SaveEdit.
+		/// </summary>
+		public virtual EditorBufferMode GetBufferMode()
+		{
+			return _Mode;
+		}
+
+		/// <summary>
+		/// Shows an error beside the editor.
+		/// </summary>
+		public virtual void SetError(string pError)
+		{
+			this.ErrorIcon = System.Drawing.SystemIcons.Error.ToBitmap();
+			this.ErrorText = pError;
+		}
+
+		/// <summary>
+		/// Returns the edited value as an object.
+		/// </summary>
+		public object GetObjectValue()
+		{
+			return this.EditValue;
+		}
+
+		/// <summary>
+		/// Sets the edited value from an object.
+		/// </summary>
+		public void SetObjectValue(object pValue)
+		{
+			this.EditValue = pValue;
+		}
 		#endregion
 	}
 }

@@ -31,7 +31,6 @@ namespace EvlaVia.BookWindows.Module.MailMerge
             using (MailMergeWriterForm lForm = new MailMergeWriterForm())
             {
                 string lStatus = "";
-                lForm.SetMailMergeTable(pBookInfo.Table);
 
                 // With no selection, an alert is shown and false is returned before the form is
                 // displayed. The using block still disposes the form.
@@ -40,6 +39,7 @@ namespace EvlaVia.BookWindows.Module.MailMerge
                     Common.ShowMessage("Please select records to perform mail merge.", Common.MessageType.Alert);
                     return false;
                 }
+                lForm.SetMailMergeTable(pBookInfo.Table);
                 // Clone copies only the columns of the first selected row's table, with no rows.
                 // Columns are dropped before any row is imported, so the copies carry only the
                 // remaining columns and the user's book is left unchanged.
