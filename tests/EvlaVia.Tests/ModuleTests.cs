@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -10,6 +11,8 @@ using EvlaVia.BookCore.Book.BookDB.VistaDBBook;
 using EvlaVia.BookCore.Common;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.Book;
+using EvlaVia.BookWindows.Document;
+using EvlaVia.BookWindows.Layout;
 using EvlaVia.BookWindows.Module.Import;
 using Xunit;
 using Registry = EvlaVia.BookWindows.General.Registry;
@@ -43,10 +46,9 @@ namespace EvlaVia.Tests
             try { Directory.Delete(_Folder, true); } catch (IOException) { }
         }
 
-        [Fact]
-        public void ModuleMenu_ImportItem_OpensTheImportFormOnTheSelectedTable()
+        // A book from the Default.esb template with one table of pNames, opened in the main window as the program opens it.
+        private BaseBookRibbonForm OpenBookForm(params string[] pNames)
         {
-            // A book from the Default.esb template with one table, opened in the main window as the program opens it.
             string _Path = Path.Combine(_Folder, "Modules.esb");
             new FileInfo(Utilities.GetAppPath("Default.esb")).CopyTo(_Path, true);
             var _Maker = new VistaDBBookConnection();
@@ -56,6 +58,16 @@ namespace EvlaVia.Tests
             _New.PrepareFieldSchemaUpdate(new List<FieldObject> { new FieldObject(_New) { Name = "Name", Caption = "Name", BaseType = FieldBaseType.String, Action = RequireAction.Insert } });
             _New.ID = _Maker.GetNextTableIndex();
             Assert.True(_Maker.AddNewTableSchema(_New));
+            var _Helper = _Maker.GetHelper();
+            using (_Maker.OpenConnection())
+            {
+                foreach (string _Name in pNames)
+                {
+                    _Helper.GetInsertDefault(_New.FieldCollection.ToList(), _New.GetRealTableName(), -1, null, true, null).ExecuteNonQuery(_Maker);
+                    long _ID = Convert.ToInt64(_Maker.GetCommand(_Helper.GetIdentity()).ExecuteScalar(_Maker));
+                    _Helper.GetUpdateValue(_New.FieldCollection[0], _New.GetRealTableName(), _ID, _Name).ExecuteNonQuery(_Maker);
+                }
+            }
             _Maker.Close();
             var _Form = new BaseBookRibbonForm();
             _Controls.Add(_Form);
@@ -63,6 +75,35 @@ namespace EvlaVia.Tests
             _Connection.Init(_Path, "", "", "", false, ConnectionType.BookPath);
             _Form.OpenBook(_Connection);
             _Form.Show();
+            return _Form;
+        }
+
+        // Clicks pItem with every modal window it opens noted by pNote, then cancelled (OK for a question), so that none blocks.
+        private static void ClickThroughModals(BarItem pItem, Action<Form> pNote)
+        {
+            var _Answered = new HashSet<Form>();
+            var _Guard = new Timer { Interval = 100 };
+            _Guard.Tick += (_Sender, _Args) => Application.OpenForms.Cast<Form>().Where(_Item => _Item.Modal && _Item.Visible && _Answered.Add(_Item)).ToList().ForEach(_Modal =>
+            {
+                pNote(_Modal);
+                // Closed from the message loop, not inside this tick, so that the timer still runs under the question.
+                _Modal.BeginInvoke(new Action(() => _Modal.DialogResult = _Modal is ImportForm || _Modal is MailMergeWriterForm ? DialogResult.Cancel : DialogResult.OK));
+            });
+            _Guard.Start();
+            try
+            {
+                pItem.PerformClick();
+            }
+            finally
+            {
+                _Guard.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ModuleMenu_ImportItem_OpensTheImportFormOnTheSelectedTable()
+        {
+            var _Form = OpenBookForm();
 
             var _Items = _Form.Ribbon.Pages["Tools"].Groups["Modules"].ItemLinks.Cast<BarItemLink>().Select(_Link => _Link.Item).ToList();
             Assert.Equal(new[] { "Charts", "Reports", "Schedules", "Write Mail", "Import from CSV file...", "Import from Book file...", "Import from Package file...", "Import from Spreadsheet..." }, _Items.Select(_Item => _Item.Caption));
@@ -74,31 +115,44 @@ namespace EvlaVia.Tests
             // The import dialog is modal: it is noted and cancelled, and its "Do you want to close?" is answered OK.
             string _ShownCaption = null;
             TableObject _ShownTable = null;
-            var _Answered = new HashSet<Form>();
-            var _Guard = new Timer { Interval = 100 };
-            _Guard.Tick += (_Sender, _Args) => Application.OpenForms.Cast<Form>().Where(_Item => _Item.Modal && _Item.Visible && _Answered.Add(_Item)).ToList().ForEach(_Modal =>
+            ClickThroughModals(_Items.Single(_Item => _Item.Caption == "Import from CSV file..."), _Modal =>
             {
                 if (_Modal is ImportForm)
                 {
                     _ShownCaption = _Modal.Text;
                     _ShownTable = ((ImportForm)_Modal).Table;
                 }
-                // Closed from the message loop, not inside this tick, so that the timer still runs under the question.
-                _Modal.BeginInvoke(new Action(() => _Modal.DialogResult = _Modal is ImportForm ? DialogResult.Cancel : DialogResult.OK));
             });
-            _Guard.Start();
-            try
-            {
-                _Items.Single(_Item => _Item.Caption == "Import from CSV file...").PerformClick();
-            }
-            finally
-            {
-                _Guard.Dispose();
-            }
 
             Assert.Equal("Import Data - Contacts", _ShownCaption);
             Assert.Same(_Table, _ShownTable);
             Assert.Empty(Application.OpenForms.OfType<ImportForm>());
+        }
+
+        [Fact]
+        public void ModuleMenu_WriteMail_MergesTheRecordCheckedInTheOpenedTable()
+        {
+            var _Form = OpenBookForm("Ada", "Bob");
+            // The user opens the table from the book panel, checks Bob's record, then moves the focus back to Ada's.
+            var _Table = _Form.BookObject.TableCollection.Single();
+            typeof(BaseBookRibbonForm).GetField("_PanelItem", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(_Form, new BookPanel.PanelItem(_Table));
+            _Form.OpenTable(_Table);
+            var _Child = _Form.GetChildForm(new BookPanel.PanelItem(_Table).GetMD5String());
+            _Controls.Add(_Child);
+            var _Grid = (GridLayoutControl)typeof(TableControlPanel).GetField("aMainGrid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_Child.GetBaseControl());
+            var _View = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(GridLayoutControl).GetField("aMainGridView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_Grid);
+            _View.FocusedRowHandle = _Grid.GetFilteredRows().FindIndex(_Row => (string)_Row["Name"] == "Bob");
+            _Grid.CheckFocusedRow();
+            _View.FocusedRowHandle = _Grid.GetFilteredRows().FindIndex(_Row => (string)_Row["Name"] == "Ada");
+
+            // Write Mail's modal form is noted (the records it merges, without the book's own columns) and cancelled.
+            DataTable _Merged = null;
+            var _Item = _Form.Ribbon.Pages["Tools"].Groups["Modules"].ItemLinks.Cast<BarItemLink>().Select(_Link => _Link.Item).Single(_Each => _Each.Caption == "Write Mail");
+            ClickThroughModals(_Item, _Modal => _Merged = _Modal is MailMergeWriterForm ? ((MailMergeWriterForm)_Modal).DataSource : _Merged);
+
+            Assert.NotNull(_Merged);
+            Assert.Equal(new object[] { "Bob" }, _Merged.Rows.Cast<DataRow>().Select(_Row => _Row["Name"]));
+            Assert.Equal(new[] { BookObject.FieldNameTag, "Name" }, _Merged.Columns.Cast<DataColumn>().Select(_Column => _Column.ColumnName));
         }
     }
 }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
+using EvlaVia.BookWindows.Book;
 using EvlaVia.BookWindows.Layout;
 using EvlaVia.BookWindows.Module;
 
@@ -77,11 +78,23 @@ namespace EvlaVia.BookWindows.Base
         {
             _ModulePanel.Book = this.BookObject;
             BookInfo lInfo = BookInfo.GetBookInfo(this.BookObject, _ModulePanel);
-            // This window opens a table in a window of its own, not as a tab of the module panel: with no table tab
-            // selected there, the modules take the table selected in the book panel, as the Home page's table commands do.
+            // This window opens a table in a tab of aBookTab or in a window of its own, not as a tab of the module panel:
+            // with no table tab selected there, the modules take the table and rows (the checked rows, or the focused row)
+            // of the focused table tab, else of the window of the table selected in the book panel, else that table alone.
             if (lInfo.Table == null && lInfo.View == null)
             {
+                TableControlPanel lTablePanel = aBookTab.GetFocusedControl() as TableControlPanel;
                 lInfo.Table = GetShortcutTableObject();
+                BaseNormalRibbonForm lTableForm = lInfo.Table == null ? null : GetChildForm(new BookPanel.PanelItem(lInfo.Table).GetMD5String());
+                if (lTablePanel == null && lTableForm != null)
+                {
+                    lTablePanel = lTableForm.GetBaseControl() as TableControlPanel;
+                }
+                if (lTablePanel != null)
+                {
+                    lInfo.Table = lTablePanel.Table;
+                    lInfo.RowList = lTablePanel.GetDataRowList();
+                }
             }
             if (this.BookObject != null)
             {

@@ -238,7 +238,7 @@ namespace EvlaVia.BookWindows.Book
         /// with no option ticked, the checked rows are used, or the focused row if none are
         /// checked.
         /// </summary>
-        List<DataRow> GetDataRowList()
+        internal List<DataRow> GetDataRowList()
         {
             List<DataRow> vList = new List<DataRow>();
 

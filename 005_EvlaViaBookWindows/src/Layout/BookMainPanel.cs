@@ -126,7 +126,7 @@ namespace EvlaVia.BookWindows.Layout
         }
 
         /// <summary>
-        /// Opens pData's viewer over pPresetDataSet in a new tab (captioned with its name, with pSmallImage), then runs pAction on it when it is not Default.
+        /// Opens pData's viewer over pPresetDataSet in a new tab (captioned with its name, with pSmallImage), or in a window when no window shows this panel, then runs pAction on it when it is not Default.
         /// </summary>
         public void ViewBaseData(BaseData pData, string pImageKey, Image pLargeImage, Image pSmallImage, DataSet pPresetDataSet, DragItem.ParameterActionType pAction)
         {
@@ -140,8 +140,26 @@ namespace EvlaVia.BookWindows.Layout
             {
                 return;
             }
-            TabPage lPage = AddTab(lControl, pData.Name, pImageKey, pSmallImage);
-            _TabData[lPage] = pData;
+            if (FindForm() == null)
+            {
+                // A panel that no window shows (the main window keeps one for its modules) opens the viewer in a window of its own.
+                Base.BaseForm lWindow = new Base.BaseForm();
+                lWindow.Text = pData.Name;
+                lWindow.Size = new Size(800, 600);
+                lControl.Dock = DockStyle.Fill;
+                lWindow.Controls.Add(lControl);
+                lWindow.FormClosing += (s, e) => e.Cancel = !lViewer.Closing();
+                lWindow.FormClosed += (s, e) =>
+                {
+                    pData.CloseViewer(lViewer, this);
+                    lViewer.Close();
+                };
+                lWindow.Show();
+            }
+            else
+            {
+                _TabData[AddTab(lControl, pData.Name, pImageKey, pSmallImage)] = pData;
+            }
             if (pAction != DragItem.ParameterActionType.Default)
             {
                 System.Reflection.MethodInfo lPerform = lControl.GetType().GetMethod("PerformAction", new[] { typeof(string) });

@@ -44,9 +44,9 @@ namespace EvlaVia.BookWindows.Module.MailMerge
                 // Columns are dropped before any row is imported, so the copies carry only the
                 // remaining columns and the user's book is left unchanged.
                 DataTable lTable = pBookInfo.RowList[0].Table.Clone();
-                if (lTable.Columns.Contains("$_check"))
+                if (lTable.Columns.Contains(Book.FieldNameCheck))
                 {
-                    lTable.Columns.Remove("$_check");
+                    lTable.Columns.Remove(Book.FieldNameCheck);
                 }
                 if (lTable.Columns.Contains(Book.AutoIDFieldName))
                 {

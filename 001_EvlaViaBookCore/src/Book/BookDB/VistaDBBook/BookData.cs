@@ -370,7 +370,10 @@ namespace EvlaVia.BookCore.VistaDBBook
         /// </summary>
         public static DataSet ReadSchedules(VistaDBBookConnection pDB, TableObject pTable, string pNameField, string pImageField, string pColorField, TableObject pFilterTable, string pGUID, string pResourceList, string pResourceWhere, bool pHideShared)
         {
-            return pDB.ReadSchedule(pTable.Owner, pTable, pNameField, pImageField, pColorField, pGUID, pResourceList, pHideShared, pResourceWhere);
+            using (pDB.GetBookSql(true))
+            {
+                return pDB.ReadSchedule(pTable.Owner, pTable, pNameField, pImageField, pColorField, pGUID, pResourceList, pHideShared, pResourceWhere);
+            }
         }
 
         /// <summary>
