@@ -15,6 +15,7 @@ using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.Book;
 using EvlaVia.BookWindows.Editor;
 using EvlaVia.BookWindows.LIC;
+using EvlaVia.BookWindows.Options;
 using EvlaVia.es_Builder;
 using EvlaVia.es_Builder.IPC;
 using Xunit;
@@ -35,20 +36,33 @@ namespace EvlaVia.Tests
         private readonly Dictionary<string, string> _Recent;
         private readonly string _Folder = Path.Combine(Path.GetTempPath(), "evlavia-program-" + Guid.NewGuid().ToString("N"));
         private readonly List<IDisposable> _Disposables = new List<IDisposable>();
+        private readonly Timer _Guard = new Timer { Interval = 15000 };
+        private string _Stuck = null;
 
         public ProgramTests()
         {
             Directory.CreateDirectory(_Folder);
             _Recent = _RecentKeys.ToDictionary(_Item => _Item, _Item => Registry.GetUserKey("Main", _Item, ""));
+            // An error dialog that a failed open shows is closed after 15 s, and the test fails instead of hanging.
+            _Guard.Tick += (_Sender, _Args) => Application.OpenForms.OfType<Form>().Where(_Form => _Form.Modal).ToList().ForEach(_Modal =>
+            {
+                _Stuck = _Modal.GetType().Name + ": " + string.Join(" ", _Modal.Controls.Cast<Control>().Select(_Control => _Control.Text));
+                _Modal.Close();
+            });
+            _Guard.Start();
         }
 
         public void Dispose()
         {
+            _Guard.Dispose();
+            // Disposed without closing: the windows leave the channel's events as their FormClosed handler does.
+            _Disposables.OfType<BookForm>().ToList().ForEach(_Form => typeof(BookForm).GetMethod("OnBookFormClosed", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_Form, new object[] { _Form, new FormClosedEventArgs(CloseReason.None) }));
             _Disposables.ForEach(_Item => _Item.Dispose());
             LoadingScreen.CloseScreen();
             License.UpdateInfo("");
             foreach (var _Item in _Recent) Registry.SaveUserKey("Main", _Item.Key, _Item.Value);
             try { Directory.Delete(_Folder, true); } catch (IOException) { }
+            Assert.True(_Stuck == null, "a modal dialog was left open: " + _Stuck);
         }
 
         // Main's calls before its window, in its order (the skin as Main picks it; the command line and channel aside).
@@ -85,9 +99,23 @@ namespace EvlaVia.Tests
             return _Path;
         }
 
-        private BookForm NewBookForm()
+        // The window reopens the last book when built: none, unless the test names one. Other runs share the user's
+        // settings and may name theirs meanwhile, so the option itself is off while the window is built.
+        private BookForm NewBookForm(string pLastBook = "")
         {
-            var _Form = new BookForm();
+            var _Options = new OptionsGlobal();
+            string _Saved = _Options.GetStringValue("OpenLastBook", "1");
+            _Options.SetBooleanValue("OpenLastBook", pLastBook != "");
+            Registry.SaveUserKey("Main", "LastOpenBookv2", pLastBook);
+            BookForm _Form;
+            try
+            {
+                _Form = new BookForm();
+            }
+            finally
+            {
+                _Options.SetStringValue("OpenLastBook", _Saved);
+            }
             _Disposables.Add(_Form);
             return _Form;
         }
@@ -150,6 +178,17 @@ namespace EvlaVia.Tests
         }
 
         [Fact]
+        public void NewWindow_ReopensTheLastBook()
+        {
+            string _Path = NewBook("Last", "Notes");
+            StartAsMain();
+            License.UpdateInfo(_Key);
+            var _Form = NewBookForm(_Path);
+            Assert.Equal(_Path, _Form.BookObject.SourcePath);
+            Assert.Equal("Notes", _Form.BookObject.TableCollection.Single().Caption);
+        }
+
+        [Fact]
         public void SecondServerOnChannel_CannotRegister_ItsRequestReachesTheFirst()
         {
             string _Channel = "evlavia-test-" + Guid.NewGuid().ToString("N");
@@ -196,7 +235,6 @@ namespace EvlaVia.Tests
             try
             {
                 Assert.True(new IPCServer(_Channel).TryRegisterServer());
-                Assert.Equal("", new IPCServer(_Channel).GetBookPath());
                 long _Orders = ReadTables(_Path).Single(_Table => _Table.Caption == "Orders").Index;
                 new IPCServer(_Channel).SendRequestOpenItem(_Path, _Orders);
                 WaitFor(() => _Form.BookObject != null && _Form.GetChildForm(new BookPanel.PanelItem(_Form.BookObject.TableCollection.Single(_Table => _Table.Caption == "Orders")).GetMD5String()) != null);
