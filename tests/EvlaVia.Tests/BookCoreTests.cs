@@ -16,64 +16,24 @@ namespace EvlaVia.Tests
     /// </summary>
     public class BookCoreTests : IDisposable
     {
-        private const string _Key = "LICENSE-KEY-PLACEHOLDER";
-
-        private readonly string _Folder = Path.Combine(Path.GetTempPath(), "evlavia-tests-" + Guid.NewGuid().ToString("N"));
+        private readonly string _Folder = TestBooks.NewFolder("evlavia-tests-");
 
         public BookCoreTests()
         {
-            Directory.CreateDirectory(_Folder);
             License.UpdateInfo("");
         }
 
         public void Dispose()
         {
-            License.UpdateInfo("");
-            try { Directory.Delete(_Folder, true); } catch (IOException) { }
-        }
-
-        /// <summary>
-        /// As the program's "Create Blank Book": the template is copied, then a connection is initialised on the copy.
-        /// </summary>
-        private VistaDBBookConnection NewBookConnection(string pName)
-        {
-            string _Path = Path.Combine(_Folder, pName + ".esb");
-            new FileInfo(Utilities.GetAppPath("Default.esb")).CopyTo(_Path, true);
-            var _Connection = new VistaDBBookConnection();
-            _Connection.Init(_Path, "", "", "", false);
-            return _Connection;
+            TestBooks.Clean(_Folder);
         }
 
         private static VistaDBBookConnection Reopen(BaseBookDBConnection pConnection, out BookObject pBook)
         {
             pConnection.Close();
-            var _Connection = new VistaDBBookConnection();
-            _Connection.Init(pConnection.ConnectionString, "", "", "", false);
+            var _Connection = TestBooks.Connect(pConnection.ConnectionString);
             pBook = _Connection.Open();
             return _Connection;
-        }
-
-        private static FieldObject NewField(TableObject pTable, string pName, FieldBaseType pType, string pExpression = "")
-        {
-            var _Field = new FieldObject(pTable) { Name = pName, Caption = pName, BaseType = pType, Action = RequireAction.Insert };
-            _Field.FieldExpression.ExpressionString = pExpression;
-            if (pExpression != "") _Field.FieldExpression.ExpressionType = FieldExpressType.SQLExpression;
-            return _Field;
-        }
-
-        /// <summary>
-        /// As the table designer: fields are prepared, the table takes the next free index, then the schema is added.
-        /// </summary>
-        private static TableObject AddTable(BookObject pBook, string pCaption, params FieldObject[] pFields)
-        {
-            var _Table = new TableObject(pBook, -1, 0, pCaption, "", "tester", DateTime.Today);
-            foreach (var _Field in pFields) _Field.Owner = _Table;
-            _Table.PrepareFieldSchemaUpdate(pFields.ToList());
-            _Table.ID = pBook.Connection.GetNextTableIndex();
-            while (pBook.Connection.CheckActualTableExist(_Table.ID)) _Table.ID++;
-            Assert.True(pBook.Connection.AddNewTableSchema(_Table));
-            pBook.TableCollection.Add(_Table);
-            return _Table;
         }
 
         /// <summary>
@@ -105,23 +65,23 @@ namespace EvlaVia.Tests
 
         private BookObject OpenNewBook(string pName, out VistaDBBookConnection pConnection)
         {
-            pConnection = NewBookConnection(pName);
-            License.UpdateInfo(_Key);
+            pConnection = TestBooks.Connect(TestBooks.CopyTemplate(_Folder, pName));
+            License.UpdateInfo(TestBooks.Key);
             return pConnection.Open();
         }
 
         [Fact]
         public void NewBook_TableAndTwoRecords_ComeBackAfterReopen()
         {
-            var _Connection = NewBookConnection("Job");
+            var _Connection = TestBooks.Connect(TestBooks.CopyTemplate(_Folder, "Job"));
             Assert.Null(_Connection.Open());
-            License.UpdateInfo(_Key);
+            License.UpdateInfo(TestBooks.Key);
             var _Book = _Connection.Open();
             Assert.NotNull(_Book);
             Assert.Equal("Job", _Book.BookName);
             Assert.Empty(_Book.TableCollection);
 
-            var _Table = AddTable(_Book, "Contacts", NewField(null, "Name", FieldBaseType.String), NewField(null, "Born", FieldBaseType.DateTime));
+            var _Table = TestBooks.AddTable(_Book, "Contacts", TestBooks.NewField(null, "Name", FieldBaseType.String), TestBooks.NewField(null, "Born", FieldBaseType.DateTime));
             long _First = AddRecord(_Book, _Table, "Ada", new DateTime(1815, 12, 10));
             long _Second = AddRecord(_Book, _Table, "Alan", new DateTime(1912, 6, 23));
             Assert.NotEqual(_First, _Second);
@@ -145,9 +105,8 @@ namespace EvlaVia.Tests
         [Fact]
         public void MissingFile_OpensNothing()
         {
-            License.UpdateInfo(_Key);
-            var _Connection = new VistaDBBookConnection();
-            _Connection.Init(Path.Combine(_Folder, "none.esb"), "", "", "", false);
+            License.UpdateInfo(TestBooks.Key);
+            var _Connection = TestBooks.Connect(Path.Combine(_Folder, "none.esb"));
             Assert.Null(_Connection.Open());
             _Connection.OpenConnectionOnly();
             Assert.False(_Connection.IsOpened());
@@ -178,14 +137,14 @@ namespace EvlaVia.Tests
         {
             VistaDBBookConnection _Connection;
             var _Book = OpenNewBook("Schema", out _Connection);
-            var _Table = AddTable(_Book, "Stock", NewField(null, "Item", FieldBaseType.String), NewField(null, "Qty", FieldBaseType.Number), NewField(null, "Note", FieldBaseType.Memo));
+            var _Table = TestBooks.AddTable(_Book, "Stock", TestBooks.NewField(null, "Item", FieldBaseType.String), TestBooks.NewField(null, "Qty", FieldBaseType.Number), TestBooks.NewField(null, "Note", FieldBaseType.Memo));
             AddRecord(_Book, _Table, "bolt", 12m, "x");
 
             var _Original = _Book.GetTableObject(_Connection, _Table.ID, true);
             var _Designed = Utilities.Clone<TableObject, BookObject>(_Original, false, true);
             var _Fields = _Designed.FieldCollection.Take(2).Select(_Field => Utilities.Clone<FieldObject, TableObject>(_Field, false, true)).ToList();
             _Fields[0].Name = "Article";
-            _Fields.Add(NewField(_Designed, "Price", FieldBaseType.Number));
+            _Fields.Add(TestBooks.NewField(_Designed, "Price", FieldBaseType.Number));
             _Designed.PrepareFieldSchemaUpdate(_Fields);
             Assert.True(_Connection.UpdateTableSchema(_Designed, _Original));
             Assert.Empty(_Connection.LastDBError);
@@ -206,7 +165,7 @@ namespace EvlaVia.Tests
         {
             VistaDBBookConnection _Connection;
             var _Book = OpenNewBook("Records", out _Connection);
-            var _Table = AddTable(_Book, "Orders", NewField(null, "Item", FieldBaseType.String), NewField(null, "Qty", FieldBaseType.Number), NewField(null, "Paid", FieldBaseType.Boolean), NewField(null, "Double", FieldBaseType.Number, "[Qty] * 2"));
+            var _Table = TestBooks.AddTable(_Book, "Orders", TestBooks.NewField(null, "Item", FieldBaseType.String), TestBooks.NewField(null, "Qty", FieldBaseType.Number), TestBooks.NewField(null, "Paid", FieldBaseType.Boolean), TestBooks.NewField(null, "Double", FieldBaseType.Number, "[Qty] * 2"));
             long _A = AddRecord(_Book, _Table, "it's", 1m, true);
             long _B = AddRecord(_Book, _Table, "b", 5m, false);
             long _C = AddRecord(_Book, _Table, "c", 7m, false);
@@ -246,7 +205,7 @@ namespace EvlaVia.Tests
         {
             VistaDBBookConnection _Connection;
             var _Book = OpenNewBook("Pack", out _Connection);
-            var _Table = AddTable(_Book, "T", NewField(null, "Name", FieldBaseType.String));
+            var _Table = TestBooks.AddTable(_Book, "T", "Name");
             for (int i = 0; i < 3; i++) AddRecord(_Book, _Table, "row" + i);
             _Connection.GetHelper().GetDeleteValue(_Table.GetRealTableName(), 1).ExecuteNonQuery(_Connection);
             _Connection.Close();

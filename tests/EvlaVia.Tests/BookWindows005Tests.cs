@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookCore.Book.BookDB.VistaDBBook;
 using EvlaVia.BookCore.Common;
 using EvlaVia.BookWindows.BookItem.Schedule;
 using EvlaVia.BookWindows.BookItem.View;
@@ -29,55 +27,17 @@ namespace EvlaVia.Tests
     /// </summary>
     public class BookWindows005Tests : IDisposable
     {
-        private readonly string _Folder = Path.Combine(Path.GetTempPath(), "evlavia-005-" + Guid.NewGuid().ToString("N"));
+        private readonly string _Folder = TestBooks.NewFolder("evlavia-005-");
         private readonly List<IDisposable> _Disposables = new List<IDisposable>();
 
         public BookWindows005Tests()
         {
-            Directory.CreateDirectory(_Folder);
-            License.UpdateInfo("LICENSE-KEY-PLACEHOLDER");
+            License.UpdateInfo(TestBooks.Key);
         }
 
         public void Dispose()
         {
-            _Disposables.ForEach(_Item => _Item.Dispose());
-            License.UpdateInfo("");
-            try { Directory.Delete(_Folder, true); } catch (IOException) { }
-        }
-
-        private static T Get<T>(object pOwner, string pField)
-        {
-            var _Type = pOwner.GetType();
-            while (_Type.GetField(pField, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly) == null) _Type = _Type.BaseType;
-            return (T)_Type.GetField(pField, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).GetValue(pOwner);
-        }
-
-        // A book from the Default.esb template with one table of string fields and records written as "tag|value|value".
-        private BookObject NewBook(string pName, string pTable, string pFields, params string[] pRecords)
-        {
-            string _Path = Path.Combine(_Folder, pName + ".esb");
-            new FileInfo(Utilities.GetAppPath("Default.esb")).CopyTo(_Path, true);
-            var _Connection = new VistaDBBookConnection();
-            _Connection.Init(_Path, "", "", "", false);
-            var _Book = _Connection.Open();
-            var _Table = new TableObject(_Book, -1, 0, pTable, "", "tester", DateTime.Today);
-            _Table.PrepareFieldSchemaUpdate(pFields.Split(',').Select(_Name => new FieldObject(_Table) { Name = _Name, Caption = _Name, BaseType = FieldBaseType.String, Action = RequireAction.Insert }).ToList());
-            _Table.ID = _Connection.GetNextTableIndex();
-            Assert.True(_Connection.AddNewTableSchema(_Table));
-            _Book.TableCollection.Add(_Table);
-            var _Helper = _Connection.GetHelper();
-            using (_Connection.OpenConnection())
-            {
-                foreach (var _Record in pRecords.Select(_Item => _Item.Split('|')))
-                {
-                    _Helper.GetInsertDefault(_Table.FieldCollection.ToList(), _Table.GetRealTableName(), -1, null, true, null).ExecuteNonQuery(_Connection);
-                    long _ID = Convert.ToInt64(_Connection.GetCommand(_Helper.GetIdentity()).ExecuteScalar(_Connection));
-                    for (int i = 1; i < _Record.Length; i++) _Helper.GetUpdateValue(_Table.FieldCollection[i - 1], _Table.GetRealTableName(), _ID, _Record[i]).ExecuteNonQuery(_Connection);
-                    if (_Record[0] != "") _Connection.GetCommand(_Helper.GetTagInsert(_Table.ID, _ID, _Record[0])).ExecuteNonQuery(_Connection);
-                }
-            }
-            _Connection.Close();
-            return _Book;
+            TestBooks.Clean(_Folder, null, _Disposables);
         }
 
         // A view item of the book's table, as the view designer saves it: its view serialised as the item's Data.
@@ -99,7 +59,7 @@ namespace EvlaVia.Tests
         [Fact]
         public void ViewItem_DesignedViewFollowsTheTable_SavedAndShownWithItsRecords()
         {
-            var _Book = NewBook("Views", "Contacts", "Name,City", "|Ada|London", "|Alan|Wilmslow");
+            var _Book = TestBooks.NewBook(_Folder, "Views", "Contacts", "Name,City", "|Ada|London", "|Alan|Wilmslow");
             var _Table = _Book.TableCollection.Single();
             // Saved when the table had Name and Phone: Phone has gone since, City is new.
             var _Stored = new BookView { Caption = "People", TableView = new TableView { Table = _Table } };
@@ -120,14 +80,14 @@ namespace EvlaVia.Tests
 
             var _Viewer = Assert.IsType<TableViewMainPanel>(_Item.ViewData(null));
             _Disposables.Add(_Viewer);
-            var _Data = Get<DataTable>(Get<object>(_Viewer, "aMainTableBrowser"), "_MainTable");
+            var _Data = TestBooks.Get<DataTable>(TestBooks.Get<object>(_Viewer, "aMainTableBrowser"), "_MainTable");
             Assert.Equal(new[] { "Ada", "Alan" }, _Data.Rows.Cast<DataRow>().Select(_Row => (string)_Row["Name"]).OrderBy(_Name => _Name));
         }
 
         [Fact]
         public void ViewItem_TableGone_NoDesignerNorViewer()
         {
-            var _Book = NewBook("Gone", "Notes", "Text");
+            var _Book = TestBooks.NewBook(_Folder, "Gone", "Notes", "Text");
             var _Table = _Book.TableCollection.Single();
             var _Item = NewViewItem(_Table, new BookView { TableView = new TableView(_Table) });
             _Item.TableIndexList.Clear();
@@ -139,7 +99,7 @@ namespace EvlaVia.Tests
         [Fact]
         public void ScheduleItem_DesignerFillsUnsetFieldsAndGuid_SavedBack()
         {
-            var _Book = NewBook("Rota", "Staff", "Name,Team");
+            var _Book = TestBooks.NewBook(_Folder, "Rota", "Staff", "Name,Team");
             var _Table = _Book.TableCollection.Single();
             var _Item = new Schedule { OwnerBook = _Book, Data = new ScheduleData { Caption = "Rota", TableIndex = (int)_Table.ID }.Serialize() };
 
@@ -160,7 +120,7 @@ namespace EvlaVia.Tests
         [Fact]
         public void Lookup_ReplacementCommand_AssignsFromLookupRowAsParameters()
         {
-            var _Book = NewBook("Lookup", "Orders", "Item,Price,Note");
+            var _Book = TestBooks.NewBook(_Folder, "Lookup", "Orders", "Item,Price,Note");
             var _Field = _Book.TableCollection.Single().Fields["Item"];
             _Field.Lookup = new FieldObject.LookupObject(_Field);
             // As the field's lookup page fills it: one replacement a field.
@@ -216,7 +176,7 @@ namespace EvlaVia.Tests
         [Fact]
         public void TagList_CountsEveryTagOfTheBook_CaseApart()
         {
-            var _Book = NewBook("Tags", "Books", "Title", "sea war|Odyssey", "sea|Moby Dick", "Sea|Sea Wolf", "|Untagged");
+            var _Book = TestBooks.NewBook(_Folder, "Tags", "Books", "Title", "sea war|Odyssey", "sea|Moby Dick", "Sea|Sea Wolf", "|Untagged");
             var _Tags = TagCloud.GetTagList(_Book);
             Assert.Equal(new[] { "Sea", "sea", "war" }, _Tags.Keys.OrderBy(_Key => _Key, StringComparer.Ordinal));
             Assert.Equal(2, _Tags["sea"]);
@@ -226,9 +186,8 @@ namespace EvlaVia.Tests
         [Fact]
         public void PackWindow_ShowsBookAndSizesBeforeAndAfterPack()
         {
-            var _Book = NewBook("Packed", "Log", "Line", Enumerable.Range(0, 300).Select(i => "|" + new string('x', 500) + i).ToArray());
-            var _Connection = new VistaDBBookConnection();
-            _Connection.Init(_Book.FileFullName, "", "", "", false);
+            var _Book = TestBooks.NewBook(_Folder, "Packed", "Log", "Line", Enumerable.Range(0, 300).Select(i => "|" + new string('x', 500) + i).ToArray());
+            var _Connection = TestBooks.Connect(_Book.FileFullName);
             _Connection.Open();
             using (_Connection.OpenConnection())
             {
@@ -241,14 +200,14 @@ namespace EvlaVia.Tests
             _Disposables.Add(_Window);
             _Window.LoadBook(_Book);
             long _Before = new FileInfo(_Book.FileFullName).Length;
-            Assert.Equal(_Folder, Get<Control>(_Window, "aBookPath").Text);
-            Assert.Equal(string.Format("{0:N2} MB", _Before / 1048576m), Get<Control>(_Window, "aSizeBefore").Text);
+            Assert.Equal(_Folder, TestBooks.Get<Control>(_Window, "aBookPath").Text);
+            Assert.Equal(string.Format("{0:N2} MB", _Before / 1048576m), TestBooks.Get<Control>(_Window, "aSizeBefore").Text);
 
             _Connection.Pack((_Sender, _Info) => _Window.ProgressPosition = _Info.Progress, (_Sender, _Info) => _Window.Message = "done");
             _Window.CheckSizeAfter();
             long _After = new FileInfo(_Book.FileFullName).Length;
             Assert.True(_After < _Before);
-            Assert.Equal(string.Format("{0:N2} MB", _After / 1048576m), Get<Control>(_Window, "aSizeAfter").Text);
+            Assert.Equal(string.Format("{0:N2} MB", _After / 1048576m), TestBooks.Get<Control>(_Window, "aSizeAfter").Text);
             Assert.Equal(100, _Window.ProgressPosition);
             // Out of range positions are dropped.
             _Window.ProgressPosition = 1000;

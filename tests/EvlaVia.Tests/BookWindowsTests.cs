@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookCore.Book.BookDB.VistaDBBook;
 using EvlaVia.BookCore.Common;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.Book;
@@ -21,7 +20,6 @@ using EvlaVia.BookWindows.Options;
 using ICSharpCode.SharpZipLib.Zip;
 using NPOI.HSSF.UserModel;
 using Xunit;
-using Registry = EvlaVia.BookWindows.General.Registry;
 
 namespace EvlaVia.Tests
 {
@@ -31,89 +29,30 @@ namespace EvlaVia.Tests
     /// </summary>
     public class BookWindowsTests : IDisposable
     {
-        private const BindingFlags _Private = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        // Opening a book records it in the user's recent list: the list is put back afterwards.
-        private static readonly string[] _RecentKeys = new[] { "LastOpenBookv2" }.Concat(Enumerable.Range(1, 10).Select(i => string.Format("Recent_{0:00}", i))).ToArray();
-        private readonly Dictionary<string, string> _Recent;
-        private readonly string _Folder = Path.Combine(Path.GetTempPath(), "evlavia-ui-" + Guid.NewGuid().ToString("N"));
+        private readonly string _Folder = TestBooks.NewFolder("evlavia-ui-");
+        private readonly Dictionary<string, string> _Recent = TestBooks.SaveRecent();
         private readonly List<Control> _Controls = new List<Control>();
 
         public BookWindowsTests()
         {
-            Directory.CreateDirectory(_Folder);
-            _Recent = _RecentKeys.ToDictionary(_Key => _Key, _Key => Registry.GetUserKey("Main", _Key, ""));
-            License.UpdateInfo("LICENSE-KEY-PLACEHOLDER");
+            License.UpdateInfo(TestBooks.Key);
         }
 
         public void Dispose()
         {
-            _Controls.ForEach(_Control => _Control.Dispose());
-            License.UpdateInfo("");
-            foreach (var _Item in _Recent) Registry.SaveUserKey("Main", _Item.Key, _Item.Value);
-            try { Directory.Delete(_Folder, true); } catch (IOException) { }
-        }
-
-        private static T Get<T>(object pOwner, string pField)
-        {
-            return (T)pOwner.GetType().GetField(pField, _Private).GetValue(pOwner);
-        }
-
-        private static object Call(object pOwner, string pMethod, params object[] pArgs)
-        {
-            return pOwner.GetType().GetMethod(pMethod, _Private).Invoke(pOwner, pArgs);
-        }
-
-        // As "Create Blank Book" (the template copied), with tables and records made through the core.
-        private string NewBook(string pName, Action<BookObject> pDesign)
-        {
-            string _Path = Path.Combine(_Folder, pName + ".esb");
-            new FileInfo(Utilities.GetAppPath("Default.esb")).CopyTo(_Path, true);
-            var _Connection = new VistaDBBookConnection();
-            _Connection.Init(_Path, "", "", "", false);
-            pDesign(_Connection.Open());
-            _Connection.Close();
-            return _Path;
+            TestBooks.Clean(_Folder, _Recent, _Controls);
         }
 
         // A book with one table of string fields ("Note:Memo" gives a memo field) and records written as "tag|value|value".
         private string NewBook(string pName, string pTable, string pFields, params string[] pRecords)
         {
-            return NewBook(pName, _Book =>
-            {
-                var _Table = AddTable(_Book, pTable, pFields.Split(','));
-                var _Connection = _Book.Connection;
-                var _Helper = _Connection.GetHelper();
-                using (_Connection.OpenConnection())
-                {
-                    foreach (var _Record in pRecords.Select(_Item => _Item.Split('|')))
-                    {
-                        _Helper.GetInsertDefault(_Table.FieldCollection.ToList(), _Table.GetRealTableName(), -1, null, true, null).ExecuteNonQuery(_Connection);
-                        long _ID = Convert.ToInt64(_Connection.GetCommand(_Helper.GetIdentity()).ExecuteScalar(_Connection));
-                        for (int i = 1; i < _Record.Length; i++) _Helper.GetUpdateValue(_Table.FieldCollection[i - 1], _Table.GetRealTableName(), _ID, _Record[i]).ExecuteNonQuery(_Connection);
-                        if (_Record[0] != "") _Connection.GetCommand(_Helper.GetTagInsert(_Table.ID, _ID, _Record[0])).ExecuteNonQuery(_Connection);
-                    }
-                }
-            });
-        }
-
-        private static TableObject AddTable(BookObject pBook, string pCaption, params string[] pFields)
-        {
-            var _Table = new TableObject(pBook, -1, 0, pCaption, "", "tester", DateTime.Today);
-            _Table.PrepareFieldSchemaUpdate(pFields.Select(_Name => new FieldObject(_Table) { Name = _Name.Split(':')[0], Caption = _Name.Split(':')[0], BaseType = _Name.EndsWith(":Memo") ? FieldBaseType.Memo : FieldBaseType.String, Action = RequireAction.Insert }).ToList());
-            _Table.ID = pBook.Connection.GetNextTableIndex();
-            Assert.True(pBook.Connection.AddNewTableSchema(_Table));
-            pBook.TableCollection.Add(_Table);
-            return _Table;
+            return TestBooks.NewBook(_Folder, pName, pTable, pFields, pRecords).FileFullName;
         }
 
         // The program's main window with the book opened as OpenBookTable opens it.
         private BaseBookRibbonForm OpenBookForm(string pPath)
         {
-            var _Form = new BaseBookRibbonForm();
-            _Controls.Add(_Form);
-            var _Connection = new VistaDBBookConnection();
-            _Connection.Init(pPath, "", "", "", false, ConnectionType.BookPath);
-            _Form.OpenBook(_Connection);
+            var _Form = TestBooks.OpenBookForm(pPath, _Controls);
             Assert.NotNull(_Form.BookObject);
             return _Form;
         }
@@ -134,11 +73,11 @@ namespace EvlaVia.Tests
             var _Search = new FindReplaceControl();
             _Controls.Add(_Search);
             _Search.Open(pForm.Connection);
-            _Search.Init(pForm.BookObject, Get<TableObject>(pPanel, "_Table"));
-            _Search.FindReplaceResult += (_Sender, _Args) => Call(pPanel, "OnSearchControlFindReplaceResult", _Sender, _Args);
-            pPanel.GetType().GetField("_SearchControl", _Private).SetValue(pPanel, _Search);
-            Get<TextBox>(_Search, "aFindText").Text = pFind;
-            Get<TextBox>(_Search, "aReplaceText").Text = pReplace;
+            _Search.Init(pForm.BookObject, TestBooks.Get<TableObject>(pPanel, "_Table"));
+            _Search.FindReplaceResult += (_Sender, _Args) => TestBooks.Call(pPanel, "OnSearchControlFindReplaceResult", _Sender, _Args);
+            TestBooks.Field(pPanel, "_SearchControl").SetValue(pPanel, _Search);
+            TestBooks.Get<TextBox>(_Search, "aFindText").Text = pFind;
+            TestBooks.Get<TextBox>(_Search, "aReplaceText").Text = pReplace;
             return _Search;
         }
 
@@ -158,9 +97,9 @@ namespace EvlaVia.Tests
         // A protected book (the admin password stored as the password job stores it), a user who may only read the table, and a user switched off as the Authorization window's Enable item does.
         private string NewProtectedBook()
         {
-            return NewBook("Secure", _Book =>
+            return TestBooks.NewBook(_Folder, "Secure", _Book =>
             {
-                var _Table = AddTable(_Book, "Stock", "Item");
+                var _Table = TestBooks.AddTable(_Book, "Stock", "Item");
                 _Book.AddProperty("authentication_admin", Utilities.Serialize(new AuthenticationObject("admin", "root"), false));
                 _Book.Connection.SaveBookSetting(_Book, "authentication_admin");
                 var _Connection = _Book.Connection;
@@ -174,7 +113,7 @@ namespace EvlaVia.Tests
                         _Connection.GetCommand(_Login == "clerk" ? _Helper.GetUserTableInsert(_User, -1, _Table.GetRealTableName(), AuthenticationObject.AuthenticationRight.Readonly) : _Helper.GetUserEnabled(_User, false)).ExecuteNonQuery(_Connection);
                     }
                 }
-            });
+            }).FileFullName;
         }
 
         [Fact]
@@ -183,11 +122,11 @@ namespace EvlaVia.Tests
             var _Form = OpenBookForm(NewBook("Add", "Contacts", "Name,City"));
             var _Panel = OpenTablePanel(_Form, "Contacts");
 
-            Get<BarButtonItem>(_Panel, "aAddNew").PerformClick();
+            TestBooks.Get<BarButtonItem>(_Panel, "aAddNew").PerformClick();
             // As the user types into the card's editors and leaves them (which saves the buffered edit).
-            var _Card = Get<CardLayoutControl>(_Panel, "aMainCard");
-            var _Name = Get<Dictionary<FieldObject, IEditorBase>>(_Card, "_EditorCollection").Single(_Item => _Item.Key.Name == "Name").Value;
-            foreach (var _Editor in new[] { _Name, Get<IEditorBase>(_Card, "_TagEditor") })
+            var _Card = TestBooks.Get<CardLayoutControl>(_Panel, "aMainCard");
+            var _Name = TestBooks.Get<Dictionary<FieldObject, IEditorBase>>(_Card, "_EditorCollection").Single(_Item => _Item.Key.Name == "Name").Value;
+            foreach (var _Editor in new[] { _Name, TestBooks.Get<IEditorBase>(_Card, "_TagEditor") })
             {
                 ((IEditor<string>)_Editor).SetEditValue(_Editor == _Name ? "Ada" : "friend", true);
                 _Editor.SaveEdit();
@@ -203,12 +142,12 @@ namespace EvlaVia.Tests
         {
             var _Form = OpenBookForm(NewBook("Export", "Items", "Item,Note:Memo", "red|bolt|m6", "|nut|"));
             var _Panel = OpenTablePanel(_Form, "Items");
-            Get<BarButtonItem>(_Panel, "aCheckAll").PerformClick();
+            TestBooks.Get<BarButtonItem>(_Panel, "aCheckAll").PerformClick();
 
             // The work of the CSV and Excel items behind their licence check and save dialog.
-            Assert.Equal("Item,Note,tag\r\n\"bolt\",\"m6\",\"red\"\r\n\"nut\",\"\",\"\"", (string)Call(_Panel, "GetExportResult"));
+            Assert.Equal("Item,Note,tag\r\n\"bolt\",\"m6\",\"red\"\r\n\"nut\",\"\",\"\"", (string)TestBooks.Call(_Panel, "GetExportResult"));
             string _File = Path.Combine(_Folder, "items.xls");
-            ExcelExport.Export(_File, Get<TableObject>(_Panel, "_Table"), (List<DataRow>)Call(_Panel, "GetDataRowList"), false, null);
+            ExcelExport.Export(_File, TestBooks.Get<TableObject>(_Panel, "_Table"), (List<DataRow>)TestBooks.Call(_Panel, "GetDataRowList"), false, null);
             using (var _Stream = File.OpenRead(_File))
             {
                 var _Sheet = new HSSFWorkbook(_Stream).GetSheet("Items");
@@ -222,7 +161,7 @@ namespace EvlaVia.Tests
         {
             var _Form = OpenBookForm(NewBook("Replace", "Notes", "Text", "|old road", "bold|new", "|Old town"));
             var _Search = OpenSearch(_Form, OpenTablePanel(_Form, "Notes"), "old", "main");
-            Get<CheckBox>(_Search, "aSearchTag").Checked = true;
+            TestBooks.Get<CheckBox>(_Search, "aSearchTag").Checked = true;
             Press(_Search, "Replace All");
 
             Assert.Equal(new object[] { "main road", "new", "main town" }, ReadRows(_Form, "Notes").Select(_Row => _Row["Text"]));
@@ -240,8 +179,8 @@ namespace EvlaVia.Tests
             Assert.True(_Form.CheckAuthenticationRight(_Key, AuthenticationObject.AuthenticationRight.Readonly, false));
             Assert.False(_Form.CheckAuthenticationRight(_Key, AuthenticationObject.AuthenticationRight.Writable, false));
             var _Panel = OpenTablePanel(_Form, "Stock");
-            Assert.True(Get<BarCheckItem>(_Panel, "aLock").Checked);
-            Assert.Equal(BarItemVisibility.Never, Get<BarButtonItem>(_Panel, "aImportData").Visibility);
+            Assert.True(TestBooks.Get<BarCheckItem>(_Panel, "aLock").Checked);
+            Assert.Equal(BarItemVisibility.Never, TestBooks.Get<BarButtonItem>(_Panel, "aImportData").Visibility);
         }
 
         [Fact]
@@ -251,14 +190,7 @@ namespace EvlaVia.Tests
             var _Saved = new[] { "BackupEnabled", "BackupPath", "BackupFilePattern" }.ToDictionary(_Key => _Key, _Key => _Options.GetStringValue(_Key, ""));
             // Should the progress window not close itself, it is closed after 20 s and the test fails instead of hanging.
             bool _Stuck = false;
-            var _Guard = new Timer { Interval = 20000 };
-            _Guard.Tick += (_Sender, _Args) => Application.OpenForms.OfType<BaseNormalForm>().Where(_Item => _Item.Modal).ToList().ForEach(_Modal =>
-            {
-                _Guard.Stop();
-                _Stuck = true;
-                typeof(BaseNormalForm).GetField("_IsSave", _Private).SetValue(_Modal, true);
-                _Modal.Close();
-            });
+            Timer _Guard = null;
             try
             {
                 _Options.SetBooleanValue("BackupEnabled", true);
@@ -266,9 +198,18 @@ namespace EvlaVia.Tests
                 _Options.SetStringValue("BackupFilePattern", "{0}-copy.zip");
                 var _Form = OpenBookForm(NewBook("Daily", "Log", "Line", "|kept"));
                 _Form.Show();
-                _Guard.Start();
+                _Guard = TestBooks.WatchModals(20000, _Modal =>
+                {
+                    if (_Modal is BaseNormalForm)
+                    {
+                        _Guard.Stop();
+                        _Stuck = true;
+                        typeof(BaseNormalForm).GetField("_IsSave", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(_Modal, true);
+                        _Modal.Close();
+                    }
+                });
 
-                Get<BarButtonItem>(_Form, "aCloseBook").PerformClick();
+                TestBooks.Get<BarButtonItem>(_Form, "aCloseBook").PerformClick();
 
                 Assert.False(_Stuck, "the backup progress window did not close itself");
                 Assert.Null(_Form.BookObject);
@@ -279,7 +220,7 @@ namespace EvlaVia.Tests
             }
             finally
             {
-                _Guard.Dispose();
+                _Guard?.Dispose();
                 foreach (var _Item in _Saved) _Options.SetStringValue(_Item.Key, _Item.Value);
             }
         }
@@ -289,21 +230,21 @@ namespace EvlaVia.Tests
         {
             var _Form = OpenBookForm(NewBook("Tags", "Books", "Title", "sea|Moby Dick", "war|Iliad", "sea war|Odyssey"));
             _Form.Show();
-            Get<BarCheckItem>(_Form, "aTag").PerformClick();
-            var _Cloud = Get<TagItemCloudPanel>(_Form, "_TagCloud");
+            TestBooks.Get<BarCheckItem>(_Form, "aTag").PerformClick();
+            var _Cloud = TestBooks.Get<TagItemCloudPanel>(_Form, "_TagCloud");
             try
             {
                 // The tags are read in the background; the cloud's timer builds them and opens the first one ("sea").
-                var _Tags = Get<DataTable>(_Cloud, "_MainDataTable");
-                for (var _Until = DateTime.Now.AddSeconds(10); _Tags.Rows.Count == 0 && DateTime.Now < _Until; System.Threading.Thread.Sleep(50)) Application.DoEvents();
+                var _Tags = TestBooks.Get<DataTable>(_Cloud, "_MainDataTable");
+                TestBooks.WaitFor(() => _Tags.Rows.Count > 0, 50);
                 var _Row = Assert.Single(_Tags.Rows.Cast<DataRow>());
                 Assert.Equal(new object[] { "sea", "Books", 2 }, new[] { _Row["Key"], _Row["Table"], _Row["Count"] });
 
                 // The user picks the table's row and double-clicks it.
-                Get<DevExpress.XtraGrid.Views.Grid.GridView>(_Cloud, "aMainGridView").FocusedRowHandle = 0;
-                Call(_Cloud, "TagTableClicked");
+                TestBooks.Get<DevExpress.XtraGrid.Views.Grid.GridView>(_Cloud, "aMainGridView").FocusedRowHandle = 0;
+                TestBooks.Call(_Cloud, "TagTableClicked");
                 var _Child = _Form.GetChildForm(new BookPanel.PanelItem(_Form.BookObject.TableCollection.Single()).GetMD5String());
-                var _Grid = Get<GridLayoutControl>(_Child.GetBaseControl(), "aMainGrid");
+                var _Grid = TestBooks.Get<GridLayoutControl>(_Child.GetBaseControl(), "aMainGrid");
                 Assert.Equal(new[] { "Moby Dick", "Odyssey" }, _Grid.GetFilteredRows().Select(_Item => (string)_Item["Title"]).OrderBy(_Title => _Title));
             }
             finally
@@ -324,7 +265,7 @@ namespace EvlaVia.Tests
             var _Chooser = new TemplateBookControl { Kind = TemplateBookControl.ControlKind.CreateBook };
             _Controls.Add(_Chooser);
             _Chooser.LoadCategory(new Category(_Templates, "Mine", ""));
-            var _List = Get<DevExpress.XtraTreeList.TreeList>(Get<TemplateFileControl>(_Chooser, "aFileControl"), "aMainList");
+            var _List = TestBooks.Get<DevExpress.XtraTreeList.TreeList>(TestBooks.Get<TemplateFileControl>(_Chooser, "aFileControl"), "aMainList");
             _List.FocusedNode = _List.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single();
             Assert.Equal("Products", _Chooser.GetFocusedBookObject().TableCollection.Single().Caption);
 
@@ -342,10 +283,10 @@ namespace EvlaVia.Tests
         {
             var _Form = OpenBookForm(NewBook("Memo", "Items", "Item,Note:Memo", "red|bolt|long text"));
             var _Panel = OpenTablePanel(_Form, "Items");
-            Get<BarEditItem>(_Panel, "aIncludeMemo").EditValue = false;
-            Get<BarEditItem>(_Panel, "aIncludeTag").EditValue = false;
+            TestBooks.Get<BarEditItem>(_Panel, "aIncludeMemo").EditValue = false;
+            TestBooks.Get<BarEditItem>(_Panel, "aIncludeTag").EditValue = false;
 
-            Assert.Equal("Item\r\n\"bolt\"", (string)Call(_Panel, "GetExportResult"));
+            Assert.Equal("Item\r\n\"bolt\"", (string)TestBooks.Call(_Panel, "GetExportResult"));
         }
 
         [Fact]
@@ -373,11 +314,11 @@ namespace EvlaVia.Tests
             Press(_Search, "Replace");
 
             Assert.Equal(new object[] { "new road", "Old town" }, ReadRows(_Form, "Notes").Select(_Row => _Row["Text"]));
-            var _Log = Get<ListBox>(_Search, "aLog").Items;
+            var _Log = TestBooks.Get<ListBox>(_Search, "aLog").Items;
             Assert.Equal(new[] { "Found - Text: old road", "Replaced - Text: old road", "Found - Text: Old town" }, _Log.Cast<string>());
 
-            Get<CheckBox>(_Search, "aRegularExpression").Checked = true;
-            Get<TextBox>(_Search, "aFindText").Text = "([";
+            TestBooks.Get<CheckBox>(_Search, "aRegularExpression").Checked = true;
+            TestBooks.Get<TextBox>(_Search, "aFindText").Text = "([";
             Press(_Search, "Find Next");
             Assert.Contains(_Log.Cast<string>().Skip(3), _Line => _Line.StartsWith("Regular Expression Error:"));
         }

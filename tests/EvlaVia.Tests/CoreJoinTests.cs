@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookCore.Book.BookDB.VistaDBBook;
@@ -17,25 +16,22 @@ namespace EvlaVia.Tests
     /// </summary>
     public class CoreJoinTests : IDisposable
     {
-        private readonly string _Folder = Path.Combine(Path.GetTempPath(), "evlavia-join-" + Guid.NewGuid().ToString("N"));
+        private readonly string _Folder = TestBooks.NewFolder("evlavia-join-");
 
         public CoreJoinTests()
         {
-            Directory.CreateDirectory(_Folder);
-            License.UpdateInfo("LICENSE-KEY-PLACEHOLDER");
+            License.UpdateInfo(TestBooks.Key);
         }
 
         public void Dispose()
         {
-            License.UpdateInfo("");
-            try { Directory.Delete(_Folder, true); } catch (IOException) { }
+            TestBooks.Clean(_Folder);
         }
 
         [Fact]
         public void Record_AddEditTagDelete_AndTableSetting_ThroughBookData()
         {
-            string _Path = Path.Combine(_Folder, "Join.esb");
-            new FileInfo(Utilities.GetAppPath("Default.esb")).CopyTo(_Path, true);
+            string _Path = TestBooks.CopyTemplate(_Folder, "Join");
             long _Index;
             using (var _DB = new VistaDBBookConnection(_Path, "", false))
             {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -9,7 +8,6 @@ using DevExpress.Skins;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraNavBar;
 using EvlaVia.BookCore.Book;
-using EvlaVia.BookCore.Book.BookDB.VistaDBBook;
 using EvlaVia.BookCore.Common;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.Book;
@@ -29,39 +27,32 @@ namespace EvlaVia.Tests
     /// </summary>
     public class ProgramTests : IDisposable
     {
-        private const string _Key = "LICENSE-KEY-PLACEHOLDER";
         // The string that Main hands to the core's licence gate.
         private const string _ProgramKey = "bf9ae356-b314q-47f4c-a2e98-c230c1e5260b";
-        private static readonly string[] _RecentKeys = new[] { "LastOpenBookv2" }.Concat(Enumerable.Range(1, 10).Select(i => string.Format("Recent_{0:00}", i))).ToArray();
-        private readonly Dictionary<string, string> _Recent;
-        private readonly string _Folder = Path.Combine(Path.GetTempPath(), "evlavia-program-" + Guid.NewGuid().ToString("N"));
+        private readonly string _Folder = TestBooks.NewFolder("evlavia-program-");
+        private readonly Dictionary<string, string> _Recent = TestBooks.SaveRecent();
         private readonly List<IDisposable> _Disposables = new List<IDisposable>();
-        private readonly Timer _Guard = new Timer { Interval = 15000 };
+        private readonly Timer _Guard;
         private string _Stuck = null;
 
         public ProgramTests()
         {
-            Directory.CreateDirectory(_Folder);
-            _Recent = _RecentKeys.ToDictionary(_Item => _Item, _Item => Registry.GetUserKey("Main", _Item, ""));
             // An error dialog that a failed open shows is closed after 15 s, and the test fails instead of hanging.
-            _Guard.Tick += (_Sender, _Args) => Application.OpenForms.OfType<Form>().Where(_Form => _Form.Modal).ToList().ForEach(_Modal =>
+            _Guard = TestBooks.WatchModals(15000, _Modal =>
             {
                 _Stuck = _Modal.GetType().Name + ": " + string.Join(" ", _Modal.Controls.Cast<Control>().Select(_Control => _Control.Text));
                 _Modal.Close();
             });
-            _Guard.Start();
         }
 
         public void Dispose()
         {
             _Guard.Dispose();
             // Disposed without closing: the windows leave the channel's events as their FormClosed handler does.
-            _Disposables.OfType<BookForm>().ToList().ForEach(_Form => typeof(BookForm).GetMethod("OnBookFormClosed", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_Form, new object[] { _Form, new FormClosedEventArgs(CloseReason.None) }));
+            _Disposables.OfType<BookForm>().ToList().ForEach(_Form => TestBooks.Call(_Form, "OnBookFormClosed", _Form, new FormClosedEventArgs(CloseReason.None)));
             _Disposables.ForEach(_Item => _Item.Dispose());
             LoadingScreen.CloseScreen();
-            License.UpdateInfo("");
-            foreach (var _Item in _Recent) Registry.SaveUserKey("Main", _Item.Key, _Item.Value);
-            try { Directory.Delete(_Folder, true); } catch (IOException) { }
+            TestBooks.Clean(_Folder, _Recent);
             Assert.True(_Stuck == null, "a modal dialog was left open: " + _Stuck);
         }
 
@@ -81,22 +72,8 @@ namespace EvlaVia.Tests
         // A book made from the Default.esb template, with the given tables, as "Create Blank Book" and the table designer make it.
         private string NewBook(string pName, params string[] pTables)
         {
-            string _Path = Path.Combine(_Folder, pName + ".esb");
-            new FileInfo(Utilities.GetAppPath("Default.esb")).CopyTo(_Path, true);
-            var _Connection = new VistaDBBookConnection();
-            _Connection.Init(_Path, "", "", "", false);
-            License.UpdateInfo(_Key);
-            var _Book = _Connection.Open();
-            foreach (string _Caption in pTables)
-            {
-                var _Table = new TableObject(_Book, -1, 0, _Caption, "", "tester", DateTime.Today);
-                _Table.PrepareFieldSchemaUpdate(new List<FieldObject> { new FieldObject(_Table) { Name = "Name", Caption = "Name", BaseType = FieldBaseType.String, Action = RequireAction.Insert } });
-                _Table.ID = _Connection.GetNextTableIndex();
-                Assert.True(_Connection.AddNewTableSchema(_Table));
-                _Book.TableCollection.Add(_Table);
-            }
-            _Connection.Close();
-            return _Path;
+            License.UpdateInfo(TestBooks.Key);
+            return TestBooks.NewBook(_Folder, pName, _Book => pTables.ToList().ForEach(_Caption => TestBooks.AddTable(_Book, _Caption, "Name"))).FileFullName;
         }
 
         // The window reopens the last book when built: none, unless the test names one. Other runs share the user's
@@ -120,24 +97,13 @@ namespace EvlaVia.Tests
             return _Form;
         }
 
-        private static T Get<T>(object pOwner, string pField)
-        {
-            return (T)typeof(BaseBookRibbonForm).GetField(pField, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pOwner);
-        }
-
         // A book's tables read straight from the core, for the index that a second start sends.
         private static List<TableObject> ReadTables(string pPath)
         {
-            var _Connection = new VistaDBBookConnection();
-            _Connection.Init(pPath, "", "", "", false);
+            var _Connection = TestBooks.Connect(pPath);
             var _Tables = _Connection.Open().TableCollection.ToList();
             _Connection.Close();
             return _Tables;
-        }
-
-        private static void WaitFor(Func<bool> pDone)
-        {
-            for (var _Until = DateTime.Now.AddSeconds(10); !pDone() && DateTime.Now < _Until; System.Threading.Thread.Sleep(20)) Application.DoEvents();
         }
 
         [Fact]
@@ -145,8 +111,7 @@ namespace EvlaVia.Tests
         {
             StartAsMain();
             Assert.False(License.IsOk());
-            var _Connection = new VistaDBBookConnection();
-            _Connection.Init(NewBook("Gate"), "", "", "", false);
+            var _Connection = TestBooks.Connect(NewBook("Gate"));
             License.UpdateInfo(_ProgramKey);
             Assert.Null(_Connection.Open());
         }
@@ -159,21 +124,21 @@ namespace EvlaVia.Tests
             LoadingScreen.ShowScreen();
             var _Form = NewBookForm();
             // Behind the gate with the test's key: with the program's own, the open fails with an error dialog.
-            License.UpdateInfo(_Key);
+            License.UpdateInfo(TestBooks.Key);
             _Form.OpenFile(_Path, -1);
 
             Assert.Same(_Form, BaseBookRibbonForm.Instance);
             Assert.Equal(_Path, _Form.BookObject.SourcePath);
             Assert.Equal(new[] { "Contacts", "Invoices" }, _Form.BookObject.TableCollection.Select(_Table => _Table.Caption));
-            Assert.Equal("Office", Get<RibbonControl>(_Form, "aRibbon").ApplicationDocumentCaption);
-            var _Group = (NavBarGroup)typeof(BookPanel).GetField("aTableGroup", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Get<BookPanel>(_Form, "aBookPanel"));
+            Assert.Equal("Office", TestBooks.Get<RibbonControl>(_Form, "aRibbon").ApplicationDocumentCaption);
+            var _Group = TestBooks.Get<NavBarGroup>(TestBooks.Get<BookPanel>(_Form, "aBookPanel"), "aTableGroup");
             Assert.Equal(new[] { "Contacts", "Invoices" }, _Group.ItemLinks.Cast<NavBarItemLink>().Select(_Link => _Link.Caption));
             Assert.Equal(_Path, Registry.GetUserKey("Main", "LastOpenBookv2", ""));
             Assert.Null(_Form.GetChildForm(new BookPanel.PanelItem(_Form.BookObject.TableCollection[0]).GetMD5String()));
 
             Assert.Single(Application.OpenForms.OfType<LoadingScreen>());
             _Form.Show();
-            WaitFor(() => !Application.OpenForms.OfType<LoadingScreen>().Any());
+            TestBooks.WaitFor(() => !Application.OpenForms.OfType<LoadingScreen>().Any());
             Assert.Empty(Application.OpenForms.OfType<LoadingScreen>());
         }
 
@@ -182,7 +147,7 @@ namespace EvlaVia.Tests
         {
             string _Path = NewBook("Last", "Notes");
             StartAsMain();
-            License.UpdateInfo(_Key);
+            License.UpdateInfo(TestBooks.Key);
             var _Form = NewBookForm(_Path);
             Assert.Equal(_Path, _Form.BookObject.SourcePath);
             Assert.Equal("Notes", _Form.BookObject.TableCollection.Single().Caption);
@@ -226,7 +191,7 @@ namespace EvlaVia.Tests
             StartAsMain();
             var _Form = NewBookForm();
             _Form.Show();
-            License.UpdateInfo(_Key);
+            License.UpdateInfo(TestBooks.Key);
             string _Channel = "evlavia-test-" + Guid.NewGuid().ToString("N");
             // Main's own handler, on the first start's channel; the request comes on the channel's thread and is handed to the window's.
             var _Handler = (EventHandler<IPCData.RequestOpenItemArgs>)Delegate.CreateDelegate(typeof(EventHandler<IPCData.RequestOpenItemArgs>),
@@ -237,7 +202,7 @@ namespace EvlaVia.Tests
                 Assert.True(new IPCServer(_Channel).TryRegisterServer());
                 long _Orders = ReadTables(_Path).Single(_Table => _Table.Caption == "Orders").Index;
                 new IPCServer(_Channel).SendRequestOpenItem(_Path, _Orders);
-                WaitFor(() => _Form.BookObject != null && _Form.GetChildForm(new BookPanel.PanelItem(_Form.BookObject.TableCollection.Single(_Table => _Table.Caption == "Orders")).GetMD5String()) != null);
+                TestBooks.WaitFor(() => _Form.BookObject != null && _Form.GetChildForm(new BookPanel.PanelItem(_Form.BookObject.TableCollection.Single(_Table => _Table.Caption == "Orders")).GetMD5String()) != null);
 
                 Assert.Equal(_Path, _Form.BookObject.SourcePath);
                 var _Opened = _Form.BookObject.TableCollection.Select(_Table => _Form.GetChildForm(new BookPanel.PanelItem(_Table).GetMD5String())).ToList();
