@@ -289,6 +289,15 @@ namespace EvlaVia.BookWindows.Book
           _Form.AddBaseControl(_Panel);
           _Form.Text = String.Format("Constant List - {0}", _ConstantTableObject.Caption);
           _Form.CommandPanelVisible = false;
+          // Apply keeps the panel's constants for this table until Reset or the book closes, and
+          // shows the table again with them; Reset drops them so the book's constants apply.
+          _Panel.ValueApply += delegate
+          {
+            BookObject.TableConstantList[_ConstantTableObject.ID] = _Panel.GetConstantList();
+            ReloadData();
+            aMainCard.ReloadDetailTableData(null, false);
+          };
+          _Panel.ValueReset += delegate { BookObject.TableConstantList.Remove(_ConstantTableObject.ID); };
 
           if (_Form.ShowDialog() == DialogResult.OK)
           {

@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using EvlaVia.BookCore.Book;
+using EvlaVia.BookCore.Common;
+using EvlaVia.BookCore.License;
+using EvlaVia.BookWindows.Base;
+using EvlaVia.BookWindows.Book;
+using EvlaVia.BookWindows.General.BookOptions;
+using EvlaVia.BookWindows.Layout;
+using Xunit;
+
+namespace EvlaVia.Tests
+{
+    /// <summary>
+    /// The jobs of a table window's panel in the main window: table constants, detail tables designed and removed,
+    /// the grid's filter after a clear. Behind the licence: the core key and a registered Professional edition, both
+    /// reported by the test's own calls.
+    /// </summary>
+    public class TablePanelTests : IDisposable
+    {
+        private readonly string _Folder = TestBooks.NewFolder("evlavia-panel-");
+        private readonly Dictionary<string, string> _Recent = TestBooks.SaveRecent();
+        private readonly List<Control> _Controls = new List<Control>();
+
+        public TablePanelTests()
+        {
+            License.UpdateInfo(TestBooks.Key);
+            BookLicense.RequestLicense += OnRequestLicense;
+            BookObject.GlobalConstantList = null;
+            BookObject.TableConstantList = new Dictionary<long, List<ConstantObject>>();
+        }
+
+        public void Dispose()
+        {
+            BookLicense.RequestLicense -= OnRequestLicense;
+            TestBooks.Clean(_Folder, _Recent, _Controls);
+            BookObject.GlobalConstantList = null;
+            BookObject.TableConstantList = new Dictionary<long, List<ConstantObject>>();
+        }
+
+        private static void OnRequestLicense(object pSender, BookLicense.RequestLicenseArgs pArgs)
+        {
+            pArgs.IsRegistered = true;
+            pArgs.Edition = BookLicense.Edition.Professional;
+        }
+
+        // The main window on a book of pDesign, with the table pCaption opened as a click in the book panel opens it; returns that table's panel.
+        private TableControlPanel OpenTablePanel(string pName, string pCaption, Action<BookObject> pDesign, out BaseBookRibbonForm pForm)
+        {
+            pForm = TestBooks.OpenBookForm(TestBooks.NewBook(_Folder, pName, pDesign).FileFullName, _Controls);
+            pForm.Show();
+            var _Table = pForm.BookObject.TableCollection.Single(_Item => _Item.Caption == pCaption);
+            pForm.OpenTable(_Table);
+            var _Child = pForm.GetChildForm(new BookPanel.PanelItem(_Table).GetMD5String());
+            _Controls.Add(_Child);
+            return (TableControlPanel)_Child.GetBaseControl();
+        }
+
+        // Items (Name, Qty:Number) with bolt 5, nut 7, washer 12.
+        private static TableObject AddItems(BookObject pBook)
+        {
+            var _Items = TestBooks.AddTable(pBook, "Items", TestBooks.NewField(null, "Name", FieldBaseType.String), TestBooks.NewField(null, "Qty", FieldBaseType.Number));
+            TestBooks.AddRecords(_Items, "|bolt|5", "|nut|7", "|washer|12");
+            return _Items;
+        }
+
+        // Clicks pItem (or a link) with every modal window it opens handed once to pAnswer, which closes it.
+        private static void ClickThroughModals(Action pClick, Action<Form> pAnswer)
+        {
+            var _Answered = new HashSet<Form>();
+            var _Guard = TestBooks.WatchModals(100, _Modal =>
+            {
+                if (_Modal.Visible && _Answered.Add(_Modal)) _Modal.BeginInvoke(new Action(() => pAnswer(_Modal)));
+            });
+            try
+            {
+                pClick();
+            }
+            finally
+            {
+                _Guard.Dispose();
+            }
+        }
+
+        // The first control of type T inside pParent.
+        private static T Find<T>(Control pParent) where T : Control
+        {
+            return pParent as T ?? pParent.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(_Found => _Found != null);
+        }
+
+        private static List<string> Names(GridLayoutControl pGrid)
+        {
+            return pGrid.GetFilteredRows().Select(_Row => (string)_Row["Name"]).ToList();
+        }
+
+        [Fact]
+        public void ConstantPanel_ApplyThenReset_TableValueUsedInExpressionThenBookValue()
+        {
+            var _Panel = OpenTablePanel("Constants", "Products", _Book =>
+            {
+                var _Products = TestBooks.AddTable(_Book, "Products", TestBooks.NewField(null, "Name", FieldBaseType.String), TestBooks.NewField(null, "Price", FieldBaseType.Number), TestBooks.NewField(null, "Note", FieldBaseType.String), TestBooks.NewField(null, "Total", FieldBaseType.Number, "[Price] * _RATE_"));
+                TestBooks.AddRecords(_Products, "|pen|2|");
+                // The book's constant RATE = 3, saved as the Constant Options window saves it.
+                _Book.AddProperty("Constant_Options", Utilities.Serialize(new List<ConstantObject> { new ConstantObject("RATE", -1, FieldBaseType.Number, "3") }, false));
+                using (_Book.Connection.OpenConnection()) _Book.Connection.SaveBookSetting(_Book, "Constant_Options");
+            }, out var _Form);
+            var _Grid = TestBooks.Get<GridLayoutControl>(_Panel, "aMainGrid");
+            Func<object> _Total = () => _Grid.GetFilteredRows().Single()["Total"];
+            Assert.Equal(6m, Convert.ToDecimal(_Total()));
+
+            // In the table's Constant Panel the user types RATE = 5 and presses Apply (or Reset), then closes the window.
+            Action<string> _Press = pButton => ClickThroughModals(() => TestBooks.Get<BarButtonItem>(_Panel, "aConstantPanel").PerformClick(), _Modal =>
+            {
+                var _Input = Find<ConstantInputPanel>(_Modal);
+                TestBooks.Get<DataTable>(TestBooks.Get<ConstantOptions>(_Input, "aConstantOption"), "_MainDataTable").Rows[0]["Value"] = "5";
+                TestBooks.Get<SimpleButton>(_Input, pButton).PerformClick();
+                _Modal.DialogResult = DialogResult.Cancel;
+            });
+            _Press("aApply");
+            Assert.Equal(10m, Convert.ToDecimal(_Total()));
+
+            _Press("aReset");
+            TestBooks.Get<BarButtonItem>(_Panel, "aRefresh").PerformClick();
+            Assert.Equal(6m, Convert.ToDecimal(_Total()));
+        }
+    }
+}
