@@ -919,7 +919,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void RefreshRow(int pRowHandle) { if (IsDataRow(pRowHandle)) Grid.InvalidateRow(GridRow(pRowHandle)); }
         public void LayoutChanged() { RebuildColumns(); }
 
-        /// <summary>Asks for a filter expression and applies it as the active filter.</summary>
+        /// <summary>Asks for a filter expression and applies it as the active filter, enabled.</summary>
         public void ShowFilterEditor(GridColumn pColumn)
         {
             using (Form aForm = new Form { Text = "Filter", Width = 420, Height = 130, StartPosition = FormStartPosition.CenterParent, FormBorderStyle = FormBorderStyle.FixedDialog })
@@ -929,7 +929,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 aForm.Controls.Add(aText);
                 aForm.Controls.Add(aOk);
                 aForm.AcceptButton = aOk;
-                if (aForm.ShowDialog(GridControl?.FindForm()) == DialogResult.OK) ActiveFilterString = aText.Text;
+                if (aForm.ShowDialog(GridControl?.FindForm()) == DialogResult.OK)
+                {
+                    _ActiveFilterEnabled = true;
+                    ActiveFilterString = aText.Text;
+                }
             }
         }
 

@@ -128,5 +128,25 @@ namespace EvlaVia.Tests
             TestBooks.Get<BarButtonItem>(_Panel, "aRefresh").PerformClick();
             Assert.Equal(6m, Convert.ToDecimal(_Total()));
         }
+
+        [Fact]
+        public void Filter_ClearThenNewFilter_NewFilterApplies()
+        {
+            var _Panel = OpenTablePanel("Filter", "Items", _Book => AddItems(_Book), out var _Form);
+            var _Grid = TestBooks.Get<GridLayoutControl>(_Panel, "aMainGrid");
+            // The user opens the filter editor, types the filter and presses OK.
+            Action<string> _Filter = pFilter => ClickThroughModals(() => TestBooks.Get<BarButtonItem>(_Panel, "aFilter").PerformClick(), _Modal =>
+            {
+                Find<TextBox>(_Modal).Text = pFilter;
+                _Modal.DialogResult = DialogResult.OK;
+            });
+
+            _Filter("[Qty] > 6");
+            Assert.Equal(new[] { "nut", "washer" }, Names(_Grid));
+            TestBooks.Get<BarButtonItem>(_Panel, "aFilterClear").PerformClick();
+            Assert.Equal(new[] { "bolt", "nut", "washer" }, Names(_Grid));
+            _Filter("[Qty] < 6");
+            Assert.Equal(new[] { "bolt" }, Names(_Grid));
+        }
     }
 }
