@@ -69,7 +69,7 @@ namespace EvlaVia.Tests
             return _Items;
         }
 
-        // Clicks pItem (or a link) with every modal window it opens handed once to pAnswer, which closes it.
+        // Runs pClick with every modal window it opens handed once to pAnswer (from the message loop), which closes it.
         private static void ClickThroughModals(Action pClick, Action<Form> pAnswer)
         {
             var _Answered = new HashSet<Form>();
@@ -93,6 +93,16 @@ namespace EvlaVia.Tests
             return pParent as T ?? pParent.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(_Found => _Found != null);
         }
 
+        // The table pID as the book file holds it, read through a new connection.
+        private static TableObject ReadTable(BaseBookRibbonForm pForm, long pID)
+        {
+            var _Connection = TestBooks.Connect(pForm.BookObject.FileFullName);
+            var _Book = _Connection.Open();
+            var _Table = _Book.GetTableObject(_Connection, pID, true);
+            _Connection.Close();
+            return _Table;
+        }
+
         private static List<string> Names(GridLayoutControl pGrid)
         {
             return pGrid.GetFilteredRows().Select(_Row => (string)_Row["Name"]).ToList();
@@ -108,7 +118,7 @@ namespace EvlaVia.Tests
                 // The book's constant RATE = 3, saved as the Constant Options window saves it.
                 _Book.AddProperty("Constant_Options", Utilities.Serialize(new List<ConstantObject> { new ConstantObject("RATE", -1, FieldBaseType.Number, "3") }, false));
                 using (_Book.Connection.OpenConnection()) _Book.Connection.SaveBookSetting(_Book, "Constant_Options");
-            }, out var _Form);
+            }, out _);
             var _Grid = TestBooks.Get<GridLayoutControl>(_Panel, "aMainGrid");
             Func<object> _Total = () => _Grid.GetFilteredRows().Single()["Total"];
             Assert.Equal(6m, Convert.ToDecimal(_Total()));
@@ -130,9 +140,40 @@ namespace EvlaVia.Tests
         }
 
         [Fact]
+        public void DetailTable_DesignThenRemove_FieldAddedThenTableUnlinked()
+        {
+            long _PartsID = 0;
+            var _Panel = OpenTablePanel("Detail", "Items", _Book =>
+            {
+                var _Items = AddItems(_Book);
+                _PartsID = TestBooks.AddTable(_Book, "Parts", "Part").ID;
+                using (_Book.Connection.OpenConnection()) Assert.True(_Book.ChangeParentTable(_Book.Connection, _PartsID, _Items.ID));
+            }, out var _Form);
+            Func<string, BarItemLink> _Link = pMenu => TestBooks.Get<BarSubItem>(_Panel, pMenu).ItemLinks.Cast<BarItemLink>().Single(_Item => (_Item.Item.Tag as TableObject)?.ID == _PartsID);
+
+            // In the table designer the user types a field name, adds the field and saves.
+            ClickThroughModals(() => _Link("aDesignDetailTableMenu").PerformClick(), _Modal =>
+            {
+                var _Designer = Find<TablePropertyPanel>(_Modal);
+                TestBooks.Get<BarEditItem>(_Designer, "aFieldName").EditValue = "Weight";
+                TestBooks.Get<BarButtonItem>(_Designer, "aAddField").PerformClick();
+                TestBooks.Get<BarButtonItem>(_Designer, "aSave").PerformClick();
+            });
+            Assert.Equal(new[] { "Part", "Weight" }, ReadTable(_Form, _PartsID).FieldCollection.Select(_Field => _Field.Name));
+            var _Details = TestBooks.Get<System.Collections.IDictionary>(TestBooks.Get<CardLayoutControl>(_Panel, "aMainCard"), "_DetailTableCollection");
+            var _Columns = TestBooks.Get<DevExpress.XtraGrid.Views.Grid.GridView>(_Details.Values.Cast<object>().Single(), "aMainGridView").Columns;
+            Assert.Contains("Weight", _Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Select(_Column => _Column.FieldName));
+
+            // Remove asks first: the question is answered OK.
+            ClickThroughModals(() => _Link("aRemoveDetailTableMenu").PerformClick(), _Modal => _Modal.DialogResult = DialogResult.OK);
+            Assert.Equal(0, ReadTable(_Form, _PartsID).ParentTableID);
+            Assert.Empty(_Details);
+        }
+
+        [Fact]
         public void Filter_ClearThenNewFilter_NewFilterApplies()
         {
-            var _Panel = OpenTablePanel("Filter", "Items", _Book => AddItems(_Book), out var _Form);
+            var _Panel = OpenTablePanel("Filter", "Items", _Book => AddItems(_Book), out _);
             var _Grid = TestBooks.Get<GridLayoutControl>(_Panel, "aMainGrid");
             // The user opens the filter editor, types the filter and presses OK.
             Action<string> _Filter = pFilter => ClickThroughModals(() => TestBooks.Get<BarButtonItem>(_Panel, "aFilter").PerformClick(), _Modal =>
