@@ -48,8 +48,9 @@ namespace EvlaVia.Tests
         public void Dispose()
         {
             _Guard.Dispose();
-            // Disposed without closing: the windows leave the channel's events as their FormClosed handler does.
+            // Disposed without closing: the windows leave the channel's events, and the table windows' panels the book's events, as their FormClosed handlers do.
             _Disposables.OfType<BookForm>().ToList().ForEach(_Form => TestBooks.Call(_Form, "OnBookFormClosed", _Form, new FormClosedEventArgs(CloseReason.None)));
+            _Disposables.OfType<BaseNormalRibbonForm>().ToList().ForEach(_Child => _Child.GetBaseControl().Close());
             _Disposables.ForEach(_Item => _Item.Dispose());
             LoadingScreen.CloseScreen();
             TestBooks.Clean(_Folder, _Recent);

@@ -38,6 +38,8 @@ namespace EvlaVia.Tests
         public void Dispose()
         {
             BookLicense.RequestLicense -= OnRequestLicense;
+            // Disposed without closing: the table panels leave the book's events as their window's FormClosed does.
+            _Controls.OfType<BaseNormalRibbonForm>().ToList().ForEach(_Child => _Child.GetBaseControl().Close());
             TestBooks.Clean(_Folder, _Recent, _Controls);
             BookObject.GlobalConstantList = null;
             BookObject.TableConstantList = new Dictionary<long, List<ConstantObject>>();
