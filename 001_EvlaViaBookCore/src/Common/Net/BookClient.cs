@@ -73,11 +73,11 @@ namespace EvlaVia.BookCore.Common.Net
             _CommunicationBase.DataReceived += new EventHandler<CommunicationBase.DataReceivedArgs>(OnCommunicationBaseDataReceived);
             _CommunicationBase.ReceiveTimeout += new EventHandler(OnCommunicationBaseReceiveTimeout);
             _CommunicationBase.ReceiveStopped += new EventHandler(OnCommunicationBaseReceiveStopped);
-            // Receiving is set up before the TCP connect, so the server's first "init," message
-            // can be handled. Each Connect call makes a new TcpClient, and the earlier one is not
-            // closed here.
-            _CommunicationBase.BeginReceive(TimeSpan.FromMilliseconds(Timeout));
+            // Receiving starts once the TCP connect is made (the receive thread reads the connected
+            // stream); the server's first "init," message waits in the socket until then. Each Connect
+            // call makes a new TcpClient, and the earlier one is not closed here.
             _TcpClient.Connect(new IPEndPoint(_Address, _Port));
+            _CommunicationBase.BeginReceive(TimeSpan.FromMilliseconds(Timeout));
         }
         //===============================================================================================
         void OnCommunicationBaseReceiveStopped(object sender, EventArgs e)
@@ -138,8 +138,8 @@ namespace EvlaVia.BookCore.Common.Net
         {
             if (_CommunicationBase != null)
             {
-                // Receiving is restarted after each send, so every outgoing message arms a fresh
-                // timeout of Timeout milliseconds.
+                // SendInit runs on the receive thread (from the server's "init,"), so BeginReceive
+                // keeps that thread receiving, and it reads the server's "ready".
                 _CommunicationBase.SendData("init," + Utilities.GetMD5String(pData));
                 _CommunicationBase.BeginReceive(TimeSpan.FromMilliseconds(Timeout));
                 _Key = pData;
@@ -154,13 +154,15 @@ namespace EvlaVia.BookCore.Common.Net
         {
             if (_CommunicationBase != null)
             {
+                // The wait is reset before the line goes out, so a reply that comes back at once
+                // still releases it.
+                _CommunicationBase.ResetEvent.Reset();
                 _CommunicationBase.SendData(pData);
                 _CommunicationBase.BeginReceive(TimeSpan.FromMilliseconds(Timeout));
                 //
                 if (pWait)
                 {
                     //執行暫停等待動作
-                    _CommunicationBase.ResetEvent.Reset();
                     // The WaitOne result is ignored, so the caller cannot tell a reply from a
                     // timeout.
                     _CommunicationBase.ResetEvent.WaitOne(TimeSpan.FromMilliseconds(Timeout));

@@ -88,8 +88,11 @@ namespace EvlaVia.BookCore.Common.Net
 
             _Key = System.Guid.NewGuid().ToString("n");
 
+            // The listener is started here, so a client can connect as soon as Start returns.
+            _TcpListener = new TcpListener(CommunicationBase.GetLocalIPAddressAny(), _Port);
+            _TcpListener.Start();
             _MainThread = new Thread(new ParameterizedThreadStart(OnMainThread));
-            _MainThread.Start();
+            _MainThread.Start(_TcpListener);
         }
 
         public void Stop()
@@ -117,8 +120,7 @@ namespace EvlaVia.BookCore.Common.Net
 
         private void OnMainThread(Object pData)
         {
-            _TcpListener = new TcpListener(CommunicationBase.GetLocalIPAddressAny(), _Port);
-            _TcpListener.Start();
+            TcpListener _TcpListener = pData as TcpListener;
 
             while (!IsStop)
             {
