@@ -55,7 +55,7 @@ namespace EvlaVia.Tests
             _Client.DataReceived += (_Sender, _Args) => _Replies.Add(_Args.DataReceived);
 
             _Client.Connect(IPAddress.Loopback, _Port);
-            Assert.True(SpinWait.SpinUntil(() => _Client.IsReady, 2000));
+            Assert.True(_Client.IsReady);
             _Client.Send("first", true);
             _Client.Send("second", true);
 

@@ -75,9 +75,11 @@ namespace EvlaVia.BookCore.Common.Net
             _CommunicationBase.ReceiveStopped += new EventHandler(OnCommunicationBaseReceiveStopped);
             // Receiving starts once the TCP connect is made (the receive thread reads the connected
             // stream); the server's first "init," message waits in the socket until then. Each Connect
-            // call makes a new TcpClient, and the earlier one is not closed here.
+            // call makes a new TcpClient, and the earlier one is not closed here. Connect returns
+            // once the server's "ready" has come, or after Timeout milliseconds.
             _TcpClient.Connect(new IPEndPoint(_Address, _Port));
             _CommunicationBase.BeginReceive(TimeSpan.FromMilliseconds(Timeout));
+            _CommunicationBase.ResetEvent.WaitOne(TimeSpan.FromMilliseconds(Timeout));
         }
         //===============================================================================================
         void OnCommunicationBaseReceiveStopped(object sender, EventArgs e)
@@ -115,6 +117,8 @@ namespace EvlaVia.BookCore.Common.Net
                 // Sending the queued buffer only after "ready" keeps commands from reaching the
                 // server before the handshake completes.
                 SendBuffer();
+                // Releases Connect, which waits for the handshake.
+                _Communication.ResetEvent.Set();
             }
             else
             {
