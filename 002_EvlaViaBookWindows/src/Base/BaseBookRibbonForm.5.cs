@@ -602,8 +602,42 @@ namespace EvlaVia.BookWindows.Base
 
         #region AddNewPlugin()
 
+        /// <summary>
+        /// Adds a plugin of pPluginKind to the table selected in the book panel, as the table panel's
+        /// add items do. Nothing is added while no table is selected.
+        /// </summary>
         private void AddNewPlugin(PluginKind pPluginKind)
         {
+            if (_PanelItem == null || !(_PanelItem.ActualItem is TableObject)) return;
+            TableObject _Table = _PanelItem.ActualItem as TableObject;
+
+            BasePluginObject _PluginObject = null;
+            switch (pPluginKind)
+            {
+                case PluginKind.View: _PluginObject = new Plugin.View.ViewObject(); break;
+                case PluginKind.Chart: _PluginObject = new Plugin.Chart.ChartObject(); break;
+                case PluginKind.Report: _PluginObject = new Plugin.Report.ReportObject(); break;
+                case PluginKind.Schedule: _PluginObject = new Plugin.Schedule.ScheduleObject(); break;
+                case PluginKind.Mail: _PluginObject = new Plugin.Mail.MailObject(); break;
+            }
+            if (_PluginObject == null) return;
+            _PluginObject.Init(_Table);
+
+            if (!CheckLicense(BookLicense.Edition.Professional, true)) { return; }
+            Cursor = Cursors.WaitCursor;
+            using (BasePluginForm _Dialog = new BasePluginForm())
+            {
+                if (_Dialog.AddPluginData(_PluginObject, true, null))
+                {
+                    if (_Dialog.ShowDialog() == DialogResult.OK)
+                    {
+                        BasePluginObject _SavedObject = _Dialog.Designer.GetData();
+                        _Table.Owner.Connection.SavePluginData(_Table.Owner, _SavedObject);
+                        UpdateBookPlugin(BookEvent.BookChangeType.Add, _Table, _SavedObject);
+                    }
+                }
+            }
+            Cursor = Cursors.Default;
         }
 
         #endregion AddNewPlugin()
