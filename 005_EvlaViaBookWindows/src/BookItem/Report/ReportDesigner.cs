@@ -10,7 +10,7 @@ namespace EvlaVia.BookWindows.BookItem.Report
     /// <summary>
     /// Designs a report item: its name and table; the report's layout is the default one of the table (kept as it was loaded).
     /// </summary>
-    public class ReportDesigner : Base.UserControl, IDesigner
+    public class ReportDesigner : Base.BaseThreadUserControl, IDesigner
     {
         private BaseData _BaseData;
         private Table _Table;
@@ -19,10 +19,18 @@ namespace EvlaVia.BookWindows.BookItem.Report
         private LabelControl _TableCaption = new LabelControl();
 
         /// <summary>
-        /// Builds the name box and the table caption.
+        /// Raised by Save &amp; Close, for the plugin window to save the report.
+        /// </summary>
+        public override event System.EventHandler<FormCloseRequestArgs> FormCloseRequest = delegate { };
+
+        /// <summary>
+        /// Builds the name box, the table caption and Save &amp; Close.
         /// </summary>
         public ReportDesigner()
         {
+            SimpleButton lSave = new SimpleButton { Text = "Save && Close", Dock = DockStyle.Top };
+            lSave.Click += (s, e) => FormCloseRequest(this, new FormCloseRequestArgs(DialogResult.OK));
+            Controls.Add(lSave);
             _Name.Dock = DockStyle.Top;
             _TableCaption.Dock = DockStyle.Top;
             Controls.Add(_TableCaption);
@@ -80,12 +88,16 @@ namespace EvlaVia.BookWindows.BookItem.Report
         #region IPluginDesigner Members
 
         /// <summary>
-        /// Keeps pData and opens the report its data holds.
+        /// Keeps pData and opens the report its data holds; a new report (no data yet) opens on its own name and table.
         /// </summary>
         public void LoadData(BaseData pData)
         {
             _BaseData = pData;
             ReportData lData = pData == null ? null : new ReportData().Deserialize(pData.Data) as ReportData;
+            if (lData == null && pData != null && pData.Table != null)
+            {
+                lData = new ReportData { Caption = pData.Caption, TableIndex = (int)pData.Table.Index };
+            }
             if (lData != null)
             {
                 if (pData.OwnerBook != null && pData.OwnerBook.Tables.ContainsKey(lData.TableIndex))

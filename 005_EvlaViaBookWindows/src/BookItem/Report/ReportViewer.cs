@@ -14,7 +14,7 @@ namespace EvlaVia.BookWindows.BookItem.Report
     /// <summary>
     /// Shows a report item: the table's default report over its records (the preset records when given), previewed or printed.
     /// </summary>
-    public class ReportViewer : Base.UserControl, IViewer
+    public class ReportViewer : Base.BaseThreadUserControl, IViewer
     {
         private BaseData _BaseData;
         private DataSet _PresetDataSet;
@@ -55,7 +55,7 @@ namespace EvlaVia.BookWindows.BookItem.Report
         }
 
         /// <summary>
-        /// Makes the report of pTable over its records.
+        /// Makes the report of pTable over its records (only those of AutoIDList when it is set).
         /// </summary>
         public void LoadReport(ReportData pReportData, Table pTable)
         {
@@ -70,7 +70,12 @@ namespace EvlaVia.BookWindows.BookItem.Report
             {
                 using (BookDB lDB = new BookDB(pTable.Owner.FileFullName, "", true))
                 {
-                    _Report.DataSource = EvlaVia.BookCore.VistaDBBook.BookData.ReadTable(lDB, pTable, "", "");
+                    DataView lRows = new DataView(EvlaVia.BookCore.VistaDBBook.BookData.ReadTable(lDB, pTable, "", ""));
+                    if (AutoIDList != null && AutoIDList.Count > 0)
+                    {
+                        lRows.RowFilter = string.Format("{0} in ({1})", EvlaVia.BookCore.Book.BookObject.FieldNameAutoID, string.Join(",", AutoIDList));
+                    }
+                    _Report.DataSource = lRows;
                 }
             }
         }
@@ -91,10 +96,11 @@ namespace EvlaVia.BookWindows.BookItem.Report
         }
 
         /// <summary>
-        /// Reads the records again.
+        /// Reads the records again (only those of pAutoIDList when it is given).
         /// </summary>
         public void RefreshSourceData(BaseData pData, List<long> pAutoIDList = null)
         {
+            AutoIDList = pAutoIDList;
             LoadData(pData ?? _BaseData);
         }
 
