@@ -342,9 +342,9 @@ namespace EvlaVia.BookWindows.Book
                                 break;
 #endif
                             default:
-                                _Column = new DataColumn(_Field.Name, _List[0].Table.Columns.Contains(_Field.Name) ? _List[0].Table.Columns[_Field.Name].DataType : typeof(string), "");
+                                // The clone already holds the field's column (of the source's type); a field the rows lack gets a string column.
+                                _Column = _ResultTable.Columns.Contains(_Field.Name) ? _ResultTable.Columns[_Field.Name] : _ResultTable.Columns.Add(_Field.Name, typeof(string));
                                 _Column.Caption = _Field.Caption;
-                                _ResultTable.Columns.Add(_Column);
                                 break;
                         }
                     });
@@ -375,11 +375,12 @@ namespace EvlaVia.BookWindows.Book
                                 // shows that as the save error.
                                 long _OriginalAutoID = Convert.ToInt64(_DataRow[BookObject.FieldNameAutoID]);
                                 DataRow _ResultRow = _ResultTable.NewRow();
-                                // Only values whose runtime type matches the column's declared
-                                // type (string, long, double, DateTime, bool) are copied. DBNull,
+                                // Only the columns the result table holds are copied, and only
+                                // values whose runtime type matches the column's declared
+                                // type (string, long, double, DateTime, bool). DBNull,
                                 // mismatched values and columns of any other type stay unset in
                                 // the result row.
-                                foreach (DataColumn _Column in _DataRow.Table.Columns)
+                                foreach (DataColumn _Column in _DataRow.Table.Columns.Cast<DataColumn>().Where(_Item => _ResultTable.Columns.Contains(_Item.ColumnName)))
                                 {
                                     switch (_Column.DataType.FullName)
                                     {
