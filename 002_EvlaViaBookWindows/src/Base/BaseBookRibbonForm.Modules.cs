@@ -85,6 +85,8 @@ namespace EvlaVia.BookWindows.Base
             {
                 TableControlPanel lTablePanel = aBookTab.GetFocusedControl() as TableControlPanel;
                 lInfo.Table = GetShortcutTableObject();
+                // A table of the book read from its file holds no fields until its schema is read (as opening it reads it).
+                if (lInfo.Table != null) lInfo.Table = BookObject.GetTableObject(Connection, lInfo.Table.ID);
                 BaseNormalRibbonForm lTableForm = lInfo.Table == null ? null : GetChildForm(new BookPanel.PanelItem(lInfo.Table).GetMD5String());
                 if (lTablePanel == null && lTableForm != null)
                 {
