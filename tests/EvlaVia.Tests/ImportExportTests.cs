@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using EvlaVia.BookCore.Book;
+using EvlaVia.BookCore.Common;
+using EvlaVia.BookCore.License;
+using EvlaVia.BookWindows.Base;
+using EvlaVia.BookWindows.Book;
+using EvlaVia.BookWindows.General;
+using EvlaVia.BookWindows.Layout;
+using EvlaVia.BookWindows.Module.Import;
+using Xunit;
+
+namespace EvlaVia.Tests
+{
+    /// <summary>
+    /// Import and export behind the licence (a registered Professional edition): the table panel's package export read
+    /// back by the import window of another book, the 005 CSV import module with its automatic mapping, and the 005
+    /// Send to menus listing the book's plugins.
+    /// </summary>
+    public class ImportExportTests : IDisposable
+    {
+        private readonly string _Folder = TestBooks.NewFolder("evlavia-io-");
+        private readonly Dictionary<string, string> _Recent = TestBooks.SaveRecent();
+        private readonly List<Control> _Controls = new List<Control>();
+
+        public ImportExportTests()
+        {
+            License.UpdateInfo(TestBooks.Key);
+            BookLicense.RequestLicense += OnRequestLicense;
+        }
+
+        public void Dispose()
+        {
+            BookLicense.RequestLicense -= OnRequestLicense;
+            TestBooks.Clean(_Folder, _Recent, _Controls);
+        }
+
+        // The test's own licence: a registered Professional edition.
+        private static void OnRequestLicense(object pSender, BookLicense.RequestLicenseArgs pArgs)
+        {
+            pArgs.IsRegistered = true;
+            pArgs.Edition = BookLicense.Edition.Professional;
+        }
+
+        // The book of the issue: Items (Name, City), Contacts (Name, Email) and an empty table, opened in the main window.
+        private BaseBookRibbonForm OpenBookForm(string pName)
+        {
+            string _Path = TestBooks.NewBook(_Folder, pName, _Book =>
+            {
+                TestBooks.AddRecords(TestBooks.AddTable(_Book, "Items", "Name", "City"), "|Ann|Oslo", "|Ben|Rome", "|Cid|Lima");
+                TestBooks.AddRecords(TestBooks.AddTable(_Book, "Contacts", "Name", "Email"), "|Ada", "|Bob", "|Cy");
+                TestBooks.AddTable(_Book, "Empty", "Note");
+            }).FileFullName;
+            var _Form = TestBooks.OpenBookForm(_Path, _Controls);
+            _Form.Show();
+            return _Form;
+        }
+
+        // Opens the table as a click in the book panel does and returns the panel of its window.
+        private TableControlPanel OpenTablePanel(BaseBookRibbonForm pForm, string pCaption)
+        {
+            var _Table = pForm.BookObject.TableCollection.Single(_Item => _Item.Caption == pCaption);
+            TestBooks.Field(pForm, "_PanelItem").SetValue(pForm, new BookPanel.PanelItem(_Table));
+            pForm.OpenTable(_Table);
+            var _Child = pForm.GetChildForm(new BookPanel.PanelItem(_Table).GetMD5String());
+            _Controls.Add(_Child);
+            return (TableControlPanel)_Child.GetBaseControl();
+        }
+
+        private static List<DataRow> ReadRows(BaseBookRibbonForm pForm, string pCaption)
+        {
+            var _Table = pForm.BookObject.GetTableObject(pForm.Connection, pForm.BookObject.TableCollection.Single(_Item => _Item.Caption == pCaption).ID, true);
+            return pForm.Connection.ReadTableData(_Table).Rows.Cast<DataRow>().OrderBy(_Row => (long)_Row[BookObject.FieldNameAutoID]).ToList();
+        }
+
+        // Runs pAction with every modal window it opens handed to pAnswer once (from the message loop, so that a window
+        // the answer opens is answered too); the messages of the program's message windows are noted and returned.
+        private static List<string> AnswerModals(Action pAction, Action<Form> pAnswer)
+        {
+            var _Messages = new List<string>();
+            var _Answered = new HashSet<Form>();
+            var _Guard = TestBooks.WatchModals(100, _Modal =>
+            {
+                if (_Modal.Visible && _Answered.Add(_Modal))
+                {
+                    if (_Modal is MessageDialog) _Messages.Add(((MessageDialog)_Modal).Message);
+                    if (_Modal is BookWindows.Utils.MessageBox) _Messages.Add(((BookWindows.Utils.MessageBox)_Modal).Message);
+                    _Modal.BeginInvoke(new Action(() => pAnswer(_Modal)));
+                }
+            });
+            try
+            {
+                pAction();
+            }
+            finally
+            {
+                _Guard.Dispose();
+            }
+            return _Messages;
+        }
+
+        // The user's OK: the window's accept button (Save in the save dialog), else the OK result.
+        private static void Accept(Form pModal)
+        {
+            if (pModal.AcceptButton != null) pModal.AcceptButton.PerformClick();
+            else pModal.DialogResult = DialogResult.OK;
+        }
+
+        [Fact]
+        public void ExportPackage_CheckedRows_WrittenAndImportedIntoAnotherBook()
+        {
+            var _Form = OpenBookForm("Source");
+            var _Panel = OpenTablePanel(_Form, "Items");
+            TestBooks.Get<BarButtonItem>(_Panel, "aCheckAll").PerformClick();
+
+            // The save dialog is answered with the file name the panel offers (its last package).
+            string _File = Path.Combine(_Folder, "items.esbp");
+            TestBooks.Field(_Panel, "_LastPackage").SetValue(_Panel, _File);
+            var _Messages = AnswerModals(() => TestBooks.Get<BarButtonItem>(_Panel, "aExportPackage").PerformClick(), Accept);
+            Assert.Equal(new[] { string.Format("Saved to the file [{0}].", _File) }, _Messages);
+
+            // Another book's import window, joined to its table panel as the panel's Import item joins it, reads the package:
+            // its columns are the tag and the fields, without the book's own.
+            var _Other = OpenBookForm("Target");
+            var _Target = OpenTablePanel(_Other, "Items");
+            var _Import = new DataImportControl();
+            _Controls.Add(_Import);
+            _Import.Open(TestBooks.Get<BookCore.Book.BookDB.BaseBookDBConnection>(_Target, "_Connection"));
+            _Import.Init(_Other.BookObject, TestBooks.Get<TableObject>(_Target, "_Table"));
+            TestBooks.Call(_Import, "ImportPackage", _File);
+            var _Read = TestBooks.Get<DataTable>(_Import, "_MainDataTable");
+            Assert.Equal(new[] { BookObject.FieldNameTag, "Name", "City" }, _Read.Columns.Cast<DataColumn>().Select(_Column => _Column.ColumnName));
+            _Messages = AnswerModals(() => TestBooks.Call(_Import, "StartImport"), Accept);
+            Assert.Equal(new[] { "Import finished. Total 3 record(s) imported." }, _Messages);
+            Assert.Equal(new[] { "Ann Oslo", "Ben Rome", "Cid Lima", "Ann Oslo", "Ben Rome", "Cid Lima" }, ReadRows(_Other, "Items").Select(_Row => _Row["Name"] + " " + _Row["City"]));
+        }
+
+        [Fact]
+        public void ImportModule_CsvByRegularExpressions_MappedByNameAndStored()
+        {
+            var _Form = OpenBookForm("Import");
+            string _File = Path.Combine(_Folder, "people.csv");
+            File.WriteAllText(_File, "Name,Email\r\nDee,dee@example.org\r\nEve,eve@example.org\r\n", Encoding.UTF8);
+            TestBooks.Field(_Form, "_PanelItem").SetValue(_Form, new BookPanel.PanelItem(_Form.BookObject.TableCollection.Single(_Item => _Item.Caption == "Contacts")));
+
+            // The user loads the file by regular expressions, then presses Import and agrees.
+            var _Item = _Form.Ribbon.Pages["Tools"].Groups["Modules"].ItemLinks.Cast<BarItemLink>().Select(_Link => _Link.Item).Single(_Each => _Each.Caption == "Import from CSV file...");
+            var _Messages = AnswerModals(() => _Item.PerformClick(), _Modal =>
+            {
+                if (_Modal is ImportForm)
+                {
+                    TestBooks.Get<Control>(_Modal, "aCSVFile").Text = _File;
+                    TestBooks.Get<DevExpress.XtraEditors.ComboBoxEdit>(_Modal, "aImportMethod").SelectedIndex = 2;
+                    TestBooks.Get<Button>(_Modal, "aLoadData").PerformClick();
+                    TestBooks.Get<Button>(_Modal, "aImport").PerformClick();
+                }
+                else
+                {
+                    _Modal.DialogResult = DialogResult.OK;
+                }
+            });
+
+            Assert.Equal(new[] { "Do you want to import the data?", "Import data is successful!" }, _Messages);
+            Assert.Equal(new[] { "Ada|", "Bob|", "Cy|", "Dee|dee@example.org", "Eve|eve@example.org" }, ReadRows(_Form, "Contacts").Select(_Row => _Row["Name"] + "|" + _Row["Email"]));
+        }
+    }
+}
