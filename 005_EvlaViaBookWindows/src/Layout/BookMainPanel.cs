@@ -38,7 +38,7 @@ namespace EvlaVia.BookWindows.Layout
         }
 
         /// <summary>
-        /// The open book, whose item folders GetBaseData reads.
+        /// The open book, whose plugins and item folders GetBaseData reads.
         /// </summary>
         public Book Book
         {
@@ -85,7 +85,8 @@ namespace EvlaVia.BookWindows.Layout
         }
 
         /// <summary>
-        /// The book's saved items (views, charts, reports, schedules) of type pType that belong to table pTableIndex, as items named after them.
+        /// The book's saved items (views, charts, reports, schedules) of type pType that belong to table pTableIndex, as items named after them:
+        /// the book's plugins of the kind pType names (those the table panels make), then the items saved in the book's item folders.
         /// </summary>
         public List<DragItem> GetBaseData(long pTableIndex, Type pType)
         {
@@ -93,6 +94,20 @@ namespace EvlaVia.BookWindows.Layout
             if (_Book == null)
             {
                 return lResult;
+            }
+            foreach (EvlaVia.BookCore.Book.TableObject lTable in _Book.TableCollection)
+            {
+                foreach (BaseData lData in lTable.PluginDataCollection)
+                {
+                    if (lData.Kind.ToString() == pType.Name && lData.TableIndexList.Contains(pTableIndex))
+                    {
+                        DragItem lItem = new DragItem();
+                        lItem.Key = lData.Key;
+                        lItem.Data = lData;
+                        lItem.Text = lData.Name;
+                        lResult.Add(lItem);
+                    }
+                }
             }
             string[][] lFolders = { new[] { Common.GetViewsPath(_Book), "*.view" }, new[] { Common.GetChartsPath(_Book), "*.chart" }, new[] { Common.GetReportsPath(_Book), "*.report" }, new[] { Common.GetSchedulesPath(_Book), "*.schedule" } };
             foreach (string[] lFolder in lFolders)

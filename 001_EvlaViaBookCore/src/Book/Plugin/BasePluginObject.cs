@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using EvlaVia.BookCore.Common;
 
 namespace EvlaVia.BookCore.Book.Plugin
@@ -244,11 +245,21 @@ namespace EvlaVia.BookCore.Book.Plugin
             return GetDesigner();
         }
         /// <summary>
-        /// A viewer for the plugin (GetViewer); pPresetDataSet is the data to show instead of the table's, when given.
+        /// A viewer for the plugin (GetViewer) loaded with it; pPresetDataSet is the data to show instead of the table's, when given:
+        /// the viewer then shows the records of its first table (by their AutoID).
         /// </summary>
         public virtual IPluginViewer ViewData(System.Data.DataSet pPresetDataSet)
         {
-            return GetViewer();
+            IPluginViewer _Viewer = GetViewer();
+            if (_Viewer != null)
+            {
+                _Viewer.LoadData(this);
+                if (pPresetDataSet != null && pPresetDataSet.Tables.Count > 0)
+                {
+                    _Viewer.RefreshSourceData(this, pPresetDataSet.Tables[0].Rows.Cast<System.Data.DataRow>().Select(_Row => Convert.ToInt64(_Row[BookObject.FieldNameAutoID])).ToList());
+                }
+            }
+            return _Viewer;
         }
         /// <summary>
         /// Takes the design from pDesigner (its GetData).
