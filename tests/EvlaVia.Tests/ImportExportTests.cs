@@ -105,6 +105,25 @@ namespace EvlaVia.Tests
             return _Messages;
         }
 
+        // Opens the main window's menus along pPath (the ribbon's page, then an item found under it, each dropped down
+        // as a click does) and returns the last.
+        private static ToolStripDropDownItem OpenMenu(Form pForm, params string[] pPath)
+        {
+            Func<Control, IEnumerable<Control>> _Children = null;
+            _Children = _Control => _Control.Controls.Cast<Control>().SelectMany(_Child => new[] { _Child }.Concat(_Children(_Child)));
+            Func<IEnumerable<ToolStripItem>, IEnumerable<ToolStripItem>> _All = null;
+            _All = _Items => _Items.SelectMany(_Item => new[] { _Item }.Concat(_Item is ToolStripDropDownItem ? _All(((ToolStripDropDownItem)_Item).DropDownItems.Cast<ToolStripItem>()) : new ToolStripItem[0]));
+            IEnumerable<ToolStripItem> _Current = _Children(pForm).OfType<ToolStrip>().SelectMany(_Strip => _Strip.Items.Cast<ToolStripItem>());
+            ToolStripDropDownItem _Menu = null;
+            foreach (string _Text in pPath)
+            {
+                _Menu = _All(_Current).OfType<ToolStripDropDownItem>().First(_Item => _Item.Text == _Text);
+                _Menu.ShowDropDown();
+                _Current = _Menu.DropDownItems.Cast<ToolStripItem>();
+            }
+            return _Menu;
+        }
+
         // The user's OK: the window's accept button (Save in the save dialog), else the OK result.
         private static void Accept(Form pModal)
         {
@@ -168,6 +187,29 @@ namespace EvlaVia.Tests
 
             Assert.Equal(new[] { "Do you want to import the data?", "Import data is successful!" }, _Messages);
             Assert.Equal(new[] { "Ada|", "Bob|", "Cy|", "Dee|dee@example.org", "Eve|eve@example.org" }, ReadRows(_Form, "Contacts").Select(_Row => _Row["Name"] + "|" + _Row["Email"]));
+        }
+
+        [Fact]
+        public void SendToCharts_ChartMadeInTablePanel_ListedAndOpensOnTheCheckedRows()
+        {
+            var _Form = OpenBookForm("Charts");
+            var _Panel = OpenTablePanel(_Form, "Items");
+            // The user adds a chart in the table panel (its designer closed with OK), then checks Ben's record.
+            AnswerModals(() => TestBooks.Get<BarButtonItem>(_Panel, "aChartAdd").PerformClick(), Accept);
+            var _Grid = TestBooks.Get<GridLayoutControl>(_Panel, "aMainGrid");
+            TestBooks.Get<DevExpress.XtraGrid.Views.Grid.GridView>(_Grid, "aMainGridView").FocusedRowHandle = _Grid.GetFilteredRows().FindIndex(_Row => (string)_Row["Name"] == "Ben");
+            _Grid.CheckFocusedRow();
+
+            // Tools > Modules > Charts opens on the main window's menu and lists the chart.
+            var _Menu = OpenMenu(_Form, "Tools", "Charts");
+            Assert.Equal(new[] { "New Chart" }, _Menu.DropDownItems.Cast<ToolStripItem>().Select(_Item => _Item.Text));
+
+            // Its entry opens the chart in a window of its own, on the checked record.
+            _Menu.DropDownItems[0].PerformClick();
+            var _Window = Application.OpenForms.Cast<Form>().Single(_Open => _Open.Text == "New Chart");
+            _Controls.Add(_Window);
+            var _Viewer = Assert.IsType<BookWindows.Plugin.Chart.ChartViewer>(_Window.Controls.Cast<Control>().Single());
+            Assert.Equal(new object[] { "Ben" }, TestBooks.Get<DataTable>(_Viewer, "_DataTable").Rows.Cast<DataRow>().Select(_Row => _Row["Name"]));
         }
     }
 }
