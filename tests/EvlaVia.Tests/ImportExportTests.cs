@@ -38,6 +38,8 @@ namespace EvlaVia.Tests
         public void Dispose()
         {
             BookLicense.RequestLicense -= OnRequestLicense;
+            // The table windows' panels leave the book's events, as their windows' FormClosed handlers have them do.
+            _Controls.OfType<BaseNormalRibbonForm>().ToList().ForEach(_Child => _Child.GetBaseControl().Close());
             TestBooks.Clean(_Folder, _Recent, _Controls);
         }
 
