@@ -16,7 +16,7 @@ namespace EvlaVia.BookWindows.Plugin.Mail
 {
     /// <summary>
     /// The designer of a mail plugin: a rich text body with the mail options above it, a header
-    /// with Rename, Mail Merge and Save &amp; Close, and the table's rows as the merge source.
+    /// with Rename, Mail Merge, Send, Print and Save &amp; Close, and the table's rows as the merge source.
     /// </summary>
     public class MailDesigner : BaseThreadUserControl, IPluginDesigner, IPluginViewer, IPluginDashboard
     {
@@ -25,6 +25,8 @@ namespace EvlaVia.BookWindows.Plugin.Mail
         private readonly FlowLayoutPanel aHeaderPanel = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
         private readonly Button aRename = new Button { Text = "Rename", AutoSize = true };
         private readonly Button aMailMerge = new Button { Text = "Mail Merge", AutoSize = true };
+        private readonly Button aSend = new Button { Text = "Send", AutoSize = true, Tag = MailMerge.MergeType.Send };
+        private readonly Button aPrint = new Button { Text = "Print", AutoSize = true, Tag = MailMerge.MergeType.Print };
         private readonly Button aSaveClose = new Button { Text = "Save && Close", AutoSize = true };
         private MailObject _PluginData = null;
         private string _DataName = "";
@@ -49,25 +51,27 @@ namespace EvlaVia.BookWindows.Plugin.Mail
             aRichEdit.Init();
             aRichEdit.Dock = DockStyle.Fill;
             aOptions.Dock = DockStyle.Top;
-            aHeaderPanel.Controls.AddRange(new Control[] { aRename, aMailMerge, aSaveClose });
+            aHeaderPanel.Controls.AddRange(new Control[] { aRename, aMailMerge, aSend, aPrint, aSaveClose });
             Controls.Add(aRichEdit);
             Controls.Add(aOptions);
             Controls.Add(aHeaderPanel);
             aRichEdit.ControlEditorValueChanged += (s, e) => ControlEditValueChanged(this, EventArgs.Empty);
             aRename.Click += OnRenameClick;
             aMailMerge.Click += OnMailMergeClick;
+            aSend.Click += OnSendPrintClick;
+            aPrint.Click += OnSendPrintClick;
             aSaveClose.Click += (s, e) => FormCloseRequest(this, new FormCloseRequestArgs(DialogResult.OK));
         }
 
         #region Display switches
 
         /// <summary>
-        /// Shows the Mail Merge button.
+        /// Shows the Mail Merge, Send and Print buttons.
         /// </summary>
         public bool ShowMailMerge
         {
             get { return aMailMerge.Visible; }
-            set { aMailMerge.Visible = value; }
+            set { aMailMerge.Visible = aSend.Visible = aPrint.Visible = value; }
         }
 
         /// <summary>
@@ -98,7 +102,8 @@ namespace EvlaVia.BookWindows.Plugin.Mail
         }
 
         /// <summary>
-        /// Set by viewers: hides the header and the options and makes the body read-only.
+        /// Set by viewers: hides Rename, Save &amp; Close and the options (Mail Merge, Send and Print stay) and makes the
+        /// body read-only.
         /// </summary>
         protected bool IsHideCustomization
         {
@@ -106,7 +111,8 @@ namespace EvlaVia.BookWindows.Plugin.Mail
             set
             {
                 _IsHideCustomization = value;
-                aHeaderPanel.Visible = !value;
+                aRename.Visible = !value;
+                aSaveClose.Visible = !value;
                 aOptions.Visible = !value;
                 aRichEdit.SetReadonly(value);
             }
@@ -267,6 +273,18 @@ namespace EvlaVia.BookWindows.Plugin.Mail
                 GetData();
                 MailMerge.GenerateMail(_PluginData.Table.Owner, aRichEdit, _PluginData.Options, vDialog.SelectedPath, DevControl.DocumentFormat.FromString(aOptions.Format), MailMerge.MergeType.Save, null, null);
             }
+        }
+
+        /// <summary>
+        /// Send and Print: merges the body with every record through GenerateMail with the button's MergeType, its
+        /// temporary files in the temp folder. Send mails each record's merge to its address, Print previews them all.
+        /// </summary>
+        private void OnSendPrintClick(object sender, EventArgs e)
+        {
+            if (_PluginData == null || _PluginData.Table == null) return;
+            if (_DataView == null) ReloadData(_PluginData.Table.Owner.Connection);
+            GetData();
+            MailMerge.GenerateMail(_PluginData.Table.Owner, aRichEdit, _PluginData.Options, Path.GetTempPath(), DevControl.DocumentFormat.FromString(aOptions.Format), (MailMerge.MergeType)((Button)sender).Tag, null, null);
         }
     }
 }
