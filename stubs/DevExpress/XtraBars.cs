@@ -453,6 +453,8 @@ namespace DevExpress.XtraBars
             {
                 if (_Checked == value) return;
                 _Checked = value;
+                // Checking an item of a group unchecks the manager's other items of that group.
+                if (value && GroupIndex != 0 && Manager != null) Manager.Items.OfType<BarCheckItem>().Where(i => i != this && i.GroupIndex == GroupIndex).ToList().ForEach(i => i.Checked = false);
                 OnChanged();
                 CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, _Links.Count > 0 ? _Links[0] : null));
             }
