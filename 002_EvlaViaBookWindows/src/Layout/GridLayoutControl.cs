@@ -947,6 +947,7 @@ namespace EvlaVia.BookWindows.Layout
                 UseWaitCursor = false;
 
                 FocusedRowChanged(this, new FocusedRowChangedArgs(GetFocusedDataRow(), IsSystemRow()));
+                CheckedRowChanged(this, new EventArgs());
             }
 
             return autoidList;
