@@ -106,24 +106,12 @@ namespace DevExpress.XtraGrid
                 aDocument.Print();
             }
         }
-        /// <summary>Shows a print preview of the grid's rows.</summary>
+        /// <summary>Shows the grid's rows as pages of the default page settings in the preview window, which needs no printer.</summary>
         public void ShowPrintPreview()
         {
-            using (var aDialog = new PrintPreviewDialog())
-            using (var aDocument = new System.Drawing.Printing.PrintDocument())
-            {
-                aDocument.PrintPage += (s, e) =>
-                {
-                    float y = e.MarginBounds.Top;
-                    foreach (DataGridViewRow r in _Grid.Rows)
-                    {
-                        e.Graphics.DrawString(string.Join("  ", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue))), Font, Brushes.Black, e.MarginBounds.Left, y);
-                        y += Font.Height;
-                    }
-                };
-                aDialog.Document = aDocument;
-                aDialog.ShowDialog(FindForm());
-            }
+            var aPages = new DevExpress.XtraPrinting.PrintPages();
+            aPages.AddText(string.Join("\n", _Grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("  ", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue))))), Font);
+            aPages.ShowPreviewDialog();
         }
         public void ShowRibbonPrintPreview() { ShowPrintPreview(); }
 
