@@ -45,7 +45,7 @@ namespace DevExpress.XtraEditors
         private void FitHeight()
         {
             if (_AutoSizeMode != LabelAutoSizeMode.Vertical || Width <= 0) return;
-            int height = TextRenderer.MeasureText(Text, Font, new Size(Width, int.MaxValue), TextFormatFlags.WordBreak).Height;
+            int height = TextRenderer.MeasureText(Text, Font, new Size(Width - Padding.Horizontal, int.MaxValue), TextFormatFlags.WordBreak).Height + Padding.Vertical;
             if (height != Height) Height = height;
         }
     }

@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using EvlaVia.BookCore.Book;
+using EvlaVia.BookCore.Common;
+using EvlaVia.BookWindows.Base;
+using EvlaVia.BookWindows.Book;
+using EvlaVia.BookWindows.General;
+using Xunit;
+
+namespace EvlaVia.Tests
+{
+    /// <summary>
+    /// The table window and its designer in the program's main window: the designer's field type buttons, delete checked
+    /// and the status bar, the print preview, and the main window's Pack window.
+    /// </summary>
+    public class TableDesignerTests : IDisposable
+    {
+        private readonly string _Folder = TestBooks.NewFolder("evlavia-designer-");
+        private readonly Dictionary<string, string> _Recent = TestBooks.SaveRecent();
+        private readonly List<Control> _Controls = new List<Control>();
+
+        public TableDesignerTests()
+        {
+            License.UpdateInfo(TestBooks.Key);
+        }
+
+        public void Dispose()
+        {
+            // The table panels are closed as their windows close them, which takes them off the book's static schema events.
+            _Controls.OfType<BaseNormalRibbonForm>().ToList().ForEach(_Child => _Child.GetBaseControl().Close());
+            TestBooks.Clean(_Folder, _Recent, _Controls);
+        }
+
+        // The main window, shown, on a book from the template with the table Items (Name, Qty:Number; bolt 5, nut 7, washer 12).
+        private BaseBookRibbonForm OpenBookForm()
+        {
+            var _Book = TestBooks.NewBook(_Folder, "Store", _New => TestBooks.AddRecords(TestBooks.AddTable(_New, "Items", TestBooks.NewField(null, "Name", FieldBaseType.String), TestBooks.NewField(null, "Qty", FieldBaseType.Number)), "|bolt|5", "|nut|7", "|washer|12"));
+            var _Form = TestBooks.OpenBookForm(_Book.FileFullName, _Controls);
+            _Form.Show();
+            return _Form;
+        }
+
+        // Opens Items as a click in the book panel does and returns its window.
+        private BaseNormalRibbonForm OpenItems(BaseBookRibbonForm pForm)
+        {
+            var _Table = pForm.BookObject.TableCollection.Single(_Item => _Item.Caption == "Items");
+            pForm.OpenTable(_Table);
+            var _Child = pForm.GetChildForm(new BookPanel.PanelItem(_Table).GetMD5String());
+            _Controls.Add(_Child);
+            return _Child;
+        }
+
+        // Clicks pItem; each modal window that it opens goes once to pAnswer, from the message loop, so that the watch still runs under the next one.
+        private static void Click(BarItem pItem, Action<Form> pAnswer)
+        {
+            var _Answered = new HashSet<Form>();
+            using (TestBooks.WatchModals(100, _Modal => { if (_Modal.Visible && _Answered.Add(_Modal)) _Modal.BeginInvoke(new Action(() => pAnswer(_Modal))); }))
+            {
+                pItem.PerformClick();
+            }
+        }
+
+        [Fact]
+        public void DesignTable_NumberTypeThenAddField_GivesNumberField()
+        {
+            var _Form = OpenBookForm();
+            var _Panel = (TableControlPanel)OpenItems(_Form).GetBaseControl();
+
+            // In the designer the user presses Number, names the field, adds it and saves; the question of saving is answered OK.
+            Click(TestBooks.Get<BarButtonItem>(_Panel, "aDesignTable"), _Modal =>
+            {
+                var _Designer = (_Modal as BaseNormalRibbonForm)?.GetBaseControl() as TablePropertyPanel;
+                if (_Designer == null)
+                {
+                    _Modal.DialogResult = DialogResult.OK;
+                    return;
+                }
+                TestBooks.Get<BarCheckItem>(_Designer, "aTypeNumber").PerformClick();
+                TestBooks.Get<BarEditItem>(_Designer, "aFieldName").EditValue = "Weight";
+                TestBooks.Get<BarButtonItem>(_Designer, "aAddField").PerformClick();
+                TestBooks.Get<BarButtonItem>(_Designer, "aSave").PerformClick();
+            });
+
+            var _Table = _Form.BookObject.GetTableObject(_Form.Connection, _Form.BookObject.TableCollection.Single(_Item => _Item.Caption == "Items").ID, true);
+            Assert.Equal(FieldBaseType.Number, _Table.FieldCollection.Single(_Field => _Field.Name == "Weight").BaseType);
+        }
+
+        [Fact]
+        public void DeleteChecked_StatusBarCountsNoCheckedRow()
+        {
+            var _Form = OpenBookForm();
+            var _Child = OpenItems(_Form);
+            var _Panel = (TableControlPanel)_Child.GetBaseControl();
+            TestBooks.Get<BarButtonItem>(_Panel, "aCheckAll").PerformClick();
+            Assert.Equal("3 Row(s) Checked", TestBooks.Get<BarStaticItem>(_Child, "aPath").Caption);
+
+            Click(TestBooks.Get<BarButtonItem>(_Panel, "aDeleteCheck"), _Modal => _Modal.DialogResult = DialogResult.OK);
+
+            Assert.Empty(_Form.Connection.ReadTableData(_Form.BookObject.GetTableObject(_Form.Connection, TestBooks.Get<TableObject>(_Panel, "_Table").ID, true)).Rows);
+            Assert.Equal("0 Row(s) Checked", TestBooks.Get<BarStaticItem>(_Child, "aPath").Caption);
+        }
+
+        [Fact]
+        public void PrintPreview_ShowsThePagesAndReturns()
+        {
+            var _Form = OpenBookForm();
+            var _Panel = (TableControlPanel)OpenItems(_Form).GetBaseControl();
+
+            // The preview window is noted (its title and page count) and closed.
+            string _Shown = null;
+            Click(TestBooks.Get<BarButtonItem>(_Panel, "aPrintPreview"), _Modal =>
+            {
+                _Shown = _Modal.Text + ": " + string.Join(" ", _Modal.Controls.OfType<ToolStrip>().SelectMany(_Bar => _Bar.Items.Cast<ToolStripItem>()).Select(_Item => _Item.Text));
+                _Modal.Close();
+            });
+
+            Assert.Equal("Print Preview: Print Export... 1 page(s)", _Shown);
+        }
+
+        [Fact]
+        public void PackWindow_ShowsTheBookAndPacksWithTheMessageLoopRunning()
+        {
+            var _Form = OpenBookForm();
+            string _Path = _Form.BookObject.SourcePath;
+            string _Size = string.Format("{0:N2} MB", new System.IO.FileInfo(_Path).Length / 1048576m);
+            var _Shown = new List<string>();
+            // The Pack window's values are noted (" (cut)" where a label is lower than a line of its text and its padding) and Pack
+            // pressed, its question answered OK; once packed, the size after is noted and the window closed.
+            var _Watch = TestBooks.WatchModals(100, _Modal =>
+            {
+                var _Pack = _Modal.Tag as PackingControl;
+                if (_Pack == null)
+                {
+                    _Modal.BeginInvoke(new Action(() => _Modal.DialogResult = DialogResult.OK));
+                }
+                else if (_Shown.Count == 0)
+                {
+                    _Shown.AddRange(new[] { "aBookName", "aBookPath", "aBookSize", "aBookSizeAfter" }.Select(_Name => TestBooks.Get<LabelControl>(_Pack, _Name)).Select(_Label => _Label.Text + (_Label.Height >= _Label.Font.Height + _Label.Padding.Vertical ? "" : " (cut)")));
+                    _Modal.BeginInvoke(new Action(() => TestBooks.Get<SimpleButton>(_Modal, "aSave").PerformClick()));
+                }
+                else if (TestBooks.Get<LabelControl>(_Pack, "aBookSizeAfter").Text != "-")
+                {
+                    _Shown.Add(TestBooks.Get<LabelControl>(_Pack, "aBookSizeAfter").Text);
+                    _Modal.BeginInvoke(new Action(() => _Modal.Close()));
+                }
+            });
+            try
+            {
+                TestBooks.Get<BarButtonItem>(_Form, "aPack").PerformClick();
+            }
+            finally
+            {
+                _Watch.Dispose();
+            }
+
+            Assert.Equal(new[] { "Store", _Path, _Size, "-", string.Format("{0:N2} MB", new System.IO.FileInfo(_Path).Length / 1048576m) }, _Shown);
+        }
+    }
+}
