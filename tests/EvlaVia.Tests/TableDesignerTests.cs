@@ -65,13 +65,12 @@ namespace EvlaVia.Tests
         }
 
         [Fact]
-        public void DesignTable_NumberTypeThenAddField_GivesNumberField()
+        public void AddTable_NumberTypeThenAddField_GivesNumberField()
         {
             var _Form = OpenBookForm();
-            var _Panel = (TableControlPanel)OpenItems(_Form).GetBaseControl();
 
-            // In the designer the user presses Number, names the field, adds it and saves; the question of saving is answered OK.
-            Click(TestBooks.Get<BarButtonItem>(_Panel, "aDesignTable"), _Modal =>
+            // In the designer the user presses Number, names a field, adds it and saves; the table's name is asked and left as given.
+            Click(TestBooks.Get<BarButtonItem>(_Form, "aTableAdd"), _Modal =>
             {
                 var _Designer = (_Modal as BaseNormalRibbonForm)?.GetBaseControl() as TablePropertyPanel;
                 if (_Designer == null)
@@ -85,7 +84,7 @@ namespace EvlaVia.Tests
                 TestBooks.Get<BarButtonItem>(_Designer, "aSave").PerformClick();
             });
 
-            var _Table = _Form.BookObject.GetTableObject(_Form.Connection, _Form.BookObject.TableCollection.Single(_Item => _Item.Caption == "Items").ID, true);
+            var _Table = _Form.BookObject.GetTableObject(_Form.Connection, _Form.BookObject.TableCollection.Single(_Item => _Item.Caption == "New Table").ID, true);
             Assert.Equal(FieldBaseType.Number, _Table.FieldCollection.Single(_Field => _Field.Name == "Weight").BaseType);
         }
 
