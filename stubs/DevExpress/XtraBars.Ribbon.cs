@@ -237,6 +237,8 @@ namespace DevExpress.XtraBars.Ribbon
             if (MergedRibbon != null) UnMergeRibbon();
             MergedRibbon = pRibbon;
             pRibbon.MergeOwner = this;
+            // The merged ribbon's pages show here only, not in a row of their own.
+            pRibbon.Visible = false;
             RibbonPageCategory _Category = new RibbonPageCategory { Text = pRibbon.Name };
             foreach (RibbonPage _Page in pRibbon.Pages)
             {
