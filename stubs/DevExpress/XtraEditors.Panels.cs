@@ -32,7 +32,7 @@ namespace DevExpress.XtraEditors
         public DevExpress.Utils.SuperToolTip SuperTip { get; set; }
         public object StyleController { get; set; }
 
-        /// <summary>How the label sizes itself: Vertical keeps the width and grows down to fit the text.</summary>
+        /// <summary>How the label sizes itself: Vertical and UseWidthAndHeight keep the width and fit the height to the text.</summary>
         public new LabelAutoSizeMode AutoSizeMode
         {
             get => _AutoSizeMode;
@@ -44,7 +44,7 @@ namespace DevExpress.XtraEditors
 
         private void FitHeight()
         {
-            if (_AutoSizeMode != LabelAutoSizeMode.Vertical || Width <= 0) return;
+            if ((_AutoSizeMode != LabelAutoSizeMode.Vertical && _AutoSizeMode != LabelAutoSizeMode.UseWidthAndHeight) || Width <= 0) return;
             int height = TextRenderer.MeasureText(Text, Font, new Size(Width - Padding.Horizontal, int.MaxValue), TextFormatFlags.WordBreak).Height + Padding.Vertical;
             if (height != Height) Height = height;
         }
