@@ -1263,6 +1263,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
             GridControl._FindBox.Visible = OptionsFind.AlwaysVisible && OptionsFind.AllowFindPanel;
             GridControl._GroupPanel.Visible = OptionsView.ShowGroupPanel;
+            GridControl._Caption.Visible = OptionsView.ShowViewCaption;
+            GridControl._Caption.Text = ViewCaption;
             List<GridColumn> aGrouped = Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList();
             GridControl._GroupPanel.Text = aGrouped.Count == 0 ? "" : string.Join(" > ", aGrouped.Select(c => c.Caption));
             RefreshFooter();

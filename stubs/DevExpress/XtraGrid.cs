@@ -20,6 +20,7 @@ namespace DevExpress.XtraGrid
         internal readonly TextBox _FindBox = new TextBox { Dock = DockStyle.Top, Visible = false };
         internal readonly Label _GroupPanel = new Label { Dock = DockStyle.Top, Visible = false, AutoSize = false, Height = 22, TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.ControlDark, ForeColor = SystemColors.ControlLightLight };
         internal readonly Label _Footer = new Label { Dock = DockStyle.Bottom, Visible = false, AutoSize = false, Height = 20, TextAlign = ContentAlignment.MiddleLeft, BorderStyle = BorderStyle.FixedSingle };
+        internal readonly Label _Caption = new Label { Dock = DockStyle.Top, Visible = false, AutoSize = false, Height = 22, TextAlign = ContentAlignment.MiddleCenter };
         private object _DataSource;
         private BaseView _MainView;
         private bool _UseEmbeddedNavigator;
@@ -43,6 +44,7 @@ namespace DevExpress.XtraGrid
             Controls.Add(_GroupPanel);
             Controls.Add(_Footer);
             Controls.Add(EmbeddedNavigator);
+            Controls.Add(_Caption);
         }
 
         public object DataSource
