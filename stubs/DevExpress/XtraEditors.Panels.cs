@@ -11,6 +11,7 @@ namespace DevExpress.XtraEditors
     public class LabelControl : Label
     {
         private LabelAutoSizeMode _AutoSizeMode = LabelAutoSizeMode.Default;
+        private int _FittedWidth;
 
         public LabelControl() { AutoSize = true; }
 
@@ -40,11 +41,13 @@ namespace DevExpress.XtraEditors
         }
 
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); FitHeight(); }
-        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); FitHeight(); }
+        /// <summary>Only a new width refits the height: a height that a layout gives the label stays.</summary>
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (Width != _FittedWidth) FitHeight(); }
 
         private void FitHeight()
         {
             if ((_AutoSizeMode != LabelAutoSizeMode.Vertical && _AutoSizeMode != LabelAutoSizeMode.UseWidthAndHeight) || Width <= 0) return;
+            _FittedWidth = Width;
             int height = TextRenderer.MeasureText(Text, Font, new Size(Width - Padding.Horizontal, int.MaxValue), TextFormatFlags.WordBreak).Height + Padding.Vertical;
             if (height != Height) Height = height;
         }

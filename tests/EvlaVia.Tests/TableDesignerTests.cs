@@ -127,8 +127,9 @@ namespace EvlaVia.Tests
             string _Path = _Form.BookObject.SourcePath;
             string _Size = string.Format("{0:N2} MB", new System.IO.FileInfo(_Path).Length / 1048576m);
             var _Shown = new List<string>();
-            // The Pack window's values are noted (" (cut)" where a label is lower than a line of its text and its padding) and Pack
-            // pressed, its question answered OK; once packed, the size after is noted and the window closed.
+            int _Resized = 0;
+            // The Pack window's values are noted (" (cut)" where a label is lower than a line of its text and its padding), its labels
+            // watched for resizing, and Pack pressed, its question answered OK; once packed, the size after is noted and the window closed.
             var _Watch = TestBooks.WatchModals(100, _Modal =>
             {
                 var _Pack = _Modal.Tag as PackingControl;
@@ -138,7 +139,9 @@ namespace EvlaVia.Tests
                 }
                 else if (_Shown.Count == 0)
                 {
-                    _Shown.AddRange(new[] { "aBookName", "aBookPath", "aBookSize", "aBookSizeAfter" }.Select(_Name => TestBooks.Get<LabelControl>(_Pack, _Name)).Select(_Label => _Label.Text + (_Label.Height >= _Label.Font.Height + _Label.Padding.Vertical ? "" : " (cut)")));
+                    var _Labels = new[] { "aBookName", "aBookPath", "aBookSize", "aBookSizeAfter" }.Select(_Name => TestBooks.Get<LabelControl>(_Pack, _Name)).ToList();
+                    _Shown.AddRange(_Labels.Select(_Label => _Label.Text + (_Label.Height >= _Label.Font.Height + _Label.Padding.Vertical ? "" : " (cut)")));
+                    _Labels.ForEach(_Label => _Label.SizeChanged += (_Sender, _Args) => _Resized++);
                     _Modal.BeginInvoke(new Action(() => TestBooks.Get<SimpleButton>(_Modal, "aSave").PerformClick()));
                 }
                 else if (TestBooks.Get<LabelControl>(_Pack, "aBookSizeAfter").Text != "-")
@@ -157,6 +160,8 @@ namespace EvlaVia.Tests
             }
 
             Assert.Equal(new[] { "Store", _Path, _Size, "-", string.Format("{0:N2} MB", new System.IO.FileInfo(_Path).Length / 1048576m) }, _Shown);
+            // Once shown, the labels keep their size: none goes on resizing.
+            Assert.Equal(0, _Resized);
         }
     }
 }
