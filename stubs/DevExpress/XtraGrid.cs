@@ -20,6 +20,7 @@ namespace DevExpress.XtraGrid
         internal readonly TextBox _FindBox = new TextBox { Dock = DockStyle.Top, Visible = false };
         internal readonly Label _GroupPanel = new Label { Dock = DockStyle.Top, Visible = false, AutoSize = false, Height = 22, TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.ControlDark, ForeColor = SystemColors.ControlLightLight };
         internal readonly Label _Footer = new Label { Dock = DockStyle.Bottom, Visible = false, AutoSize = false, Height = 20, TextAlign = ContentAlignment.MiddleLeft, BorderStyle = BorderStyle.FixedSingle };
+        internal readonly Label _Caption = new Label { Dock = DockStyle.Top, Visible = false, AutoSize = false, Height = 22, TextAlign = ContentAlignment.MiddleCenter };
         private object _DataSource;
         private BaseView _MainView;
         private bool _UseEmbeddedNavigator;
@@ -43,6 +44,7 @@ namespace DevExpress.XtraGrid
             Controls.Add(_GroupPanel);
             Controls.Add(_Footer);
             Controls.Add(EmbeddedNavigator);
+            Controls.Add(_Caption);
         }
 
         public object DataSource
@@ -106,24 +108,12 @@ namespace DevExpress.XtraGrid
                 aDocument.Print();
             }
         }
-        /// <summary>Shows a print preview of the grid's rows.</summary>
+        /// <summary>Shows the grid's rows as pages of the default page settings in the preview window, which needs no printer.</summary>
         public void ShowPrintPreview()
         {
-            using (var aDialog = new PrintPreviewDialog())
-            using (var aDocument = new System.Drawing.Printing.PrintDocument())
-            {
-                aDocument.PrintPage += (s, e) =>
-                {
-                    float y = e.MarginBounds.Top;
-                    foreach (DataGridViewRow r in _Grid.Rows)
-                    {
-                        e.Graphics.DrawString(string.Join("  ", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue))), Font, Brushes.Black, e.MarginBounds.Left, y);
-                        y += Font.Height;
-                    }
-                };
-                aDialog.Document = aDocument;
-                aDialog.ShowDialog(FindForm());
-            }
+            var aPages = new DevExpress.XtraPrinting.PrintPages();
+            aPages.AddText(string.Join("\n", _Grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("  ", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue))))), Font);
+            aPages.ShowPreviewDialog();
         }
         public void ShowRibbonPrintPreview() { ShowPrintPreview(); }
 
