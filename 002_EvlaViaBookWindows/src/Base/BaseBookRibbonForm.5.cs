@@ -638,7 +638,7 @@ namespace EvlaVia.BookWindows.Base
                     {
                         // Create Dashboard
                         var _Dashboard = _DashboardPluginData.GetDashboard();
-                        _Dashboard.DataFilter = (pPluginFilterListCollection != null && pPluginFilterListCollection.ContainsKey(_DashboardPluginData.ID.ToString()) == true) ? pPluginFilterListCollection[_DashboardPluginData.ID.ToString()] : "";
+                        _Dashboard.DataFilter = (pPluginFilterListCollection != null && pPluginFilterListCollection.ContainsKey(_DashboardPluginData.GetMD5String()) == true) ? pPluginFilterListCollection[_DashboardPluginData.GetMD5String()] : "";
 
                         _Dashboard.InitDashboard(_DashboardPluginData);
                         _Dashboard.StartLoadData();
