@@ -1,6 +1,8 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
+using EvlaVia.BookWindows;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.General.BookOptions;
 using EvlaVia.es_Builder.IPC;
@@ -56,6 +58,32 @@ namespace EvlaVia.es_Builder
 
                 Cursor = Cursors.Default;
                 _Form.ShowDialog(this);
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// The open book and its data folder copied into the template folder that New Book lists, under the
+        /// book's name; a template of that name is replaced only when the user says so.
+        /// </summary>
+        protected override bool BookFormExportTemplate()
+        {
+            if (BookObject == null || Connection == null) return false;
+
+            string _Target = System.IO.Path.Combine(Common.Path.Template, BookObject.BookName + ".esb");
+            if (File.Exists(_Target) && MessageDialog.GetQuestionMessageDialog(string.Format("The template [{0}] exists. Do you want to replace it?", BookObject.BookName)).ShowDialog() != DialogResult.OK) return false;
+
+            try
+            {
+                Cursor = Cursors.WaitCursor;
+                bool _Copied = BookWindows.General.Utilities.CopyBookFiles(BookObject.FileFullName, _Target);
+                Cursor = Cursors.Default;
+                if (_Copied) MessageDialog.GetInformationMessageDialog(string.Format("The Book [{0}] is exported as a template!", BookObject.BookName)).ShowDialog();
+            }
+            catch (Exception _Exception)
+            {
+                Cursor = Cursors.Default;
+                MessageDialog.GetErrorMessageDialog("Fail to export the template!", _Exception.Message).ShowDialog();
             }
             return false;
         }
