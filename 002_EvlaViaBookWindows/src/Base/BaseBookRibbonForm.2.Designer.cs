@@ -1808,7 +1808,7 @@ namespace EvlaVia.BookWindows.Base {
             superToolTip60.Items.Add(toolTipTitleItem60);
             superToolTip60.Items.Add(toolTipItem60);
             this.aRecycleBin.SuperTip = superToolTip60;
-            this.aRecycleBin.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.aRecycleBin.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.aRecycleBin.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.aRecycleBin_ItemClick);
             // 
             // aRecycleIn
@@ -1825,6 +1825,7 @@ namespace EvlaVia.BookWindows.Base {
             superToolTip61.Items.Add(toolTipTitleItem61);
             superToolTip61.Items.Add(toolTipItem61);
             this.aRecycleIn.SuperTip = superToolTip61;
+            this.aRecycleIn.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.aRecycleIn_ItemClick);
             // 
             // aRecycleOut
             // 
@@ -1840,7 +1841,7 @@ namespace EvlaVia.BookWindows.Base {
             superToolTip62.Items.Add(toolTipTitleItem62);
             superToolTip62.Items.Add(toolTipItem62);
             this.aRecycleOut.SuperTip = superToolTip62;
-            this.aRecycleOut.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.aRecycleOut.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.aRecycleOut.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.aRecycleOut_ItemClick);
             // 
             // aAddDashboard
@@ -2496,6 +2497,7 @@ namespace EvlaVia.BookWindows.Base {
             this.aBookPanelItemMenu.ItemLinks.Add(this.aDesignItem, true);
             this.aBookPanelItemMenu.ItemLinks.Add(this.aCloneItem);
             this.aBookPanelItemMenu.ItemLinks.Add(this.aDeleteItem, true);
+            this.aBookPanelItemMenu.ItemLinks.Add(this.aRecycleIn);
             this.aBookPanelItemMenu.MenuDrawMode = DevExpress.XtraBars.MenuDrawMode.LargeImagesText;
             this.aBookPanelItemMenu.Name = "aBookPanelItemMenu";
             this.aBookPanelItemMenu.Ribbon = this.aRibbon;

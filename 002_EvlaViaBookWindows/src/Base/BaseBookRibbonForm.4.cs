@@ -129,11 +129,13 @@ namespace EvlaVia.BookWindows.Base {
                 // Tables, schedules and mails never offer dashboard entries. For other plugins
                 // exactly one of Add and Remove is shown, depending on whether the plugin is
                 // already in _DashboardCollection. If ActualItem is not a BasePluginObject, both
-                // items keep the visibility from the previous popup.
+                // items keep the visibility from the previous popup. Put In is offered for tables only.
                 if (e.Item.Kind == PluginKind.Table) {
                     aAddDashboard.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                     aRemoveDashboard.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+                    aRecycleIn.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
                 } else {
+                    aRecycleIn.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                     if (e.Item.ActualItem is BasePluginObject) {
                         if (e.Item.ActualItem is ScheduleObject || e.Item.ActualItem is MailObject) {
                             aAddDashboard.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;

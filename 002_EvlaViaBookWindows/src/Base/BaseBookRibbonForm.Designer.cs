@@ -513,14 +513,67 @@ namespace EvlaVia.BookWindows.Base
 
         #region 資料回收
 
-        private void aRecycleBin_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        /// <summary>
+        /// Moves the table picked in the book panel into the recycle bin; the panel and its open window drop it.
+        /// </summary>
+        private void aRecycleIn_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-
+            var xTable = GetShortcutTableObject();
+            if (xTable != null && CheckAuthenticationRight(xTable.GetRealTableName(), EvlaVia.BookCore.Book.AuthenticationObject.AuthenticationRight.Writable, true, true))
+            {
+                if (this.BookObject.ChangeRecycleTableObject(this.Connection, xTable.ID, false))
+                    EvlaVia.BookWindows.Book.BookEvent.RiaseBookSchemaChanged(this, EvlaVia.BookWindows.Book.BookEvent.BookChangeType.Delete, xTable);
+            }
         }
 
+        /// <summary>
+        /// Lists the tables in the recycle bin and puts back the one picked.
+        /// </summary>
+        private void aRecycleBin_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (this.BookObject == null) return;
+            if (this.BookObject.RecycleTableCollection.Count == 0)
+            {
+                MessageDialog.GetInformationMessageDialog("The recycle bin is empty!").ShowDialog();
+                return;
+            }
+            using (var xForm = new BaseNormalForm())
+            {
+                var xControl = new EvlaVia.BookWindows.General.Database.Access.TableSelectionControl();
+                xControl.LoadTableList(this.BookObject.RecycleTableCollection.Select(x => x.Caption).ToList());
+                xForm.Text = "Recycle Bin";
+                xForm.Size = new Size(xControl.Size.Width + 20, xControl.Size.Height + 80);
+                xForm.AddBaseControl(xControl);
+                xForm.SaveButtonText = "Restore";
+                if (xForm.ShowDialog() == DialogResult.OK)
+                {
+                    var xTable = this.BookObject.RecycleTableCollection.FirstOrDefault(x => x.Caption == xControl.GetSelectedTable());
+                    if (xTable != null && this.BookObject.ChangeRecycleTableObject(this.Connection, xTable.ID, true))
+                        EvlaVia.BookWindows.Book.BookEvent.RiaseBookSchemaChanged(this, EvlaVia.BookWindows.Book.BookEvent.BookChangeType.Add, xTable);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Deletes the tables in the recycle bin from the book, after a question.
+        /// </summary>
         private void aRecycleOut_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-
+            if (this.BookObject == null) return;
+            if (this.BookObject.RecycleTableCollection.Count == 0)
+            {
+                MessageDialog.GetInformationMessageDialog("The recycle bin is empty!").ShowDialog();
+            }
+            else if (MessageDialog.GetQuestionMessageDialog("Do you want to delete the tables in the recycle bin?").ShowDialog() == DialogResult.OK)
+            {
+                this.Cursor = Cursors.WaitCursor;
+                foreach (var xTable in this.BookObject.RecycleTableCollection.ToArray())
+                {
+                    if (this.BookObject.DeleteTable(this.Connection, xTable))
+                        this.BookObject.RecycleTableCollection.Remove(xTable);
+                }
+                this.Cursor = Cursors.Default;
+            }
         }
 
         #endregion
