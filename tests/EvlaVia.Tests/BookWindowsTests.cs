@@ -244,6 +244,7 @@ namespace EvlaVia.Tests
                 TestBooks.Get<DevExpress.XtraGrid.Views.Grid.GridView>(_Cloud, "aMainGridView").FocusedRowHandle = 0;
                 TestBooks.Call(_Cloud, "TagTableClicked");
                 var _Child = _Form.GetChildForm(new BookPanel.PanelItem(_Form.BookObject.TableCollection.Single()).GetMD5String());
+                _Controls.Add(_Child);
                 var _Grid = TestBooks.Get<GridLayoutControl>(_Child.GetBaseControl(), "aMainGrid");
                 Assert.Equal(new[] { "Moby Dick", "Odyssey" }, _Grid.GetFilteredRows().Select(_Item => (string)_Item["Title"]).OrderBy(_Title => _Title));
             }

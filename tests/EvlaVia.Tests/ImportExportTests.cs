@@ -32,22 +32,13 @@ namespace EvlaVia.Tests
         public ImportExportTests()
         {
             License.UpdateInfo(TestBooks.Key);
-            BookLicense.RequestLicense += OnRequestLicense;
+            BookLicense.RequestLicense += TestBooks.RegisteredProfessional;
         }
 
         public void Dispose()
         {
-            BookLicense.RequestLicense -= OnRequestLicense;
-            // The table windows' panels leave the book's events, as their windows' FormClosed handlers have them do.
-            _Controls.OfType<BaseNormalRibbonForm>().ToList().ForEach(_Child => _Child.GetBaseControl().Close());
+            BookLicense.RequestLicense -= TestBooks.RegisteredProfessional;
             TestBooks.Clean(_Folder, _Recent, _Controls);
-        }
-
-        // The test's own licence: a registered Professional edition.
-        private static void OnRequestLicense(object pSender, BookLicense.RequestLicenseArgs pArgs)
-        {
-            pArgs.IsRegistered = true;
-            pArgs.Edition = BookLicense.Edition.Professional;
         }
 
         // The book of the issue: Items (Name, City), Contacts (Name, Email) and an empty table, opened in the main window.

@@ -153,7 +153,7 @@ namespace EvlaVia.Tests
                 if (_Product != "Pad") _Grid.CheckFocusedRow();
             }
             TestBooks.Get<BarSubItem>(_Panel, "aMailList").ItemLinks.Cast<BarItemLink>().Single(_Link => _Link.Item.Caption == "Offer").Item.PerformClick();
-            var _Viewer = (MailViewer)PluginHandler.PluginFormList.Values.Single().Viewer;
+            var _Viewer = PluginHandler.PluginFormList.Values.Select(_PluginForm => _PluginForm.Viewer).OfType<MailViewer>().Single();
 
             // The viewer hides the customization and keeps the actions: Send mails the checked records.
             Assert.False(TestBooks.Get<Button>(_Viewer, "aRename").Visible);

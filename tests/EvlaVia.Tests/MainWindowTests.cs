@@ -36,15 +36,6 @@ namespace EvlaVia.Tests
         public MainWindowTests()
         {
             License.UpdateInfo(TestBooks.Key);
-            // Windows that earlier tests left open, or disposed without closing, keep their panels on the program's static
-            // book event (only a window's close lets go of it) while their books are gone: they are disposed and let go here,
-            // so that a table leaving this test's book reaches none of them.
-            Application.OpenForms.Cast<Form>().ToList().ForEach(_Form => _Form.Dispose());
-            var _Schema = (Delegate)typeof(BookEvent).GetField("BookSchemaChangedDelegate", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            foreach (var _Handler in _Schema.GetInvocationList().Where(_Item => _Item.Target is Control && ((Control)_Item.Target).IsDisposed))
-            {
-                BookEvent.BookSchemaChanged -= (EventHandler<BookEvent.BookSchemaChangedArgs>)_Handler;
-            }
             // A dialog that no step answers is closed after 15 s, and the test fails instead of hanging.
             _Guard = TestBooks.WatchModals(15000, _Modal =>
             {

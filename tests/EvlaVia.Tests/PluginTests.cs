@@ -31,19 +31,13 @@ namespace EvlaVia.Tests
         public PluginTests()
         {
             License.UpdateInfo(TestBooks.Key);
-            BookLicense.RequestLicense += OnRequestLicense;
+            BookLicense.RequestLicense += TestBooks.RegisteredProfessional;
         }
 
         public void Dispose()
         {
-            BookLicense.RequestLicense -= OnRequestLicense;
+            BookLicense.RequestLicense -= TestBooks.RegisteredProfessional;
             TestBooks.Clean(_Folder, _Recent, _Controls);
-        }
-
-        private static void OnRequestLicense(object pSender, BookLicense.RequestLicenseArgs pArgs)
-        {
-            pArgs.IsRegistered = true;
-            pArgs.Edition = BookLicense.Edition.Professional;
         }
 
         // A book with the table Sales (Region, Product, Amount as a number, Email) and three records.

@@ -30,8 +30,6 @@ namespace EvlaVia.Tests
 
         public void Dispose()
         {
-            // The table panels are closed as their windows close them, which takes them off the book's static schema events.
-            _Controls.OfType<BaseNormalRibbonForm>().ToList().ForEach(_Child => _Child.GetBaseControl().Close());
             TestBooks.Clean(_Folder, _Recent, _Controls);
         }
 

@@ -30,25 +30,17 @@ namespace EvlaVia.Tests
         public TablePanelTests()
         {
             License.UpdateInfo(TestBooks.Key);
-            BookLicense.RequestLicense += OnRequestLicense;
+            BookLicense.RequestLicense += TestBooks.RegisteredProfessional;
             BookObject.GlobalConstantList = null;
             BookObject.TableConstantList = new Dictionary<long, List<ConstantObject>>();
         }
 
         public void Dispose()
         {
-            BookLicense.RequestLicense -= OnRequestLicense;
-            // Disposed without closing: the table panels leave the book's events as their window's FormClosed does.
-            _Controls.OfType<BaseNormalRibbonForm>().ToList().ForEach(_Child => _Child.GetBaseControl().Close());
+            BookLicense.RequestLicense -= TestBooks.RegisteredProfessional;
             TestBooks.Clean(_Folder, _Recent, _Controls);
             BookObject.GlobalConstantList = null;
             BookObject.TableConstantList = new Dictionary<long, List<ConstantObject>>();
-        }
-
-        private static void OnRequestLicense(object pSender, BookLicense.RequestLicenseArgs pArgs)
-        {
-            pArgs.IsRegistered = true;
-            pArgs.Edition = BookLicense.Edition.Professional;
         }
 
         // The main window on a book of pDesign, with the table pCaption opened as a click in the book panel opens it; returns that table's panel.

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookCore.Book.BookDB.VistaDBBook;
 using EvlaVia.BookCore.Common;
+using EvlaVia.BookCore.License;
 using EvlaVia.BookWindows.Base;
 using Xunit;
 using Registry = EvlaVia.BookWindows.General.Registry;
@@ -42,11 +43,23 @@ namespace EvlaVia.Tests
         }
 
         /// <summary>
-        /// A test class's end: pDisposables (if any) disposed, the licence key cleared, the recent-book settings pRecent
+        /// The test's own licence handler: a registered Professional edition. A test class subscribes it to
+        /// BookLicense.RequestLicense and takes it off again at its end.
+        /// </summary>
+        internal static void RegisteredProfessional(object pSender, BookLicense.RequestLicenseArgs pArgs)
+        {
+            pArgs.IsRegistered = true;
+            pArgs.Edition = BookLicense.Edition.Professional;
+        }
+
+        /// <summary>
+        /// A test class's end: the panels of pDisposables' table windows closed (they leave the book's static events, as
+        /// their window's FormClosed has them do), pDisposables (if any) disposed, the licence key cleared, the recent-book settings pRecent
         /// (if any) put back, pFolder deleted.
         /// </summary>
         internal static void Clean(string pFolder, Dictionary<string, string> pRecent = null, IEnumerable<IDisposable> pDisposables = null)
         {
+            pDisposables?.OfType<BaseNormalRibbonForm>().ToList().ForEach(_Child => _Child.GetBaseControl().Close());
             pDisposables?.ToList().ForEach(_Item => _Item.Dispose());
             License.UpdateInfo("");
             foreach (var _Item in pRecent ?? new Dictionary<string, string>()) Registry.SaveUserKey("Main", _Item.Key, _Item.Value);
