@@ -203,6 +203,10 @@ namespace EvlaVia.Tests
             _Controls.Add(_Window);
             var _Viewer = Assert.IsType<BookWindows.Plugin.Chart.ChartViewer>(_Window.Controls.Cast<Control>().Single());
             Assert.Equal(new object[] { "Ben" }, TestBooks.Get<DataTable>(_Viewer, "_DataTable").Rows.Cast<DataRow>().Select(_Row => _Row["Name"]));
+
+            // The user closes the window, and it closes.
+            _Window.Close();
+            Assert.DoesNotContain(_Window, Application.OpenForms.Cast<Form>());
         }
     }
 }

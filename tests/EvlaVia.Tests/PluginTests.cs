@@ -173,11 +173,14 @@ namespace EvlaVia.Tests
             var _Window = PluginHandler.PluginFormList.Values.Single(_Each => _Each.PluginData.Caption == "Sales Report");
             _Controls.Add(_Window);
             Assert.False(_Window.IsDesigner);
-            var _Printed = (DataView)TestBooks.Get<DefaultReport>(_Window.Viewer, "_Report").DataSource;
+            var _Printout = TestBooks.Get<DefaultReport>(_Window.Viewer, "_Report");
+            var _Printed = (DataView)_Printout.DataSource;
             Assert.Equal(new[] { "North Pen 10", "North Pad 5" }, _Printed.Cast<DataRowView>().Select(_Row => string.Format("{0} {1} {2}", _Row["Region"], _Row["Product"], _Row["Amount"])));
             // Its Preview lays them out in the preview window.
             FindButton((Control)_Window.Viewer, "Preview").PerformClick();
             _Controls.Add(Application.OpenForms.Cast<Form>().Single(_Each => _Each.Text == "Print Preview"));
+            // The detail line it printed last is the Pad record's, its string fields bound as well as its number.
+            Assert.Equal(new[] { "North", "Pad", "5", "p@example.com" }, TestBooks.Get<DevExpress.XtraReports.UI.DetailBand>(_Printout, "Detail").Controls.Cast<DevExpress.XtraReports.UI.XRControl>().Select(_Control => _Control.Text));
         }
     }
 }

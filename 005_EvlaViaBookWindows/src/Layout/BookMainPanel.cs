@@ -163,7 +163,7 @@ namespace EvlaVia.BookWindows.Layout
                 lWindow.Size = new Size(800, 600);
                 lControl.Dock = DockStyle.Fill;
                 lWindow.Controls.Add(lControl);
-                lWindow.FormClosing += (s, e) => e.Cancel = !lViewer.Closing();
+                lWindow.FormClosing += (s, e) => e.Cancel = lViewer.Closing();
                 lWindow.FormClosed += (s, e) =>
                 {
                     pData.CloseViewer(lViewer, this);
@@ -252,7 +252,7 @@ namespace EvlaVia.BookWindows.Layout
             IViewer lViewer = pPage.Controls.Count > 0 ? pPage.Controls[0] as IViewer : null;
             if (lViewer != null)
             {
-                if (!lViewer.Closing())
+                if (lViewer.Closing())
                 {
                     return;
                 }

@@ -100,6 +100,9 @@ namespace EvlaVia.BookWindows.Plugin.Report
             switch (pFieldObject.BaseType)
             {
                 case FieldBaseType.Memo:
+                case FieldBaseType.String:
+                case FieldBaseType.DateTime:
+                case FieldBaseType.Boolean:
                     vControl = new XRLabel
                     {
                         Text=pFieldObject.Caption,
@@ -125,13 +128,7 @@ namespace EvlaVia.BookWindows.Plugin.Report
                         }
                     };
                     break;
-                case FieldBaseType.String:
-                    break;
-                case FieldBaseType.DateTime:
-                    break;
                 case FieldBaseType.Image:
-                    break;
-                case FieldBaseType.Boolean:
                     break;
             }
             return vControl;

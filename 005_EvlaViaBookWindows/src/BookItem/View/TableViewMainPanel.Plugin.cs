@@ -48,11 +48,11 @@ namespace EvlaVia.BookWindows.BookItem.View
         }
 
         /// <summary>
-        /// The viewer may always close; it edits nothing.
+        /// The viewer edits nothing, so it never asks to stay open.
         /// </summary>
         public bool Closing()
         {
-            return true;
+            return false;
         }
 
         #endregion
