@@ -1032,7 +1032,7 @@ namespace EvlaVia.BookCore.Book
 			/// </summary>
 			public object Deserialize(byte[] pData)
 			{
-				return pData == null ? null : Common.Utilities.Deserialize<AutoIncrementObject>(pData, null, false);
+				return Common.Utilities.Deserialize<AutoIncrementObject>(pData, null, false);
 			}
 
 			public void ClearEvent()

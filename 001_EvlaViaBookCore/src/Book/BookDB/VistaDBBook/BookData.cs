@@ -242,7 +242,7 @@ namespace EvlaVia.BookCore.VistaDBBook
                 long _AutoID = -1;
                 if (_Command.ExecuteNonQuery(pDB) > 0)
                 {
-                    _AutoID = Convert.ToInt64(pDB.GetCommand(pDB.GetHelper().GetIdentity()).ExecuteScalar(pDB));
+                    _AutoID = pDB.GetIdentity();
                 }
                 return pDB.GetCommand(pDB.GetHelper().GetSelect(pTable.FieldCollection, pTable.GetRealTableName(), _AutoID)).ExecuteDataTable(pDB);
             }

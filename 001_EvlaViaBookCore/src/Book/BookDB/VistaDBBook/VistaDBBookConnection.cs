@@ -57,8 +57,8 @@ namespace EvlaVia.BookCore.Book.BookDB.VistaDBBook
         }
 
         /// <summary>
-        /// The connection opened for a batch of commands; disposing it closes what it opened.
-        /// pOpen opens the book file first when it is not open yet.
+        /// The connection opened for a batch of commands. pOpen opens the book file first when it is
+        /// not open yet, and it then stays open: disposing closes only what OpenConnection opened.
         /// </summary>
         public OpenDBConnection GetBookSql(bool pOpen)
         {
@@ -93,7 +93,7 @@ namespace EvlaVia.BookCore.Book.BookDB.VistaDBBook
                 return true;
             }
             AuthenticationObject _Login = string.Compare(pLogin, "default", true) == 0 ? _Book.AdminAuthentication : _Book.Authentication.Concat(new[] { _Book.AdminAuthentication }).FirstOrDefault(_Item => string.Compare(_Item.Login, pLogin, true) == 0);
-            return _Login != null && string.Compare(Utilities.GetMD5String(pPassword ?? ""), _Login.Password, false) == 0;
+            return _Login != null && _Login.CheckPassword(pPassword ?? "");
         }
 
         #endregion
