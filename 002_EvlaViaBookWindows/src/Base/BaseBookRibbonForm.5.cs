@@ -622,22 +622,7 @@ namespace EvlaVia.BookWindows.Base
             }
             if (_PluginObject == null) return;
             _PluginObject.Init(_Table);
-
-            if (!CheckLicense(BookLicense.Edition.Professional, true)) { return; }
-            Cursor = Cursors.WaitCursor;
-            using (BasePluginForm _Dialog = new BasePluginForm())
-            {
-                if (_Dialog.AddPluginData(_PluginObject, true, null))
-                {
-                    if (_Dialog.ShowDialog() == DialogResult.OK)
-                    {
-                        BasePluginObject _SavedObject = _Dialog.Designer.GetData();
-                        _Table.Owner.Connection.SavePluginData(_Table.Owner, _SavedObject);
-                        UpdateBookPlugin(BookEvent.BookChangeType.Add, _Table, _SavedObject);
-                    }
-                }
-            }
-            Cursor = Cursors.Default;
+            TableControlPanel.ShowAddPluginForm(this, _Table, _PluginObject);
         }
 
         #endregion AddNewPlugin()

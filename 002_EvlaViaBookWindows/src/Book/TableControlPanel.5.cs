@@ -177,14 +177,20 @@ namespace EvlaVia.BookWindows.Book
             ShowAddPluginForm(_MailObject);
         }
 
-        /// <summary>
-        /// The license check runs before the wait cursor is set, so an early return leaves the
-        /// cursor unchanged.
-        /// </summary>
         private void ShowAddPluginForm(BasePluginObject pPluginObject)
         {
+            ShowAddPluginForm(this, _Table, pPluginObject);
+        }
+
+        /// <summary>
+        /// Designs pPluginObject, a new plugin of pTable, and adds it to the table on OK; pOwner
+        /// shows the wait cursor meanwhile. The license check runs before the wait cursor is set,
+        /// so an early return leaves the cursor unchanged.
+        /// </summary>
+        internal static void ShowAddPluginForm(Control pOwner, TableObject pTable, BasePluginObject pPluginObject)
+        {
             if (!BaseBookRibbonForm.CheckLicense(BookLicense.Edition.Professional, true)) { return; }
-            Cursor = Cursors.WaitCursor;
+            pOwner.Cursor = Cursors.WaitCursor;
             using (BasePluginForm _Dialog = new BasePluginForm())
             {
                 if (_Dialog.AddPluginData(pPluginObject, true, null))
@@ -194,12 +200,12 @@ namespace EvlaVia.BookWindows.Book
                         BasePluginObject _PluginObject = _Dialog.Designer.GetData();
                         // The plugin is saved through the owning book's connection before other
                         // panels are told about it.
-                        _Table.Owner.Connection.SavePluginData(_Table.Owner, _PluginObject);
-                        BaseBookRibbonForm.UpdateBookPlugin(BookEvent.BookChangeType.Add, _Table, _PluginObject);
+                        pTable.Owner.Connection.SavePluginData(pTable.Owner, _PluginObject);
+                        BaseBookRibbonForm.UpdateBookPlugin(BookEvent.BookChangeType.Add, pTable, _PluginObject);
                     }
                 }
             }
-            Cursor = Cursors.Default;
+            pOwner.Cursor = Cursors.Default;
         }
 
         private void aDesignPluginMenu_Popup(object sender, EventArgs e)
