@@ -177,18 +177,15 @@ namespace EvlaVia.BookWindows.Book
         {
             if (_FieldObject == null) return;
 
-            // Defaults are allowed for Decimal, Integer, String and Datetime; mask and display
-            // format only for Decimal, Integer and String.
+            // Defaults are allowed for Number, String and DateTime; mask and display
+            // format only for Number and String.
             aDefaultValue.Enabled = (_FieldObject.BaseType == FieldBaseType.Number ||
-                                     _FieldObject.BaseType == FieldBaseType.Number || 
                                      _FieldObject.BaseType == FieldBaseType.String ||
                                      _FieldObject.BaseType == FieldBaseType.DateTime);
 
-            aInputMask.Enabled = (_FieldObject.BaseType == FieldBaseType.Number ||
-                                  _FieldObject.BaseType == FieldBaseType.Number) ||
+            aInputMask.Enabled = _FieldObject.BaseType == FieldBaseType.Number ||
                                  _FieldObject.BaseType == FieldBaseType.String;
-            aDisplayFormat.Enabled = (_FieldObject.BaseType == FieldBaseType.Number ||
-                                      _FieldObject.BaseType == FieldBaseType.Number) ||
+            aDisplayFormat.Enabled = _FieldObject.BaseType == FieldBaseType.Number ||
                                      _FieldObject.BaseType == FieldBaseType.String;
         }
 

@@ -234,12 +234,12 @@ namespace EvlaVia.BookWindows.Plugin.Mining {
 
             this.aPivotGrid.DataSource = this._DataView;
 
-            // Blob and Binary fields get no pivot field. Every other field starts out hidden, and
+            // Image fields get no pivot field. Every other field starts out hidden, and
             // only the first field of each kind is shown. The first String field goes to the
             // column area, the first DateTime field to the row area and the first Number field to
             // the data area.
             foreach (FieldObject oFI in this._PluginData.Table.FieldCollection) {
-                if (oFI.BaseType == FieldBaseType.Image || oFI.BaseType == FieldBaseType.Image)
+                if (oFI.BaseType == FieldBaseType.Image)
                     continue;
 
                 PivotGridField vField = this.aPivotGrid.Fields.Add(oFI.Name, PivotArea.ColumnArea);
