@@ -101,11 +101,8 @@ namespace DevExpress.Skins
         public static SkinManager Default { get { return _Default; } }
         public SkinContainerCollection Skins { get; } = new SkinContainerCollection();
 
-        /// <summary>Whether skinned form borders are on (stored only).</summary>
-        public static bool AllowFormSkins { get; private set; }
-
-        /// <summary>Turns on skinned form borders where the system is older than Vista (stored only).</summary>
-        public static void EnableFormSkinsIfNotVista() { if (Environment.OSVersion.Platform != PlatformID.Win32NT || Environment.OSVersion.Version.Major < 6) AllowFormSkins = true; }
+        /// <summary>Turns on skinned form borders where the system is older than Vista (nothing to do: the stand-in draws no form skins).</summary>
+        public static void EnableFormSkinsIfNotVista() { }
     }
 
     /// <summary>

@@ -161,16 +161,4 @@ namespace DevExpress.Utils.Menu
             CreateContextMenu().Show(pControl, pPosition);
         }
     }
-
-    /// <summary>
-    /// Shows popup menus.
-    /// </summary>
-    public static class MenuManagerHelper
-    {
-        /// <summary>Shows a popup menu at a point of a control.</summary>
-        public static void ShowMenu(DXPopupMenu pMenu, Control pControl, Point pPosition)
-        {
-            pMenu?.ShowPopup(pControl, pPosition);
-        }
-    }
 }

@@ -224,13 +224,6 @@ namespace DevExpress.Utils
     }
 
     /// <summary>
-    /// A separator line in a SuperToolTip.
-    /// </summary>
-    public class ToolTipSeparatorItem : BaseToolTipItem
-    {
-    }
-
-    /// <summary>
     /// The entries of a SuperToolTip, in order.
     /// </summary>
     public class ToolTipItemCollection : List<BaseToolTipItem>

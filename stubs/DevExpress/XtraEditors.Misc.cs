@@ -433,11 +433,8 @@ namespace DevExpress.XtraEditors.Design
 
 namespace DevExpress.XtraEditors.ViewInfo
 {
-    /// <summary>Where an editor is drawn: the editor and its bounds.</summary>
+    /// <summary>Where an editor is drawn (the project imports this namespace and calls nothing else of it).</summary>
     public class BaseEditViewInfo
     {
-        public BaseEditViewInfo(BaseEdit pEditor) { Editor = pEditor; }
-        public BaseEdit Editor { get; }
-        public Rectangle Bounds => Editor.Bounds;
     }
 }

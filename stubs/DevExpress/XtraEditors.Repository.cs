@@ -433,10 +433,4 @@ namespace DevExpress.XtraEditors.Repository
     {
         public void AddRange(RepositoryItem[] pItems) { foreach (RepositoryItem i in pItems) Add(i); }
     }
-
-    /// <summary>A component that holds repository items to share among controls.</summary>
-    public class PersistentRepository : Component
-    {
-        public RepositoryItemCollection Items { get; } = new RepositoryItemCollection();
-    }
 }
