@@ -58,20 +58,10 @@ namespace DevExpress.XtraBars.Ribbon
     }
 
     /// <summary>The items of a gallery group.</summary>
-    public class GalleryItemCollection : CollectionBase
+    public class GalleryItemCollection : RibbonPartCollection<GalleryItem>
     {
         private readonly GalleryItemGroup _Group;
         internal GalleryItemCollection(GalleryItemGroup pGroup) { _Group = pGroup; }
-        public GalleryItem this[int pIndex] { get { return (GalleryItem)List[pIndex]; } }
-        public int Add(GalleryItem pItem) { return List.Add(pItem); }
-        public void AddRange(GalleryItem[] pItems)
-        {
-            foreach (GalleryItem _Item in pItems) List.Add(_Item);
-        }
-        public void Insert(int pIndex, GalleryItem pItem) { List.Insert(pIndex, pItem); }
-        public void Remove(GalleryItem pItem) { if (List.Contains(pItem)) List.Remove(pItem); }
-        public int IndexOf(GalleryItem pItem) { return List.IndexOf(pItem); }
-        public bool Contains(GalleryItem pItem) { return List.Contains(pItem); }
         protected override void OnInsertComplete(int pIndex, object pValue) { ((GalleryItem)pValue).GalleryGroup = _Group; _Group.Gallery?.OnChanged(); }
         protected override void OnRemoveComplete(int pIndex, object pValue) { _Group.Gallery?.OnChanged(); }
         protected override void OnClearComplete() { _Group.Gallery?.OnChanged(); }
@@ -90,18 +80,10 @@ namespace DevExpress.XtraBars.Ribbon
     }
 
     /// <summary>The groups of a gallery.</summary>
-    public class GalleryItemGroupCollection : CollectionBase
+    public class GalleryItemGroupCollection : RibbonPartCollection<GalleryItemGroup>
     {
         private readonly BaseGallery _Gallery;
         internal GalleryItemGroupCollection(BaseGallery pGallery) { _Gallery = pGallery; }
-        public GalleryItemGroup this[int pIndex] { get { return (GalleryItemGroup)List[pIndex]; } }
-        public int Add(GalleryItemGroup pGroup) { return List.Add(pGroup); }
-        public void AddRange(GalleryItemGroup[] pGroups)
-        {
-            foreach (GalleryItemGroup _Group in pGroups) List.Add(_Group);
-        }
-        public void Remove(GalleryItemGroup pGroup) { if (List.Contains(pGroup)) List.Remove(pGroup); }
-        public int IndexOf(GalleryItemGroup pGroup) { return List.IndexOf(pGroup); }
         protected override void OnInsertComplete(int pIndex, object pValue) { ((GalleryItemGroup)pValue).Gallery = _Gallery; _Gallery.OnChanged(); }
         protected override void OnRemoveComplete(int pIndex, object pValue) { _Gallery.OnChanged(); }
         protected override void OnClearComplete() { _Gallery.OnChanged(); }
@@ -282,19 +264,12 @@ namespace DevExpress.XtraBars
 
         internal override ToolStripItem CreateToolStripItem(BarItemLink pLink, bool pInMenu)
         {
-            ToolStripDropDownItem _Tool = pInMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
-            BindToolItem(_Tool, pLink);
-            _Tool.DropDownItems.Add(new ToolStripMenuItem("..."));
-            _Tool.DropDownOpening += (s, e) =>
+            return CreateDropDownTool(pLink, pInMenu, () =>
             {
                 PerformClick(pLink);
                 InDropDownGallery _Popup = new InDropDownGallery { ItemCheckMode = Gallery.ItemCheckMode, ShowItemText = Gallery.ShowItemText };
                 GalleryInitDropDownGallery?.Invoke(this, new InplaceGalleryEventArgs(_Popup, this));
-                BarImages.Clear(_Tool.DropDownItems);
-                Gallery.Fill(_Tool.DropDownItems);
-                if (_Tool.DropDownItems.Count == 0) _Tool.DropDownItems.Add(new ToolStripMenuItem("(empty)") { Enabled = false });
-            };
-            return _Tool;
+            }, Gallery.Fill);
         }
     }
 }

@@ -16,22 +16,27 @@ namespace DevExpress.XtraBars.Ribbon
     public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
     public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages }
 
+    /// <summary>A typed list of ribbon or gallery parts (pages, groups, items); the derived list tells its owner of changes.</summary>
+    public abstract class RibbonPartCollection<T> : CollectionBase
+    {
+        public T this[int pIndex] { get { return (T)List[pIndex]; } }
+        public int Add(T pPart) { return List.Add(pPart); }
+        public void AddRange(T[] pParts)
+        {
+            foreach (T _Part in pParts) List.Add(_Part);
+        }
+        public void Insert(int pIndex, T pPart) { List.Insert(pIndex, pPart); }
+        public void Remove(T pPart) { if (List.Contains(pPart)) List.Remove(pPart); }
+        public bool Contains(T pPart) { return List.Contains(pPart); }
+        public int IndexOf(T pPart) { return List.IndexOf(pPart); }
+    }
+
     /// <summary>The pages of a ribbon or page category.</summary>
-    public class RibbonPageCollection : CollectionBase
+    public class RibbonPageCollection : RibbonPartCollection<RibbonPage>
     {
         internal event EventHandler Changed;
         internal RibbonControl Ribbon { get; set; }
-        public RibbonPage this[int pIndex] { get { return (RibbonPage)List[pIndex]; } }
         public RibbonPage this[string pText] { get { return InnerList.Cast<RibbonPage>().FirstOrDefault(p => p.Text == pText); } }
-        public int Add(RibbonPage pPage) { return List.Add(pPage); }
-        public void AddRange(RibbonPage[] pPages)
-        {
-            foreach (RibbonPage _Page in pPages) List.Add(_Page);
-        }
-        public void Insert(int pIndex, RibbonPage pPage) { List.Insert(pIndex, pPage); }
-        public void Remove(RibbonPage pPage) { if (List.Contains(pPage)) List.Remove(pPage); }
-        public bool Contains(RibbonPage pPage) { return List.Contains(pPage); }
-        public int IndexOf(RibbonPage pPage) { return List.IndexOf(pPage); }
         protected override void OnInsertComplete(int pIndex, object pValue) { ((RibbonPage)pValue).Ribbon = Ribbon; Changed?.Invoke(this, EventArgs.Empty); }
         protected override void OnRemoveComplete(int pIndex, object pValue) { Changed?.Invoke(this, EventArgs.Empty); }
         protected override void OnClearComplete() { Changed?.Invoke(this, EventArgs.Empty); }
@@ -60,20 +65,11 @@ namespace DevExpress.XtraBars.Ribbon
     }
 
     /// <summary>The groups of a page.</summary>
-    public class RibbonPageGroupCollection : CollectionBase
+    public class RibbonPageGroupCollection : RibbonPartCollection<RibbonPageGroup>
     {
         private readonly RibbonPage _Page;
         internal RibbonPageGroupCollection(RibbonPage pPage) { _Page = pPage; }
-        public RibbonPageGroup this[int pIndex] { get { return (RibbonPageGroup)List[pIndex]; } }
         public RibbonPageGroup this[string pText] { get { return InnerList.Cast<RibbonPageGroup>().FirstOrDefault(g => g.Text == pText); } }
-        public int Add(RibbonPageGroup pGroup) { return List.Add(pGroup); }
-        public void AddRange(RibbonPageGroup[] pGroups)
-        {
-            foreach (RibbonPageGroup _Group in pGroups) List.Add(_Group);
-        }
-        public void Insert(int pIndex, RibbonPageGroup pGroup) { List.Insert(pIndex, pGroup); }
-        public void Remove(RibbonPageGroup pGroup) { if (List.Contains(pGroup)) List.Remove(pGroup); }
-        public bool Contains(RibbonPageGroup pGroup) { return List.Contains(pGroup); }
         protected override void OnInsertComplete(int pIndex, object pValue) { ((RibbonPageGroup)pValue).Page = _Page; _Page.RaiseChanged(); }
         protected override void OnRemoveComplete(int pIndex, object pValue) { _Page.RaiseChanged(); }
     }
@@ -98,7 +94,6 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPage Page { get; internal set; }
         public RibbonControl Ribbon { get { return Page?.Ribbon; } }
         public BarItemLinkCollection ItemLinks { get { return _ItemLinks; } }
-        /// <summary>Raises CaptionButtonClick as the group's caption button does.</summary>
     }
 
     /// <summary>A set of pages (contextual or merged).</summary>
@@ -336,20 +331,16 @@ namespace DevExpress.XtraBars.Ribbon
         private ToolStripMenuItem CreatePageMenu(RibbonPage pPage)
         {
             ToolStripMenuItem _Menu = new ToolStripMenuItem(pPage.Text) { Tag = pPage };
-            _Menu.DropDownItems.Add(new ToolStripMenuItem("..."));
-            _Menu.DropDownOpening += (s, e) =>
+            BarImages.FillOnOpening(_Menu, () => SelectedPage = pPage, pTarget =>
             {
-                SelectedPage = pPage;
-                BarImages.Clear(_Menu.DropDownItems);
                 foreach (RibbonPageGroup _Group in pPage.Groups)
                 {
                     if (!_Group.Visible) continue;
-                    if (_Menu.DropDownItems.Count > 0) _Menu.DropDownItems.Add(new ToolStripSeparator());
-                    if (!string.IsNullOrEmpty(_Group.Text)) _Menu.DropDownItems.Add(new ToolStripLabel(_Group.Text) { Font = new Font(_Menu.Font, FontStyle.Bold) });
-                    _Group.ItemLinks.Fill(_Menu.DropDownItems, true);
+                    if (pTarget.Count > 0) pTarget.Add(new ToolStripSeparator());
+                    if (!string.IsNullOrEmpty(_Group.Text)) pTarget.Add(new ToolStripLabel(_Group.Text) { Font = new Font(_Menu.Font, FontStyle.Bold) });
+                    _Group.ItemLinks.Fill(pTarget, true);
                 }
-                if (_Menu.DropDownItems.Count == 0) _Menu.DropDownItems.Add(new ToolStripMenuItem("(empty)") { Enabled = false });
-            };
+            });
             return _Menu;
         }
 

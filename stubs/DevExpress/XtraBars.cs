@@ -136,6 +136,15 @@ namespace DevExpress.XtraBars
             return _Item;
         }
 
+        /// <summary>Makes the menu item (in a menu) or drop-down button (on a bar) of this item, whose drop-down BarImages.FillOnOpening makes anew.</summary>
+        internal ToolStripDropDownItem CreateDropDownTool(BarItemLink pLink, bool pInMenu, Action pOpening, Action<ToolStripItemCollection> pFill)
+        {
+            ToolStripDropDownItem _Tool = pInMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
+            BindToolItem(_Tool, pLink);
+            BarImages.FillOnOpening(_Tool, pOpening, pFill);
+            return _Tool;
+        }
+
         internal void BindToolItem(ToolStripItem pTool, BarItemLink pLink)
         {
             EventHandler _Update = (s, e) => UpdateToolItem(pTool, pLink);
@@ -185,9 +194,22 @@ namespace DevExpress.XtraBars
         }
     }
 
-    /// <summary>Helpers of the ToolStrip views: images by index, emptying a drop-down.</summary>
+    /// <summary>Helpers of the ToolStrip views: images by index, emptying and refilling a drop-down.</summary>
     internal static class BarImages
     {
+        /// <summary>Gives pTool a placeholder entry; each time it opens, runs pOpening, empties it, refills it through pFill and shows "(empty)" when nothing came.</summary>
+        public static void FillOnOpening(ToolStripDropDownItem pTool, Action pOpening, Action<ToolStripItemCollection> pFill)
+        {
+            pTool.DropDownItems.Add(new ToolStripMenuItem("..."));
+            pTool.DropDownOpening += (s, e) =>
+            {
+                pOpening?.Invoke();
+                Clear(pTool.DropDownItems);
+                pFill(pTool.DropDownItems);
+                if (pTool.DropDownItems.Count == 0) pTool.DropDownItems.Add(new ToolStripMenuItem("(empty)") { Enabled = false });
+            };
+        }
+
         /// <summary>Disposes the ToolStrip items of a collection, which unhooks them from their bar items.</summary>
         public static void Clear(ToolStripItemCollection pItems)
         {
@@ -512,18 +534,11 @@ namespace DevExpress.XtraBars
 
         internal override ToolStripItem CreateToolStripItem(BarItemLink pLink, bool pInMenu)
         {
-            ToolStripDropDownItem _Tool = pInMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
-            BindToolItem(_Tool, pLink);
-            _Tool.DropDownItems.Add(new ToolStripMenuItem("..."));
-            _Tool.DropDownOpening += (s, e) =>
+            return CreateDropDownTool(pLink, pInMenu, () =>
             {
                 GetItemData?.Invoke(this, EventArgs.Empty);
                 Popup?.Invoke(this, EventArgs.Empty);
-                BarImages.Clear(_Tool.DropDownItems);
-                _ItemLinks.Fill(_Tool.DropDownItems, true);
-                if (_Tool.DropDownItems.Count == 0) _Tool.DropDownItems.Add(new ToolStripMenuItem("(empty)") { Enabled = false });
-            };
-            return _Tool;
+            }, pTarget => _ItemLinks.Fill(pTarget, true));
         }
     }
 
@@ -553,28 +568,21 @@ namespace DevExpress.XtraBars
 
         internal override ToolStripItem CreateToolStripItem(BarItemLink pLink, bool pInMenu)
         {
-            ToolStripDropDownItem _Tool = pInMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
-            BindToolItem(_Tool, pLink);
-            _Tool.DropDownItems.Add(new ToolStripMenuItem("..."));
-            _Tool.DropDownOpening += (s, e) =>
+            return CreateDropDownTool(pLink, pInMenu, () => GetItemData?.Invoke(this, EventArgs.Empty), pTarget =>
             {
-                GetItemData?.Invoke(this, EventArgs.Empty);
-                BarImages.Clear(_Tool.DropDownItems);
                 for (int i = 0; i < Strings.Count; i++)
                 {
                     int _Index = i;
                     ToolStripMenuItem _Entry = new ToolStripMenuItem(Strings[i]) { Checked = ShowChecks && i == ItemIndex };
-                    _Entry.Click += (s2, e2) =>
+                    _Entry.Click += (s, e) =>
                     {
                         ItemIndex = _Index;
                         ListItemClick?.Invoke(this, new ListItemClickEventArgs(_Index));
                         PerformClick(pLink);
                     };
-                    _Tool.DropDownItems.Add(_Entry);
+                    pTarget.Add(_Entry);
                 }
-                if (_Tool.DropDownItems.Count == 0) _Tool.DropDownItems.Add(new ToolStripMenuItem("(empty)") { Enabled = false });
-            };
-            return _Tool;
+            });
         }
     }
 
