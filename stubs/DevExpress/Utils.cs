@@ -70,14 +70,7 @@ namespace DevExpress.Utils
         /// <summary>The image set directly, else the ImageIndex entry of ImageList.</summary>
         public Image Image
         {
-            get
-            {
-                if (_Image != null || _ImageIndex < 0) return _Image;
-                ImageCollection _Collection = ImageList as ImageCollection;
-                if (_Collection != null) return _Collection.Images[_ImageIndex];
-                System.Windows.Forms.ImageList _List = ImageList as System.Windows.Forms.ImageList;
-                return _List != null && _ImageIndex < _List.Images.Count ? _List.Images[_ImageIndex] : null;
-            }
+            get { return _Image ?? ImageLists.Get(ImageList, _ImageIndex); }
             set { _Image = value; Options.UseImage = value != null; }
         }
 
@@ -305,6 +298,19 @@ namespace DevExpress.Utils
     #endregion
 
     #region Images
+    /// <summary>Images from an ImageCollection or an ImageList.</summary>
+    internal static class ImageLists
+    {
+        /// <summary>The image at pIndex of pList (null: none).</summary>
+        public static Image Get(object pList, int pIndex)
+        {
+            if (pIndex < 0) return null;
+            if (pList is ImageCollection collection) return collection.Images[pIndex];
+            if (pList is ImageList list && pIndex < list.Images.Count) return list.Images[pIndex];
+            return null;
+        }
+    }
+
     /// <summary>
     /// The image stream a designer resource holds for an ImageCollection.
     /// </summary>

@@ -24,7 +24,7 @@ namespace DevExpress.XtraEditors
             EventHandler boxChanged = (s, e) =>
             {
                 if (_Updating) return;
-                if (Properties.ReadOnly) { ShowValueSilently(); return; }
+                if (Properties.ReadOnly) { UpdateInner(); return; }
                 UserChanged(StateToValue(_Box.CheckState));
             };
             _Box.CheckedChanged += boxChanged;
@@ -52,13 +52,6 @@ namespace DevExpress.XtraEditors
             return pState == CheckState.Checked ? true : pState == CheckState.Unchecked ? (object)false : null;
         }
 
-        private void ShowValueSilently()
-        {
-            _Updating = true;
-            try { ShowValue(EditValue); }
-            finally { _Updating = false; }
-        }
-
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
@@ -79,7 +72,7 @@ namespace DevExpress.XtraEditors
             _Box.Text = Properties.Caption;
             _Box.ThreeState = Properties.AllowGrayed;
             _Box.AutoCheck = !Properties.ReadOnly;
-            ShowValueSilently();
+            UpdateInner();
         }
     }
 
@@ -418,7 +411,7 @@ namespace DevExpress.XtraEditors
         protected CalcEdit(TextBox pBox) : base(pBox)
         {
             _Box = pBox;
-            _Box.Validated += (s, e) => UpdateInnerText();
+            _Box.Validated += (s, e) => UpdateInner();
             SetEditValue(0m, true);
         }
 
@@ -435,13 +428,6 @@ namespace DevExpress.XtraEditors
         protected override object TextToValue(string pText)
         {
             return decimal.TryParse(pText, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out decimal value) ? value : 0m;
-        }
-
-        private void UpdateInnerText()
-        {
-            _Updating = true;
-            try { ShowValue(EditValue); }
-            finally { _Updating = false; }
         }
 
         protected override void ShowValue(object pValue)

@@ -183,7 +183,7 @@ namespace DevExpress.XtraEditors
         private void AddButton(NavigatorButtonBase pButton, string pGlyph)
         {
             if (!pButton.Visible) return;
-            Image image = ImageLists.Get(Buttons.ImageList, pButton.ImageIndex);
+            Image image = DevExpress.Utils.ImageLists.Get(Buttons.ImageList, pButton.ImageIndex);
             ToolStripButton item = new ToolStripButton(image == null ? pGlyph : "", image) { Enabled = pButton.Enabled && Enabled, ToolTipText = pButton.Hint, DisplayStyle = image == null ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.Image };
             item.Click += (s, e) => OnButtonClick(pButton);
             _Strip.Items.Add(item);

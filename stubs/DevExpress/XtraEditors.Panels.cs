@@ -65,7 +65,7 @@ namespace DevExpress.XtraEditors
 
         private void ShowListImage()
         {
-            if (_ImageList != null && _ImageIndex >= 0) Image = ImageLists.Get(_ImageList, _ImageIndex);
+            if (_ImageList != null && _ImageIndex >= 0) Image = DevExpress.Utils.ImageLists.Get(_ImageList, _ImageIndex);
         }
 
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ShowListImage(); }
@@ -289,19 +289,6 @@ namespace DevExpress.XtraEditors
                 try { SplitterDistance = distance; } catch (Exception) { }
                 _SplitterPosition = keep;
             }
-        }
-    }
-
-    /// <summary>Images from an ImageCollection or an ImageList.</summary>
-    internal static class ImageLists
-    {
-        /// <summary>The image at pIndex of pList (null: none).</summary>
-        public static Image Get(object pList, int pIndex)
-        {
-            if (pIndex < 0) return null;
-            if (pList is DevExpress.Utils.ImageCollection collection) return collection.Images[pIndex];
-            if (pList is ImageList list && pIndex < list.Images.Count) return list.Images[pIndex];
-            return null;
         }
     }
 }

@@ -158,7 +158,8 @@ namespace DevExpress.XtraEditors
             OnTextChanged(EventArgs.Empty);
         }
 
-        private void UpdateInner()
+        /// <summary>Shows the value in the inner control without taking it back as the user's change.</summary>
+        protected void UpdateInner()
         {
             _Updating = true;
             try { ShowValue(_EditValue); }
