@@ -183,7 +183,7 @@ namespace DevExpress.XtraEditors
         private void AddButton(NavigatorButtonBase pButton, string pGlyph)
         {
             if (!pButton.Visible) return;
-            Image image = ImageLists.Get(Buttons.ImageList, pButton.ImageIndex);
+            Image image = DevExpress.Utils.ImageLists.Get(Buttons.ImageList, pButton.ImageIndex);
             ToolStripButton item = new ToolStripButton(image == null ? pGlyph : "", image) { Enabled = pButton.Enabled && Enabled, ToolTipText = pButton.Hint, DisplayStyle = image == null ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.Image };
             item.Click += (s, e) => OnButtonClick(pButton);
             _Strip.Items.Add(item);
@@ -433,11 +433,8 @@ namespace DevExpress.XtraEditors.Design
 
 namespace DevExpress.XtraEditors.ViewInfo
 {
-    /// <summary>Where an editor is drawn: the editor and its bounds.</summary>
+    /// <summary>Where an editor is drawn (the project imports this namespace and calls nothing else of it).</summary>
     public class BaseEditViewInfo
     {
-        public BaseEditViewInfo(BaseEdit pEditor) { Editor = pEditor; }
-        public BaseEdit Editor { get; }
-        public Rectangle Bounds => Editor.Bounds;
     }
 }
