@@ -1,4 +1,4 @@
-// Stand-in for DevExpress DevExpress.Office and DevExpress.Office.Utils (not served here): document units and their conversion.
+// Stand-in for DevExpress DevExpress.Office and DevExpress.Office.Utils (not served here): document units; the project imports the conversions namespace and calls none of it.
 namespace DevExpress.Office
 {
     /// <summary>Units of a document (the project imports this namespace and calls nothing else of it).</summary>
