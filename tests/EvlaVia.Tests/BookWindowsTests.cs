@@ -60,11 +60,7 @@ namespace EvlaVia.Tests
         // Opens the table as a click in the book panel does and returns the panel of its window.
         private TableControlPanel OpenTablePanel(BaseBookRibbonForm pForm, string pCaption)
         {
-            var _Table = pForm.BookObject.TableCollection.Single(_Item => _Item.Caption == pCaption);
-            pForm.OpenTable(_Table);
-            var _Child = pForm.GetChildForm(new BookPanel.PanelItem(_Table).GetMD5String());
-            _Controls.Add(_Child);
-            return (TableControlPanel)_Child.GetBaseControl();
+            return (TableControlPanel)TestBooks.OpenTableWindow(pForm, pForm.BookObject.TableCollection.Single(_Item => _Item.Caption == pCaption), _Controls).GetBaseControl();
         }
 
         // The Find/Replace window of a panel. Its ribbon item is behind the Professional licence check, which a trial refuses (with a dialog), so the window is joined to the panel as that item's handler joins it.
@@ -79,19 +75,6 @@ namespace EvlaVia.Tests
             TestBooks.Get<TextBox>(_Search, "aFindText").Text = pFind;
             TestBooks.Get<TextBox>(_Search, "aReplaceText").Text = pReplace;
             return _Search;
-        }
-
-        private static void Press(Control pParent, string pText)
-        {
-            Func<Control, IEnumerable<Control>> _All = null;
-            _All = _Control => _Control.Controls.Cast<Control>().SelectMany(_Child => new[] { _Child }.Concat(_All(_Child)));
-            _All(pParent).OfType<Button>().Single(_Button => _Button.Text == pText).PerformClick();
-        }
-
-        private static List<DataRow> ReadRows(BaseBookRibbonForm pForm, string pCaption)
-        {
-            var _Table = pForm.BookObject.GetTableObject(pForm.Connection, pForm.BookObject.TableCollection.Single(_Item => _Item.Caption == pCaption).ID, true);
-            return pForm.Connection.ReadTableData(_Table).Rows.Cast<DataRow>().OrderBy(_Row => (long)_Row[BookObject.FieldNameAutoID]).ToList();
         }
 
         // A protected book (the admin password stored as the password job stores it), a user who may only read the table, and a user switched off as the Authorization window's Enable item does.
@@ -132,7 +115,7 @@ namespace EvlaVia.Tests
                 _Editor.SaveEdit();
             }
 
-            var _Row = Assert.Single(ReadRows(_Form, "Contacts"));
+            var _Row = Assert.Single(TestBooks.ReadRows(_Form, "Contacts"));
             Assert.Equal("Ada", _Row["Name"]);
             Assert.Equal(new[] { (long)_Row[BookObject.FieldNameAutoID] }, _Form.Connection.GetTagList()["friend"].Values.Single());
         }
@@ -162,9 +145,9 @@ namespace EvlaVia.Tests
             var _Form = OpenBookForm(NewBook("Replace", "Notes", "Text", "|old road", "bold|new", "|Old town"));
             var _Search = OpenSearch(_Form, OpenTablePanel(_Form, "Notes"), "old", "main");
             TestBooks.Get<CheckBox>(_Search, "aSearchTag").Checked = true;
-            Press(_Search, "Replace All");
+            TestBooks.FindButton(_Search, "Replace All").PerformClick();
 
-            Assert.Equal(new object[] { "main road", "new", "main town" }, ReadRows(_Form, "Notes").Select(_Row => _Row["Text"]));
+            Assert.Equal(new object[] { "main road", "new", "main town" }, TestBooks.ReadRows(_Form, "Notes").Select(_Row => _Row["Text"]));
             Assert.Equal(new[] { "bmain" }, _Form.Connection.GetTagList().Keys);
         }
 
@@ -311,16 +294,16 @@ namespace EvlaVia.Tests
         {
             var _Form = OpenBookForm(NewBook("Find", "Notes", "Text", "|old road", "|Old town"));
             var _Search = OpenSearch(_Form, OpenTablePanel(_Form, "Notes"), "old", "new");
-            Press(_Search, "Find Next");
-            Press(_Search, "Replace");
+            TestBooks.FindButton(_Search, "Find Next").PerformClick();
+            TestBooks.FindButton(_Search, "Replace").PerformClick();
 
-            Assert.Equal(new object[] { "new road", "Old town" }, ReadRows(_Form, "Notes").Select(_Row => _Row["Text"]));
+            Assert.Equal(new object[] { "new road", "Old town" }, TestBooks.ReadRows(_Form, "Notes").Select(_Row => _Row["Text"]));
             var _Log = TestBooks.Get<ListBox>(_Search, "aLog").Items;
             Assert.Equal(new[] { "Found - Text: old road", "Replaced - Text: old road", "Found - Text: Old town" }, _Log.Cast<string>());
 
             TestBooks.Get<CheckBox>(_Search, "aRegularExpression").Checked = true;
             TestBooks.Get<TextBox>(_Search, "aFindText").Text = "([";
-            Press(_Search, "Find Next");
+            TestBooks.FindButton(_Search, "Find Next").PerformClick();
             Assert.Contains(_Log.Cast<string>().Skip(3), _Line => _Line.StartsWith("Regular Expression Error:"));
         }
     }

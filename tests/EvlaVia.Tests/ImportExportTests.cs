@@ -60,41 +60,20 @@ namespace EvlaVia.Tests
         {
             var _Table = pForm.BookObject.TableCollection.Single(_Item => _Item.Caption == pCaption);
             TestBooks.Field(pForm, "_PanelItem").SetValue(pForm, new BookPanel.PanelItem(_Table));
-            pForm.OpenTable(_Table);
-            var _Child = pForm.GetChildForm(new BookPanel.PanelItem(_Table).GetMD5String());
-            _Controls.Add(_Child);
-            return (TableControlPanel)_Child.GetBaseControl();
+            return (TableControlPanel)TestBooks.OpenTableWindow(pForm, _Table, _Controls).GetBaseControl();
         }
 
-        private static List<DataRow> ReadRows(BaseBookRibbonForm pForm, string pCaption)
-        {
-            var _Table = pForm.BookObject.GetTableObject(pForm.Connection, pForm.BookObject.TableCollection.Single(_Item => _Item.Caption == pCaption).ID, true);
-            return pForm.Connection.ReadTableData(_Table).Rows.Cast<DataRow>().OrderBy(_Row => (long)_Row[BookObject.FieldNameAutoID]).ToList();
-        }
-
-        // Runs pAction with every modal window it opens handed to pAnswer once (from the message loop, so that a window
-        // the answer opens is answered too); the messages of the program's message windows are noted and returned.
+        // Runs pAction with every modal window it opens handed to pAnswer once (as TestBooks.AnswerModals); the messages
+        // of the program's message windows are noted and returned.
         private static List<string> AnswerModals(Action pAction, Action<Form> pAnswer)
         {
             var _Messages = new List<string>();
-            var _Answered = new HashSet<Form>();
-            var _Guard = TestBooks.WatchModals(100, _Modal =>
+            TestBooks.AnswerModals(pAction, _Modal =>
             {
-                if (_Modal.Visible && _Answered.Add(_Modal))
-                {
-                    if (_Modal is MessageDialog) _Messages.Add(((MessageDialog)_Modal).Message);
-                    if (_Modal is BookWindows.Utils.MessageBox) _Messages.Add(((BookWindows.Utils.MessageBox)_Modal).Message);
-                    _Modal.BeginInvoke(new Action(() => pAnswer(_Modal)));
-                }
+                if (_Modal is MessageDialog) _Messages.Add(((MessageDialog)_Modal).Message);
+                if (_Modal is BookWindows.Utils.MessageBox) _Messages.Add(((BookWindows.Utils.MessageBox)_Modal).Message);
+                pAnswer(_Modal);
             });
-            try
-            {
-                pAction();
-            }
-            finally
-            {
-                _Guard.Dispose();
-            }
             return _Messages;
         }
 
@@ -102,11 +81,9 @@ namespace EvlaVia.Tests
         // as a click does) and returns the last.
         private static ToolStripDropDownItem OpenMenu(Form pForm, params string[] pPath)
         {
-            Func<Control, IEnumerable<Control>> _Children = null;
-            _Children = _Control => _Control.Controls.Cast<Control>().SelectMany(_Child => new[] { _Child }.Concat(_Children(_Child)));
             Func<IEnumerable<ToolStripItem>, IEnumerable<ToolStripItem>> _All = null;
             _All = _Items => _Items.SelectMany(_Item => new[] { _Item }.Concat(_Item is ToolStripDropDownItem ? _All(((ToolStripDropDownItem)_Item).DropDownItems.Cast<ToolStripItem>()) : new ToolStripItem[0]));
-            IEnumerable<ToolStripItem> _Current = _Children(pForm).OfType<ToolStrip>().SelectMany(_Strip => _Strip.Items.Cast<ToolStripItem>());
+            IEnumerable<ToolStripItem> _Current = TestBooks.Descendants(pForm).OfType<ToolStrip>().SelectMany(_Strip => _Strip.Items.Cast<ToolStripItem>());
             ToolStripDropDownItem _Menu = null;
             foreach (string _Text in pPath)
             {
@@ -150,7 +127,7 @@ namespace EvlaVia.Tests
             Assert.Equal(new[] { BookObject.FieldNameTag, "Name", "City" }, _Read.Columns.Cast<DataColumn>().Select(_Column => _Column.ColumnName));
             _Messages = AnswerModals(() => TestBooks.Call(_Import, "StartImport"), Accept);
             Assert.Equal(new[] { "Import finished. Total 3 record(s) imported." }, _Messages);
-            Assert.Equal(new[] { "Ann Oslo", "Ben Rome", "Cid Lima", "Ann Oslo", "Ben Rome", "Cid Lima" }, ReadRows(_Other, "Items").Select(_Row => _Row["Name"] + " " + _Row["City"]));
+            Assert.Equal(new[] { "Ann Oslo", "Ben Rome", "Cid Lima", "Ann Oslo", "Ben Rome", "Cid Lima" }, TestBooks.ReadRows(_Other, "Items").Select(_Row => _Row["Name"] + " " + _Row["City"]));
         }
 
         [Fact]
@@ -179,7 +156,7 @@ namespace EvlaVia.Tests
             });
 
             Assert.Equal(new[] { "Do you want to import the data?", "Import data is successful!" }, _Messages);
-            Assert.Equal(new[] { "Ada|", "Bob|", "Cy|", "Dee|dee@example.org", "Eve|eve@example.org" }, ReadRows(_Form, "Contacts").Select(_Row => _Row["Name"] + "|" + _Row["Email"]));
+            Assert.Equal(new[] { "Ada|", "Bob|", "Cy|", "Dee|dee@example.org", "Eve|eve@example.org" }, TestBooks.ReadRows(_Form, "Contacts").Select(_Row => _Row["Name"] + "|" + _Row["Email"]));
         }
 
         [Fact]

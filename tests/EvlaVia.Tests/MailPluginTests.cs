@@ -141,10 +141,7 @@ namespace EvlaVia.Tests
             var _Form = TestBooks.OpenBookForm(_Path, _Controls);
             _Form.Show();
             var _Table = _Form.BookObject.TableCollection.Single();
-            _Form.OpenTable(_Table);
-            var _Child = _Form.GetChildForm(new BookPanel.PanelItem(_Table).GetMD5String());
-            _Controls.Add(_Child);
-            var _Panel = (TableControlPanel)_Child.GetBaseControl();
+            var _Panel = (TableControlPanel)TestBooks.OpenTableWindow(_Form, _Table, _Controls).GetBaseControl();
             var _Grid = TestBooks.Get<GridLayoutControl>(_Panel, "aMainGrid");
             var _View = TestBooks.Get<DevExpress.XtraGrid.Views.Grid.GridView>(_Grid, "aMainGridView");
             foreach (string _Product in new[] { "Pen", "Ink", "Pad" })

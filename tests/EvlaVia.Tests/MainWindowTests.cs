@@ -47,8 +47,7 @@ namespace EvlaVia.Tests
         public void Dispose()
         {
             _Guard.Dispose();
-            // BookForm leaves the channel's events as its FormClosed handler does; the template folder goes back to the options'.
-            _Controls.OfType<BookForm>().ToList().ForEach(_Form => TestBooks.Call(_Form, "OnBookFormClosed", _Form, new FormClosedEventArgs(CloseReason.None)));
+            // The template folder goes back to the options'.
             BookWindows.Common.Path.ChangePath();
             TestBooks.Clean(_Folder, _Recent, _Controls);
             Assert.True(_Stuck == null, "a dialog was left open: " + _Stuck);
@@ -70,25 +69,11 @@ namespace EvlaVia.Tests
         private static List<string> Click(BaseBookRibbonForm pForm, string pName, Func<Form, DialogResult> pAnswer)
         {
             var _Notes = new List<string>();
-            var _Answered = new HashSet<Form>();
-            var _Guard = TestBooks.WatchModals(100, _Modal =>
+            TestBooks.AnswerModals(() => TestBooks.Get<BarItem>(pForm, pName).PerformClick(), _Modal =>
             {
-                if (_Modal.Visible && _Answered.Add(_Modal))
-                {
-                    _Notes.Add(_Modal is MessageDialog ? ((MessageDialog)_Modal).Message : _Modal.Text);
-                    DialogResult _Result = pAnswer(_Modal);
-                    // Closed from the message loop, not inside this tick, so that the timer still runs under the next one.
-                    _Modal.BeginInvoke(new Action(() => _Modal.DialogResult = _Result));
-                }
+                _Notes.Add(_Modal is MessageDialog ? ((MessageDialog)_Modal).Message : _Modal.Text);
+                _Modal.DialogResult = pAnswer(_Modal);
             });
-            try
-            {
-                TestBooks.Get<BarItem>(pForm, pName).PerformClick();
-            }
-            finally
-            {
-                _Guard.Dispose();
-            }
             return _Notes;
         }
 
@@ -102,9 +87,7 @@ namespace EvlaVia.Tests
         // The book file read anew through the core: its tables and those in its recycle bin.
         private static string[][] ReadBook(string pPath)
         {
-            var _Connection = TestBooks.Connect(pPath);
-            var _Book = _Connection.Open();
-            _Connection.Close();
+            var _Book = TestBooks.ReadBook(pPath);
             return new[] { _Book.TableCollection.Select(_Table => _Table.Caption).ToArray(), _Book.RecycleTableCollection.Select(_Table => _Table.Caption).ToArray() };
         }
 

@@ -46,24 +46,11 @@ namespace EvlaVia.Tests
         // Clicks pItem with every modal window it opens noted by pNote, then cancelled (OK for a question), so that none blocks.
         private static void ClickThroughModals(BarItem pItem, Action<Form> pNote)
         {
-            var _Answered = new HashSet<Form>();
-            var _Guard = TestBooks.WatchModals(100, _Modal =>
+            TestBooks.AnswerModals(() => pItem.PerformClick(), _Modal =>
             {
-                if (_Modal.Visible && _Answered.Add(_Modal))
-                {
-                    pNote(_Modal);
-                    // Closed from the message loop, not inside this tick, so that the timer still runs under the question.
-                    _Modal.BeginInvoke(new Action(() => _Modal.DialogResult = _Modal is ImportForm || _Modal is MailMergeWriterForm ? DialogResult.Cancel : DialogResult.OK));
-                }
+                pNote(_Modal);
+                _Modal.DialogResult = _Modal is ImportForm || _Modal is MailMergeWriterForm ? DialogResult.Cancel : DialogResult.OK;
             });
-            try
-            {
-                pItem.PerformClick();
-            }
-            finally
-            {
-                _Guard.Dispose();
-            }
         }
 
         [Fact]
@@ -102,10 +89,7 @@ namespace EvlaVia.Tests
             // The user opens the table from the book panel, checks Bob's record, then moves the focus back to Ada's.
             var _Table = _Form.BookObject.TableCollection.Single();
             TestBooks.Field(_Form, "_PanelItem").SetValue(_Form, new BookPanel.PanelItem(_Table));
-            _Form.OpenTable(_Table);
-            var _Child = _Form.GetChildForm(new BookPanel.PanelItem(_Table).GetMD5String());
-            _Controls.Add(_Child);
-            var _Grid = TestBooks.Get<GridLayoutControl>(_Child.GetBaseControl(), "aMainGrid");
+            var _Grid = TestBooks.Get<GridLayoutControl>(TestBooks.OpenTableWindow(_Form, _Table, _Controls).GetBaseControl(), "aMainGrid");
             var _View = TestBooks.Get<DevExpress.XtraGrid.Views.Grid.GridView>(_Grid, "aMainGridView");
             _View.FocusedRowHandle = _Grid.GetFilteredRows().FindIndex(_Row => (string)_Row["Name"] == "Bob");
             _Grid.CheckFocusedRow();

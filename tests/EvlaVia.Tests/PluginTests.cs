@@ -54,10 +54,7 @@ namespace EvlaVia.Tests
         // The plugins of the book's table Sales as the book file holds them, read through a new connection.
         private static List<BasePluginObject> ReadPlugins(string pPath)
         {
-            var _Connection = TestBooks.Connect(pPath);
-            var _Book = _Connection.Open();
-            _Connection.Close();
-            return _Book.TableCollection.Single(_Table => _Table.Caption == "Sales").PluginDataCollection.ToList();
+            return TestBooks.ReadBook(pPath).TableCollection.Single(_Table => _Table.Caption == "Sales").PluginDataCollection.ToList();
         }
 
         // Runs pAction with the plugin designer window saved as the user saves it (its Save button, pSave), and the name
@@ -65,42 +62,24 @@ namespace EvlaVia.Tests
         private static List<string> SaveThroughDesigner(Action pAction, Action<IPluginDesigner> pSave, string pName)
         {
             var _Seen = new List<string>();
-            var _Answered = new HashSet<Form>();
-            var _Guard = TestBooks.WatchModals(100, _Modal =>
+            TestBooks.AnswerModals(pAction, _Modal =>
             {
-                if (!_Modal.Visible || !_Answered.Add(_Modal)) return;
                 _Seen.Add(_Modal.GetType().Name);
                 if (_Modal is BasePluginForm)
                 {
-                    _Modal.BeginInvoke(new Action(() => pSave(((BasePluginForm)_Modal).Designer)));
+                    pSave(((BasePluginForm)_Modal).Designer);
                 }
                 else if (_Modal is RenameForm)
                 {
                     ((RenameForm)_Modal).NameText = pName;
-                    _Modal.BeginInvoke(new Action(() => TestBooks.Get<SimpleButton>(_Modal, "aSave").PerformClick()));
+                    TestBooks.Get<SimpleButton>(_Modal, "aSave").PerformClick();
                 }
                 else
                 {
-                    _Modal.BeginInvoke(new Action(() => _Modal.DialogResult = DialogResult.Cancel));
+                    _Modal.DialogResult = DialogResult.Cancel;
                 }
             });
-            try
-            {
-                pAction();
-            }
-            finally
-            {
-                _Guard.Dispose();
-            }
             return _Seen;
-        }
-
-        // The control of pParent's children (at any depth) that is a button with the text pText.
-        private static Button FindButton(Control pParent, string pText)
-        {
-            Func<Control, IEnumerable<Control>> _All = null;
-            _All = _Control => _Control.Controls.Cast<Control>().SelectMany(_Child => new[] { _Child }.Concat(_All(_Child)));
-            return _All(pParent).OfType<Button>().Single(_Button => _Button.Text == pText);
         }
 
         [Fact]
@@ -137,14 +116,12 @@ namespace EvlaVia.Tests
             string _Path = NewSalesBook();
             var _Form = TestBooks.OpenBookForm(_Path, _Controls);
             var _Table = _Form.BookObject.TableCollection.Single();
-            _Form.OpenTable(_Table);
-            var _Child = _Form.GetChildForm(new BookPanel.PanelItem(_Table).GetMD5String());
-            _Controls.Add(_Child);
+            var _Child = TestBooks.OpenTableWindow(_Form, _Table, _Controls);
             var _Panel = (TableControlPanel)_Child.GetBaseControl();
 
             // The table panel's Add Report: the report designer opens, Save & Close, the name.
             Assert.Equal(new[] { "BasePluginForm", "RenameForm" }, SaveThroughDesigner(() => TestBooks.Get<BarButtonItem>(_Panel, "aReportAdd").PerformClick(),
-                _Designer => FindButton((Control)_Designer, "Save && Close").PerformClick(), "Sales Report"));
+                _Designer => TestBooks.FindButton((Control)_Designer, "Save && Close").PerformClick(), "Sales Report"));
             _Child.Dispose();
             _Form.Dispose();
 
@@ -154,9 +131,7 @@ namespace EvlaVia.Tests
             var _Report = Assert.Single(_Table.PluginDataCollection);
             Assert.IsType<ReportObject>(_Report);
             Assert.Equal("Sales Report", _Report.Caption);
-            _Form.OpenTable(_Table);
-            _Child = _Form.GetChildForm(new BookPanel.PanelItem(_Table).GetMD5String());
-            _Controls.Add(_Child);
+            _Child = TestBooks.OpenTableWindow(_Form, _Table, _Controls);
             _Panel = (TableControlPanel)_Child.GetBaseControl();
             var _Item = TestBooks.Get<BarSubItem>(_Panel, "aReportList").ItemLinks.Cast<BarItemLink>().Select(_Link => _Link.Item).Single(_Each => _Each.Caption == "Sales Report");
 
@@ -177,7 +152,7 @@ namespace EvlaVia.Tests
             var _Printed = (DataView)_Printout.DataSource;
             Assert.Equal(new[] { "North Pen 10", "North Pad 5" }, _Printed.Cast<DataRowView>().Select(_Row => string.Format("{0} {1} {2}", _Row["Region"], _Row["Product"], _Row["Amount"])));
             // Its Preview lays them out in the preview window.
-            FindButton((Control)_Window.Viewer, "Preview").PerformClick();
+            TestBooks.FindButton((Control)_Window.Viewer, "Preview").PerformClick();
             _Controls.Add(Application.OpenForms.Cast<Form>().Single(_Each => _Each.Text == "Print Preview"));
             // The detail line it printed last is the Pad record's, its string fields bound as well as its number.
             Assert.Equal(new[] { "North", "Pad", "5", "p@example.com" }, TestBooks.Get<DevExpress.XtraReports.UI.DetailBand>(_Printout, "Detail").Controls.Cast<DevExpress.XtraReports.UI.XRControl>().Select(_Control => _Control.Text));

@@ -49,11 +49,8 @@ namespace EvlaVia.Tests
         {
             _Guard.Dispose();
             // Disposed without closing: the windows leave the channel's events, and the table windows' panels the book's events, as their FormClosed handlers do.
-            _Disposables.OfType<BookForm>().ToList().ForEach(_Form => TestBooks.Call(_Form, "OnBookFormClosed", _Form, new FormClosedEventArgs(CloseReason.None)));
-            _Disposables.OfType<BaseNormalRibbonForm>().ToList().ForEach(_Child => _Child.GetBaseControl().Close());
-            _Disposables.ForEach(_Item => _Item.Dispose());
+            TestBooks.Clean(_Folder, _Recent, _Disposables);
             LoadingScreen.CloseScreen();
-            TestBooks.Clean(_Folder, _Recent);
             Assert.True(_Stuck == null, "a modal dialog was left open: " + _Stuck);
         }
 
@@ -101,10 +98,7 @@ namespace EvlaVia.Tests
         // A book's tables read straight from the core, for the index that a second start sends.
         private static List<TableObject> ReadTables(string pPath)
         {
-            var _Connection = TestBooks.Connect(pPath);
-            var _Tables = _Connection.Open().TableCollection.ToList();
-            _Connection.Close();
-            return _Tables;
+            return TestBooks.ReadBook(pPath).TableCollection.ToList();
         }
 
         [Fact]

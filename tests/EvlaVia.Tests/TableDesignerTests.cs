@@ -36,7 +36,7 @@ namespace EvlaVia.Tests
         // The main window, shown, on a book from the template with the table Items (Name, Qty:Number; bolt 5, nut 7, washer 12).
         private BaseBookRibbonForm OpenBookForm()
         {
-            var _Book = TestBooks.NewBook(_Folder, "Store", _New => TestBooks.AddRecords(TestBooks.AddTable(_New, "Items", TestBooks.NewField(null, "Name", FieldBaseType.String), TestBooks.NewField(null, "Qty", FieldBaseType.Number)), "|bolt|5", "|nut|7", "|washer|12"));
+            var _Book = TestBooks.NewBook(_Folder, "Store", _New => TestBooks.AddItems(_New));
             var _Form = TestBooks.OpenBookForm(_Book.FileFullName, _Controls);
             _Form.Show();
             return _Form;
@@ -45,21 +45,7 @@ namespace EvlaVia.Tests
         // Opens Items as a click in the book panel does and returns its window.
         private BaseNormalRibbonForm OpenItems(BaseBookRibbonForm pForm)
         {
-            var _Table = pForm.BookObject.TableCollection.Single(_Item => _Item.Caption == "Items");
-            pForm.OpenTable(_Table);
-            var _Child = pForm.GetChildForm(new BookPanel.PanelItem(_Table).GetMD5String());
-            _Controls.Add(_Child);
-            return _Child;
-        }
-
-        // Clicks pItem; each modal window that it opens goes once to pAnswer, from the message loop, so that the watch still runs under the next one.
-        private static void Click(BarItem pItem, Action<Form> pAnswer)
-        {
-            var _Answered = new HashSet<Form>();
-            using (TestBooks.WatchModals(100, _Modal => { if (_Modal.Visible && _Answered.Add(_Modal)) _Modal.BeginInvoke(new Action(() => pAnswer(_Modal))); }))
-            {
-                pItem.PerformClick();
-            }
+            return TestBooks.OpenTableWindow(pForm, pForm.BookObject.TableCollection.Single(_Item => _Item.Caption == "Items"), _Controls);
         }
 
         [Fact]
@@ -68,7 +54,7 @@ namespace EvlaVia.Tests
             var _Form = OpenBookForm();
 
             // In the designer the user presses Number, names a field, adds it and saves; the table's name is asked and left as given.
-            Click(TestBooks.Get<BarButtonItem>(_Form, "aTableAdd"), _Modal =>
+            TestBooks.AnswerModals(() => TestBooks.Get<BarButtonItem>(_Form, "aTableAdd").PerformClick(), _Modal =>
             {
                 var _Designer = (_Modal as BaseNormalRibbonForm)?.GetBaseControl() as TablePropertyPanel;
                 if (_Designer == null)
@@ -95,7 +81,7 @@ namespace EvlaVia.Tests
             TestBooks.Get<BarButtonItem>(_Panel, "aCheckAll").PerformClick();
             Assert.Equal("3 Row(s) Checked", TestBooks.Get<BarStaticItem>(_Child, "aPath").Caption);
 
-            Click(TestBooks.Get<BarButtonItem>(_Panel, "aDeleteCheck"), _Modal => _Modal.DialogResult = DialogResult.OK);
+            TestBooks.AnswerModals(() => TestBooks.Get<BarButtonItem>(_Panel, "aDeleteCheck").PerformClick(), _Modal => _Modal.DialogResult = DialogResult.OK);
 
             Assert.Empty(_Form.Connection.ReadTableData(_Form.BookObject.GetTableObject(_Form.Connection, TestBooks.Get<TableObject>(_Panel, "_Table").ID, true)).Rows);
             Assert.Equal("0 Row(s) Checked", TestBooks.Get<BarStaticItem>(_Child, "aPath").Caption);
@@ -109,7 +95,7 @@ namespace EvlaVia.Tests
 
             // The preview window is noted (its title and page count) and closed.
             string _Shown = null;
-            Click(TestBooks.Get<BarButtonItem>(_Panel, "aPrintPreview"), _Modal =>
+            TestBooks.AnswerModals(() => TestBooks.Get<BarButtonItem>(_Panel, "aPrintPreview").PerformClick(), _Modal =>
             {
                 _Shown = _Modal.Text + ": " + string.Join(" ", _Modal.Controls.OfType<ToolStrip>().SelectMany(_Bar => _Bar.Items.Cast<ToolStripItem>()).Select(_Item => _Item.Text));
                 _Modal.Close();

@@ -48,37 +48,7 @@ namespace EvlaVia.Tests
         {
             pForm = TestBooks.OpenBookForm(TestBooks.NewBook(_Folder, pName, pDesign).FileFullName, _Controls);
             pForm.Show();
-            var _Table = pForm.BookObject.TableCollection.Single(_Item => _Item.Caption == pCaption);
-            pForm.OpenTable(_Table);
-            var _Child = pForm.GetChildForm(new BookPanel.PanelItem(_Table).GetMD5String());
-            _Controls.Add(_Child);
-            return (TableControlPanel)_Child.GetBaseControl();
-        }
-
-        // Items (Name, Qty:Number) with bolt 5, nut 7, washer 12.
-        private static TableObject AddItems(BookObject pBook)
-        {
-            var _Items = TestBooks.AddTable(pBook, "Items", TestBooks.NewField(null, "Name", FieldBaseType.String), TestBooks.NewField(null, "Qty", FieldBaseType.Number));
-            TestBooks.AddRecords(_Items, "|bolt|5", "|nut|7", "|washer|12");
-            return _Items;
-        }
-
-        // Runs pClick with every modal window it opens handed once to pAnswer (from the message loop), which closes it.
-        private static void ClickThroughModals(Action pClick, Action<Form> pAnswer)
-        {
-            var _Answered = new HashSet<Form>();
-            var _Guard = TestBooks.WatchModals(100, _Modal =>
-            {
-                if (_Modal.Visible && _Answered.Add(_Modal)) _Modal.BeginInvoke(new Action(() => pAnswer(_Modal)));
-            });
-            try
-            {
-                pClick();
-            }
-            finally
-            {
-                _Guard.Dispose();
-            }
+            return (TableControlPanel)TestBooks.OpenTableWindow(pForm, pForm.BookObject.TableCollection.Single(_Item => _Item.Caption == pCaption), _Controls).GetBaseControl();
         }
 
         // The first control of type T inside pParent.
@@ -118,7 +88,7 @@ namespace EvlaVia.Tests
             Assert.Equal(6m, Convert.ToDecimal(_Total()));
 
             // In the table's Constant Panel the user types RATE = 5 and presses Apply (or Reset), then closes the window.
-            Action<string> _Press = pButton => ClickThroughModals(() => TestBooks.Get<BarButtonItem>(_Panel, "aConstantPanel").PerformClick(), _Modal =>
+            Action<string> _Press = pButton => TestBooks.AnswerModals(() => TestBooks.Get<BarButtonItem>(_Panel, "aConstantPanel").PerformClick(), _Modal =>
             {
                 var _Input = Find<ConstantInputPanel>(_Modal);
                 TestBooks.Get<DataTable>(TestBooks.Get<ConstantOptions>(_Input, "aConstantOption"), "_MainDataTable").Rows[0]["Value"] = "5";
@@ -139,14 +109,14 @@ namespace EvlaVia.Tests
             long _PartsID = 0;
             var _Panel = OpenTablePanel("Detail", "Items", _Book =>
             {
-                var _Items = AddItems(_Book);
+                var _Items = TestBooks.AddItems(_Book);
                 _PartsID = TestBooks.AddTable(_Book, "Parts", "Part").ID;
                 using (_Book.Connection.OpenConnection()) Assert.True(_Book.ChangeParentTable(_Book.Connection, _PartsID, _Items.ID));
             }, out var _Form);
             Func<string, BarItemLink> _Link = pMenu => TestBooks.Get<BarSubItem>(_Panel, pMenu).ItemLinks.Cast<BarItemLink>().Single(_Item => (_Item.Item.Tag as TableObject)?.ID == _PartsID);
 
             // In the table designer the user types a field name, adds the field and saves.
-            ClickThroughModals(() => _Link("aDesignDetailTableMenu").PerformClick(), _Modal =>
+            TestBooks.AnswerModals(() => _Link("aDesignDetailTableMenu").PerformClick(), _Modal =>
             {
                 var _Designer = Find<TablePropertyPanel>(_Modal);
                 TestBooks.Get<BarEditItem>(_Designer, "aFieldName").EditValue = "Weight";
@@ -159,7 +129,7 @@ namespace EvlaVia.Tests
             Assert.Contains("Weight", _Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Select(_Column => _Column.FieldName));
 
             // Remove asks first: the question is answered OK.
-            ClickThroughModals(() => _Link("aRemoveDetailTableMenu").PerformClick(), _Modal => _Modal.DialogResult = DialogResult.OK);
+            TestBooks.AnswerModals(() => _Link("aRemoveDetailTableMenu").PerformClick(), _Modal => _Modal.DialogResult = DialogResult.OK);
             Assert.Equal(0, ReadTable(_Form, _PartsID).ParentTableID);
             Assert.Empty(_Details);
         }
@@ -167,10 +137,10 @@ namespace EvlaVia.Tests
         [Fact]
         public void Filter_ClearThenNewFilter_NewFilterApplies()
         {
-            var _Panel = OpenTablePanel("Filter", "Items", _Book => AddItems(_Book), out _);
+            var _Panel = OpenTablePanel("Filter", "Items", _Book => TestBooks.AddItems(_Book), out _);
             var _Grid = TestBooks.Get<GridLayoutControl>(_Panel, "aMainGrid");
             // The user opens the filter editor, types the filter and presses OK.
-            Action<string> _Filter = pFilter => ClickThroughModals(() => TestBooks.Get<BarButtonItem>(_Panel, "aFilter").PerformClick(), _Modal =>
+            Action<string> _Filter = pFilter => TestBooks.AnswerModals(() => TestBooks.Get<BarButtonItem>(_Panel, "aFilter").PerformClick(), _Modal =>
             {
                 Find<TextBox>(_Modal).Text = pFilter;
                 _Modal.DialogResult = DialogResult.OK;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -9,6 +10,8 @@ using EvlaVia.BookCore.Book.BookDB.VistaDBBook;
 using EvlaVia.BookCore.Common;
 using EvlaVia.BookCore.License;
 using EvlaVia.BookWindows.Base;
+using EvlaVia.BookWindows.Book;
+using EvlaVia.es_Builder;
 using Xunit;
 using Registry = EvlaVia.BookWindows.General.Registry;
 
@@ -53,12 +56,13 @@ namespace EvlaVia.Tests
         }
 
         /// <summary>
-        /// A test class's end: the panels of pDisposables' table windows closed (they leave the book's static events, as
-        /// their window's FormClosed has them do), pDisposables (if any) disposed, the licence key cleared, the recent-book settings pRecent
-        /// (if any) put back, pFolder deleted.
+        /// A test class's end: pDisposables' program windows leave the channel's events and the panels of its table windows
+        /// are closed (they leave the book's static events), as their FormClosed handlers have them do; pDisposables (if any)
+        /// disposed, the licence key cleared, the recent-book settings pRecent (if any) put back, pFolder deleted.
         /// </summary>
         internal static void Clean(string pFolder, Dictionary<string, string> pRecent = null, IEnumerable<IDisposable> pDisposables = null)
         {
+            pDisposables?.OfType<BookForm>().ToList().ForEach(_Form => Call(_Form, "OnBookFormClosed", _Form, new FormClosedEventArgs(CloseReason.None)));
             pDisposables?.OfType<BaseNormalRibbonForm>().ToList().ForEach(_Child => _Child.GetBaseControl().Close());
             pDisposables?.ToList().ForEach(_Item => _Item.Dispose());
             License.UpdateInfo("");
@@ -80,6 +84,15 @@ namespace EvlaVia.Tests
             var _Connection = new VistaDBBookConnection();
             _Connection.Init(pPath, "", "", "", false);
             return _Connection;
+        }
+
+        /// <summary>The book file at pPath read anew through the core (opened and closed again).</summary>
+        internal static BookObject ReadBook(string pPath)
+        {
+            var _Connection = Connect(pPath);
+            var _Book = _Connection.Open();
+            _Connection.Close();
+            return _Book;
         }
 
         /// <summary>A book made from the template, opened, designed by pDesign through the core and closed again.</summary>
@@ -129,6 +142,14 @@ namespace EvlaVia.Tests
             return AddTable(pBook, pCaption, pFields.Select(_Name => NewField(null, _Name.Split(':')[0], _Name.EndsWith(":Memo") ? FieldBaseType.Memo : FieldBaseType.String)).ToArray());
         }
 
+        /// <summary>The table Items (Name, Qty:Number) with bolt 5, nut 7, washer 12.</summary>
+        internal static TableObject AddItems(BookObject pBook)
+        {
+            var _Items = AddTable(pBook, "Items", NewField(null, "Name", FieldBaseType.String), NewField(null, "Qty", FieldBaseType.Number));
+            AddRecords(_Items, "|bolt|5", "|nut|7", "|washer|12");
+            return _Items;
+        }
+
         /// <summary>
         /// Records written as "tag|value|value" (an empty tag gives none), each as the table panel's new record:
         /// default row, identity, one update per value.
@@ -162,6 +183,25 @@ namespace EvlaVia.Tests
         }
 
         /// <summary>
+        /// Opens pTable in pForm as a click in the book panel does; its window goes to pControls for the test to dispose and is
+        /// returned.
+        /// </summary>
+        internal static BaseNormalRibbonForm OpenTableWindow(BaseBookRibbonForm pForm, TableObject pTable, List<Control> pControls)
+        {
+            pForm.OpenTable(pTable);
+            var _Child = pForm.GetChildForm(new BookPanel.PanelItem(pTable).GetMD5String());
+            pControls.Add(_Child);
+            return _Child;
+        }
+
+        /// <summary>The records of pForm's table pCaption as its book holds them, in the order they were added.</summary>
+        internal static List<DataRow> ReadRows(BaseBookRibbonForm pForm, string pCaption)
+        {
+            var _Table = pForm.BookObject.GetTableObject(pForm.Connection, pForm.BookObject.TableCollection.Single(_Item => _Item.Caption == pCaption).ID, true);
+            return pForm.Connection.ReadTableData(_Table).Rows.Cast<DataRow>().OrderBy(_Row => (long)_Row[BookObject.FieldNameAutoID]).ToList();
+        }
+
+        /// <summary>
         /// A started timer that hands every modal window open at its tick (each pInterval ms) to pAnswer, so that none
         /// blocks the test; the test disposes it.
         /// </summary>
@@ -171,6 +211,31 @@ namespace EvlaVia.Tests
             _Timer.Tick += (_Sender, _Args) => Application.OpenForms.Cast<Form>().Where(_Form => _Form.Modal).ToList().ForEach(pAnswer);
             _Timer.Start();
             return _Timer;
+        }
+
+        /// <summary>
+        /// Runs pAction with every modal window that it opens handed once to pAnswer, from the message loop (not inside the
+        /// watch's tick, so that the watch still runs under a window that the answer opens).
+        /// </summary>
+        internal static void AnswerModals(Action pAction, Action<Form> pAnswer)
+        {
+            var _Answered = new HashSet<Form>();
+            using (WatchModals(100, _Modal => { if (_Modal.Visible && _Answered.Add(_Modal)) _Modal.BeginInvoke(new Action(() => pAnswer(_Modal))); }))
+            {
+                pAction();
+            }
+        }
+
+        /// <summary>The controls inside pParent at any depth, each before its own children.</summary>
+        internal static IEnumerable<Control> Descendants(Control pParent)
+        {
+            return pParent.Controls.Cast<Control>().SelectMany(_Child => new[] { _Child }.Concat(Descendants(_Child)));
+        }
+
+        /// <summary>The one button inside pParent (at any depth) with the text pText.</summary>
+        internal static Button FindButton(Control pParent, string pText)
+        {
+            return Descendants(pParent).OfType<Button>().Single(_Button => _Button.Text == pText);
         }
 
         /// <summary>Runs the message loop until pDone, for 10 s at most.</summary>
