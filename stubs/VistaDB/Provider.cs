@@ -160,6 +160,14 @@ namespace VistaDB.Provider
         }
 
         /// <summary>
+        /// The IDENTITY columns registered for pTable, in the order they were registered.
+        /// </summary>
+        internal List<string> IdentityColumns(string pTable)
+        {
+            return Rows("SELECT col FROM " + SqlDialect.IdentityTable + " WHERE tbl = @p0 ORDER BY rowid", pTable).Select(_Row => (string)_Row[0]).ToList();
+        }
+
+        /// <summary>
         /// Registers IDENTITY (seed, step) columns of a table and (re)makes the trigger that numbers them on every insert.
         /// </summary>
         internal void SetIdentity(string pTable, List<Tuple<string, long, long>> pIdentities)
@@ -171,7 +179,7 @@ namespace VistaDB.Provider
             }
             string _Trigger = SqlDialect.Quote("__vdb_identity_" + pTable);
             RunSql("DROP TRIGGER IF EXISTS " + _Trigger);
-            var _Columns = Rows("SELECT col FROM " + SqlDialect.IdentityTable + " WHERE tbl = @p0 ORDER BY rowid", pTable).Select(_Row => (string)_Row[0]).ToList();
+            var _Columns = IdentityColumns(pTable);
             if (_Columns.Count == 0) return;
             string _Body = string.Concat(_Columns.Select(_Column =>
             {
@@ -187,9 +195,9 @@ namespace VistaDB.Provider
         internal void CaptureIdentity(string pTable)
         {
             if (Rows("SELECT 1 FROM sqlite_master WHERE name = @p0", SqlDialect.IdentityTable).Count == 0) return;
-            var _Column = Rows("SELECT col FROM " + SqlDialect.IdentityTable + " WHERE tbl = @p0 ORDER BY rowid LIMIT 1", pTable);
-            if (_Column.Count == 0) return;
-            var _Value = Rows(string.Format("SELECT {0} FROM {1} WHERE rowid = last_insert_rowid()", SqlDialect.Quote((string)_Column[0][0]), SqlDialect.Quote(pTable)));
+            string _Column = IdentityColumns(pTable).FirstOrDefault();
+            if (_Column == null) return;
+            var _Value = Rows(string.Format("SELECT {0} FROM {1} WHERE rowid = last_insert_rowid()", SqlDialect.Quote(_Column), SqlDialect.Quote(pTable)));
             if (_Value.Count > 0 && _Value[0][0] != null) LastIdentity = Convert.ToInt64(_Value[0][0], CultureInfo.InvariantCulture);
         }
 
@@ -202,7 +210,7 @@ namespace VistaDB.Provider
             if (_Columns.Count == 0) throw new InvalidOperationException("Table not found: " + pTable);
             EnsureIdentityTable();
             var _Drop = new HashSet<string>(pDrop ?? new List<string>(), StringComparer.OrdinalIgnoreCase);
-            var _Identity = new HashSet<string>(Rows("SELECT col FROM " + SqlDialect.IdentityTable + " WHERE tbl = @p0", pTable).Select(_Row => (string)_Row[0]), StringComparer.OrdinalIgnoreCase);
+            var _Identity = new HashSet<string>(IdentityColumns(pTable), StringComparer.OrdinalIgnoreCase);
             _Identity.UnionWith((pIdentities ?? new List<Tuple<string, long, long>>()).Select(_Item => _Item.Item1));
             foreach (string _Name in _Drop) RunSql("DELETE FROM " + SqlDialect.IdentityTable + " WHERE tbl = @p0 AND col = @p1", pTable, _Name);
             var _Keep = new List<string>();

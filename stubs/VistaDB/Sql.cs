@@ -202,7 +202,7 @@ namespace VistaDB.Provider
             if (t[0].Is("drop") && t.Count > 2 && t[1].Is("table"))
             {
                 string _Table = t[2].Text;
-                return new[] { Plain(t, pConnection), new SqlStep { Action = _Connection => _Connection.RunSql("DELETE FROM " + IdentityTable + " WHERE tbl = " + Literal(_Table)) } };
+                return new[] { Plain(t, pConnection), new SqlStep { Action = _Connection => _Connection.RunSql("DELETE FROM " + IdentityTable + " WHERE tbl = @p0", _Table) } };
             }
             if (t[0].Is("sp_rename") || (t[0].Is("exec") && t.Count > 1 && t[1].Is("sp_rename")))
             {
