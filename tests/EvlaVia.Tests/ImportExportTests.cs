@@ -185,5 +185,35 @@ namespace EvlaVia.Tests
             _Window.Close();
             Assert.DoesNotContain(_Window, Application.OpenForms.Cast<Form>());
         }
+
+        [Fact]
+        public void SendTo_ChartAndScheduleItemFiles_OpenInWindowsThatClose()
+        {
+            var _Form = OpenBookForm("Items");
+            var _Table = _Form.BookObject.TableCollection.Single(_Each => _Each.Caption == "Items");
+            // A chart and a schedule of Items saved as item files in the book's folders, as the 005 modules save them.
+            var _Chart = new BookWindows.BookItem.Chart.Chart { Name = "Saved Chart" };
+            _Chart.Init(_Table);
+            _Chart.Data = new BookWindows.BookItem.Chart.ChartData { TableIndex = (int)_Table.ID }.Serialize();
+            var _Schedule = new BookWindows.BookItem.Schedule.Schedule { Name = "Saved Schedule" };
+            _Schedule.Init(_Table);
+            _Schedule.Data = new BookWindows.BookItem.Schedule.ScheduleData { TableIndex = (int)_Table.ID }.Serialize();
+            new BookMainPanel().SaveBaseData(_Form.BookObject, Path.Combine(BookWindows.Common.GetChartsPath(_Form.BookObject), "Saved.chart"), _Chart, false);
+            new BookMainPanel().SaveBaseData(_Form.BookObject, Path.Combine(BookWindows.Common.GetSchedulesPath(_Form.BookObject), "Saved.schedule"), _Schedule, false);
+            var _Panel = OpenTablePanel(_Form, "Items");
+            var _Grid = TestBooks.Get<GridLayoutControl>(_Panel, "aMainGrid");
+            TestBooks.Get<DevExpress.XtraGrid.Views.Grid.GridView>(_Grid, "aMainGridView").FocusedRowHandle = _Grid.GetFilteredRows().FindIndex(_Row => (string)_Row["Name"] == "Ben");
+            _Grid.CheckFocusedRow();
+
+            // Each opens from its Send to menu in a window of its own, which closes when the user closes it.
+            foreach (var _Entry in new[] { new[] { "Charts", "Saved Chart" }, new[] { "Schedules", "Saved Schedule" } })
+            {
+                OpenMenu(_Form, "Tools", _Entry[0]).DropDownItems.Cast<ToolStripItem>().Single(_Item => _Item.Text == _Entry[1]).PerformClick();
+                var _Window = Application.OpenForms.Cast<Form>().Single(_Open => _Open.Text == _Entry[1]);
+                _Controls.Add(_Window);
+                _Window.Close();
+                Assert.DoesNotContain(_Window, Application.OpenForms.Cast<Form>());
+            }
+        }
     }
 }

@@ -62,11 +62,11 @@ namespace EvlaVia.BookWindows.BookItem.Chart
         }
 
         /// <summary>
-        /// The chart may close when it is valid.
+        /// True keeps the chart open: it stays while it is not valid.
         /// </summary>
         public bool Closing()
         {
-            return IsValidated;
+            return !IsValidated;
         }
 
         /// <summary>

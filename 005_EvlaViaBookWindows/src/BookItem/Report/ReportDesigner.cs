@@ -145,11 +145,11 @@ namespace EvlaVia.BookWindows.BookItem.Report
         }
 
         /// <summary>
-        /// The designer may close when the report has a name.
+        /// True keeps the designer open: it stays while the report has no name.
         /// </summary>
         public bool Closing()
         {
-            return !string.IsNullOrEmpty(Caption);
+            return string.IsNullOrEmpty(Caption);
         }
 
         /// <summary>

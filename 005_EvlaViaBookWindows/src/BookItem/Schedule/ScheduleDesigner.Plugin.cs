@@ -62,11 +62,11 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
         }
 
         /// <summary>
-        /// The designer may close when its settings are valid.
+        /// True keeps the designer open: it stays while its settings are not valid.
         /// </summary>
         public bool Closing()
         {
-            return IsValidated;
+            return !IsValidated;
         }
 
         /// <summary>

@@ -51,11 +51,11 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
         }
 
         /// <summary>
-        /// The viewer may always close; its changes are written as they are made.
+        /// The viewer never asks to stay open; its changes are written as they are made.
         /// </summary>
         public bool Closing()
         {
-            return true;
+            return false;
         }
 
         /// <summary>

@@ -61,11 +61,11 @@ namespace EvlaVia.BookWindows.BookItem.View
         }
 
         /// <summary>
-        /// The designer may close when no view is loaded or the loaded view is valid.
+        /// True keeps the designer open: it stays while a loaded view is not valid.
         /// </summary>
         public bool Closing()
         {
-            return _View == null || IsValidated;
+            return _View != null && !IsValidated;
         }
 
         /// <summary>
