@@ -21,7 +21,6 @@ namespace DevExpress.XtraGrid.Columns
         public ColumnFilterInfo(ColumnFilterType pType, string pFilterString) { Type = pType; FilterString = pFilterString; }
         public ColumnFilterType Type { get; }
         public string FilterString { get; } = "";
-        public static ColumnFilterInfo Empty { get { return new ColumnFilterInfo(); } }
     }
 
     public class OptionsColumn
@@ -37,10 +36,8 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowSize { get; set; } = true;
         public DevExpress.Utils.DefaultBoolean AllowSort { get; set; } = DevExpress.Utils.DefaultBoolean.Default;
         public bool FixedWidth { get; set; }
-        public bool ReadOnly { get; set; }
         public bool ShowInCustomizationForm { get; set; } = true;
         public bool ShowInExpressionEditor { get; set; } = true;
-        public bool AllowMoveToCustomizationForm { get; set; } = true;
         private bool _ShowCaption = true;
         public bool ShowCaption { get { return _ShowCaption; } set { _ShowCaption = value; _Changed?.Invoke(); } }
     }
@@ -77,12 +74,10 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         internal ColumnView _View;
-        public ColumnView View { get { return _View; } }
         public string Name { get; set; }
         public object Tag { get; set; }
         public string ToolTip { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public int MinWidth { get; set; } = 20;
         public bool AllowSummaryMenu { get; set; } = true;
         public System.Drawing.StringAlignment ImageAlignment { get; set; }
         /// <summary>The type of the column's field in the data source.</summary>
@@ -102,7 +97,6 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
         public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
         public ColumnFilterMode FilterMode { get; set; }
         private int _GroupIndex = -1;
         /// <summary>The column's grouping level (-1: not grouped); a change ends a grouping on the view.</summary>
@@ -121,7 +115,6 @@ namespace DevExpress.XtraGrid.Columns
         {
             get { return string.IsNullOrEmpty(_FieldName) || (UnboundType != DevExpress.Data.UnboundColumnType.Bound && _View != null && _View.FieldTypeOf(_FieldName) == null); }
         }
-        public int AbsoluteIndex { get { return _View == null ? -1 : _View.Columns.IndexOf(this); } }
         public DevExpress.Utils.FormatInfo DisplayFormat { get; } = new DevExpress.Utils.FormatInfo();
         public DevExpress.Utils.FormatInfo GroupFormat { get; } = new DevExpress.Utils.FormatInfo();
         public DevExpress.Utils.AppearanceObject AppearanceCell { get; } = new DevExpress.Utils.AppearanceObject();
@@ -133,7 +126,6 @@ namespace DevExpress.XtraGrid.Columns
 
         public string FieldName { get { return _FieldName; } set { _FieldName = value ?? ""; SummaryItem.FieldName = _FieldName; Changed(); } }
         public string Caption { get { return _Caption ?? _FieldName; } set { _Caption = value; Changed(); } }
-        public string CustomizationCaption { get; set; }
         public FixedStyle Fixed { get { return _Fixed; } set { _Fixed = value; Changed(); } }
         public int Width { get { return _Width; } set { _Width = value; Changed(); } }
 
@@ -181,7 +173,6 @@ namespace DevExpress.XtraGrid.Columns
         public void ClearFilter() { FilterInfo = null; }
         public void BestFit() { _View?.BestFitColumn(this); }
         public void Group() { }
-        public void UnGroup() { }
 
         private void Changed() { _View?.OnColumnsChanged(); }
         public override string ToString() { return Caption; }
@@ -231,16 +222,14 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn ColumnByFieldName(string pFieldName) { return this.FirstOrDefault(c => string.Equals(c.FieldName, pFieldName, StringComparison.OrdinalIgnoreCase)); }
         public GridColumn ColumnByName(string pName) { return this.FirstOrDefault(c => c.Name == pName); }
 
-        /// <summary>Adds a visible column bound to the field.</summary>
         public GridColumn Add() { GridColumn aColumn = new GridColumn(); Add(aColumn); return aColumn; }
+        /// <summary>Adds a column bound to the field.</summary>
         public GridColumn AddField(string pFieldName)
         {
             GridColumn aColumn = new GridColumn { FieldName = pFieldName, Name = "col" + pFieldName };
             Add(aColumn);
             return aColumn;
         }
-        public GridColumn AddVisible(string pFieldName) { GridColumn aColumn = AddField(pFieldName); aColumn.Visible = true; return aColumn; }
-        public GridColumn AddVisible(string pFieldName, string pCaption) { GridColumn aColumn = AddVisible(pFieldName); aColumn.Caption = pCaption; return aColumn; }
         public void AddRange(GridColumn[] pColumns) { foreach (GridColumn aColumn in pColumns) Add(aColumn); }
 
         protected override void InsertItem(int pIndex, GridColumn pItem)

@@ -24,12 +24,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class CustomColumnDataEventArgs : EventArgs
     {
-        public CustomColumnDataEventArgs(GridColumn pColumn, int pListSourceRowIndex, object pRow, bool pIsGetData, object pValue) { Column = pColumn; ListSourceRowIndex = pListSourceRowIndex; Row = pRow; IsGetData = pIsGetData; Value = pValue; }
+        public CustomColumnDataEventArgs(GridColumn pColumn, int pListSourceRowIndex, object pRow) { Column = pColumn; ListSourceRowIndex = pListSourceRowIndex; Row = pRow; }
         public GridColumn Column { get; }
         public int ListSourceRowIndex { get; }
         public object Row { get; }
-        public bool IsGetData { get; }
-        public bool IsSetData { get { return !IsGetData; } }
         public object Value { get; set; }
     }
     public class RowEventArgs : EventArgs
@@ -46,20 +44,17 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Removes the column's condition; the other conditions stay.</summary>
         public void Remove(GridColumn pColumn) { if (pColumn != null) pColumn.FilterInfo = null; }
         public void Clear() { _View.ClearColumnsFilter(); }
-        public bool IsEmpty { get { return string.IsNullOrEmpty(_View.RowFilter); } }
         public override string ToString() { return _View.RowFilter; }
     }
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int pPrevFocusedRowHandle, int pFocusedRowHandle) { PrevFocusedRowHandle = pPrevFocusedRowHandle; FocusedRowHandle = pFocusedRowHandle; }
-        public int PrevFocusedRowHandle { get; }
+        public FocusedRowChangedEventArgs(int pFocusedRowHandle) { FocusedRowHandle = pFocusedRowHandle; }
         public int FocusedRowHandle { get; }
     }
     public class FocusedColumnChangedEventArgs : EventArgs
     {
-        public FocusedColumnChangedEventArgs(GridColumn pPrevFocusedColumn, GridColumn pFocusedColumn) { PrevFocusedColumn = pPrevFocusedColumn; FocusedColumn = pFocusedColumn; }
-        public GridColumn PrevFocusedColumn { get; }
+        public FocusedColumnChangedEventArgs(GridColumn pFocusedColumn) { FocusedColumn = pFocusedColumn; }
         public GridColumn FocusedColumn { get; }
     }
     public class CellValueChangedEventArgs : EventArgs
@@ -77,8 +72,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public class RowFilterEventArgs : EventArgs
     {
-        public RowFilterEventArgs(int pListSourceRow, bool pVisible) { ListSourceRow = pListSourceRow; Visible = pVisible; }
-        public int ListSourceRow { get; }
+        public RowFilterEventArgs(bool pVisible) { Visible = pVisible; }
         public bool Visible { get; set; }
         public bool Handled { get; set; }
     }
@@ -90,17 +84,15 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public class RowCellCustomDrawEventArgs : EventArgs
     {
-        public RowCellCustomDrawEventArgs(DevExpress.Utils.Drawing.GraphicsCache pCache, Rectangle pBounds, DevExpress.Utils.AppearanceObject pAppearance, int pRowHandle, GridColumn pColumn, object pCellValue, string pDisplayText)
+        public RowCellCustomDrawEventArgs(DevExpress.Utils.Drawing.GraphicsCache pCache, Rectangle pBounds, DevExpress.Utils.AppearanceObject pAppearance, int pRowHandle, GridColumn pColumn, string pDisplayText)
         {
-            Cache = pCache; Bounds = pBounds; Appearance = pAppearance; RowHandle = pRowHandle; Column = pColumn; CellValue = pCellValue; DisplayText = pDisplayText;
+            Cache = pCache; Bounds = pBounds; Appearance = pAppearance; RowHandle = pRowHandle; Column = pColumn; DisplayText = pDisplayText;
         }
         public DevExpress.Utils.Drawing.GraphicsCache Cache { get; }
-        public Graphics Graphics { get { return Cache.Graphics; } }
         public Rectangle Bounds { get; }
         public DevExpress.Utils.AppearanceObject Appearance { get; }
         public int RowHandle { get; }
         public GridColumn Column { get; }
-        public object CellValue { get; }
         public string DisplayText { get; set; }
         public bool Handled { get; set; }
     }
@@ -140,7 +132,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void SaveLayoutToStream(Stream pStream) { }
         public virtual void RestoreLayoutFromStream(Stream pStream) { }
         public void Focus() { _GridControl?.Focus(); }
-        public bool IsFocusedView { get { return _GridControl != null && _GridControl.ContainsFocus; } }
         protected virtual void OnGridControlChanged() { }
         protected void RaiseKeyDown(KeyEventArgs e) { KeyDown?.Invoke(this, e); }
         protected void RaiseMouseDown(MouseEventArgs e) { MouseDown?.Invoke(this, e); }
@@ -180,21 +171,19 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 _FindFilterText = value ?? "";
                 if (GridControl != null && GridControl._FindBox.Text != _FindFilterText) GridControl._FindBox.Text = _FindFilterText;
-                ApplyFilter();
-                ColumnFilterChanged?.Invoke(this, EventArgs.Empty);
+                OnColumnFilterChanged();
             }
         }
         public bool ActiveFilterEnabled
         {
             get { return _ActiveFilterEnabled; }
-            set { _ActiveFilterEnabled = value; ApplyFilter(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
+            set { _ActiveFilterEnabled = value; OnColumnFilterChanged(); }
         }
         public string ActiveFilterString
         {
             get { return _ActiveFilterString; }
-            set { _ActiveFilterString = value ?? ""; ApplyFilter(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
+            set { _ActiveFilterString = value ?? ""; OnColumnFilterChanged(); }
         }
-        public bool Editable { get { return IsEditable(); } }
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event FocusedColumnChangedEventHandler FocusedColumnChanged;
@@ -219,7 +208,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (CustomUnboundColumnData == null || pListIndex < 0) return null;
             object aRow = Grid != null && pListIndex < Grid.Rows.Count ? Grid.Rows[pListIndex].DataBoundItem : null;
-            CustomColumnDataEventArgs aArgs = new CustomColumnDataEventArgs(pColumn, pListIndex, aRow, true, null);
+            CustomColumnDataEventArgs aArgs = new CustomColumnDataEventArgs(pColumn, pListIndex, aRow);
             CustomUnboundColumnData(this, aArgs);
             return aArgs.Value;
         }
@@ -429,7 +418,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (g == null || _Binding || _Sorting || g.DataSource == null || SortInfo.Count == 0) return;
             EnsureColumns();
             GridColumnSortInfo aInfo = SortInfo[0];
-            DataGridViewColumn aGridColumn = g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == aInfo.Column);
+            DataGridViewColumn aGridColumn = GridColumnOf(aInfo.Column);
             if (aGridColumn == null || string.IsNullOrEmpty(aGridColumn.DataPropertyName) || aInfo.SortOrder == DevExpress.Data.ColumnSortOrder.None) return;
             _Sorting = true;
             try
@@ -460,7 +449,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 foreach (GridColumn aColumn in VisibleColumns)
                 {
                     DataGridViewColumn aGridColumn;
-                    Type aType = FieldType(aColumn.FieldName);
+                    Type aType = FieldTypeOf(aColumn.FieldName);
                     DevExpress.XtraEditors.Repository.RepositoryItemComboBox aCombo = aColumn.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemComboBox;
                     if (aType == typeof(bool) || aColumn.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit) aGridColumn = new DataGridViewCheckBoxColumn();
                     else if (aCombo != null && !(aCombo is DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox) && aCombo.Items.Count > 0 && (aType == null || aType == typeof(string)))
@@ -490,8 +479,10 @@ namespace DevExpress.XtraGrid.Views.Base
             RaiseLayout();
         }
 
-        internal Type FieldTypeOf(string pFieldName) { return FieldType(pFieldName); }
-        private Type FieldType(string pFieldName)
+        /// <summary>The DataGridView column that shows a view column, or null.</summary>
+        private DataGridViewColumn GridColumnOf(GridColumn pColumn) { return Grid?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == pColumn); }
+
+        internal Type FieldTypeOf(string pFieldName)
         {
             if (string.IsNullOrEmpty(pFieldName)) return null;
             PropertyDescriptor aProperty = ListProperties()?.Find(pFieldName, true);
@@ -563,7 +554,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void BestFitColumn(GridColumn pColumn)
         {
             EnsureColumns();
-            DataGridViewColumn aGridColumn = Grid?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == pColumn);
+            DataGridViewColumn aGridColumn = GridColumnOf(pColumn);
             if (aGridColumn != null) aGridColumn.Width = aGridColumn.GetPreferredWidth(DataGridViewAutoSizeColumnMode.DisplayedCells, true);
         }
 
@@ -641,7 +632,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (g.Rows[i].IsNewRow) { aShow[i] = true; continue; }
                 bool aVisible = (aKept == null || aKept.Contains((g.Rows[i].DataBoundItem as DataRowView)?.Row)) && (_FindFilterText.Length == 0
                     || g.Rows[i].Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.FormattedValue).IndexOf(_FindFilterText, StringComparison.CurrentCultureIgnoreCase) >= 0));
-                RowFilterEventArgs aArgs = new RowFilterEventArgs(i, aVisible);
+                RowFilterEventArgs aArgs = new RowFilterEventArgs(aVisible);
                 CustomRowFilter?.Invoke(this, aArgs);
                 aShow[i] = aArgs.Handled ? aArgs.Visible : aVisible;
             }
@@ -680,15 +671,13 @@ namespace DevExpress.XtraGrid.Views.Base
             GridColumn aColumn = g.CurrentCell?.OwningColumn?.Tag as GridColumn;
             if (aRow != _FocusedRowHandle)
             {
-                int aPrev = _FocusedRowHandle;
                 _FocusedRowHandle = aRow;
-                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(aPrev, aRow));
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(aRow));
             }
             if (aColumn != null && aColumn != _FocusedColumn)
             {
-                GridColumn aPrev = _FocusedColumn;
                 _FocusedColumn = aColumn;
-                FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(aPrev, aColumn));
+                FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(aColumn));
             }
             GridControl.EmbeddedNavigator.RefreshState();
         }
@@ -699,7 +688,7 @@ namespace DevExpress.XtraGrid.Views.Base
             set
             {
                 DataGridView g = Grid;
-                if (g == null || !RowShown(value))
+                if (g == null || !IsDataRow(value))
                 {
                     return;
                 }
@@ -716,7 +705,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 EnsureColumns();
                 DataGridView g = Grid;
-                DataGridViewColumn aGridColumn = g?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == value);
+                DataGridViewColumn aGridColumn = GridColumnOf(value);
                 if (aGridColumn != null && g.CurrentCell != null) g.CurrentCell = g.Rows[g.CurrentCell.RowIndex].Cells[aGridColumn.Index];
                 else _FocusedColumn = value;
                 SyncFocus();
@@ -757,18 +746,12 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public int DataRowCount { get { return Map.Count; } }
-        public int RowCount { get { return DataRowCount; } }
         public bool IsLastRow { get { return _FocusedRowHandle == DataRowCount - 1; } }
-        public bool IsFirstRow { get { return _FocusedRowHandle == 0; } }
         public bool IsDataRow(int pRowHandle) { return pRowHandle >= 0 && pRowHandle < DataRowCount; }
         public bool IsGroupRow(int pRowHandle) { return false; }
-        public bool IsNewItemRow(int pRowHandle) { return pRowHandle == GridControl.NewItemRowHandle; }
-        public bool IsValidRowHandle(int pRowHandle) { return IsDataRow(pRowHandle); }
         public object GetRow(int pRowHandle) { return IsDataRow(pRowHandle) ? Grid.Rows[GridRow(pRowHandle)].DataBoundItem : null; }
-        public object GetFocusedRow() { return GetRow(_FocusedRowHandle); }
         public DataRow GetDataRow(int pRowHandle) { return (GetRow(pRowHandle) as DataRowView)?.Row; }
         public DataRow GetFocusedDataRow() { return GetDataRow(_FocusedRowHandle); }
-        public int GetDataSourceRowIndex(int pRowHandle) { return GridRow(pRowHandle); }
 
         /// <summary>Row handle of the data source's row at the given index.</summary>
         public int GetRowHandle(int pDataSourceIndex)
@@ -799,23 +782,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (aRow == null || string.IsNullOrEmpty(pFieldName)) return null;
             return TypeDescriptor.GetProperties(aRow).Find(pFieldName, true)?.GetValue(aRow);
         }
-        public string GetRowCellDisplayText(int pRowHandle, GridColumn pColumn) { return Convert.ToString(GetRowCellValue(pRowHandle, pColumn)); }
-        public object GetFocusedRowCellValue(GridColumn pColumn) { return GetRowCellValue(_FocusedRowHandle, pColumn); }
         public object GetFocusedRowCellValue(string pFieldName) { return GetRowCellValue(_FocusedRowHandle, pFieldName); }
-
-        public void SetRowCellValue(int pRowHandle, GridColumn pColumn, object pValue) { if (pColumn != null) SetRowCellValue(pRowHandle, pColumn.FieldName, pValue); }
-        public void SetRowCellValue(int pRowHandle, string pFieldName, object pValue)
-        {
-            object aRow = GetRow(pRowHandle);
-            PropertyDescriptor aProperty = aRow == null ? null : TypeDescriptor.GetProperties(aRow).Find(pFieldName, true);
-            if (aProperty == null) return;
-            aProperty.SetValue(aRow, pValue ?? DBNull.Value);
-            _RowEdited = true;
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(pRowHandle, Columns.ColumnByFieldName(pFieldName), pValue));
-            Grid?.InvalidateRow(GridRow(pRowHandle));
-        }
-        public void SetFocusedRowCellValue(GridColumn pColumn, object pValue) { SetRowCellValue(_FocusedRowHandle, pColumn, pValue); }
-        public void SetFocusedRowCellValue(string pFieldName, object pValue) { SetRowCellValue(_FocusedRowHandle, pFieldName, pValue); }
 
         public void MoveFirst() { FocusedRowHandle = NextVisible(-1, 1); }
         public void MoveLast() { FocusedRowHandle = NextVisible(DataRowCount, -1); }
@@ -823,7 +790,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void MovePrev() { FocusedRowHandle = NextVisible(_FocusedRowHandle, -1); }
         public void MoveNextPage() { FocusedRowHandle = Math.Min(DataRowCount - 1, _FocusedRowHandle + Math.Max(1, Grid?.DisplayedRowCount(false) ?? 1)); }
         public void MovePrevPage() { FocusedRowHandle = Math.Max(0, _FocusedRowHandle - Math.Max(1, Grid?.DisplayedRowCount(false) ?? 1)); }
-        public void MoveBy(int pDelta) { FocusedRowHandle = _FocusedRowHandle + pDelta; }
 
         private int NextVisible(int pFrom, int pStep)
         {
@@ -831,13 +797,9 @@ namespace DevExpress.XtraGrid.Views.Base
             return i >= 0 && i < DataRowCount ? i : _FocusedRowHandle;
         }
 
-        internal bool RowShown(int pRowHandle) { return IsDataRow(pRowHandle); }
-        public void MakeRowVisible(int pRowHandle) { if (RowShown(pRowHandle)) Grid.FirstDisplayedScrollingRowIndex = GridRow(pRowHandle); }
-        public void MakeRowVisible(int pRowHandle, bool pInvalidate) { MakeRowVisible(pRowHandle); }
+        public void MakeRowVisible(int pRowHandle, bool pInvalidate) { if (IsDataRow(pRowHandle)) Grid.FirstDisplayedScrollingRowIndex = GridRow(pRowHandle); }
         public void ShowEditor() { Grid?.BeginEdit(true); }
         public void CloseEditor() { Grid?.EndEdit(); }
-        public void HideEditor() { Grid?.CancelEdit(); }
-        public bool PostEditor() { return Grid == null || Grid.EndEdit(); }
 
         /// <summary>Ends the current edit and writes the focused row to the data source.</summary>
         public bool UpdateCurrentRow()
@@ -905,8 +867,6 @@ namespace DevExpress.XtraGrid.Views.Base
             _FocusedRowHandle = GridControl.InvalidRowHandle;
             SyncFocus();
         }
-        public void DeleteRow(int pRowHandle) { FocusedRowHandle = pRowHandle; DeleteSelectedRows(); }
-        public int[] GetSelectedRows() { return IsDataRow(_FocusedRowHandle) ? new[] { _FocusedRowHandle } : new int[0]; }
 
         public void ClearColumnsFilter()
         {
@@ -916,8 +876,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public override void RefreshData() { Grid?.Refresh(); ApplyFilter(); }
-        public void RefreshRow(int pRowHandle) { if (IsDataRow(pRowHandle)) Grid.InvalidateRow(GridRow(pRowHandle)); }
-        public void LayoutChanged() { RebuildColumns(); }
 
         /// <summary>Asks for a filter expression and applies it as the active filter, enabled.</summary>
         public void ShowFilterEditor(GridColumn pColumn)
@@ -960,7 +918,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public int CalcColumnBestWidth(GridColumn pColumn)
         {
             EnsureColumns();
-            DataGridViewColumn aGridColumn = Grid?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == pColumn);
+            DataGridViewColumn aGridColumn = GridColumnOf(pColumn);
             return aGridColumn == null ? pColumn.Width : aGridColumn.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true);
         }
 
@@ -1000,7 +958,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             aWriter.Flush();
         }
-        public void SaveLayoutToXml(string pFileName) { using (FileStream aStream = File.Create(pFileName)) SaveLayoutToStream(aStream); }
 
         /// <summary>Reads what SaveLayoutToStream wrote; other data is left alone.</summary>
         public override void RestoreLayoutFromStream(Stream pStream)
@@ -1048,7 +1005,6 @@ namespace DevExpress.XtraGrid.Views.Base
             ApplySort();
             ApplyFilter();
         }
-        public void RestoreLayoutFromXml(string pFileName) { if (File.Exists(pFileName)) using (FileStream aStream = File.OpenRead(pFileName)) RestoreLayoutFromStream(aStream); }
     }
 }
 
@@ -1073,7 +1029,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public RowClickEventArgs(MouseEventArgs pArgs, int pRowHandle) : base(pArgs.Button, pArgs.Clicks, pArgs.X, pArgs.Y, pArgs.Delta) { RowHandle = pRowHandle; }
         public int RowHandle { get; }
-        public bool Handled { get; set; }
     }
     public class RowCellClickEventArgs : MouseEventArgs
     {
@@ -1084,7 +1039,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowHandle { get; }
         public DevExpress.XtraGrid.Columns.GridColumn Column { get; }
         public object CellValue { get; }
-        public bool Handled { get; set; }
     }
     public enum GridMenuType { User, Summary, Column, Group, Row }
     public class PopupMenuShowingEventArgs : EventArgs
@@ -1093,7 +1047,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridMenuType MenuType { get; }
         public DevExpress.Utils.Menu.DXPopupMenu Menu { get; set; }
         public GridHitInfo HitInfo { get; }
-        public Point Point { get { return HitInfo.HitPoint; } }
         public bool Allow { get; set; } = true;
     }
     public class GridMenuEventArgs : PopupMenuShowingEventArgs
@@ -1105,7 +1058,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridMenuItemClickEventArgs(MouseButtons pButton, Point pLocation) { Button = pButton; Location = pLocation; }
         public MouseButtons Button { get; }
         public Point Location { get; }
-        public bool Handled { get; set; }
     }
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
     public enum NewItemRowPosition { None, Top, Bottom }
@@ -1120,7 +1072,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DevExpress.Utils.DefaultBoolean AllowDeleteRows { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool AllowIncrementalSearch { get; set; }
         public bool FocusLeaveOnTab { get; set; }
     }
     public class GridOptionsCustomization
@@ -1161,7 +1112,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsNavigation
     {
         public bool UseTabKey { get; set; } = true;
-        public bool AutoMoveRowFocus { get; set; }
         public bool AutoFocusNewRow { get; set; }
     }
     public class GridOptionsSelection
@@ -1169,7 +1119,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool EnableAppearanceHideSelection { get; set; } = true;
-        public bool MultiSelect { get; set; }
     }
     public class GridOptionsView
     {
@@ -1189,10 +1138,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowFooter { get { return _ShowFooter; } set { _ShowFooter = value; _Changed?.Invoke(); } }
         public bool ShowGroupPanel { get { return _ShowGroupPanel; } set { _ShowGroupPanel = value; _Changed?.Invoke(); } }
         public bool ShowViewCaption { get; set; }
-        public bool ShowHorizontalLines { get; set; } = true;
-        public bool ShowVerticalLines { get; set; } = true;
-        public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
     }
     public class GridViewAppearances
     {
@@ -1200,13 +1145,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DevExpress.Utils.AppearanceObject Row { get; } = new DevExpress.Utils.AppearanceObject();
         public DevExpress.Utils.AppearanceObject FocusedRow { get; } = new DevExpress.Utils.AppearanceObject();
         public DevExpress.Utils.AppearanceObject FocusedCell { get; } = new DevExpress.Utils.AppearanceObject();
-        public DevExpress.Utils.AppearanceObject SelectedRow { get; } = new DevExpress.Utils.AppearanceObject();
-        public DevExpress.Utils.AppearanceObject EvenRow { get; } = new DevExpress.Utils.AppearanceObject();
-        public DevExpress.Utils.AppearanceObject OddRow { get; } = new DevExpress.Utils.AppearanceObject();
-        public DevExpress.Utils.AppearanceObject GroupRow { get; } = new DevExpress.Utils.AppearanceObject();
-        public DevExpress.Utils.AppearanceObject FooterPanel { get; } = new DevExpress.Utils.AppearanceObject();
-        public DevExpress.Utils.AppearanceObject ViewCaption { get; } = new DevExpress.Utils.AppearanceObject();
-        public DevExpress.Utils.AppearanceObject Empty { get; } = new DevExpress.Utils.AppearanceObject();
     }
 
     /// <summary>The table view: one line a row.</summary>
@@ -1318,7 +1256,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 aAppearance.ForeColor = e.CellStyle.ForeColor;
                 aAppearance.BackColor = e.CellStyle.BackColor;
                 aAppearance.Font = e.CellStyle.Font;
-                RowCellCustomDrawEventArgs aArgs = new RowCellCustomDrawEventArgs(new DevExpress.Utils.Drawing.GraphicsCache(e.Graphics), e.CellBounds, aAppearance, HandleOf(e.RowIndex), pGrid.Columns[e.ColumnIndex].Tag as GridColumn, e.Value, Convert.ToString(e.FormattedValue));
+                RowCellCustomDrawEventArgs aArgs = new RowCellCustomDrawEventArgs(new DevExpress.Utils.Drawing.GraphicsCache(e.Graphics), e.CellBounds, aAppearance, HandleOf(e.RowIndex), pGrid.Columns[e.ColumnIndex].Tag as GridColumn, Convert.ToString(e.FormattedValue));
                 CustomDrawCell(this, aArgs);
                 if (aArgs.Handled) e.Handled = true;
                 else e.PaintContent(e.ClipBounds);
@@ -1408,17 +1346,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             aInfo.InRowCell = aHit.Type == DataGridViewHitTestType.Cell;
             return aInfo;
         }
-        public GridHitInfo CalcHitInfo(int pX, int pY) { return CalcHitInfo(new Point(pX, pY)); }
 
         public void ExpandAllGroups() { }
         public void CollapseAllGroups() { }
-        public void ExpandGroupRow(int pRowHandle) { }
-        public void ExpandGroupRow(int pRowHandle, bool pExpand, bool pRecursive) { }
         public void ExpandGroupRow(int pRowHandle, bool pExpand) { }
         /// <summary>Whether the row is scrolled into view.</summary>
         public RowVisibleState IsRowVisible(int pRowHandle)
         {
-            if (!RowShown(pRowHandle)) return RowVisibleState.Hidden;
+            if (!IsDataRow(pRowHandle)) return RowVisibleState.Hidden;
             DataGridViewRow aRow = Grid.Rows[GridRow(pRowHandle)];
             return aRow.Displayed ? RowVisibleState.Visible : RowVisibleState.Hidden;
         }
@@ -1483,6 +1418,5 @@ namespace DevExpress.XtraGrid.Blending
     public class XtraGridBlending : Component
     {
         public DevExpress.XtraGrid.GridControl GridControl { get; set; }
-        public bool Enabled { get; set; }
     }
 }

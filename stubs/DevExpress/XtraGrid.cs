@@ -14,8 +14,6 @@ namespace DevExpress.XtraGrid
     public class GridControl : UserControl, ISupportInitialize, DevExpress.XtraEditors.INavigatableControl
     {
         public const int InvalidRowHandle = int.MinValue + 1;
-        public const int NewItemRowHandle = int.MinValue + 2;
-        public const int AutoFilterRowHandle = int.MinValue + 3;
         internal readonly DataGridView _Grid = new DataGridView();
         internal readonly TextBox _FindBox = new TextBox { Dock = DockStyle.Top, Visible = false };
         internal readonly Label _GroupPanel = new Label { Dock = DockStyle.Top, Visible = false, AutoSize = false, Height = 22, TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.ControlDark, ForeColor = SystemColors.ControlLightLight };
@@ -53,7 +51,7 @@ namespace DevExpress.XtraGrid
             set
             {
                 _DataSource = value;
-                if (_MainView is ColumnView) ((ColumnView)_MainView).BindData();
+                RefreshDataSource();
             }
         }
         public string DataMember { get; set; }
@@ -67,11 +65,10 @@ namespace DevExpress.XtraGrid
                 {
                     value.GridControl = this;
                     if (!ViewCollection.Contains(value)) ViewCollection.Add(value);
-                    if (value is ColumnView) ((ColumnView)value).BindData();
+                    RefreshDataSource();
                 }
             }
         }
-        public BaseView DefaultView { get { return _MainView; } }
         public ViewCollection ViewCollection { get; } = new ViewCollection();
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public GridControlNavigator EmbeddedNavigator { get; private set; }
@@ -81,13 +78,11 @@ namespace DevExpress.XtraGrid
             set { _UseEmbeddedNavigator = value; EmbeddedNavigator.Visible = value; }
         }
         public object MenuManager { get; set; }
-        public bool ShowOnlyPredefinedDetails { get; set; }
         public void BeginUpdate() { _Grid.SuspendLayout(); }
         public void EndUpdate() { _Grid.ResumeLayout(); }
         public void BeginInit() { }
         public void EndInit() { }
         public void RefreshDataSource() { if (_MainView is ColumnView) ((ColumnView)_MainView).BindData(); }
-        public void ForceInitialize() { }
 
         /// <summary>Prints the grid's rows as text through the default printer.</summary>
         public void Print()
@@ -100,8 +95,7 @@ namespace DevExpress.XtraGrid
                     float y = e.MarginBounds.Top;
                     for (; aRow < _Grid.Rows.Count && y < e.MarginBounds.Bottom; aRow++, y += Font.Height)
                     {
-                        string aLine = string.Join("  ", _Grid.Rows[aRow].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue)));
-                        e.Graphics.DrawString(aLine, Font, Brushes.Black, e.MarginBounds.Left, y);
+                        e.Graphics.DrawString(RowText(_Grid.Rows[aRow]), Font, Brushes.Black, e.MarginBounds.Left, y);
                     }
                     e.HasMorePages = aRow < _Grid.Rows.Count;
                 };
@@ -112,13 +106,15 @@ namespace DevExpress.XtraGrid
         public void ShowPrintPreview()
         {
             var aPages = new DevExpress.XtraPrinting.PrintPages();
-            aPages.AddText(string.Join("\n", _Grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("  ", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue))))), Font);
+            aPages.AddText(string.Join("\n", _Grid.Rows.Cast<DataGridViewRow>().Select(RowText)), Font);
             aPages.ShowPreviewDialog();
         }
         public void ShowRibbonPrintPreview() { ShowPrintPreview(); }
+        /// <summary>A row as one line of text: its cells' shown values.</summary>
+        private static string RowText(DataGridViewRow pRow) { return string.Join("  ", pRow.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue))); }
 
-        int DevExpress.XtraEditors.INavigatableControl.RecordCount { get { return (_MainView as ColumnView)?.DataRowCount ?? 0; } }
-        int DevExpress.XtraEditors.INavigatableControl.Position { get { return (_MainView as ColumnView)?.FocusedRowHandle ?? -1; } }
+        int DevExpress.XtraEditors.INavigatableControl.RecordCount { get { return EmbeddedNavigator.NavigatableControl.RecordCount; } }
+        int DevExpress.XtraEditors.INavigatableControl.Position { get { return EmbeddedNavigator.NavigatableControl.Position; } }
 
         /// <summary>Moves, adds, removes or edits the main view's rows as a navigator button says.</summary>
         void DevExpress.XtraEditors.INavigatableControl.DoAction(DevExpress.XtraEditors.NavigatorButtonType pType)
@@ -154,7 +150,6 @@ namespace DevExpress.XtraGrid
         public int ImageIndex { get; set; } = -1;
         public string Hint { get { return _Button.ToolTipText; } set { _Button.ToolTipText = value; } }
         public bool Visible { get { return _Button.Visible; } set { _Button.Visible = value; } }
-        public bool Enabled { get { return _Button.Enabled; } set { _Button.Enabled = value; } }
     }
 
     /// <summary>The embedded navigator's buttons.</summary>
@@ -287,7 +282,6 @@ namespace DevExpress.XtraGrid
         public FormatConditionEnum Condition { get; set; }
         public string Expression { get; set; }
         public object Value1 { get; set; }
-        public object Value2 { get; set; }
         public object Tag { get; set; }
         public bool Enabled { get; set; } = true;
     }
@@ -325,10 +319,5 @@ namespace DevExpress.XtraGrid
     {
         public GridColumnSummaryItem() { }
         public GridColumnSummaryItem(DevExpress.Data.SummaryItemType pSummaryType, string pFieldName, string pDisplayFormat) : base(pSummaryType, pFieldName, pDisplayFormat) { }
-    }
-
-    /// <summary>A group summary item.</summary>
-    public class GridGroupSummaryItem : GridSummaryItem
-    {
     }
 }

@@ -43,8 +43,7 @@ namespace DevExpress.XtraTreeList
 
     public class FocusedNodeChangedEventArgs : EventArgs
     {
-        public FocusedNodeChangedEventArgs(TreeListNode pOldNode, TreeListNode pNode) { OldNode = pOldNode; Node = pNode; }
-        public TreeListNode OldNode { get; }
+        public FocusedNodeChangedEventArgs(TreeListNode pNode) { Node = pNode; }
         public TreeListNode Node { get; }
     }
     public class NodeEventArgs : EventArgs
@@ -61,7 +60,6 @@ namespace DevExpress.XtraTreeList
         public TreeListNode Node { get; internal set; }
         public TreeListColumn Column { get; internal set; }
         public HitInfoType HitInfoType { get; internal set; }
-        public Point MousePoint { get; internal set; }
     }
 
     /// <summary>Hit test result of the view info.</summary>
@@ -74,7 +72,6 @@ namespace DevExpress.XtraTreeList
         public bool Editable { get; set; } = true;
         public bool AllowRecursiveNodeChecking { get; set; }
         public bool ExpandNodeOnDrag { get; set; } = true;
-        public bool AllowExpandOnDblClick { get; set; } = true;
     }
     public class TreeListOptionsMenu
     {
@@ -85,8 +82,6 @@ namespace DevExpress.XtraTreeList
     public class TreeListOptionsSelection
     {
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool MultiSelect { get; set; }
     }
     public class TreeListOptionsView
     {
@@ -165,7 +160,6 @@ namespace DevExpress.XtraTreeList
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public DevExpress.XtraTreeList.StyleFormatConditions.StyleFormatConditionCollection FormatConditions { get; } = new DevExpress.XtraTreeList.StyleFormatConditions.StyleFormatConditionCollection();
         public object ColumnsImageList { get; set; }
-        public object SelectImageList { get; set; }
         public object StateImageList
         {
             get { return _StateImageList; }
@@ -175,8 +169,6 @@ namespace DevExpress.XtraTreeList
         public TreeListNodesIterator NodesIterator { get { return new TreeListNodesIterator(this); } }
         public DevExpress.XtraTreeList.ViewInfo.TreeListViewInfo ViewInfo { get { return new DevExpress.XtraTreeList.ViewInfo.TreeListViewInfo(this); } }
         public object DataSource { get; set; }
-        public string KeyFieldName { get; set; }
-        public string ParentFieldName { get; set; }
         public TreeListAppearanceCollection Appearance { get; } = new TreeListAppearanceCollection();
         public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public LineStyle TreeLineStyle { get; set; } = LineStyle.Percent50;
@@ -292,9 +284,8 @@ namespace DevExpress.XtraTreeList
         private void SetFocused(TreeListNode pNode)
         {
             if (pNode == _FocusedNode) return;
-            TreeListNode aOld = _FocusedNode;
             _FocusedNode = pNode;
-            FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(aOld, pNode));
+            FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(pNode));
         }
 
         public TreeListNode FocusedNode
@@ -317,7 +308,6 @@ namespace DevExpress.XtraTreeList
             return aNode;
         }
         public TreeListNode AppendNode(object pNodeData, int pParentNodeId) { return AppendNode(pNodeData, pParentNodeId < 0 ? null : FindNodeByID(pParentNodeId)); }
-        public TreeListNode AppendNode(object pNodeData, TreeListNode pParentNode, object pTag) { TreeListNode aNode = AppendNode(pNodeData, pParentNode); aNode.Tag = pTag; return aNode; }
         public TreeListNode AppendNode(object pNodeData, int pParentNodeId, int pImageIndex, int pSelectImageIndex, int pStateImageIndex)
         {
             TreeListNode aNode = AppendNode(pNodeData, pParentNodeId);
@@ -345,15 +335,13 @@ namespace DevExpress.XtraTreeList
         /// <summary>Moves a node to another index among its siblings.</summary>
         public void SetNodeIndex(TreeListNode pNode, int pIndex)
         {
-            TreeListNodes aOwner = pNode.ParentNode == null ? Nodes : pNode.ParentNode.Nodes;
             bool aFocused = pNode == _FocusedNode;
-            aOwner.MoveTo(pNode, pIndex);
+            pNode.Owner.MoveTo(pNode, pIndex);
             if (aFocused) FocusedNode = pNode;
         }
-        public int GetNodeIndex(TreeListNode pNode) { return (pNode.ParentNode == null ? Nodes : pNode.ParentNode.Nodes).IndexOf(pNode); }
+        public int GetNodeIndex(TreeListNode pNode) { return pNode.Owner.IndexOf(pNode); }
 
         public void ExpandAll() { _Tree.ExpandAll(); }
-        public void CollapseAll() { _Tree.CollapseAll(); }
         public void BeginUnboundLoad() { BeginUpdate(); }
         public void EndUnboundLoad() { EndUpdate(); }
         public void BeginUpdate() { if (_Updating++ == 0) _Tree.BeginUpdate(); }
@@ -361,15 +349,13 @@ namespace DevExpress.XtraTreeList
         public void BeginInit() { }
         public void EndInit() { RefreshHeader(); }
         public void ClearNodes() { Nodes.Clear(); }
-        public void RefreshDataSource() { }
-        public void BestFitColumns() { }
 
         /// <summary>The node and column under a point.</summary>
         public TreeListHitInfo CalcHitInfo(Point pPoint)
         {
             Point aPoint = _Tree.PointToClient(PointToScreen(pPoint));
             TreeViewHitTestInfo aHit = _Tree.HitTest(aPoint);
-            TreeListHitInfo aInfo = new TreeListHitTest { MousePoint = pPoint, Node = aHit.Node?.Tag as TreeListNode };
+            TreeListHitInfo aInfo = new TreeListHitTest { Node = aHit.Node?.Tag as TreeListNode };
             switch (aHit.Location)
             {
                 case TreeViewHitTestLocations.Label: aInfo.HitInfoType = HitInfoType.Cell; break;
@@ -423,7 +409,6 @@ namespace DevExpress.XtraTreeList
                 if (pOperation.NeedsVisitChildren(aNode)) Visit(aNode.Nodes, pOperation);
             }
         }
-        public void DoOperation(Action<TreeListNode> pAction) { foreach (TreeListNode aNode in _Owner.AllNodes().ToList()) pAction(aNode); }
     }
 }
 
@@ -454,13 +439,9 @@ namespace DevExpress.XtraTreeList.Nodes
         public int Id { get; }
         public object Tag { get; set; }
         public bool HasChildren { get { return Nodes.Count > 0; } }
-        public int Level { get { return ParentNode == null ? 0 : ParentNode.Level + 1; } }
         public TreeListNodes Owner { get { return ParentNode == null ? TreeList.Nodes : ParentNode.Nodes; } }
         public TreeListNode PrevNode { get { int i = Owner.IndexOf(this); return i > 0 ? Owner[i - 1] : null; } }
         public TreeListNode NextNode { get { int i = Owner.IndexOf(this); return i >= 0 && i < Owner.Count - 1 ? Owner[i + 1] : null; } }
-        public TreeListNode FirstNode { get { return Nodes.FirstNode; } }
-        public TreeListNode LastNode { get { return Nodes.LastNode; } }
-        public bool Focused { get { return TreeList.FocusedNode == this; } }
         /// <summary>Expands the node and every node below it.</summary>
         public void ExpandAll() { _View.ExpandAll(); foreach (TreeListNode aNode in TreeList.AllNodes().Where(n => n._View.IsExpanded)) aNode._Expanded = true; }
 
@@ -469,7 +450,6 @@ namespace DevExpress.XtraTreeList.Nodes
             get { return _StateImageIndex; }
             set { _StateImageIndex = value; _View.ImageIndex = value; _View.SelectedImageIndex = value; }
         }
-        public int ImageIndex { get { return _StateImageIndex; } set { StateImageIndex = value; } }
         public int SelectImageIndex { get; set; } = -1;
 
         public bool Expanded
@@ -552,7 +532,7 @@ namespace DevExpress.XtraTreeList.Nodes
 
         internal void SetValues(object[] pValues)
         {
-            for (int i = 0; i < pValues.Length; i++) SetValue(i, pValues[i]);
+            for (int i = 0; i < pValues.Length; i++) _Values[KeyOf(i)] = pValues[i];
             RefreshView();
         }
 
@@ -577,7 +557,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public int Count { get { return _Nodes.Count; } }
         public TreeListNode this[int pIndex] { get { return _Nodes[pIndex]; } }
         public TreeListNode FirstNode { get { return _Nodes.FirstOrDefault(); } }
-        public TreeListNode LastNode { get { return _Nodes.LastOrDefault(); } }
         public TreeListNode ParentNode { get { return _Parent; } }
         private TreeNodeCollection ViewNodes { get { return _Parent == null ? _TreeList._Tree.Nodes : _Parent._View.Nodes; } }
 
@@ -592,7 +571,6 @@ namespace DevExpress.XtraTreeList.Nodes
             ViewNodes.Add(aNode._View);
             return aNode;
         }
-        public TreeListNode Add(params object[] pValues) { return Add((object)pValues); }
 
         public void Remove(TreeListNode pNode)
         {
@@ -600,7 +578,6 @@ namespace DevExpress.XtraTreeList.Nodes
             if (_TreeList.FocusedNode == pNode) _TreeList.FocusedNode = null;
             pNode._View.Remove();
         }
-        public void RemoveAt(int pIndex) { Remove(_Nodes[pIndex]); }
         public void Clear()
         {
             _Nodes.Clear();
@@ -608,7 +585,6 @@ namespace DevExpress.XtraTreeList.Nodes
             if (_TreeList.FocusedNode != null && (_Parent == null || !_TreeList.AllNodes().Contains(_TreeList.FocusedNode))) _TreeList.FocusedNode = null;
         }
         public int IndexOf(TreeListNode pNode) { return _Nodes.IndexOf(pNode); }
-        public bool Contains(TreeListNode pNode) { return _Nodes.Contains(pNode); }
         public void CopyTo(TreeListNode[] pArray, int pIndex) { _Nodes.CopyTo(pArray, pIndex); }
         public IEnumerator<TreeListNode> GetEnumerator() { return _Nodes.ToList().GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
@@ -668,12 +644,10 @@ namespace DevExpress.XtraTreeList.Columns
         public string Caption { get { return _Caption ?? FieldName; } set { _Caption = value; _TreeList?.RefreshTexts(); } }
         public int Width { get; set; } = 50;
         public int MinWidth { get; set; } = 20;
-        public int AbsoluteIndex { get { return _TreeList == null ? -1 : _TreeList.Columns.IndexOf(this); } }
         public SortOrder SortOrder { get; set; }
         public DevExpress.XtraTreeList.Data.UnboundColumnType UnboundType { get; set; }
         public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
         public DevExpress.Utils.AppearanceObject AppearanceHeader { get; } = new DevExpress.Utils.AppearanceObject();
-        public DevExpress.Utils.AppearanceObject AppearanceCell { get; } = new DevExpress.Utils.AppearanceObject();
         public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
         public object Tag { get; set; }
         public bool Visible
@@ -742,7 +716,6 @@ namespace DevExpress.XtraTreeList.StyleFormatConditions
         public TreeListColumn Column { get; set; }
         public DevExpress.XtraGrid.FormatConditionEnum Condition { get; set; }
         public object Value1 { get; set; }
-        public object Value2 { get; set; }
         public object Tag { get; set; }
         public bool ApplyToRow { get; set; } = true;
 

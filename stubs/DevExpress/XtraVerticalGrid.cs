@@ -20,7 +20,6 @@ namespace DevExpress.XtraVerticalGrid
         public bool ResizeHeaderPanel { get; set; } = true;
         public bool ResizeRowHeaders { get; set; } = true;
         public bool AllowDynamicRowLoading { get; set; } = true;
-        public bool UseEnterAsTab { get; set; }
         public bool ResizeRowValues { get; set; } = true;
     }
     public class VGridOptionsMenu
@@ -80,9 +79,8 @@ namespace DevExpress.XtraVerticalGrid
                 if (_Filling) return;
                 BaseRow aRow = RowAt(_Grid.CurrentCell?.RowIndex ?? -1);
                 if (aRow == _FocusedRow) return;
-                BaseRow aOld = _FocusedRow;
                 _FocusedRow = aRow;
-                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(aRow, aOld));
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(aRow));
             };
             _Grid.CellClick += (s, e) =>
             {
@@ -97,7 +95,7 @@ namespace DevExpress.XtraVerticalGrid
             {
                 if (_Filling || !_Grid.IsCurrentCellDirty || _Grid.CurrentCell == null) return;
                 BaseRow aRow = RowAt(_Grid.CurrentCell.RowIndex);
-                if (aRow != null) CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(aRow, 0, _Grid.CurrentCell.EditedFormattedValue));
+                if (aRow != null) CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(aRow, _Grid.CurrentCell.EditedFormattedValue));
                 if (_Grid.CurrentCell is DataGridViewComboBoxCell) _Grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
             };
             _Grid.CellValueChanged += (s, e) =>
@@ -108,7 +106,7 @@ namespace DevExpress.XtraVerticalGrid
                 object aText = _Grid.Rows[e.RowIndex].Cells[1].Value;
                 if (WriteValue(aRow, aText))
                 {
-                    CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(aRow, 0, aRow.Properties.Value));
+                    CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(aRow, aRow.Properties.Value));
                     RowChanged?.Invoke(this, new RowChangedEventArgs(aRow, RowChangeTypeEnum.Value));
                 }
             };
@@ -173,7 +171,6 @@ namespace DevExpress.XtraVerticalGrid
         public void ExpandAllRows() { foreach (BaseRow aRow in AllRows()) aRow._Expanded = true; RefreshRows(); }
         public void CollapseAllRows() { foreach (BaseRow aRow in AllRows()) aRow._Expanded = false; RefreshRows(); }
         public void CloseEditor() { _Grid.EndEdit(); }
-        public void PostEditor() { _Grid.EndEdit(); }
         public BaseRow GetRowByFieldName(string pFieldName) { return Rows.GetRowByFieldName(pFieldName, true); }
 
         /// <summary>The value in the open editor (or the focused cell).</summary>
@@ -284,13 +281,13 @@ namespace DevExpress.XtraVerticalGrid
     {
     }
 
-    /// <summary>A property grid: rows made from the selected object's properties, or added by code.</summary>
     /// <summary>The grid's appearance, with that of its empty area.</summary>
     public class VGridAppearanceCollection : DevExpress.Utils.AppearanceObject
     {
         public DevExpress.Utils.AppearanceObject Empty { get; } = new DevExpress.Utils.AppearanceObject();
     }
 
+    /// <summary>A property grid: rows made from the selected object's properties, or added by code.</summary>
     public class PropertyGridControl : VGridControlBase
     {
         private object _SelectedObject;
@@ -303,12 +300,8 @@ namespace DevExpress.XtraVerticalGrid
             set
             {
                 _SelectedObject = value;
-                if (AutoGenerateRows)
-                {
-                    Rows.Clear();
-                    if (value != null) BuildRows(value);
-                }
-                RefreshRows();
+                if (AutoGenerateRows) RetrieveFields();
+                else RefreshRows();
             }
         }
 
@@ -398,9 +391,6 @@ namespace DevExpress.XtraVerticalGrid
             }
             return base.ChoicesOf(pRow);
         }
-
-        /// <summary>The value of a property row.</summary>
-        internal object GetRowValue(BaseRow pRow) { return ReadValue(pRow); }
     }
 
     /// <summary>Shows the description (tool tip) of the property grid's focused row.</summary>
@@ -432,14 +422,13 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public string FieldName { get; set; } = "";
         public string ToolTip { get; set; }
         public bool ReadOnly { get; set; }
-        public int ImageIndex { get; set; } = -1;
         public DevExpress.XtraEditors.Repository.RepositoryItem RowEdit { get; set; }
         public object Value
         {
             get
             {
                 PropertyGridControl aGrid = _Row.Grid as PropertyGridControl;
-                return aGrid != null && aGrid.SelectedObject != null && !(_Row is CategoryRow) ? aGrid.GetRowValue(_Row) : _Value;
+                return aGrid != null && aGrid.SelectedObject != null && !(_Row is CategoryRow) ? aGrid.ReadValue(_Row) : _Value;
             }
             set
             {
@@ -453,7 +442,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
     {
         public bool AllowFocus { get; set; } = true;
         public bool AllowSize { get; set; } = true;
-        public bool AllowMove { get; set; } = true;
     }
 
     /// <summary>A row of a vertical grid.</summary>
@@ -474,7 +462,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public VGridRows ChildRows { get; }
         public VGridOptionsRow OptionsRow { get; } = new VGridOptionsRow();
         public BaseRow ParentRow { get; internal set; }
-        public int Height { get; set; }
         public bool HasChildren { get { return ChildRows.Count > 0; } }
         public bool Visible { get { return _Visible; } set { _Visible = value; Grid?.RefreshRows(); } }
         public bool Expanded { get { return _Expanded; } set { _Expanded = value; Grid?.RefreshRows(); } }
@@ -511,9 +498,8 @@ namespace DevExpress.XtraVerticalGrid.Rows
         internal PropertyDescriptor _Descriptor;
         public PGridEditorRow() { }
         public PGridEditorRow(string pFieldName) : base(pFieldName) { }
-        /// <summary>A row of the item at an index of a collection property.</summary>
-        public PGridEditorRow(string pFieldName, int pCollectionIndex) : base(pFieldName) { CollectionIndex = pCollectionIndex; }
-        internal int CollectionIndex { get; } = -1;
+        /// <summary>A row of the item at an index of a collection property (the index is not kept).</summary>
+        public PGridEditorRow(string pFieldName, int pCollectionIndex) : base(pFieldName) { }
     }
 
     /// <summary>The rows of a grid or the child rows of a row.</summary>
@@ -542,7 +528,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public void AddRange(BaseRow[] pRows) { foreach (BaseRow aRow in pRows) Add(aRow); }
         public void Remove(BaseRow pRow) { _Rows.Remove(pRow); Grid?.RefreshRows(); }
         public void Clear() { _Rows.Clear(); Grid?.RefreshRows(); }
-        public int IndexOf(BaseRow pRow) { return _Rows.IndexOf(pRow); }
 
         /// <summary>The row bound to the field, searched in child rows too when asked.</summary>
         public BaseRow GetRowByFieldName(string pFieldName, bool pRecursive)
@@ -576,9 +561,8 @@ namespace DevExpress.XtraVerticalGrid.Events
 
     public class CellValueChangedEventArgs : EventArgs
     {
-        public CellValueChangedEventArgs(BaseRow pRow, int pRecordIndex, object pValue) { Row = pRow; RecordIndex = pRecordIndex; Value = pValue; }
+        public CellValueChangedEventArgs(BaseRow pRow, object pValue) { Row = pRow; Value = pValue; }
         public BaseRow Row { get; }
-        public int RecordIndex { get; }
         public object Value { get; }
     }
     public class RowChangedEventArgs : EventArgs
@@ -589,9 +573,8 @@ namespace DevExpress.XtraVerticalGrid.Events
     }
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(BaseRow pRow, BaseRow pOldRow) { Row = pRow; OldRow = pOldRow; }
+        public FocusedRowChangedEventArgs(BaseRow pRow) { Row = pRow; }
         public BaseRow Row { get; }
-        public BaseRow OldRow { get; }
     }
 }
 
@@ -601,6 +584,5 @@ namespace DevExpress.XtraVerticalGrid.ViewInfo
     public class VGridHitInfo
     {
         public BaseRow Row { get; internal set; }
-        public Point PtMouse { get; internal set; }
     }
 }
