@@ -36,7 +36,6 @@ namespace DevExpress.XtraLayout.Utils
         public int ItemCount { get { return Count; } }
         public void AddRange(BaseLayoutItem[] pItems) { foreach (BaseLayoutItem aItem in pItems) Add(aItem); }
         public List<BaseLayoutItem> ConvertToTypedList() { return this.ToList(); }
-        public BaseLayoutItem FindByName(string pName) { return this.FirstOrDefault(i => i.Name == pName); }
         protected override void InsertItem(int pIndex, BaseLayoutItem pItem)
         {
             base.InsertItem(pIndex, pItem);
@@ -64,7 +63,6 @@ namespace DevExpress.XtraLayout
     public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
     public enum TextAlignModeGroup { UseParentOptions, AlignLocal, AlignWithChildren, AutoSize }
     public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
-    public enum LayoutGroupTabPageChangedState { Changed }
 
     public delegate void LayoutTabPageChangedEventHandler(object sender, LayoutTabPageChangedEventArgs e);
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
@@ -127,22 +125,16 @@ namespace DevExpress.XtraLayout
     {
         public Rectangle? DesignTimeCustomizationFormPositionAndSize { get; set; }
         public bool ShowPropertyGrid { get; set; } = true;
-        public bool ShowLoadButton { get; set; } = true;
-        public bool ShowSaveButton { get; set; } = true;
-        public bool ShowUndoButton { get; set; } = true;
-        public bool ShowRedoButton { get; set; } = true;
     }
 
     public class OptionsSerialization
     {
         public bool RestoreAppearanceItemCaption { get; set; }
         public bool RestoreLayoutItemText { get; set; } = true;
-        public bool RestoreTextToControlDistance { get; set; } = true;
     }
 
     public class OptionsView
     {
-        public bool UseDefaultDragAndDropRendering { get; set; } = true;
         public bool AllowHotTrack { get; set; }
     }
 
@@ -187,12 +179,10 @@ namespace DevExpress.XtraLayout
         public Image Image { get; set; }
         public int ImageIndex { get; set; } = -1;
         public ContentAlignment ImageAlignment { get; set; } = ContentAlignment.MiddleLeft;
-        public int ImageToTextDistance { get; set; } = 5;
         public LayoutGroup Parent { get; internal set; }
         public LayoutControl Owner { get; internal set; }
         public bool IsHidden { get { return Owner != null && Owner.HiddenItems.Contains(this); } }
         public bool IsGroup { get { return this is LayoutGroup; } }
-        public string TypeName { get { return GetType().Name; } }
         public void BeginInit() { }
         public void EndInit() { }
 
@@ -300,9 +290,7 @@ namespace DevExpress.XtraLayout
         }
         public ContentAlignment ControlAlignment { get; set; } = ContentAlignment.MiddleLeft;
         public Size ControlMinSize { get; set; }
-        public Size ControlMaxSize { get; set; }
         public TextAlignModeItem TextAlignMode { get { return _TextAlignMode; } set { _TextAlignMode = value; Changed(); } }
-        public bool FillControlToClientArea { get; set; } = true;
 
         internal override int NaturalHeight()
         {
@@ -360,7 +348,6 @@ namespace DevExpress.XtraLayout
         public Image CaptionImage { get; set; }
         public Utils.Padding CaptionImagePadding { get; set; }
         public bool Expanded { get; set; } = true;
-        public bool ExpandButtonVisible { get; set; }
         public DevExpress.Utils.AppearanceObject AppearanceGroup { get; } = new DevExpress.Utils.AppearanceObject();
 
         private void OnItemAdded(BaseLayoutItem pItem)
@@ -465,16 +452,22 @@ namespace DevExpress.XtraLayout
             int aNeed = ContentBottom() + (Height - aInner.Height);
             if (aNeed > Height)
             {
-                int aGrow = aNeed - Height;
-                int aBottom = Y + Height;
-                foreach (BaseLayoutItem aSibling in Parent.Items.Where(i => i != this && i.Y >= aBottom).ToList()) aSibling.Y += aGrow;
-                Height = aNeed;
-                Parent.GrowToContent();
+                GrowTo(aNeed);
             }
             else if (Parent is TabbedGroup)
             {
                 ((TabbedGroup)Parent).GrowToContent();
             }
+        }
+
+        /// <summary>Makes the group taller, moves the items below it in its parent down as much, and lets the parent grow.</summary>
+        internal void GrowTo(int pHeight)
+        {
+            int aGrow = pHeight - Height;
+            int aBottom = Y + Height;
+            foreach (BaseLayoutItem aSibling in Parent.Items.Where(i => i != this && i.Y >= aBottom).ToList()) aSibling.Y += aGrow;
+            Height = pHeight;
+            Parent.GrowToContent();
         }
 
         /// <summary>All items inside, at every depth.</summary>
@@ -509,7 +502,6 @@ namespace DevExpress.XtraLayout
 
         public BaseItemCollection TabPages { get; }
         public event LayoutTabPageChangedEventHandler SelectedPageChanged;
-        public event LayoutTabPageChangedEventHandler SelectedPageChanging;
 
         public int SelectedTabPageIndex
         {
@@ -549,7 +541,6 @@ namespace DevExpress.XtraLayout
         }
         public LayoutControlGroup AddTabPage(string pText) { LayoutControlGroup aPage = AddTabPage(); aPage.Text = pText; return aPage; }
         public LayoutGroup AddTabPage(LayoutGroup pPage) { TabPages.Add(pPage); return pPage; }
-        public void RemoveTabPage(LayoutGroup pPage) { TabPages.Remove(pPage); }
 
         private void OnPageAdded(BaseLayoutItem pPage)
         {
@@ -577,14 +568,7 @@ namespace DevExpress.XtraLayout
             int aPageNeed = TabPages.OfType<LayoutGroup>().Select(p => p.ContentBottom()).DefaultIfEmpty(0).Max();
             foreach (LayoutGroup aPage in TabPages.OfType<LayoutGroup>()) aPage.Size = new Size(aInner.Width, Math.Max(aPage.Height, aPageNeed));
             int aNeed = aPageNeed + (Height - aInner.Height);
-            if (aNeed > Height)
-            {
-                int aGrow = aNeed - Height;
-                int aBottom = Y + Height;
-                foreach (BaseLayoutItem aSibling in Parent.Items.Where(i => i != this && i.Y >= aBottom).ToList()) aSibling.Y += aGrow;
-                Height = aNeed;
-                Parent.GrowToContent();
-            }
+            if (aNeed > Height) GrowTo(aNeed);
         }
 
         internal new IEnumerable<BaseLayoutItem> AllItems()
@@ -618,7 +602,6 @@ namespace DevExpress.XtraLayout
     {
     }
 
-    /// <summary>Places the items' controls in its client area and paints captions, group frames and tab headers.</summary>
     /// <summary>The layout control's appearance, with those of its disabled items and group captions.</summary>
     public class LayoutAppearanceCollection : DevExpress.Utils.AppearanceObject
     {
@@ -626,6 +609,7 @@ namespace DevExpress.XtraLayout
         public DevExpress.Utils.AppearanceObject DisabledLayoutGroupCaption { get; } = new DevExpress.Utils.AppearanceObject();
     }
 
+    /// <summary>Places the items' controls in its client area and paints captions, group frames and tab headers.</summary>
     public class LayoutControl : ContainerControl, ISupportInitialize
     {
         private const string LayoutMagic = "EvlaViaLayout1";
@@ -724,11 +708,7 @@ namespace DevExpress.XtraLayout
         /// <summary>Moves an item into the hidden items.</summary>
         public void HideItem(BaseLayoutItem pItem) { pItem?.HideToCustomization(); }
 
-        /// <summary>True when the item and the groups and pages around it are shown.</summary>
-        internal bool ItemShown(BaseLayoutItem pItem) { return IsShown(pItem); }
-
         public void RegisterUserCustomizatonForm(Type pFormType) { _CustomizationFormType = pFormType; }
-        public void RegisterUserCustomizationForm(Type pFormType) { _CustomizationFormType = pFormType; }
         public void RegisterCustomPropertyGridWrapper(Type pItemType, Type pWrapperType) { _PropertyWrappers[pItemType] = pWrapperType; }
 
         /// <summary>What the property grid of the customization form shows for an item.</summary>
@@ -812,8 +792,6 @@ namespace DevExpress.XtraLayout
             foreach (BaseLayoutItem aItem in HiddenItems) WriteItem(aWriter, aItem);
             aWriter.Flush();
         }
-        public void SaveLayoutToXml(string pFileName) { using (FileStream aStream = File.Create(pFileName)) SaveLayoutToStream(aStream); }
-        public void RestoreLayoutFromXml(string pFileName) { if (File.Exists(pFileName)) using (FileStream aStream = File.OpenRead(pFileName)) RestoreLayoutFromStream(aStream); }
 
         private static void WriteItem(BinaryWriter pWriter, BaseLayoutItem pItem)
         {
@@ -987,10 +965,7 @@ namespace DevExpress.XtraLayout
         {
             if (pGroup is TabbedGroup) return new Rectangle(pBounds.X + 6, pBounds.Y + Font.Height + 14, Math.Max(0, pBounds.Width - 12), Math.Max(0, pBounds.Height - Font.Height - 20));
             int l = pGroup.Padding.Left, r = pGroup.Padding.Right, t = pGroup.Padding.Top, b = pGroup.Padding.Bottom;
-            if (pGroup.Parent is TabbedGroup)
-            {
-            }
-            else if (pGroup.GroupBordersVisible)
+            if (pGroup.GroupBordersVisible && !(pGroup.Parent is TabbedGroup))
             {
                 l += 6; r += 6; b += 6;
                 t += pGroup.TextVisible ? Font.Height + 8 : 6;
@@ -1053,8 +1028,7 @@ namespace DevExpress.XtraLayout
             {
                 LayoutControlItem aItem = (LayoutControlItem)pItem;
                 if (aItem.Control == null) return;
-                Rectangle aArea = new Rectangle(pBounds.X + aItem.Padding.Left, pBounds.Y + aItem.Padding.Top,
-                    Math.Max(0, pBounds.Width - aItem.Padding.Left - aItem.Padding.Right), Math.Max(0, pBounds.Height - aItem.Padding.Top - aItem.Padding.Bottom));
+                Rectangle aArea = InsidePadding(aItem, pBounds);
                 Rectangle aText = CaptionRect(aItem, aArea);
                 if (!aText.IsEmpty)
                 {
@@ -1076,6 +1050,13 @@ namespace DevExpress.XtraLayout
                 aItem.Control.Visible = aVisible;
                 if (aVisible) pShown.Add(aItem.Control);
             }
+        }
+
+        /// <summary>An item's area inside its padding.</summary>
+        private static Rectangle InsidePadding(BaseLayoutItem pItem, Rectangle pBounds)
+        {
+            return new Rectangle(pBounds.X + pItem.Padding.Left, pBounds.Y + pItem.Padding.Top,
+                Math.Max(0, pBounds.Width - pItem.Padding.Left - pItem.Padding.Right), Math.Max(0, pBounds.Height - pItem.Padding.Top - pItem.Padding.Bottom));
         }
 
         /// <summary>Where an item's caption goes inside its area (empty when it shows none).</summary>
@@ -1130,9 +1111,8 @@ namespace DevExpress.XtraLayout
                 }
                 else
                 {
-                    Rectangle aArea = new Rectangle(r.X + aItem.Padding.Left, r.Y + aItem.Padding.Top, Math.Max(0, r.Width - aItem.Padding.Left - aItem.Padding.Right), Math.Max(0, r.Height - aItem.Padding.Top - aItem.Padding.Bottom));
                     Rectangle aText;
-                    if (!_Captions.TryGetValue(aItem, out aText)) aText = CaptionRect(aItem, aArea);
+                    if (!_Captions.TryGetValue(aItem, out aText)) aText = CaptionRect(aItem, InsidePadding(aItem, r));
                     if (!aText.IsEmpty)
                     {
                         TextFormatFlags aFlags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | (aItem is SimpleLabelItem ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine);
@@ -1154,7 +1134,7 @@ namespace DevExpress.XtraLayout
         }
 
         /// <summary>True when the item and every group around it are shown (the page is the selected one).</summary>
-        private bool IsShown(BaseLayoutItem pItem)
+        internal bool IsShown(BaseLayoutItem pItem)
         {
             for (BaseLayoutItem aItem = pItem; aItem != null; aItem = aItem.Parent)
             {
@@ -1249,7 +1229,7 @@ namespace DevExpress.XtraLayout.Handlers
             if (pGroup == null) return;
             IEnumerable<BaseLayoutItem> aItems = pGroup.AllItems();
             if (pGroup is TabbedGroup) aItems = ((TabbedGroup)pGroup).AllItems();
-            LayoutControlItem aFirst = aItems.OfType<LayoutControlItem>().Where(i => i.Control != null && i.Control.CanSelect && _Owner.ItemShown(i))
+            LayoutControlItem aFirst = aItems.OfType<LayoutControlItem>().Where(i => i.Control != null && i.Control.CanSelect && _Owner.IsShown(i))
                 .OrderBy(i => _Owner.PointToClient(i.Control.Parent == null ? Point.Empty : i.Control.Parent.PointToScreen(i.Control.Location)).Y)
                 .ThenBy(i => _Owner.PointToClient(i.Control.Parent == null ? Point.Empty : i.Control.Parent.PointToScreen(i.Control.Location)).X).FirstOrDefault();
             aFirst?.Control.Focus();
@@ -1268,7 +1248,6 @@ namespace DevExpress.XtraLayout.HitInfo
         public bool IsGroup { get { return Item is LayoutGroup && !(Item is TabbedGroup); } }
         public bool IsTabbedGroup { get { return Item is TabbedGroup; } }
         public bool IsExpandButton { get { return false; } }
-        public bool IsLayoutItem { get { return Item is LayoutControlItem; } }
     }
 }
 

@@ -265,10 +265,15 @@ namespace DevExpress.XtraPivotGrid
             return new PivotGridHitInfo(PivotGridHitTest.None, null);
         }
 
-        private DataView Source()
+        /// <summary>DataSource as a view (a DataView, or a DataTable's default view), else null.</summary>
+        private DataView SourceView()
         {
             object s = _DataSource;
-            DataView v = s as DataView ?? (s is DataTable ? ((DataTable)s).DefaultView : null);
+            return s as DataView ?? (s is DataTable ? ((DataTable)s).DefaultView : null);
+        }
+        private DataView Source()
+        {
+            DataView v = SourceView();
             if (v == null) return null;
             if (string.IsNullOrEmpty(Prefilter.Criteria)) return v;
             var f = new DataView(v.Table, v.RowFilter, v.Sort, v.RowStateFilter);
@@ -413,8 +418,7 @@ namespace DevExpress.XtraPivotGrid
         /// <summary>Lists the field's values with check boxes; unchecked values go to FilterValues.</summary>
         private void ShowFilterForm(PivotGridField f)
         {
-            object s = _DataSource;
-            DataView v = s as DataView ?? (s is DataTable ? ((DataTable)s).DefaultView : null);
+            DataView v = SourceView();
             if (v == null || !v.Table.Columns.Contains(f.FieldName)) return;
             using (var lForm = new Form { Text = f.ToString(), Size = new Size(240, 320), StartPosition = FormStartPosition.CenterParent, FormBorderStyle = FormBorderStyle.SizableToolWindow })
             {
@@ -468,6 +472,3 @@ namespace DevExpress.XtraPivotGrid
         }
     }
 }
-
-// Named by a caller's using directive; nothing of it is called.
-namespace DevExpress.XtraPivotGrid.Data { }

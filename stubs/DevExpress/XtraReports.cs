@@ -258,7 +258,3 @@ namespace DevExpress.XtraReports.UI
         }
     }
 }
-
-// Namespaces named by the callers' using directives; nothing of them is called.
-namespace DevExpress.XtraReports.Native { }
-namespace DevExpress.XtraReports.Design { }

@@ -354,8 +354,3 @@ namespace DevExpress.XtraRichEdit.Utils
         }
     }
 }
-
-// Namespaces named by the callers' using directives; nothing of them is called.
-namespace DevExpress.XtraRichEdit.Export { }
-namespace DevExpress.XtraRichEdit.Export.Rtf { }
-namespace DevExpress.XtraRichEdit.Internal { }

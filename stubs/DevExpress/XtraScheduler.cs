@@ -538,7 +538,6 @@ namespace DevExpress.XtraScheduler
     {
         public DevExpress.Utils.AppearanceObject ResourceHeaderCaption { get; } = new DevExpress.Utils.AppearanceObject();
         public DevExpress.Utils.AppearanceObject Appointment { get; } = new DevExpress.Utils.AppearanceObject();
-        public DevExpress.Utils.AppearanceObject HeaderCaption { get; } = new DevExpress.Utils.AppearanceObject();
     }
     /// <summary>Colours given to resources in turn.</summary>
     public class SchedulerColorSchema
@@ -814,14 +813,16 @@ namespace DevExpress.XtraScheduler
                 switch (_ActiveViewType)
                 {
                     case SchedulerViewType.Day: return new TimeInterval(_Start, _Start.AddDays(Math.Max(1, Views.DayView.DayCount)));
-                    case SchedulerViewType.WorkWeek: { DateTime s = _Start.AddDays(-(((int)_Start.DayOfWeek + 6) % 7)); return new TimeInterval(s, s.AddDays(5)); }
+                    case SchedulerViewType.WorkWeek: return new TimeInterval(WeekStart, WeekStart.AddDays(5));
                     case SchedulerViewType.Week:
-                    case SchedulerViewType.FullWeek: { DateTime s = _Start.AddDays(-(((int)_Start.DayOfWeek + 6) % 7)); return new TimeInterval(s, s.AddDays(7)); }
-                    case SchedulerViewType.Month: { DateTime s = _Start.AddDays(-(((int)_Start.DayOfWeek + 6) % 7)); return new TimeInterval(s, s.AddDays(7 * Math.Max(1, Views.MonthView.WeekCount))); }
+                    case SchedulerViewType.FullWeek: return new TimeInterval(WeekStart, WeekStart.AddDays(7));
+                    case SchedulerViewType.Month: return new TimeInterval(WeekStart, WeekStart.AddDays(7 * Math.Max(1, Views.MonthView.WeekCount)));
                     default: return new TimeInterval(_Start, _Start.AddDays(10));
                 }
             }
         }
+        /// <summary>The Monday of Start's week.</summary>
+        private DateTime WeekStart { get { return _Start.AddDays(-(((int)_Start.DayOfWeek + 6) % 7)); } }
         private DateTime Step(int pDirection)
         {
             var v = VisibleInterval;
@@ -1440,7 +1441,3 @@ namespace DevExpress.XtraScheduler.iCalendar
         private static string Unescape(string pText) { return pText.Replace("\\n", "\n").Replace("\\N", "\n").Replace("\\,", ",").Replace("\\;", ";").Replace("\\\\", "\\"); }
     }
 }
-
-// Named by the callers' using directives; nothing of them is called.
-namespace DevExpress.XtraScheduler.iCalendar.Components { }
-namespace DevExpress.XtraScheduler.Views { }
