@@ -211,11 +211,6 @@ namespace DevExpress.XtraLayout
             Owner.HiddenItems.Remove(this);
             Owner.Root.AddItem(this);
         }
-        public void RestoreFromCustomization(BaseLayoutItem pBaseItem, InsertType pInsertType)
-        {
-            if (Owner != null) Owner.HiddenItems.Remove(this);
-            Move(pBaseItem, pInsertType);
-        }
 
         /// <summary>Moves the item beside another item, sharing its place.</summary>
         public bool Move(BaseLayoutItem pBaseItem, InsertType pInsertType)
@@ -398,8 +393,6 @@ namespace DevExpress.XtraLayout
             GrowToContent();
             return pItem;
         }
-        public LayoutControlItem AddItem() { return (LayoutControlItem)AddItem(new LayoutControlItem()); }
-        public LayoutControlItem AddItem(string pText) { LayoutControlItem aItem = AddItem(); aItem.Text = pText; return aItem; }
         public LayoutControlItem AddItem(string pText, Control pControl)
         {
             LayoutControlItem aItem = new LayoutControlItem { Text = pText, Control = pControl, Name = pControl?.Name };
@@ -413,8 +406,6 @@ namespace DevExpress.XtraLayout
             pItem.Move(pBaseItem, pInsertType);
             return pItem;
         }
-        public LayoutControlGroup AddGroup() { return (LayoutControlGroup)AddItem(new LayoutControlGroup()); }
-        public LayoutControlGroup AddGroup(string pText) { LayoutControlGroup aGroup = AddGroup(); aGroup.Text = pText; return aGroup; }
         public TabbedControlGroup AddTabbedGroup()
         {
             TabbedControlGroup aGroup = new TabbedControlGroup();
@@ -485,8 +476,6 @@ namespace DevExpress.XtraLayout
     /// <summary>A layout group (also a tab page).</summary>
     public class LayoutControlGroup : LayoutGroup
     {
-        public LayoutControlGroup() { }
-        public LayoutControlGroup(LayoutControl pOwner) { SetOwner(pOwner); }
     }
 
     /// <summary>A group of tab pages; the selected page shows.</summary>
@@ -540,7 +529,6 @@ namespace DevExpress.XtraLayout
             return aPage;
         }
         public LayoutControlGroup AddTabPage(string pText) { LayoutControlGroup aPage = AddTabPage(); aPage.Text = pText; return aPage; }
-        public LayoutGroup AddTabPage(LayoutGroup pPage) { TabPages.Add(pPage); return pPage; }
 
         private void OnPageAdded(BaseLayoutItem pPage)
         {
@@ -584,8 +572,6 @@ namespace DevExpress.XtraLayout
     /// <summary>A tabbed group of a layout control.</summary>
     public class TabbedControlGroup : TabbedGroup
     {
-        public TabbedControlGroup() { }
-        public TabbedControlGroup(LayoutControlGroup pParent) { }
     }
 
     /// <summary>Base of the objects a customization property grid shows in place of an item.</summary>
@@ -698,12 +684,7 @@ namespace DevExpress.XtraLayout
         /// <summary>Finds the focused item and moves the focus to the first item.</summary>
         public DevExpress.XtraLayout.Handlers.FocusHelper FocusHelper { get { return new DevExpress.XtraLayout.Handlers.FocusHelper(this); } }
         /// <summary>Adds an item to the root group (see LayoutGroup.AddItem).</summary>
-        public LayoutControlItem AddItem() { return Root.AddItem(); }
-        public LayoutControlItem AddItem(string pText) { return Root.AddItem(pText); }
         public LayoutControlItem AddItem(string pText, Control pControl) { return Root.AddItem(pText, pControl); }
-        public BaseLayoutItem AddItem(BaseLayoutItem pItem) { return Root.AddItem(pItem); }
-        public BaseLayoutItem AddItem(BaseLayoutItem pItem, BaseLayoutItem pBaseItem, InsertType pInsertType) { return Root.AddItem(pItem, pBaseItem, pInsertType); }
-        public LayoutControlGroup AddGroup(string pText) { return Root.AddGroup(pText); }
         public TabbedControlGroup AddTabbedGroup() { return Root.AddTabbedGroup(); }
         /// <summary>Moves an item into the hidden items.</summary>
         public void HideItem(BaseLayoutItem pItem) { pItem?.HideToCustomization(); }
@@ -741,7 +722,6 @@ namespace DevExpress.XtraLayout
             }
             EndUpdate();
         }
-        public void Clear() { Clear(true, false); }
 
         /// <summary>Selects an item (customization) and raises ItemSelectionChanged.</summary>
         internal void SelectItem(BaseLayoutItem pItem)

@@ -19,9 +19,7 @@ namespace DevExpress.XtraRichEdit
     public class RichEditBehaviorOptions
     {
         public DocumentCapability Open { get; set; }
-        public DocumentCapability Save { get; set; }
         public DocumentCapability SaveAs { get; set; }
-        public DocumentCapability CreateNew { get; set; }
     }
     /// <summary>The data the mail merge reads.</summary>
     public class RichEditMailMergeOptions
@@ -178,7 +176,7 @@ namespace DevExpress.XtraRichEdit.Commands
         public CreateEmptyDocumentCommand(IRichEditControl control) : base(control) { }
         protected override void ExecuteCore()
         {
-            if (RichEdit == null || RichEdit.Options.Behavior.CreateNew == DocumentCapability.Disabled) return;
+            if (RichEdit == null) return;
             RichEdit.Clear(); RichEdit.FileName = null;
         }
     }
@@ -210,7 +208,7 @@ namespace DevExpress.XtraRichEdit.Commands
         public SaveDocumentCommand(IRichEditControl control) : base(control) { }
         protected override void ExecuteCore()
         {
-            if (RichEdit == null || RichEdit.Options.Behavior.Save == DocumentCapability.Disabled) return;
+            if (RichEdit == null) return;
             if (string.IsNullOrEmpty(RichEdit.FileName)) base.ExecuteCore();
             else RichEdit.SaveDocument(RichEdit.FileName, RichEditControl.FormatOf(RichEdit.FileName));
         }
