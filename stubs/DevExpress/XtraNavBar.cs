@@ -116,12 +116,10 @@ namespace DevExpress.XtraNavBar
             List.Insert(pIndex, _Link);
             return _Link;
         }
-        public void Remove(NavBarItemLink pLink) { if (List.Contains(pLink)) List.Remove(pLink); }
         public void Remove(NavBarItem pItem)
         {
             foreach (NavBarItemLink _Link in InnerList.Cast<NavBarItemLink>().Where(l => l.Item == pItem).ToList()) List.Remove(_Link);
         }
-        public int IndexOf(NavBarItemLink pLink) { return List.IndexOf(pLink); }
         protected override void OnInsertComplete(int pIndex, object pValue) { _Group.NavBar?.LayoutChanged(); }
         protected override void OnRemoveComplete(int pIndex, object pValue) { _Group.NavBar?.LayoutChanged(); }
         protected override void OnClearComplete() { _Group.NavBar?.LayoutChanged(); }
@@ -180,17 +178,11 @@ namespace DevExpress.XtraNavBar
         private readonly NavBarControl _Owner;
         internal NavGroupCollection(NavBarControl pOwner) { _Owner = pOwner; }
         public NavBarGroup this[int pIndex] { get { return (NavBarGroup)List[pIndex]; } }
-        public NavBarGroup this[string pName] { get { return InnerList.Cast<NavBarGroup>().FirstOrDefault(g => g.Name == pName); } }
-        public NavBarGroup Add() { NavBarGroup _Group = new NavBarGroup(); List.Add(_Group); return _Group; }
         public int Add(NavBarGroup pGroup) { return List.Add(pGroup); }
         public void AddRange(NavBarGroup[] pGroups)
         {
             foreach (NavBarGroup _Group in pGroups) List.Add(_Group);
         }
-        public void Insert(int pIndex, NavBarGroup pGroup) { List.Insert(pIndex, pGroup); }
-        public void Remove(NavBarGroup pGroup) { if (List.Contains(pGroup)) List.Remove(pGroup); }
-        public int IndexOf(NavBarGroup pGroup) { return List.IndexOf(pGroup); }
-        public bool Contains(NavBarGroup pGroup) { return List.Contains(pGroup); }
         protected override void OnInsertComplete(int pIndex, object pValue)
         {
             NavBarGroup _Group = (NavBarGroup)pValue;

@@ -507,7 +507,6 @@ namespace DevExpress.XtraScheduler
     public class GanttView : SchedulerViewBase { }
     public class SchedulerViewRepository
     {
-        public SchedulerViewRepository() { }
         internal SchedulerViewRepository(SchedulerControl pControl)
         {
             foreach (SchedulerViewBase v in new SchedulerViewBase[] { DayView, WorkWeekView, WeekView, MonthView, TimelineView, GanttView }) v._Control = pControl;

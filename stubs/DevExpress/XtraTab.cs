@@ -49,8 +49,6 @@ namespace DevExpress.XtraTab
         private Image _Image;
         private int _ImageIndex = -1;
 
-        public XtraTabPage() { }
-
         internal XtraTabControl OwnerControl { get; set; }
 
         /// <summary>The tooltip of the page header.</summary>
