@@ -154,7 +154,7 @@ namespace DevExpress.XtraNavBar
             {
                 if (_Expanded == value) return;
                 _Expanded = value;
-                NavBar?.OnGroupExpandedChanged(this);
+                NavBar?.LayoutChanged();
             }
         }
         public NavBarItemLink AddItem()
@@ -307,12 +307,13 @@ namespace DevExpress.XtraNavBar
             return new NavBarHitInfo(NavBarHitTest.None, null, null);
         }
 
+        /// <summary>True in the styles that show only the active group's client (navigation pane, side bar).</summary>
+        private bool IsPane { get { return _PaintStyleKind == NavBarViewKind.NavigationPane || _PaintStyleKind == NavBarViewKind.SideBar; } }
+
         private bool IsShown(NavBarGroup pGroup)
         {
-            return _PaintStyleKind == NavBarViewKind.NavigationPane || _PaintStyleKind == NavBarViewKind.SideBar ? pGroup == (_ActiveGroup ?? Groups.Cast<NavBarGroup>().FirstOrDefault(g => g.Visible)) : pGroup.Expanded;
+            return IsPane ? pGroup == (_ActiveGroup ?? Groups.Cast<NavBarGroup>().FirstOrDefault(g => g.Visible)) : pGroup.Expanded;
         }
-
-        internal void OnGroupExpandedChanged(NavBarGroup pGroup) { LayoutChanged(); }
 
         internal void OnItemChanged(object sender, EventArgs e) { LayoutChanged(); }
 
@@ -332,7 +333,7 @@ namespace DevExpress.XtraNavBar
             int _Y = _Scroll.Y;
             int _Width = ClientSize.Width;
             List<NavBarGroup> _Visible = Groups.Cast<NavBarGroup>().Where(g => g.Visible).ToList();
-            bool _Pane = _PaintStyleKind == NavBarViewKind.NavigationPane || _PaintStyleKind == NavBarViewKind.SideBar;
+            bool _Pane = IsPane;
             foreach (NavBarGroup _Group in Groups)
             {
                 if (_Group.ControlContainer != null && (!_Group.Visible || !IsShown(_Group))) _Group.ControlContainer.Visible = false;
@@ -434,7 +435,7 @@ namespace DevExpress.XtraNavBar
             NavBarHitInfo _Info = CalcHitInfo(e.Location);
             if (_Info.HitTest == NavBarHitTest.GroupCaption)
             {
-                if (_PaintStyleKind == NavBarViewKind.NavigationPane || _PaintStyleKind == NavBarViewKind.SideBar) ActiveGroup = _Info.Group;
+                if (IsPane) ActiveGroup = _Info.Group;
                 else _Info.Group.Expanded = !_Info.Group.Expanded;
             }
             else if (_Info.Link != null && _Info.Link == _PressedLink) ClickLink(_Info.Link);
