@@ -173,7 +173,6 @@ namespace DevExpress.XtraLayout
         public Utils.Padding Padding { get { return _Padding; } set { _Padding = value; Changed(); } }
         public Utils.Padding Spacing { get; set; }
         public bool AllowHotTrack { get; set; }
-        public bool ShowInCustomizationForm { get; set; } = true;
         public DevExpress.Utils.AppearanceObject AppearanceItemCaption { get; } = new DevExpress.Utils.AppearanceObject();
         public OptionsToolTip OptionsToolTip { get; } = new OptionsToolTip();
         public Image Image { get; set; }
@@ -342,7 +341,6 @@ namespace DevExpress.XtraLayout
         public OptionsItemTextGroup OptionsItemText { get; } = new OptionsItemTextGroup();
         public Image CaptionImage { get; set; }
         public Utils.Padding CaptionImagePadding { get; set; }
-        public bool Expanded { get; set; } = true;
         public DevExpress.Utils.AppearanceObject AppearanceGroup { get; } = new DevExpress.Utils.AppearanceObject();
 
         private void OnItemAdded(BaseLayoutItem pItem)
@@ -1242,7 +1240,6 @@ namespace DevExpress.XtraLayout.Printing
     /// <summary>Printing options of a layout control (stored values).</summary>
     public class OptionsPrintControl
     {
-        public bool AllowFitToPage { get; set; } = true;
     }
 }
 

@@ -57,7 +57,6 @@ namespace DevExpress.XtraNavBar
         public Image LargeImage { get; set; }
         public int SmallImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
-        public DevExpress.Utils.SuperToolTip SuperTip { get; set; }
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
         protected void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
     }
