@@ -25,7 +25,6 @@ namespace DevExpress.XtraLayout.Utils
         public int Bottom { get; set; }
         public int All { get { return Left; } set { Left = Right = Top = Bottom = value; } }
         public static Padding Empty { get { return new Padding(0); } }
-        public static implicit operator Padding(System.Windows.Forms.Padding pPadding) { return new Padding(pPadding.Left, pPadding.Right, pPadding.Top, pPadding.Bottom); }
     }
 
     /// <summary>Items of a group, tab pages of a tabbed group, or hidden items.</summary>
