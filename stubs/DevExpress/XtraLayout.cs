@@ -1236,7 +1236,7 @@ namespace DevExpress.XtraLayout.Resizing
 
 namespace DevExpress.XtraLayout.Printing
 {
-    /// <summary>Printing options of a layout control (stored values).</summary>
+    /// <summary>Printing options of a layout control; it holds none here, and keeps the namespace a caller's using directive names.</summary>
     public class OptionsPrintControl
     {
     }
