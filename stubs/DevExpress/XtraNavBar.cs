@@ -57,7 +57,6 @@ namespace DevExpress.XtraNavBar
         public Image LargeImage { get; set; }
         public int SmallImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
-        public DevExpress.Utils.SuperToolTip SuperTip { get; set; }
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
         protected void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
     }
@@ -116,12 +115,10 @@ namespace DevExpress.XtraNavBar
             List.Insert(pIndex, _Link);
             return _Link;
         }
-        public void Remove(NavBarItemLink pLink) { if (List.Contains(pLink)) List.Remove(pLink); }
         public void Remove(NavBarItem pItem)
         {
             foreach (NavBarItemLink _Link in InnerList.Cast<NavBarItemLink>().Where(l => l.Item == pItem).ToList()) List.Remove(_Link);
         }
-        public int IndexOf(NavBarItemLink pLink) { return List.IndexOf(pLink); }
         protected override void OnInsertComplete(int pIndex, object pValue) { _Group.NavBar?.LayoutChanged(); }
         protected override void OnRemoveComplete(int pIndex, object pValue) { _Group.NavBar?.LayoutChanged(); }
         protected override void OnClearComplete() { _Group.NavBar?.LayoutChanged(); }
@@ -156,7 +153,7 @@ namespace DevExpress.XtraNavBar
             {
                 if (_Expanded == value) return;
                 _Expanded = value;
-                NavBar?.OnGroupExpandedChanged(this);
+                NavBar?.LayoutChanged();
             }
         }
         public NavBarItemLink AddItem()
@@ -180,17 +177,11 @@ namespace DevExpress.XtraNavBar
         private readonly NavBarControl _Owner;
         internal NavGroupCollection(NavBarControl pOwner) { _Owner = pOwner; }
         public NavBarGroup this[int pIndex] { get { return (NavBarGroup)List[pIndex]; } }
-        public NavBarGroup this[string pName] { get { return InnerList.Cast<NavBarGroup>().FirstOrDefault(g => g.Name == pName); } }
-        public NavBarGroup Add() { NavBarGroup _Group = new NavBarGroup(); List.Add(_Group); return _Group; }
         public int Add(NavBarGroup pGroup) { return List.Add(pGroup); }
         public void AddRange(NavBarGroup[] pGroups)
         {
             foreach (NavBarGroup _Group in pGroups) List.Add(_Group);
         }
-        public void Insert(int pIndex, NavBarGroup pGroup) { List.Insert(pIndex, pGroup); }
-        public void Remove(NavBarGroup pGroup) { if (List.Contains(pGroup)) List.Remove(pGroup); }
-        public int IndexOf(NavBarGroup pGroup) { return List.IndexOf(pGroup); }
-        public bool Contains(NavBarGroup pGroup) { return List.Contains(pGroup); }
         protected override void OnInsertComplete(int pIndex, object pValue)
         {
             NavBarGroup _Group = (NavBarGroup)pValue;
@@ -315,12 +306,13 @@ namespace DevExpress.XtraNavBar
             return new NavBarHitInfo(NavBarHitTest.None, null, null);
         }
 
+        /// <summary>True in the styles that show only the active group's client (navigation pane, side bar).</summary>
+        private bool IsPane { get { return _PaintStyleKind == NavBarViewKind.NavigationPane || _PaintStyleKind == NavBarViewKind.SideBar; } }
+
         private bool IsShown(NavBarGroup pGroup)
         {
-            return _PaintStyleKind == NavBarViewKind.NavigationPane || _PaintStyleKind == NavBarViewKind.SideBar ? pGroup == (_ActiveGroup ?? Groups.Cast<NavBarGroup>().FirstOrDefault(g => g.Visible)) : pGroup.Expanded;
+            return IsPane ? pGroup == (_ActiveGroup ?? Groups.Cast<NavBarGroup>().FirstOrDefault(g => g.Visible)) : pGroup.Expanded;
         }
-
-        internal void OnGroupExpandedChanged(NavBarGroup pGroup) { LayoutChanged(); }
 
         internal void OnItemChanged(object sender, EventArgs e) { LayoutChanged(); }
 
@@ -340,7 +332,7 @@ namespace DevExpress.XtraNavBar
             int _Y = _Scroll.Y;
             int _Width = ClientSize.Width;
             List<NavBarGroup> _Visible = Groups.Cast<NavBarGroup>().Where(g => g.Visible).ToList();
-            bool _Pane = _PaintStyleKind == NavBarViewKind.NavigationPane || _PaintStyleKind == NavBarViewKind.SideBar;
+            bool _Pane = IsPane;
             foreach (NavBarGroup _Group in Groups)
             {
                 if (_Group.ControlContainer != null && (!_Group.Visible || !IsShown(_Group))) _Group.ControlContainer.Visible = false;
@@ -442,7 +434,7 @@ namespace DevExpress.XtraNavBar
             NavBarHitInfo _Info = CalcHitInfo(e.Location);
             if (_Info.HitTest == NavBarHitTest.GroupCaption)
             {
-                if (_PaintStyleKind == NavBarViewKind.NavigationPane || _PaintStyleKind == NavBarViewKind.SideBar) ActiveGroup = _Info.Group;
+                if (IsPane) ActiveGroup = _Info.Group;
                 else _Info.Group.Expanded = !_Info.Group.Expanded;
             }
             else if (_Info.Link != null && _Info.Link == _PressedLink) ClickLink(_Info.Link);
