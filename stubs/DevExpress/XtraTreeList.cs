@@ -560,7 +560,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode ParentNode { get { return _Parent; } }
         private TreeNodeCollection ViewNodes { get { return _Parent == null ? _TreeList._Tree.Nodes : _Parent._View.Nodes; } }
 
-        /// <summary>Adds a node holding the values (an object[] fills the columns in order; another object the first column).</summary>
+        /// <summary>Adds a node holding the values (an object[] fills the columns in order; any other object adds the node with no values).</summary>
         public TreeListNode Add(object pNodeData)
         {
             TreeListNode aNode = new TreeListNode(_TreeList, _Parent);
