@@ -77,6 +77,7 @@ namespace EvlaVia.BookCore.Book
         public void CopyProperties(BaseObject<T> pSource)
         {
             if (Properties == null) Properties = new Dictionary<String, Object>();
+            if (pSource.Properties == null) pSource.Properties = new Dictionary<String, Object>();
             foreach (String _Key in pSource.Properties.Keys)
             {
                 Properties[_Key] = pSource.Properties[_Key];
@@ -115,6 +116,7 @@ namespace EvlaVia.BookCore.Book
 
         public Dictionary<String, U> GetPropertyType<U>()
         {
+            if (Properties == null) Properties = new Dictionary<String, Object>();
             Dictionary<String, U> _Type = new Dictionary<String, U>();
 
             var _Properties = from _Property in Properties
