@@ -183,8 +183,9 @@ namespace EvlaVia.BookCore.Book.BookDB
                                 {
                                     _command.Result.ResultDataTable = _command.ExecuteDataTable(this);
                                 }
-                                catch (Exception ex)
+                                catch (Exception)
                                 {
+                                    throw;
                                 }
                                 break;
                             case CommandExecuteType.ExecuteScalar:

@@ -384,6 +384,11 @@ namespace EvlaVia.BookCore.VistaDBBook
         {
             BaseBookDBSqlHelper _Helper = pDB.GetHelper();
             List<BaseBookDBCommand> _Commands = pAction == "add" ? _Helper.GetScheduleInsert(pRows, pGUID) : pAction == "update" ? _Helper.GetScheduleUpdate(pRows, pGUID) : _Helper.GetScheduleDelete(pRows, pGUID);
+            foreach (BaseBookDBCommand _Command in _Commands)
+            {
+                _Command.CommandType = CommandExecuteType.ExecuteNonQuery;
+                _Command.IsIdentity = pAction == "add";
+            }
             using (pDB.GetBookSql(true))
             {
                 pDB.Execute(_Commands);
