@@ -85,9 +85,13 @@ namespace EvlaVia.BookCore.Book.BookDB.Generic
                 DataSet t_DataSet = new DataSet();
                 if (pConnection.IsOpened())
                 {
-                    // As with the SQL Server version, parameters are not attached to the adapter,
-                    // only to scalar and non-query commands.
+                    // Parameters are attached to the adapter's select command, as with scalar and
+                    // non-query commands.
                     IDbDataAdapter t_Adapter = this.GetDataAdapter(this.CommandText, pConnection.Connection);
+                    this.ParameterCollection.ForEach((_Parameter) =>
+                    {
+                        t_Adapter.SelectCommand.Parameters.Add(_Parameter);
+                    });
                     t_Adapter.Fill(t_DataSet);
                     t_Result = t_DataSet.Tables[0];
                     // The table is detached from its DataSet so the caller may add it to another
