@@ -47,8 +47,8 @@ namespace EvlaVia.BookCore.Book.BookDB.MSSql
         }
 
         /// <summary>
-        /// ParameterCollection is not passed to the adapter here, so parameter placeholders in
-        /// CommandText are not filled for table queries. On a closed connection an empty table is
+        /// ParameterCollection is passed to the adapter's select command for the duration of the
+        /// fill. On a closed connection an empty table is
         /// returned.
         /// </summary>
         public override DataTable ExecuteDataTable(BaseBookDBConnection pConnection)
@@ -57,7 +57,15 @@ namespace EvlaVia.BookCore.Book.BookDB.MSSql
             if (pConnection.IsOpened())
             {
                 SqlDataAdapter t_Adapter = new SqlDataAdapter(this.CommandText, pConnection.Connection as SqlConnection);
-                t_Adapter.Fill(t_DataTable);
+                t_Adapter.SelectCommand.Parameters.AddRange(this.ParameterCollection.ToArray());
+                try
+                {
+                    t_Adapter.Fill(t_DataTable);
+                }
+                finally
+                {
+                    t_Adapter.SelectCommand.Parameters.Clear();
+                }
             }
             return t_DataTable;
         }
@@ -72,7 +80,14 @@ namespace EvlaVia.BookCore.Book.BookDB.MSSql
             {
                 SqlCommand t_Command = new SqlCommand(this.CommandText, pConnection.Connection as SqlConnection);
                 t_Command.Parameters.AddRange(this.ParameterCollection.ToArray());
-                t_Result = t_Command.ExecuteScalar();
+                try
+                {
+                    t_Result = t_Command.ExecuteScalar();
+                }
+                finally
+                {
+                    t_Command.Parameters.Clear();
+                }
             }
             return t_Result;
         }
@@ -94,6 +109,10 @@ namespace EvlaVia.BookCore.Book.BookDB.MSSql
                 }
                 catch (Exception)
                 {
+                }
+                finally
+                {
+                    t_Command.Parameters.Clear();
                 }
             }
             return t_Count;
