@@ -333,6 +333,7 @@ namespace EvlaVia.BookCore.Book.BookDB.VistaDBBook
                 catch (Exception)
                 {
                     this.Close();
+                    _Result = null;
                 }
             }
 
