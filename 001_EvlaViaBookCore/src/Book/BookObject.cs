@@ -64,6 +64,16 @@ namespace EvlaVia.BookCore.Book
         [NonSerialized()]
         private BaseBookDBConnection                _Connection = null;
         /// <summary>
+        /// 本書本的常數物件清單
+        /// </summary>
+        [NonSerialized()]
+        private List<ConstantObject>                ConstantList_ = null;
+        /// <summary>
+        /// The GlobalConstantList that ConstantList_ was loaded under
+        /// </summary>
+        [NonSerialized()]
+        private List<ConstantObject>                ConstantListGlobal_ = null;
+        /// <summary>
         /// 附加元件使用資料物件集合
         /// </summary>
         private List<BasePluginObject>     PluginDataCollection_;
@@ -302,9 +312,10 @@ namespace EvlaVia.BookCore.Book
         /// <returns></returns>
         public List<ConstantObject> GetConstantList()
         {
-            // GlobalConstantList is static and shared by every BookObject, so the first book that
-            // loads it supplies the constants for all books until the list is set back to null.
-            List<ConstantObject> _Result = GlobalConstantList;
+            // Each book caches its own constants under the GlobalConstantList of that time (the
+            // list first loaded after it was last null); setting it back to null makes every book
+            // reload its constants.
+            List<ConstantObject> _Result = (GlobalConstantList != null && GlobalConstantList == ConstantListGlobal_) ? ConstantList_ : null;
             //------------------------------------------------------
             //檢查常數集合是否有值，否則重新建立
             if (_Result == null)
@@ -342,10 +353,12 @@ namespace EvlaVia.BookCore.Book
                     _Result = new List<ConstantObject>();
                 }
                 //
-                GlobalConstantList = _Result;
+                ConstantList_ = _Result;
+                if (GlobalConstantList == null) GlobalConstantList = _Result;
+                ConstantListGlobal_ = GlobalConstantList;
             }
             //------------------------------------------------------
-            return GlobalConstantList;
+            return ConstantList_;
         }
         //===============================================================================================
         /// <summary>
