@@ -1113,18 +1113,19 @@ namespace EvlaVia.BookCore.Book
 					// rewrites the text.
 					this._CurrentPattern = m_NormalResult;
 					this._CurrentType = DefaultIncrementType.Timestamp;
-					System.Text.RegularExpressions.Regex _Regex = new System.Text.RegularExpressions.Regex(@"{d:");
+					System.Text.RegularExpressions.Regex _Regex = new System.Text.RegularExpressions.Regex(@"{d:[^}]*}");
 
 					m_NormalResult = _Regex.Replace(m_NormalResult, _MatchEvaluator);
 
 					this._CurrentPattern = m_NormalResult;
 					this._CurrentType = DefaultIncrementType.NumberIncrement;
-					_Regex = new System.Text.RegularExpressions.Regex(@"{n:");
+					_Regex = new System.Text.RegularExpressions.Regex(@"{n:[^}]*}");
 
 					m_NormalResult = _Regex.Replace(m_NormalResult, _MatchEvaluator);
 
-					// With no tokens the text is returned as is and string.Format is skipped.
-					// Literal braces left in a pattern without tokens are therefore never parsed.
+					// With no tokens the text from before these passes is returned as is (escaped
+					// tokens keep their single braces) and string.Format is skipped. Literal braces
+					// left in a pattern without tokens are therefore never parsed.
 					if (this._MainResultTypeList.Count > 0)
 					{
 						List<object> _ArgumentList = new List<object>();
@@ -1167,13 +1168,9 @@ namespace EvlaVia.BookCore.Book
 							}
 						}
 
-						// Any stray brace left in the pattern, including escaped tokens, reaches
-						// string.Format here. Format errors propagate to GetResult.
+						// Any stray brace left in the pattern reaches string.Format here; escaped
+						// tokens have their braces doubled. Format errors propagate to GetResult.
 						_ResultString = string.Format(m_NormalResult, _ArgumentList.ToArray());
-					}
-					else
-					{
-						_ResultString = m_NormalResult;
 					}
 				}
 
@@ -1185,7 +1182,7 @@ namespace EvlaVia.BookCore.Book
 				// Turns "{d:" or "{n:" into a numbered composite-format placeholder, so
 				// "{d:yyyy}-{n:0000}" becomes "{0:yyyy}-{1:0000}". The format string after the
 				// colon is left for string.Format.
-				string ReplacementString = "{" + this._MatchCounter.ToString() + ":";
+				string ReplacementString = "{" + this._MatchCounter.ToString() + ":" + pMatch.Value.Substring(3);
 				bool isMatchEscapeLetter = false;
 
 				// Index 0 has no preceding character, so only later matches can be escaped with a
@@ -1198,7 +1195,7 @@ namespace EvlaVia.BookCore.Book
 					if (this._CurrentPattern[pMatch.Index - 1] == @"\"[0])
 					{
 						//'# Escape the match
-						ReplacementString = pMatch.Value;
+						ReplacementString = pMatch.Value.Replace("{", "{{").Replace("}", "}}");
 						isMatchEscapeLetter = true;
 					}
 				}
