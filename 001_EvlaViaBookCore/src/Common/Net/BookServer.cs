@@ -84,6 +84,7 @@ namespace EvlaVia.BookCore.Common.Net
         public void Start()
         {
             Stop();
+            if (_MainThread != null) _MainThread.Join();
             IsStop = false;
 
             _Key = System.Guid.NewGuid().ToString("n");
