@@ -105,7 +105,7 @@ namespace EvlaVia.BookCore.Common
                     //Serializable
                     formatter.Serialize(memorystream, pObject);
                 }
-                catch (Exception) { }
+                catch (Exception) { return new byte[0]; }
 
                 result = memorystream.ToArray();
             }
@@ -160,7 +160,7 @@ namespace EvlaVia.BookCore.Common
 
             X result = Deserialize(Serialize(pSource), pSource);
 
-            if (pResetID) result.Reset();
+            if (pResetID && !ReferenceEquals(result, pSource)) result.Reset();
 
             if (pNoOwner)
             {
@@ -222,10 +222,8 @@ namespace EvlaVia.BookCore.Common
 
             try
             {
-                using (MemoryStream stream = new MemoryStream(pImageByte))
-                {
-                    result = Image.FromStream(stream);
-                }
+                MemoryStream stream = new MemoryStream(pImageByte);
+                result = Image.FromStream(stream);
             }
             catch (Exception) { }
 
