@@ -408,11 +408,11 @@ namespace EvlaVia.BookWindows.Base
 
         private void LoadBookUserCustomLayout()
         {
-            if (Registry.GetUserKey("Main", "UserCustomShortcut", new byte[0]) != new byte[0])
+            if (Registry.GetUserKey("Main", "UserCustomShortcut", new byte[0]).Length > 0)
             {
                 this._HomePanel.SetLayout(Registry.GetUserKey("Main", "UserCustomShortcut", new byte[0]));
             }
-            if (Registry.GetUserKey("Main", "MainPanelLayout", new byte[0]) != new byte[0])
+            if (Registry.GetUserKey("Main", "MainPanelLayout", new byte[0]).Length > 0)
             {
                 this._HomePanel.SetLayout("panel_layout", Registry.GetUserKey("Main", "MainPanelLayout", new byte[0]));
             }
@@ -594,8 +594,8 @@ namespace EvlaVia.BookWindows.Base
 
         public Int32 AddImage(string pKey, Image pSmallImage, Image pLargeImage)
         {
-            this.aSmallImages.AddImage(pSmallImage);
-            this.aLargeImages.AddImage(pLargeImage);
+            this.aSmallImages.AddImage(pSmallImage, pKey);
+            this.aLargeImages.AddImage(pLargeImage, pKey);
             // Small and large images are added together so one index serves both lists.
             return this.aSmallImages.Images.Count - 1;
         }
