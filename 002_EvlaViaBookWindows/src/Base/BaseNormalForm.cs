@@ -34,7 +34,7 @@ namespace EvlaVia.BookWindows.Base {
         }
 
         public virtual void RemovePanel(BaseThreadUserControl pBasePanel) {
-            this.Controls.Remove(pBasePanel);
+            this.aMainPanel.Controls.Remove(pBasePanel);
         }
 
         public virtual void AddBaseControl(BaseThreadUserControl pControl) {
@@ -61,7 +61,8 @@ namespace EvlaVia.BookWindows.Base {
         }
 
         public void ResetToControlSize() {
-            this.aMainPanel.Size = this.ControlOriginalSize;
+            this.ClientSize = new Size(this.ClientSize.Width - this.aMainPanel.Width + this.ControlOriginalSize.Width,
+                this.ClientSize.Height - this.aMainPanel.Height + this.ControlOriginalSize.Height);
         }
 
         public void ResetSavedLocationSize() {
