@@ -321,6 +321,8 @@ namespace EvlaVia.BookWindows.Base
     {
       // Assigning DialogResult closes a modal form, which still runs the FormClosing checks.
       this.DialogResult = e.Result;
+      if (!this.Modal)
+        this.Close();
     }
 
     /// <summary>
