@@ -235,7 +235,8 @@ namespace EvlaVia.BookWindows.Base
             if (null != Designer)
             {
                tmpBaseThreadObj = (Designer as BaseThreadUserControl);
-               tmpBaseThreadObj.AutoIDList = pAutoIDList;
+               if (tmpBaseThreadObj != null)
+                  tmpBaseThreadObj.AutoIDList = pAutoIDList;
                Designer.LoadData(pPluginData);
                if (tmpBaseThreadObj != null)
                {
@@ -260,7 +261,8 @@ namespace EvlaVia.BookWindows.Base
             {
                tmpBaseThreadObj = (Viewer as BaseThreadUserControl);
 
-               tmpBaseThreadObj.AutoIDList = pAutoIDList;
+               if (tmpBaseThreadObj != null)
+                  tmpBaseThreadObj.AutoIDList = pAutoIDList;
                Viewer.LoadData(pPluginData);
                if (tmpBaseThreadObj != null)
                {
@@ -502,6 +504,11 @@ namespace EvlaVia.BookWindows.Base
       #region <summary>Designer</summary>
       protected override void Dispose(bool disposing)
       {
+         if (disposing)
+         {
+            BookEvent.BookSchemaChanged -= new EventHandler<BookEvent.BookSchemaChangedArgs>(OnBookEventBookSchemaChanged);
+            BookEvent.BookPluginChanged -= new EventHandler<BookEvent.BookPluginChangedArgs>(OnBookEventBookPluginChanged);
+         }
          if (disposing && (components != null))
          {
             components.Dispose();
