@@ -112,11 +112,23 @@ namespace EvlaVia.BookWindows.Base
             {
                 // Both events fire on the worker thread, so UI handlers must marshal back to the
                 // UI thread. The empty default delegates let the events be raised without a null
-                // check. If the action throws, ThreadFinished is not raised.
+                // check. If the action throws, ThreadFinished is raised with a null result.
                 ThreadStarted(this, new EventArgs());
                 
                 //完成指定的工作
-                object vResult = vThreadEvent.ThreadAction.DynamicInvoke(vThreadEvent.Data);
+                object vResult = null;
+                try
+                {
+                    vResult = vThreadEvent.ThreadAction.DynamicInvoke(vThreadEvent.Data);
+                }
+                catch (ThreadAbortException)
+                {
+                    throw;
+                }
+                catch (Exception)
+                {
+                    vResult = null;
+                }
 
                 //執行緒結束
                 ThreadFinished(this, new ThreadResultArgs(false, vResult));
