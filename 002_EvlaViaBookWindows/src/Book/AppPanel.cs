@@ -218,12 +218,13 @@ namespace EvlaVia.BookWindows.Book
         public void ClearShortcutPanel()
         {            
             // Cached table panels and viewers are only dereferenced, not disposed; the shown
-            // control is removed without CloseDesignMode.
+            // control gets CloseDesignMode and is removed.
             _TableControlList.Clear();
             _PluginControlList.Clear();
             
             if (aMainSplit.Panel2.Controls.Count > 0)
             {
+                ((BaseThreadUserControl)aMainSplit.Panel2.Controls[0]).CloseDesignMode();
                 aMainSplit.Panel2.Controls.RemoveAt(0);
                 aMainSplit.Panel2.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             }
