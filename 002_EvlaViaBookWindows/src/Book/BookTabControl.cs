@@ -478,7 +478,7 @@ namespace EvlaVia.BookWindows.Book
             XtraTabPage page = arg.Page as XtraTabPage;
             if (page != null)
             {
-                BaseThreadUserControl control = page.Tag as BaseThreadUserControl;
+                BaseThreadUserControl control = (page.Tag as BaseThreadUserControl) ?? (page.Controls.Count > 0 ? page.Controls[0] as BaseThreadUserControl : null);
                 if (control != null)
                 {
                     if (control.Closing())
