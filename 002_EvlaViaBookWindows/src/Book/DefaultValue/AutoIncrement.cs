@@ -110,10 +110,11 @@ namespace EvlaVia.BookWindows.Book.DefaultValue
             GeneratePattern();
         }
         /// <summary>
-        /// Requires an earlier LoadAutoIncrement with a non-null field, since _AutoIncrementObject
+        /// Does nothing until an earlier LoadAutoIncrement with a non-null field, since _AutoIncrementObject
         /// is only created there.
         /// </summary>
         public void GeneratePattern() {
+            if (_AutoIncrementObject == null) return;
             List<string> re = new List<string>();
             // Pushes the current text into the object first, so unsaved edits are what the preview
             // uses.
