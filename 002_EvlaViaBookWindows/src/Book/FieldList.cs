@@ -239,9 +239,10 @@ namespace EvlaVia.BookWindows.Book
 
 			if (_FieldObject != null)
 			{
-				// The field is removed from the loaded table's collection as well as from the
-				// grid.
-				this._Table.FieldCollection.Remove(_FieldObject);
+				// The field is removed from the loaded table's collection, when a table is loaded,
+				// as well as from the grid.
+				if (this._Table != null)
+					this._Table.FieldCollection.Remove(_FieldObject);
 
 				var _DataRowView = this.aMainGridView.GetRow(this.GetCurrentRowIndex()) as DataRowView;
 
