@@ -265,8 +265,8 @@ namespace EvlaVia.BookWindows.Book
                 {
                     List<FieldObject> v_FieldList = ((TableObject)v_RequestCommandArgs.Result).FieldCollection;
                     // Key field candidates are limited to fields with the same BaseType as the
-                    // field being edited. This requires _FieldObject to be set.
-                    IEnumerable<FieldObject> v_FieldListTemp = from _FieldItem in v_FieldList where _FieldItem.BaseType == this._FieldObject.BaseType select _FieldItem;
+                    // field being edited. Without a field, every field is offered.
+                    IEnumerable<FieldObject> v_FieldListTemp = from _FieldItem in v_FieldList where this._FieldObject == null || _FieldItem.BaseType == this._FieldObject.BaseType select _FieldItem;
                     this.aKeyField.Properties.Items.AddRange(v_FieldListTemp.ToArray());
                 }
             }
@@ -342,7 +342,7 @@ namespace EvlaVia.BookWindows.Book
                 // here directly instead of being requested from the host.
                 v_TableObject.ReloadFieldList();
                 List<FieldObject> v_FieldList = v_TableObject.FieldCollection;
-                IEnumerable<FieldObject> v_FieldListTemp = from _FieldItem in v_FieldList where _FieldItem.BaseType == this._FieldObject.BaseType select _FieldItem;
+                IEnumerable<FieldObject> v_FieldListTemp = from _FieldItem in v_FieldList where this._FieldObject == null || _FieldItem.BaseType == this._FieldObject.BaseType select _FieldItem;
                 this.aKeyField.Properties.Items.Clear();
                 this.aKeyField.Properties.Items.AddRange(v_FieldListTemp.ToArray());
             }
