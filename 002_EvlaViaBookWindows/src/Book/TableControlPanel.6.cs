@@ -146,7 +146,7 @@ namespace EvlaVia.BookWindows.Book
                                 }
                             }
 
-                            _tIsFound = Search(e, __tFieldObject, _tDataRow[__tFieldObject.Name].ToString(), _tOldRowHandle, _tGridView, false, ref _tPreviousHandle, ref _tReplaceInfo);
+                            _tIsFound |= Search(e, __tFieldObject, _tDataRow[__tFieldObject.Name].ToString(), _tOldRowHandle, _tGridView, false, ref _tPreviousHandle, ref _tReplaceInfo);
                             if (_tIsFound)
                             {
                                 if (!e.IsReplaceAll)
@@ -161,11 +161,11 @@ namespace EvlaVia.BookWindows.Book
                             }
                         }
 
-                        if (!_tIsFound)
+                        if (!_tIsFound || e.IsReplaceAll)
                         {
                             if (e.OptionSearchTag)
                             {
-                                _tIsFound = Search(e, null, _tDataRow[BookCore.Book.BookObject.FieldNameTag].ToString(), _tOldRowHandle, _tGridView, true, ref _tPreviousHandle, ref _tReplaceInfo);
+                                _tIsFound |= Search(e, null, _tDataRow[BookCore.Book.BookObject.FieldNameTag].ToString(), _tOldRowHandle, _tGridView, true, ref _tPreviousHandle, ref _tReplaceInfo);
                                 if (_tIsFound)
                                 {
                                     if (!e.IsReplaceAll)
