@@ -102,7 +102,7 @@ namespace EvlaVia.BookWindows.Dashboard
         {
             if (_Control != null)
             {
-                _Control.Location = _InitLocation;
+                (_ParentControl ?? _Control).Location = _InitLocation;
             }
         }
         public void CancelMove()
@@ -135,7 +135,7 @@ namespace EvlaVia.BookWindows.Dashboard
             {
                 _IsMouseDown = true;
                 _Location = new Point(e.X, e.Y);
-                _InitLocation = _Control.Location;
+                _InitLocation = (_ParentControl ?? _Control).Location;
                 // trigger an event
                 StartDrag(this, new DragNDropArgs(_Control, _Control.Location));
             }
