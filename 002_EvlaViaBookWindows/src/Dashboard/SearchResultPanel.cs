@@ -249,6 +249,8 @@ namespace EvlaVia.BookWindows.Dashboard
                             string inWhere = "";
                             if (_WhereValue.Count() > 0)
                                 inWhere = string.Join(" or ", _WhereValue);
+                            else
+                                return;
                             string inSQL = inConnection.GetHelper().GetSelect(inFieldList,
                                 _TableObject.GetRealTableName(), inWhere, "",
                                 true);
