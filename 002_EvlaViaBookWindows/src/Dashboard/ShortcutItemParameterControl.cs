@@ -108,6 +108,11 @@ namespace EvlaVia.BookWindows.Dashboard
 
         private void ShowFilter()
         {
+            if (_ShortcutItem == null)
+            {
+                return;
+            }
+
             // The wait cursor stays on while the table is fetched and while the dialog is open.
             this.Cursor = Cursors.WaitCursor;
 
