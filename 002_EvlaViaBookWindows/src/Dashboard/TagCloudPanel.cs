@@ -190,7 +190,8 @@ a:hover
                             _ActualStyle, 
                             string.Join(" ", _TagHTML), 
                             _TableListHTML);
-                        aWebBrowser.DocumentText = _HTML;
+                        string _Page = _HTML;
+                        aWebBrowser.BeginInvoke(new Action(() => aWebBrowser.DocumentText = _Page));
                     }
                 }
 
@@ -255,7 +256,7 @@ a:hover
                 if (_Ref >= 0 && _Ref < this._Ref.Count)
                 {
                     string _Key = this._Ref[_Ref];
-                    if (_TagObject.ContainsKey(_Key))
+                    if (_TagObject != null && _TagObject.ContainsKey(_Key))
                     {
                         TagClickedArgs _Args = new TagClickedArgs(_Key, _TagObject[_Key], ClickKind.Tag);                        
                         // Subscribers fill TableNameResult. The table list is replaced only if
@@ -293,7 +294,7 @@ a:hover
                     if (_Ref >= 0 && _Ref < this._Ref.Count && _SubRef > -1)
                     {
                         string _Key = this._Ref[_Ref];
-                        if (_TagObject.ContainsKey(_Key))
+                        if (_TagObject != null && _TagObject.ContainsKey(_Key))
                         {
                             // The args start empty so subscribers receive only the clicked table's
                             // record ids.
