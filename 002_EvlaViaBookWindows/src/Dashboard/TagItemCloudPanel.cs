@@ -187,10 +187,11 @@ namespace EvlaVia.BookWindows.Dashboard
             if (_TagClick != null)
             {
                 var _TagName = _TagClick.Key ;
-                // The tag may have vanished after a reload.
-                if (_TagObject.ContainsKey(_TagName))
+                var _Tags = _TagObject;
+                // The tag may have vanished after a reload, or the tags may still be loading.
+                if (_Tags != null && _Tags.ContainsKey(_TagName))
                 {
-                    var _IDList = _TagObject[_TagName];
+                    var _IDList = _Tags[_TagName];
                     // Pairs each table id stored under the tag with the book's table of that id,
                     // ordered by id. Ids with no matching table are dropped.
                     var _TableClicked = (from _Tag in _IDList
@@ -348,14 +349,15 @@ namespace EvlaVia.BookWindows.Dashboard
             if (aMainGridView.IsDataRow(aMainGridView.FocusedRowHandle))
             {
                 var _Row = aMainGridView.GetDataRow(aMainGridView.FocusedRowHandle);
-                if (_Row != null)
+                var _Tags = _TagObject;
+                if (_Row != null && _Tags != null)
                 {
                     var _Tag = (string)_Row["Key"];
                     var _Table = _Row["TableObject"] as TableObject;
                     // The table id is narrowed to int because the dictionaries are keyed by int.
                     var _TableId = Convert.ToInt32(_Table.ID);
                     var _Args = new TagClickedArgs(_Tag,new Dictionary<int,List<long>>(),ClickKind.Table);
-                    var _RecIDList = from _ID in _TagObject[_Tag][_TableId]
+                    var _RecIDList = from _ID in _Tags[_Tag][_TableId]
                                      select _ID;
                     // A new list is built from the stored ids, so handlers receive their own list.
                     _Args.AutoIDList[_TableId] = new List<long>(_RecIDList);
