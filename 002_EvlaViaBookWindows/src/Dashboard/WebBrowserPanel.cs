@@ -44,6 +44,11 @@ namespace EvlaVia.BookWindows.Dashboard
 
         void OnNetworkChangeNetworkAvailabilityChanged(object sender, NetworkAvailabilityEventArgs e)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke((MethodInvoker)delegate { OnNetworkChangeNetworkAvailabilityChanged(sender, e); });
+                return;
+            }
             // An empty _Url means no page was ever requested, so the built-in page stays.
             if (e.IsAvailable && !string.IsNullOrEmpty(_Url))
             {
