@@ -4,6 +4,7 @@ using DevExpress.XtraPrinting.BrickExporters;
 using System.Drawing;
 using System.IO;
 using System.ComponentModel;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using EvlaVia.BookWindows.Properties;
 using System.Windows.Forms;
@@ -378,11 +379,26 @@ namespace EvlaVia.BookWindows.Editor.Image
             return false;
         }
 
+        private sealed class ImageInfoBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, false);
+                Type elementType = type;
+                while (elementType != null && elementType.IsArray)
+                    elementType = elementType.GetElementType();
+                if (elementType == null || !(elementType.Assembly == typeof(ImageInfo).Assembly || elementType.IsPrimitive || elementType == typeof(string) || elementType == typeof(Size)))
+                    throw new SerializationException("Unexpected type in gallery content: " + typeName);
+                return type;
+            }
+        }
+
         private ImageInfo[] GetImageInfoList(byte[] pContent)
         {
             if (pContent == null)
                 return null;
             BinaryFormatter formatter = new BinaryFormatter();
+            formatter.Binder = new ImageInfoBinder();
             ImageInfo[] retValue = new ImageInfo[0];
             using (MemoryStream images = new MemoryStream(pContent))
             {
