@@ -248,6 +248,7 @@ namespace EvlaVia.BookWindows.Editor.Memo
             if (pId == RichEditCommandId.FileSave)
             {
                 this.ControlEditorValueChanged(this, new ControlEditorValueChangedArgs<string>(this.RtfText));
+                this.InitValue = this.RtfText;
                 pCancelExecute = true;
             }
             else
@@ -377,6 +378,7 @@ namespace EvlaVia.BookWindows.Editor.Memo
             else if (sender is CustomLoadDocumentCommand)
             {
                 this.ControlEditorValueChanged(this, new ControlEditorValueChangedArgs<string>(this.RtfText));
+                this.InitValue = this.RtfText;
             }
             else if (sender is CustomCreateEmptyDocumentCommand)
             {
