@@ -831,9 +831,9 @@ namespace EvlaVia.BookWindows.Editor.Number
         /// </summary>
         public virtual void ShowInitValue()
         {
-            if (Convert.ToDecimal(this.Position) == this.InitValue) return;
+            if (this.GetEditValue() == this.InitValue) return;
 
-            this.Position = Convert.ToInt32(this.InitValue);
+            this.SetEditValue(this.InitValue, true);
         }
 
         /// <summary>
@@ -841,9 +841,9 @@ namespace EvlaVia.BookWindows.Editor.Number
         /// </summary>
         public virtual void ShowDefaultValue()
         {
-            if (Convert.ToDecimal(this.Position) == this.DefaultValue) return;
+            if (this.GetEditValue() == this.DefaultValue) return;
 
-            this.Position = Convert.ToInt32(this.DefaultValue);
+            this.SetEditValue(this.DefaultValue, true);
         }
 
         /// <summary>
