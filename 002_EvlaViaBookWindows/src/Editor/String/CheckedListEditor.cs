@@ -49,7 +49,7 @@ namespace EvlaVia.BookWindows.Editor.String
             if (string.IsNullOrEmpty(_Options.Separator))
                 _Values = new string[] { pValue };
             else
-                _Values = pValue.Split(_Options.Separator.ToArray());
+                _Values = pValue == null ? new string[0] : pValue.Split(_Options.Separator.ToArray());
 
             foreach (CheckedListBoxItem _Item in Items)
             {
