@@ -5,6 +5,7 @@ using DevExpress.XtraEditors.Controls;
 using System.Diagnostics;
 using System.ComponentModel;
 using System.IO;
+using System.Text;
 
 namespace EvlaVia.BookWindows.Editor.String
 {
@@ -72,13 +73,31 @@ namespace EvlaVia.BookWindows.Editor.String
         }
 
         /// <summary>
-        /// Backslash-escapes double quotes only; null passes through as null.
+        /// Backslash-escapes double quotes and doubles backslashes that precede a quote or end the
+        /// value; null passes through as null.
         /// </summary>
         private static string EscapeArgument(string pValue)
         {
             if (pValue == null)
                 return null;
-            return pValue.Replace("\"", "\\\"");
+            StringBuilder _Result = new StringBuilder();
+            int _Backslashes = 0;
+            foreach (char _Char in pValue)
+            {
+                if (_Char == '\\')
+                {
+                    _Backslashes++;
+                    continue;
+                }
+                if (_Char == '"')
+                    _Result.Append('\\', _Backslashes * 2 + 1);
+                else
+                    _Result.Append('\\', _Backslashes);
+                _Result.Append(_Char);
+                _Backslashes = 0;
+            }
+            _Result.Append('\\', _Backslashes * 2);
+            return _Result.ToString();
         }
 
         public override void Init()
