@@ -368,6 +368,7 @@ namespace EvlaVia.BookWindows.Editor.String
             this.EditValue = "";
             HideEditingButton();
             this.SelectedIndexChanged += OnRadioGroupEditorSelectedIndexChanged;
+            this.EditValueChanging += OnEditValueChanging;
             this.Enter+=OnEnter;
             this.Leave+=OnLeave;
             this.KeyDown += OnKeyDown;
