@@ -185,8 +185,12 @@ namespace EvlaVia.BookWindows.General
                             else if (pDataRow[_FieldName] is byte[])
                             {
                                 // Binary content is never exported; it keeps only an empty slot. A
-                                // non-null value of any type not tested here adds no entry.
+                                // non-null value of any type not tested here exports as its text.
                                 _ResultList.Add("");
+                            }
+                            else
+                            {
+                                _ResultList.Add(pDataRow[_FieldName].ToString());
                             }
                         }
                         else
@@ -201,7 +205,9 @@ namespace EvlaVia.BookWindows.General
                                 || pDataRow.Table.Columns[_FieldName].DataType == typeof(short)
                                 || pDataRow.Table.Columns[_FieldName].DataType == typeof(int)
                                 || pDataRow.Table.Columns[_FieldName].DataType == typeof(long)
-                                || pDataRow.Table.Columns[_FieldName].DataType == typeof(float))
+                                || pDataRow.Table.Columns[_FieldName].DataType == typeof(float)
+                                || pDataRow.Table.Columns[_FieldName].DataType == typeof(double)
+                                || pDataRow.Table.Columns[_FieldName].DataType == typeof(byte))
                             {
                                 // A null in these numeric column types exports as "0".
                                 _ResultList.Add("0");
@@ -214,7 +220,7 @@ namespace EvlaVia.BookWindows.General
                             {
                                 _ResultList.Add("false");
                             }
-                            else if (pDataRow.Table.Columns[_FieldName].DataType == typeof(byte[]))
+                            else
                             {
                                 _ResultList.Add("");
                             }
