@@ -396,6 +396,7 @@ namespace EvlaVia.BookWindows.General
 			
 			int aSuccess = 0;
 			int aFail = 0;
+			string aLastError = "";
 			
 			// One connection stays open for the whole loop. Each row is inserted with its own
 			// command, and a failing row only raises the fail count while the loop goes on to the
@@ -417,15 +418,22 @@ namespace EvlaVia.BookWindows.General
 						
 						aSuccess++;
 					}
-					catch(Exception)
+					catch(Exception ex)
 					{
 						aFail++;
+						aLastError = ex.Message;
 					}
 				}
 			}
 			
 			this.Cursor = Cursors.Default;
 			
+			if(aFail > 0)
+			{
+				MessageDialog aReportError = MessageDialog.GetErrorMessageDialog(string.Format("Import finished. Total {0} record(s) imported, {1} record(s) failed.", aSuccess, aFail), aLastError, "");
+				aReportError.ShowDialog();
+			}
+			else
 			{
 				MessageDialog aReportStatus = MessageDialog.GetInformationMessageDialog(string.Format("Import finished. Total {0} record(s) imported.", aSuccess), false);
 				aReportStatus.ShowDialog();
