@@ -119,9 +119,9 @@ namespace EvlaVia.BookWindows.General.ImportOptions
                 mintColCount = 0;
                 List<string> mCollRecords = new List<String>();
 
-                // StringSplitOptions.None keeps empty values, so "a,,b" gives three values and a
+                // Empty values are kept, so "a,,b" gives three values and a
                 // trailing delimiter adds an empty last one.
-                string[] mCol_arr = mCSV_Match.Value.Split(new string[] { pDelimiter }, StringSplitOptions.None);
+                string[] mCol_arr = SplitOutsideQuotes(mCSV_Match.Value, pDelimiter);
 
                 foreach (string mCol in mCol_arr)
                 {
@@ -138,8 +138,8 @@ namespace EvlaVia.BookWindows.General.ImportOptions
                         //if this is the header and first record,then take the header names from matched columns.
                         if (!mData_dt.Columns.Contains(mStrColValue))
                         {
-                            mData_dt.Columns.Add(mStrColValue, typeof(System.String));
-                            mData_dt.Columns[mStrColValue].AllowDBNull = true;
+                            DataColumn mHeaderCol = mData_dt.Columns.Add(mStrColValue, typeof(System.String));
+                            mHeaderCol.AllowDBNull = true;
                         }
                     }
                     else if (pHeader == false && mintRowCount == 0)
@@ -211,7 +211,7 @@ namespace EvlaVia.BookWindows.General.ImportOptions
                 mintColCount = 0;
                 List<string> mCollRecords = new List<String>();
 
-                string[] mCol_arr = mCSV_Match.Value.Split(new string[] { pDelimiter }, StringSplitOptions.None);
+                string[] mCol_arr = SplitOutsideQuotes(mCSV_Match.Value, pDelimiter);
 
                 foreach (string mCol in mCol_arr)
                 {
@@ -222,8 +222,8 @@ namespace EvlaVia.BookWindows.General.ImportOptions
                         //if this is the header and first record,then take the header names from matched columns.
                         if (!mData_dt.Columns.Contains(mStrColValue))
                         {
-                            mData_dt.Columns.Add(mStrColValue, typeof(System.String));
-                            mData_dt.Columns[mStrColValue].AllowDBNull = true;
+                            DataColumn mHeaderCol = mData_dt.Columns.Add(mStrColValue, typeof(System.String));
+                            mHeaderCol.AllowDBNull = true;
                         }
                     }
                     else if (pHeader == false && mintRowCount == 0)
@@ -257,6 +257,29 @@ namespace EvlaVia.BookWindows.General.ImportOptions
                 mintRowCount++;
             }
             return mData_dt;
+        }
+
+        /// <summary>
+        /// Splits a record on the delimiter, leaving delimiters inside a double-quoted value in place.
+        /// </summary>
+        private static string[] SplitOutsideQuotes(string pLine, string pDelimiter)
+        {
+            List<string> mParts = new List<string>();
+            bool mInQuotes = false;
+            int mStart = 0;
+            for (int i = 0; i < pLine.Length; i++)
+            {
+                if (pLine[i] == '\"' && (mInQuotes || pLine[mStart] == '\"'))
+                    mInQuotes = !mInQuotes;
+                else if (!mInQuotes && !string.IsNullOrEmpty(pDelimiter) && string.CompareOrdinal(pLine, i, pDelimiter, 0, pDelimiter.Length) == 0)
+                {
+                    mParts.Add(pLine.Substring(mStart, i - mStart));
+                    i += pDelimiter.Length - 1;
+                    mStart = i + 1;
+                }
+            }
+            mParts.Add(pLine.Substring(mStart));
+            return mParts.ToArray();
         }
     }
 }
