@@ -114,8 +114,8 @@ namespace EvlaVia.BookWindows.General
                     NewTab.ImageIndex = -1;
                     NewTab.Tooltip = "";
 
-                    // Only detail tables whose caption matches a child of the target table get a
-                    // visible tab. The caption compare is case-insensitive, and the first match is
+                    // Detail tables whose caption matches a child of the target table are checked
+                    // against it. The caption compare is case-insensitive, and the first match is
                     // used.
                     this.aMainTab.TabPages.Add(NewTab);
                 }
@@ -124,6 +124,7 @@ namespace EvlaVia.BookWindows.General
                     CheckMainTable(NewGridControl.GridView(), DetailTable, null);
                     NewTab.ImageIndex = this.SmallImageCollection.Images.IndexOf(this.SmallImageCollection.Images["error"]);
                     NewTab.Tooltip = "Incorrect Table Name";
+                    this.aMainTab.TabPages.Add(NewTab);
                 }
 
 
