@@ -281,7 +281,19 @@ namespace EvlaVia.BookWindows.Layout
 
         public override void Print(string pPrinterName)
         {
-            aMainGrid.Print();
+            if (string.IsNullOrEmpty(pPrinterName))
+            {
+                aMainGrid.Print();
+                return;
+            }
+
+            using (DevExpress.XtraPrinting.PrintingSystem aPrintingSystem = new DevExpress.XtraPrinting.PrintingSystem())
+            using (DevExpress.XtraPrinting.PrintableComponentLink aLink = new DevExpress.XtraPrinting.PrintableComponentLink(aPrintingSystem))
+            {
+                aLink.Component = aMainGrid;
+                aLink.CreateDocument();
+                aLink.Print(pPrinterName);
+            }
         }
 
         public override void Preview(PrintControl pPreviewControl)
