@@ -75,7 +75,7 @@ namespace EvlaVia.BookWindows.Layout
         public void LoadLayout(List<BaseLayoutItem> pLayoutList)
         {
             // Kept by reference for the name lookups on closing and on selection.
-            _OriginalLayoutList = pLayoutList;
+            _OriginalLayoutList = pLayoutList ?? new List<BaseLayoutItem>();
             this.aLayoutList.Properties.Items.Clear();
             if (pLayoutList != null)
             {
