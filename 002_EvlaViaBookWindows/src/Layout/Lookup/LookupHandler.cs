@@ -339,8 +339,8 @@ namespace EvlaVia.BookWindows.Layout.Lookup
                     }
                     else
                     {
-                        // The counter advances even when no tuple is added, so a parameter name
-                        // can appear in the text with no value supplied.
+                        // Every parameter name written into the text gets a value, DBNull when
+                        // the row or column gives none.
                         if (pUseParameters)
                         {
                             string _ParameterName = String.Format("@P{0}", pParameterCounter++);
@@ -352,6 +352,10 @@ namespace EvlaVia.BookWindows.Layout.Lookup
                             else if (_NullValue != null)
                             {
                                 _ResultList.Add(new Tuple<string, object, string>(_ParameterName, _NullValue, pCurrentFieldName));
+                            }
+                            else
+                            {
+                                _ResultList.Add(new Tuple<string, object, string>(_ParameterName, DBNull.Value, pCurrentFieldName));
                             }
 
                             _CheckExpression = _CheckRegex.Replace(_CheckExpression, _Operator + _ParameterName, 1);
@@ -370,6 +374,7 @@ namespace EvlaVia.BookWindows.Layout.Lookup
                                 else if (_Result is DateTime)   _Format = "'{0:yyyy/MM/dd}'";
                                 else if (_Result is bool)       _Format = "{0}";
                                 else if (_Result is byte[])     _Format = "";
+                                else if (_Result is TimeSpan)   _Format = "'{0}'";
                                 else _Format = "{0}";
                             }
                             else
@@ -388,8 +393,7 @@ namespace EvlaVia.BookWindows.Layout.Lookup
 
                             // With an empty format, e.g. for byte[] or an unknown token, the token
                             // is removed and nothing takes its place. A TimeSpan from
-                            // {$CurrentTime} falls to the general "{0}" case and is written
-                            // unquoted. A DateTime keeps only its date.
+                            // {$CurrentTime} is written quoted. A DateTime keeps only its date.
                             _CheckExpression = _CheckRegex.Replace(_CheckExpression, _Operator + String.Format(_Format, _Result), 1);
                         }
                     }
