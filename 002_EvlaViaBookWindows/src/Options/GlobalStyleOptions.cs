@@ -23,8 +23,8 @@ namespace EvlaVia.BookWindows.Options
         }
 
         /// <summary>
-        /// Init does not call RefreshLayout itself. Enabled states after loading come from the
-        /// CheckedChanged handlers, which do nothing while IsLoading is set.
+        /// Init calls RefreshLayout itself after loading, because the CheckedChanged handlers
+        /// do nothing while IsLoading is set.
         /// </summary>
         public override void Init(BookObject pBook, TableObject pTable)
         {
@@ -67,6 +67,8 @@ namespace EvlaVia.BookWindows.Options
 
             aShortcutCaptionForeColor.Color = _Options.GetColorValue("ShortcutCaptionForeColor");
             aShortcutItemForeColor.Color = _Options.GetColorValue("ShortcutItemForeColor");
+
+            this.RefreshLayout();
 
         }
 
