@@ -365,7 +365,7 @@ namespace EvlaVia.BookWindows.Plugin.Chart
         /// </summary>
         private void LoadPluginData()
         {
-            if (_PluginData.DesignerData != null)
+            if (_PluginData != null && _PluginData.DesignerData != null)
             {
                 try
                 {
