@@ -78,20 +78,16 @@ namespace EvlaVia.BookWindows.Plugin.Mail
 
                             if(!String.IsNullOrEmpty(_recepientStatic))
                                 if(_mailDataView[i].Row.Table.Columns.Contains(_recepientStatic))
-                                    if(!_mailDataView[i].Row.IsNull(_recepientStatic))
-                                        _to = _mailDataView[i][_recepientStatic].ToString();
+                                    _to = _mailDataView[i].Row.IsNull(_recepientStatic) ? "" : _mailDataView[i][_recepientStatic].ToString();
                             if(!String.IsNullOrEmpty(_ccStatic))
                                 if(_mailDataView[i].Row.Table.Columns.Contains(_ccStatic))
-                                    if(!_mailDataView[i].Row.IsNull(_ccStatic))
-                                        _cc = _mailDataView[i][_ccStatic].ToString();
+                                    _cc = _mailDataView[i].Row.IsNull(_ccStatic) ? "" : _mailDataView[i][_ccStatic].ToString();
                             if(!String.IsNullOrEmpty(_bccStatic))
                                 if(_mailDataView[i].Row.Table.Columns.Contains(_bccStatic))
-                                    if(!_mailDataView[i].Row.IsNull(_bccStatic))
-                                        _bcc = _mailDataView[i][_bccStatic].ToString();
+                                    _bcc = _mailDataView[i].Row.IsNull(_bccStatic) ? "" : _mailDataView[i][_bccStatic].ToString();
                             if(!String.IsNullOrEmpty(_replyToStatic))
                                 if(_mailDataView[i].Row.Table.Columns.Contains(_replyToStatic))
-                                    if(!_mailDataView[i].Row.IsNull(_replyToStatic))
-                                        _replyTo = _mailDataView[i][_replyToStatic].ToString();
+                                    _replyTo = _mailDataView[i].Row.IsNull(_replyToStatic) ? "" : _mailDataView[i][_replyToStatic].ToString();
 
                             // Options
                             DevExpress.XtraRichEdit.API.Native.MailMergeOptions _options = pRichEdit.Document.CreateMailMergeOptions();
@@ -200,7 +196,7 @@ namespace EvlaVia.BookWindows.Plugin.Mail
                                 }
                                 catch (Exception ex)
                                 {
-
+                                    throw;
                                 }
 
                                 if (pMergeType == MergeType.Send)
@@ -290,12 +286,14 @@ namespace EvlaVia.BookWindows.Plugin.Mail
                     foreach (String _item in pTo.Split(";".ToCharArray()))
                     {
                         String _email2 = _item;
+                        if (String.IsNullOrWhiteSpace(_email2)) continue;
                         _message.To.Add(_email2);
                     }
                 }
             }
             catch (Exception ex)
             {
+                throw;
             }
             try
             {
@@ -304,13 +302,14 @@ namespace EvlaVia.BookWindows.Plugin.Mail
                     foreach (String _item in pCC.Split(";".ToCharArray()))
                     {
                         String _email2 = _item;
+                        if (String.IsNullOrWhiteSpace(_email2)) continue;
                         _message.CC.Add(_email2);
                     }
                 }
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             try
             {
@@ -319,13 +318,14 @@ namespace EvlaVia.BookWindows.Plugin.Mail
                     foreach (String _item in pBCC.Split(";".ToCharArray()))
                     {
                         String _email2 = _item;
+                        if (String.IsNullOrWhiteSpace(_email2)) continue;
                         _message.Bcc.Add(_email2);
                     }
                 }
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             try
             {
@@ -334,13 +334,14 @@ namespace EvlaVia.BookWindows.Plugin.Mail
                     foreach (String _item in pReplyTo.Split(";".ToCharArray()))
                     {
                         String _email2 = _item;
+                        if (String.IsNullOrWhiteSpace(_email2)) continue;
                         _message.ReplyToList.Add(_email2);
                     }
                 }
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             if (_message.To.Count > 0)
             {
@@ -396,7 +397,7 @@ namespace EvlaVia.BookWindows.Plugin.Mail
                     }
                     catch (Exception ex)
                     {
-
+                        throw;
                     }
                 }
                 else
