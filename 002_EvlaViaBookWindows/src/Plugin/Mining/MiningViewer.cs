@@ -67,6 +67,8 @@ namespace EvlaVia.BookWindows.Plugin.Mining {
 
         private MiningLayoutData _LayoutData = new MiningLayoutData();
 
+        private string _StoredChartType = "";
+
         public MiningViewer() {
             InitializeComponent();
 
@@ -122,6 +124,7 @@ namespace EvlaVia.BookWindows.Plugin.Mining {
                 // The new MiningLayoutData passed here is used as the fallback result when the
                 // stored bytes cannot be read.
                 _LayoutData = Utilities.Deserialize<MiningLayoutData>(_PluginData.ViewerData, new MiningLayoutData(), false);
+                _StoredChartType = _LayoutData.ChartType;
 
                 switch (_LayoutData.Mode) {
                     case LayoutMode.GridOnly:
@@ -225,8 +228,10 @@ namespace EvlaVia.BookWindows.Plugin.Mining {
 
             // Fields are built only once, on the first load. Later reloads keep the fields and
             // layout the user has arranged.
-            if (this.aPivotGrid.Fields.Count > 0)
+            if (this.aPivotGrid.Fields.Count > 0) {
+                this.aPivotGrid.DataSource = this._DataView;
                 return;
+            }
 
             this.aPivotGrid.BeginUpdate();
 
@@ -416,6 +421,8 @@ namespace EvlaVia.BookWindows.Plugin.Mining {
             else if (this.aHorizontal.Checked) {
                 bChanged = _LayoutData.Mode != LayoutMode.LeftRight || _LayoutData.HorizontalPosition != this.aMainSplit.SplitterPosition;
             }
+
+            bChanged = bChanged || _LayoutData.ChartType != _StoredChartType;
 
             if (_LayoutData.GridLayout != null) {
                 using (MemoryStream ms = new MemoryStream()) {
