@@ -436,7 +436,7 @@ namespace EvlaVia.BookWindows.Plugin.Schedule
                 {
                     using (MemoryStream ms = new MemoryStream(_PluginData.DesignerData))
                     {
-                        _ScheduleOptions = Utilities.Deserialize<ScheduleOptions>(ms.ToArray(), null, false);
+                        _ScheduleOptions = Utilities.Deserialize<ScheduleOptions>(ms.ToArray(), null, false) ?? new ScheduleOptions();
                     }
                 }
                 catch (Exception ex)
