@@ -844,7 +844,10 @@ namespace EvlaVia.BookWindows.Plugin.Schedule
                     {
                         if (_SampleScheduleOptions.UseCustomLabel && _SampleScheduleOptions.CustomLabel.Count > 0)
                         {
-                            e.Graphics.DrawImage(aLabel.CreateBitmap(e.Bounds.Width, e.Bounds.Height), e.Bounds);
+                            using (Image aBitmap = aLabel.CreateBitmap(e.Bounds.Width, e.Bounds.Height))
+                            {
+                                e.Graphics.DrawImage(aBitmap, e.Bounds);
+                            }
                             e.Handled = true;
                         }
                     }
