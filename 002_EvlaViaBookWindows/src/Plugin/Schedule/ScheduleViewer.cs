@@ -107,7 +107,12 @@ namespace EvlaVia.BookWindows.Plugin.Schedule
             GetData();
             //保存数据
             if (string.IsNullOrEmpty(_PluginData.SourcePath))
-                _PluginData.SourcePath = _PluginData.Table.Owner.GetPluginFilePath(PluginKind.Schedule, string.Format("{0}.{1}", _PluginData.Caption, _PluginData.Kind.ToString().ToLower()));
+            {
+                if (_PluginData.Table == null)
+                    _PluginData.SourcePath = ((ScheduleObject)_PluginData).BookObject.GetPluginFilePath(PluginKind.Schedule, string.Format("{0}.{1}", _PluginData.Caption, _PluginData.Kind.ToString().ToLower()));
+                else
+                    _PluginData.SourcePath = _PluginData.Table.Owner.GetPluginFilePath(PluginKind.Schedule, string.Format("{0}.{1}", _PluginData.Caption, _PluginData.Kind.ToString().ToLower()));
+            }
             // The plugin data is saved under the book when it has no table, and under the table's
             // owner otherwise.
             if (_PluginData.Table == null)
@@ -533,7 +538,7 @@ namespace EvlaVia.BookWindows.Plugin.Schedule
                     string SqlFilterString = "";
                     SqlFilterString = pItem.GetDataSetFilterString();
                     _FilterString = SqlFilterString;
-                    if (!string.IsNullOrEmpty(SqlFilterString))
+                    if (!string.IsNullOrEmpty(SqlFilterString) && _PluginData.Table != null)
                     {
                         // The whole table is read and filtered in memory by the DataView
                         // RowFilter. The AutoID values of the matching rows become the ID list.
@@ -1176,7 +1181,7 @@ namespace EvlaVia.BookWindows.Plugin.Schedule
                 else
                     lConnection = _PluginData.Table.Owner.Connection;
                 List<BaseBookDBCommand> lCommandList = lConnection.GetHelper().GetScheduleDelete(pRowList, _PluginData.GUID);
-                using (lConnection)
+                using (BaseBookDBConnection.OpenDBConnection OpenDB = lConnection.OpenConnection())
                 {
                     int Count = 0;
                     lCommandList.ForEach(_Command =>
