@@ -284,7 +284,7 @@ namespace EvlaVia.BookWindows.Plugin.View
             FieldObject tFocusedField = aFieldList.GetCurrentFieldObject();
 
             RepositoryItem tItem = aFieldList.GetColumnEditItem("View Aggregate");
-            if (tItem != null)
+            if (tItem != null && tFocusedField != null)
             {
                 RepositoryItemComboBox tTypeEdit = tItem as RepositoryItemComboBox;
                 if (tTypeEdit != null)
