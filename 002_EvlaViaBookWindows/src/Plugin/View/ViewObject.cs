@@ -72,7 +72,7 @@ namespace EvlaVia.BookWindows.Plugin.View
                 ls.AddRange(_Select);
                 lf.AddRange(_Select);
 
-                var _Group = d.GroupFieldCollection.Select(_ViewAggregateData => GetAggregateString(_ViewAggregateData));
+                var _Group = d.GroupFieldCollection.Select(_ViewAggregateData => GetAggregateString(_ViewAggregateData)).Where(_Aggregate => !string.IsNullOrEmpty(_Aggregate));
                 ls.AddRange(_Group);
             }
 
