@@ -75,9 +75,12 @@ namespace EvlaVia.BookWindows.Plugin.View
                 LoadViewObject(pData as ViewObject);
             }
 
-            TableObject _Table = pData.Table.Owner.GetTableObject(pData.Table.Owner.Connection, pData.Table.ID);
-            Init(_Table.Owner, _Table);
-            Open(_Table.Owner.Connection);
+            if (pData.Table != null)
+            {
+                TableObject _Table = pData.Table.Owner.GetTableObject(pData.Table.Owner.Connection, pData.Table.ID);
+                Init(_Table.Owner, _Table);
+                Open(_Table.Owner.Connection);
+            }
 
             SetReadonly(true);
             Mode = LayoutMode.GridOnly;
