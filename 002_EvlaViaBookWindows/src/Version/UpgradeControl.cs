@@ -136,7 +136,7 @@ namespace EvlaVia.BookWindows.Version {
               // Plugin files that failed leave ErrorList non-empty without an exception. The
               // dialog stays open so the list can be read, and Success makes the next close return
               // OK.
-              if (aControl.ErrorList.Count > 0) {
+              if (!e.Cancel && aControl.ErrorList.Count > 0) {
                 IEnumerable<string> errorList = aControl.ErrorList
                     .Select(_Error => _Error.Key + "\r\n");
 
@@ -314,12 +314,12 @@ namespace EvlaVia.BookWindows.Version {
 
         try {
           // Each pair runs in this order: the old converter exports the book into the temp file,
-          // then the new one writes it back into the book. An exit code above zero counts as
+          // then the new one writes it back into the book. A nonzero exit code counts as
           // failure.
           _Result = ConvertProgram(_OldConvertProgram, objOldBookFile.FullName, _ConvertTempFile, "book_field_type", _LogFile);
-          if (_Result > 0) throw new Exception("Cannot convert the table fields!");
+          if (_Result != 0) throw new Exception("Cannot convert the table fields!");
           _Result = ConvertProgram(_NewConvertProgram, _ConvertTempFile, objOldBookFile.FullName, "book_field_type", _LogFile);
-          if (_Result > 0) throw new Exception("Cannot convert the table fields!");
+          if (_Result != 0) throw new Exception("Cannot convert the table fields!");
         } catch (Exception ex) {
           throw new Exception("Fail to upgrade the Book table fields!");
         }
@@ -330,9 +330,9 @@ namespace EvlaVia.BookWindows.Version {
         //
         try {
           _Result = ConvertProgram(_OldConvertProgram, objOldBookFile.FullName, _ConvertTempFile, "book_layout_list", _LogFile);
-          if (_Result > 0) throw new Exception("Cannot convert the layout!");
+          if (_Result != 0) throw new Exception("Cannot convert the layout!");
           _Result = ConvertProgram(_NewConvertProgram, _ConvertTempFile, objOldBookFile.FullName, "book_layout_list", _LogFile);
-          if (_Result > 0) throw new Exception("Cannot convert the layout!");
+          if (_Result != 0) throw new Exception("Cannot convert the layout!");
         } catch (Exception ex) {
           throw new Exception("Fail to upgrade the Book layout!");
         }
@@ -362,12 +362,12 @@ namespace EvlaVia.BookWindows.Version {
                     _OldPluginFileName,
                     _ConvertTempFile,
                     _PluginName.ToLower(), _LogFile);
-                  if (_Result > 0) throw new Exception(string.Format("Cannot convert the file [{0}].", _OldPluginFileName));
+                  if (_Result != 0) throw new Exception(string.Format("Cannot convert the file [{0}].", _OldPluginFileName));
                   _Result = ConvertProgram(_NewConvertProgram,
                     _ConvertTempFile,
                     _OldPluginFileName,
                     _PluginName.ToLower(), _LogFile);
-                  if (_Result > 0) throw new Exception(string.Format("Cannot convert the file [{0}].", _OldPluginFileName));
+                  if (_Result != 0) throw new Exception(string.Format("Cannot convert the file [{0}].", _OldPluginFileName));
                 } catch (Exception ex) {
                   ErrorList[_OldPluginFileName] = "";
                 }
@@ -384,9 +384,9 @@ namespace EvlaVia.BookWindows.Version {
         //        
         try {
           _Result = ConvertProgram(_OldConvertProgram, objOldBookFile.FullName, _ConvertTempFile, "book_image_gallery", _LogFile);
-          if (_Result > 0) throw new Exception("Cannot convert the gallery image!");
+          if (_Result != 0) throw new Exception("Cannot convert the gallery image!");
           _Result = ConvertProgram(_NewConvertProgram, _ConvertTempFile, objOldBookFile.FullName, "book_image_gallery", _LogFile);
-          if (_Result > 0) throw new Exception("Cannot convert the gallery image!");
+          if (_Result != 0) throw new Exception("Cannot convert the gallery image!");
         } catch (Exception ex) {
           throw new Exception("Fail to upgrade the Book gallery image!");
         }
