@@ -121,7 +121,7 @@ namespace EvlaVia.BookWindows.BookControl {
                                 _FieldControlSetting[pField] = y.Deserialize(x) as Dictionary<String, Object>;
                             }
 
-                            foreach (String z in _FieldControlSetting[pField].Keys) {
+                            foreach (String z in new List<String>(_FieldControlSetting[pField].Keys)) {
                                 if (String.Compare(z, typeof(ComboBoxEditor).FullName, true) == 0) {
                                     if (!(_FieldControlSetting[pField][z] is ComboBoxEditor.ComboBoxEditorOptions)) {
                                         _FieldControlSetting[pField][z] = CopyStringListOptions<ComboBoxEditor.ComboBoxEditorOptions>(_FieldControlSetting[pField][z] as StringListEditorOption);
