@@ -972,15 +972,15 @@ namespace EvlaVia.BookWindows.BookControl
 			{
 				foreach (Field vField in vTable.Fields.Values)
 				{
-					// _Field must be set before any table is selected. Only fields of the same
+					// With no field loaded, no key fields are offered. Only fields of the same
 					// BaseType are offered as key fields, but the stored key name is matched
 					// against every field in the table.
-					if (vField.BaseType == _Field.BaseType)
+					if (_Field != null && vField.BaseType == _Field.BaseType)
 					{
 						aLookupKeyField.Properties.Items.Add(vField);
 					}
 
-					if (string.Compare(vField.Name, _Field.Lookup.LookupKeyField, true) == 0)
+					if (_Field != null && string.Compare(vField.Name, _Field.Lookup.LookupKeyField, true) == 0)
 					{
 						aLookupKeyField.SelectedItem = vField;
 					}
