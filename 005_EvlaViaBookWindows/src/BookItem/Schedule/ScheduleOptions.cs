@@ -91,7 +91,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
             // Runs once for each appointment during import. SelectedIndex must be a key that
             // SetAppointmentStorage added. With no resources the index stays -1, and there is no
             // such key.
-            e.Appointment.ResourceId = _ResourceList[aResources.SelectedIndex];
+            e.Appointment.ResourceId = _ResourceList[aResources.SelectedIndex].Id;
         }
         /// <summary>
         /// Set the default status items.
