@@ -417,8 +417,9 @@ namespace EvlaVia.BookWindows.BookItem.Schedule {
                         int i = 0;
                         foreach (BookSQLCommandResult xItem in xResult) {
                             if (xItem.Exception == null) {
-                                xRows[i++]["UniqueID"] = xItem.Identity;
+                                xRows[i]["UniqueID"] = xItem.Identity;
                             }
+                            i++;
                         }
                     }
                 }
@@ -590,7 +591,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule {
         /// appointment is returned only when the edit form closes with OK.
         /// </summary>
         private Appointment CreateNewAppointment(bool pRecurrence) {
-            Appointment xNewAppointment = new Appointment(AppointmentType.Normal, aMainScheduler.SelectedInterval.Start, aMainScheduler.SelectedInterval.End);
+            Appointment xNewAppointment = new Appointment(pRecurrence ? AppointmentType.Pattern : AppointmentType.Normal, aMainScheduler.SelectedInterval.Start, aMainScheduler.SelectedInterval.End);
             xNewAppointment.ResourceId = aMainScheduler.SelectedResource.Id;
             if (aMainScheduler.SelectedInterval.Duration.Hours == 0 && aMainScheduler.SelectedInterval.Duration.Minutes == 0) {
                 xNewAppointment.AllDay = true;
@@ -598,7 +599,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule {
             xNewAppointment.LabelId = this.GetCheckLabelID();
             xNewAppointment.StatusId = this.GetCheckStatusID();
             DialogResult xResult = DialogResult.Cancel;
-            xResult = aMainScheduler.ShowEditAppointmentForm(xNewAppointment);
+            xResult = aMainScheduler.ShowEditAppointmentForm(xNewAppointment, pRecurrence, aMainScheduler.OptionsCustomization.AllowAppointmentEdit == UsedAppointmentType.None);
             if (xResult == DialogResult.OK) {
                 return xNewAppointment;
             }
@@ -1122,7 +1123,9 @@ namespace EvlaVia.BookWindows.BookItem.Schedule {
                 if (xViewInfo.Appointment.LabelId >= 0 && xViewInfo.Appointment.LabelId < aSchedulerStorage.Appointments.Labels.Count) {
                     ScheduleViewer.HatchLabel xHatch = aSchedulerStorage.Appointments.Labels[xViewInfo.Appointment.LabelId] as ScheduleViewer.HatchLabel;
                     if (xHatch != null && this._ScheduleData.UseCustomLabel && this._ScheduleData.CustomLabel.Count > 0) {
-                        e.Graphics.DrawImage(xHatch.CreateBitmap(e.Bounds.Width, e.Bounds.Height), e.Bounds);
+                        using (Bitmap xBitmap = xHatch.CreateBitmap(e.Bounds.Width, e.Bounds.Height)) {
+                            e.Graphics.DrawImage(xBitmap, e.Bounds);
+                        }
                         e.Handled = true;
                     }
                 }
