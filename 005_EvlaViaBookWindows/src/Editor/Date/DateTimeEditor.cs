@@ -259,10 +259,11 @@ namespace EvlaVia.BookWindows.Editor.Date
 			if (pData != null)
 			{
 				// Options of any other type leave the range and style unchanged.
-				_Options = pData as DateTimeEditorOptions;
+				DateTimeEditorOptions sOptions = pData as DateTimeEditorOptions;
 
-				if(_Options != null)
+				if(sOptions != null)
 				{
+					_Options = sOptions;
 					// MinuimnDate and MaxuimnDate only take effect when Enabled is set. Otherwise
 					// the bounds are widened to the full DateTime range, which clears any earlier
 					// limits.
