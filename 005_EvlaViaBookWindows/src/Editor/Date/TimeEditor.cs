@@ -103,17 +103,16 @@ namespace EvlaVia.BookWindows.Editor.Date
         }
         private void OnEditValueChanged(object sender, EventArgs e)
         {
-            // EditValue must hold a DateTime here; the unboxing cast throws on null or on any
-            // other type.
-            this.ControlEditorValueChanged(this, new ControlEditorValueChangedArgs<DateTime>((DateTime)this.EditValue));
+            // A null or non-DateTime EditValue is reported as DateTime.MinValue.
+            this.ControlEditorValueChanged(this, new ControlEditorValueChangedArgs<DateTime>(this.EditValue is DateTime ? (DateTime)this.EditValue : DateTime.MinValue));
         }
         private void OnEditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
             // A failed TryParse overwrites the out value with DateTime.MinValue, so an unparsable
             // old or new value is reported as MinValue, not as the current time.
             DateTime oldvalue=base.Time,newvalue=base.Time;
-            DateTime.TryParse(e.OldValue.ToString(), out oldvalue);
-            DateTime.TryParse(e.NewValue.ToString(), out newvalue);
+            DateTime.TryParse(Convert.ToString(e.OldValue), out oldvalue);
+            DateTime.TryParse(Convert.ToString(e.NewValue), out newvalue);
             this.ControlEditorValueChanging(this, new ControlEditorValueChangingArgs<DateTime>(oldvalue, newvalue));
         }
         #endregion
