@@ -366,7 +366,8 @@ namespace EvlaVia.BookWindows.Editor.Image
                         {
                             // The image is scaled to cellSize rounded to whole pixels, but it is
                             // drawn into the unrounded cellSize square.
-                            System.Drawing.Image snapshot = GalleryEditor.ImageInfo.CreateSnapshot(System.Drawing.Image.FromStream(imageMS), Convert.ToInt32(cellSize));
+                            System.Drawing.Image sourceImage = System.Drawing.Image.FromStream(imageMS);
+                            System.Drawing.Image snapshot = GalleryEditor.ImageInfo.CreateSnapshot(sourceImage, Convert.ToInt32(cellSize));
                             // the actural area of the picture.
                             RectangleF pictureRectangle = new RectangleF(new PointF(x4Place, y4Place), new SizeF(cellSize, cellSize));
                             // The image area grown by the picture padding. The background fill and
@@ -418,6 +419,8 @@ namespace EvlaVia.BookWindows.Editor.Image
                                 // the border frames the picture just drawn.
                                 pGraphics.DrawRectangle(new Pen(pGalleryControl.PictureBorderColor), pictureBackgroundrRectangle);
                             }
+                            snapshot.Dispose();
+                            sourceImage.Dispose();
                         }
                     }
                 }
