@@ -433,6 +433,7 @@ namespace EvlaVia.BookWindows.Editor.Image
                             // fails, the empty array remains and every slot is cleared.
                             try
                             {
+                                vStream.Position = 0;
                                 System.Drawing.Image vImage = System.Drawing.Image.FromStream(vStream);
                                 ImageInfo vImageInfo = new ImageInfo();
                                 vImageInfo.InitImageInfo("Image", vImage, null, _Options);
@@ -820,6 +821,8 @@ namespace EvlaVia.BookWindows.Editor.Image
             PictureEdit vPictureEdit = FindPictureEdit();
             vPictureEdit.ToolTip = pName;
             vPictureEdit.Image=pImage;
+            if (_Loading && vPictureEdit.Image != null)
+                vPictureEdit.Tag = new ImageInfo(pName, vPictureEdit, null, _Options);
             UpdateImage(pName, vPictureEdit);
         }
 
@@ -1239,7 +1242,7 @@ namespace EvlaVia.BookWindows.Editor.Image
 
         private void aPopupMenu_BeforePopup(object sender, CancelEventArgs e)
         {
-            this.aMenuPaste.Enabled = Clipboard.ContainsImage();
+            this.aMenuPaste.Enabled = aMenuAdd.Enabled && Clipboard.ContainsImage();
         }
 
         #region Private Static Function
@@ -1275,6 +1278,7 @@ namespace EvlaVia.BookWindows.Editor.Image
                 {
                     try
                     {
+                        vStream.Position = 0;
                         System.Drawing.Image vImage = System.Drawing.Image.FromStream(vStream);
                         ImageInfo vImageInfo = new ImageInfo();
                         vImageInfo.InitImageInfo("Image", vImage, null, null);
