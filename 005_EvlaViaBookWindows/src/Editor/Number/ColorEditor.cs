@@ -194,8 +194,8 @@ namespace EvlaVia.BookWindows.Editor.Number
 
         public virtual void ShowInitValue()
         {
-            // Shows Color.Empty, the same as ShowEmptyValue.
-            this.Color = new Color();
+            // Shows the stored initial value as its ARGB colour.
+            this.Color = Color.FromArgb(Convert.ToInt32(_InitValue));
         }
 
         public virtual void ShowDefaultValue()
