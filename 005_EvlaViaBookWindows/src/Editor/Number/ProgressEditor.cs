@@ -223,7 +223,7 @@ namespace EvlaVia.BookWindows.Editor.Number
         {
             // Right-click clears to Minimum and also resets the saved position, so the MouseLeave
             // that follows does not bring the old value back.
-            if (e.Button == MouseButtons.Right)
+            if (e.Button == MouseButtons.Right && !this.Properties.ReadOnly)
             {
                 this.Position = this.Properties.Minimum;
                 _PreviousPosition = this.Properties.Minimum;
@@ -240,7 +240,7 @@ namespace EvlaVia.BookWindows.Editor.Number
         {
             // Left-click commits the hover preview: the position set by MouseMove becomes the one
             // MouseLeave restores, and the host is told the new value.
-            if (e.Button == MouseButtons.Left)
+            if (e.Button == MouseButtons.Left && !this.Properties.ReadOnly)
             {
                 _PreviousPosition = this.Position;
                 this.__ControlEditorValueChanged(this, new ControlEditorValueChangedArgs<decimal>(this.CurrentValue));
@@ -263,6 +263,10 @@ namespace EvlaVia.BookWindows.Editor.Number
 
         private void OnProgressEditorMouseMove(object sender, MouseEventArgs e)
         {
+            if (this.Properties.ReadOnly)
+            {
+                return;
+            }
             // The offset stays 0 for any other ProgressKind, so the bar empties.
             int MouseViewPosition = 0;
             if (this.Properties.ProgressKind == ProgressKind.Horizontal)
@@ -434,12 +438,12 @@ namespace EvlaVia.BookWindows.Editor.Number
 
         public virtual void ShowInitValue()
         {
-            this.Position = Convert.ToInt32(this.InitValue);
+            this.CurrentValue = this.InitValue;
         }
 
         public virtual void ShowDefaultValue()
         {
-            this.Position = Convert.ToInt32(this.DefaultValue);
+            this.CurrentValue = this.DefaultValue;
         }
 
         public virtual void UndoValue()
