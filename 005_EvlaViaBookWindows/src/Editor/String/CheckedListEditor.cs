@@ -237,7 +237,7 @@
 
         public virtual void ShowDefaultValue()
         {
-            base.Text = this.DefaultValue;
+            this.CurrentValue = this.DefaultValue;
         }
 
         public virtual void ShowEmptyValue()
