@@ -325,7 +325,7 @@ namespace EvlaVia.BookWindows.Editor.String
                     // Entries with neither a caption nor a value are skipped. An entry with only
                     // one of them uses it for both.
                     if (!String.IsNullOrEmpty(option.Caption) || !String.IsNullOrEmpty(option.Value)) {
-                        Properties.Items.Add(new RadioGroupItem(string.IsNullOrEmpty(option.Value) ? option.Caption : option.Value, option.Caption, true));
+                        Properties.Items.Add(new RadioGroupItem(string.IsNullOrEmpty(option.Value) ? option.Caption : option.Value, string.IsNullOrEmpty(option.Caption) ? option.Value : option.Caption, true));
                         if (option.Checked) {
                             // Count - 1 is the item just added. If several entries are checked,
                             // the last one stays selected.
