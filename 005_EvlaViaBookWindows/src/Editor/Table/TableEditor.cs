@@ -151,6 +151,7 @@ namespace EvlaVia.BookWindows.Editor.Table
                                             aSourceStream.Write(f.BinarySettings["control_options"], 0, f.BinarySettings["control_options"].Length);
                                             aSourceStream.Position = 0;
                                             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter aFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                                            aFormatter.Binder = new ControlOptionsBinder();
                                             aEditorOptions = aFormatter.Deserialize(aSourceStream) as Dictionary<string, object>;
                                         }
                                     }
@@ -632,6 +633,22 @@ namespace EvlaVia.BookWindows.Editor.Table
         #endregion
         #endregion
 
+        private sealed class ControlOptionsBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                string aAssembly = new System.Reflection.AssemblyName(assemblyName).Name;
+                bool aAllowed = aAssembly == typeof(TableEditor).Assembly.GetName().Name
+                    || aAssembly == typeof(StringListEditorOption).Assembly.GetName().Name
+                    || (aAssembly == typeof(object).Assembly.GetName().Name
+                        && typeName.StartsWith("System.Collections.Generic.", StringComparison.Ordinal)
+                        && !typeName.StartsWith("System.Collections.Generic.ComparisonComparer", StringComparison.Ordinal));
+                if (!aAllowed)
+                    throw new System.Runtime.Serialization.SerializationException(typeName);
+                return null;
+            }
+        }
+
         private void aMainGridView_InitNewRow(object sender, InitNewRowEventArgs e)
         {
             // 产生一个新的数据集插入到数据库，并且获得数据集的自动数字
@@ -657,8 +674,10 @@ namespace EvlaVia.BookWindows.Editor.Table
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    XtraMessageBox.Show(ex.Message);
+                    this.BeginInvoke(new MethodInvoker(aMainGridView.CancelUpdateCurrentRow));
                 }
             }
         }
@@ -681,8 +700,9 @@ namespace EvlaVia.BookWindows.Editor.Table
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    XtraMessageBox.Show(ex.Message);
                 }
             }
         }
