@@ -644,6 +644,7 @@ namespace EvlaVia.BookWindows.Layout
                             ms.Write(fld.BinarySettings["control_options"], 0, fld.BinarySettings["control_options"].Length);
                             ms.Position = 0;
                             BinaryFormatter bf = new BinaryFormatter();
+                            bf.Binder = new ControlOptionsBinder();
                             options = bf.Deserialize(ms) as Dictionary<String, Object>;
                         }
                     }
@@ -766,6 +767,60 @@ namespace EvlaVia.BookWindows.Layout
             }
 
             _Loading = false;
+        }
+
+        private sealed class ControlOptionsBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(String assemblyName, String typeName)
+            {
+                Type t = Type.GetType(typeName + ", " + assemblyName, false);
+                if (t == null || !IsAllowed(t))
+                {
+                    throw new System.Runtime.Serialization.SerializationException("Type not allowed: " + typeName);
+                }
+                return t;
+            }
+
+            private static Boolean IsAllowed(Type t)
+            {
+                if (t.IsArray)
+                {
+                    return IsAllowed(t.GetElementType());
+                }
+                if (typeof(Delegate).IsAssignableFrom(t))
+                {
+                    return false;
+                }
+                if (t.IsGenericType)
+                {
+                    Type def = t.GetGenericTypeDefinition();
+                    Boolean defAllowed = def == typeof(Dictionary<,>) || def == typeof(List<>) || def == typeof(KeyValuePair<,>)
+                        || (def.Assembly == typeof(Dictionary<,>).Assembly
+                            && (def.FullName == "System.Collections.Generic.GenericEqualityComparer`1" || def.FullName == "System.Collections.Generic.ObjectEqualityComparer`1"));
+                    if (!defAllowed)
+                    {
+                        return false;
+                    }
+                    foreach (Type a in t.GetGenericArguments())
+                    {
+                        if (!IsAllowed(a))
+                        {
+                            return false;
+                        }
+                    }
+                    return true;
+                }
+                if (t.IsPrimitive || t.IsEnum || t == typeof(String) || t == typeof(Object) || t == typeof(Decimal)
+                    || t == typeof(DateTime) || t == typeof(TimeSpan) || t == typeof(Guid))
+                {
+                    return true;
+                }
+                if (t == typeof(Color) || t == typeof(Font) || t == typeof(Point) || t == typeof(Size) || typeof(Image).IsAssignableFrom(t))
+                {
+                    return true;
+                }
+                return t.Namespace != null && t.Namespace.StartsWith("EvlaVia.");
+            }
         }
 
         public void UpdateTable(Table pTable)
