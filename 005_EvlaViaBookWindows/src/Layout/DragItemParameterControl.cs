@@ -127,10 +127,12 @@ namespace EvlaVia.BookWindows.Layout
                 else if (String.Compare(tDragItemParameter.Name, "readonly", true) == 0)
                 {
                     aReadonly.Checked = (bool)tDragItemParameter.Value;
+                    aItemReadonly.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 }
                 else if (String.Compare(tDragItemParameter.Name, "filter", true) == 0)
                 {
                     aFilter.Text = (string)tDragItemParameter.Value;
+                    aItemFilter.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 }
             }
         }
