@@ -263,10 +263,10 @@ namespace EvlaVia.BookWindows.Layout
             aButton.TabStop = false;
             aButton.AllowFocus = false;
             aButton.Height = aAddNewFilter.Height;
-            // A new button is placed 4 pixels right of whichever control is at index 0. SendToBack
-            // below changes the z-order, and with it that index, so keep it after Add.
+            // A new button is placed 4 pixels right of the last control in the panel. Add and
+            // SendToBack both leave the newest button at the last index.
             if (aMainPanel.Controls.Count > 0)
-                aButton.Location = new Point(aMainPanel.Controls[0].Left + aMainPanel.Controls[0].Width + 4, 4);
+                aButton.Location = new Point(aMainPanel.Controls[aMainPanel.Controls.Count - 1].Left + aMainPanel.Controls[aMainPanel.Controls.Count - 1].Width + 4, 4);
             else
                 aButton.Location = new Point(4, 4);
 
