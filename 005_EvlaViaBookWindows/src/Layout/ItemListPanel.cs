@@ -506,15 +506,15 @@ namespace EvlaVia.BookWindows.Layout
         private void aUp_Click(object sender, EventArgs e)
         {
             Point vScrollPos = aMainItemPanel.AutoScrollPosition;
-            if (vScrollPos.Y >= 0)
-               aMainItemPanel.AutoScrollPosition.Offset( 0, 10);
+            if (vScrollPos.Y < 0)
+               aMainItemPanel.AutoScrollPosition = new Point(-vScrollPos.X, -vScrollPos.Y - 10);
         }
 
         private void aDown_Click(object sender, EventArgs e)
         {
             Point vScrollPos = aMainItemPanel.AutoScrollPosition;
             if (vScrollPos.Y <= 0)
-                aMainItemPanel.AutoScrollPosition.Offset(0, -10);
+                aMainItemPanel.AutoScrollPosition = new Point(-vScrollPos.X, -vScrollPos.Y + 10);
         }
 
 
