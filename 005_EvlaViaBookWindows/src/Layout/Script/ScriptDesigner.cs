@@ -178,7 +178,6 @@ namespace EvlaVia.BookWindows.Layout.Script
                                         formatter.Binder = new ScriptStringBinder();
                                         lScript = (string)formatter.Deserialize(lMemoryStream);
                                     }
-                                    lScript = Convert.ToBase64String(lCitem.BinaryValue);
                                 }
                                 retv[lTempKey] = lScript;
                             }
