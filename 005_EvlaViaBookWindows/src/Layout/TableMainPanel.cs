@@ -358,6 +358,7 @@ namespace EvlaVia.BookWindows.Layout
                 _Table.StringSettings["layout_mode"] = Convert.ToString((int)LayoutMode);
 
                 // Write what we have so far.
+                if (_Table.Owner != null)
                 using (BookDB __File = new BookDB(_Table.Owner.FileFullName, "", false))
                 {
                     using (BookSQL __Session = __File.GetBookSql(true))
@@ -538,21 +539,20 @@ namespace EvlaVia.BookWindows.Layout
                     long __AutoID = (long)__Row[Book.AutoIDFieldName];
                     string __Tag = aTag.Text;
 
-                    // The cache is updated before the write. If the write fails, the new text
-                    // still shows the next time the record is selected.
-                    _TagList[__AutoID] = __Tag;
-
                     // This runs on every edit value change, so each change opens the book file and
                     // writes the tag.
                     using (BookDB __File = new BookDB(_Table.Owner.FileFullName, "", false))
                     {
                         BookData.WriteTag(__File, _Table, __Row, __Tag);
                     }
+
+                    // The cache is updated only after the write succeeds.
+                    _TagList[__AutoID] = __Tag;
                 }
             }
             catch (Exception)
             {
-            // No implementation
+                Common.ShowMessage("The tag could not be saved.", Common.MessageType.Alert);
             }
         }
 
