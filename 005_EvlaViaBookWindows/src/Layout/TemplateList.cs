@@ -135,6 +135,8 @@ namespace EvlaVia.BookWindows.Layout
             aTemplateList.BeginUpdate();
             pGroup.ItemLinks.Clear();
             //----
+            try
+            {
             if (Directory.Exists(pPath))
             {
                 //----
@@ -167,8 +169,12 @@ namespace EvlaVia.BookWindows.Layout
 
             }
             //----
+            }
+            finally
+            {
             aTemplateList.EndUpdate();
             this.Cursor = Cursors.Default;
+            }
         }
 
 
@@ -355,7 +361,7 @@ namespace EvlaVia.BookWindows.Layout
             //---
             if (File.Exists(pFile))
             {
-                using (FileStream fs = new FileStream(pFile, FileMode.Open))
+                using (FileStream fs = new FileStream(pFile, FileMode.Open, FileAccess.Read))
                 {
                     fs.Position = 0;
                     //----
