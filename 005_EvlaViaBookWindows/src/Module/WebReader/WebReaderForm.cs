@@ -441,15 +441,15 @@ namespace EvlaVia.BookWindows.Module.WebReader
                 foreach (Table tChildTableInfo in pTableInfo.Owner.Tables.Values) {
                     if (tChildTableInfo.ParentTableIndex > 0 && tChildTableInfo.ParentTableIndex == pTableInfo.Index)
                     {
-                        String tChildTableName = String.Format("Child{0}", tIndex);
+                        String tChildTableName = String.Format("Child{0}", _TemplateChildParts.Count + 1);
                         String tFilterString = tRowIDList.Count > 0 ? String.Format("[{0}] in ({1})", Book.AutoIDParentFieldName, String.Join(",", tRowIDList.ToArray())) : "false";
                         
                         DataTable tChildDataTable = BookData.ReadTable(pDB, tChildTableInfo, tFilterString, "");
                         if (tChildDataTable != null) {
                             _TemplateChildParts[tChildTableName] = new TemplateParts();
-                            GenerateNewTable(_TemplateChildParts[tChildTableName], pDataSet, tChildTableName, tChildDataTable, tChildTableInfo, tChildDataTable.Select(), pDB, String.Format("D{0}", tIndex));
-                            tIndex++;
                             _ChildTablesList.Add(tChildTableInfo.Caption);
+                            GenerateNewTable(_TemplateChildParts[tChildTableName], pDataSet, tChildTableName, tChildDataTable, tChildTableInfo, tChildDataTable.Select(), pDB, String.Format("D{0}", _TemplateChildParts.Count));
+                            tIndex++;
                         }
                     }
                 }
