@@ -368,7 +368,8 @@ namespace EvlaVia.BookWindows.ScriptEngine
                         // Strings are quoted with embedded quotes doubled, so It's becomes
                         // 'It''s'. Dates are quoted with the time dropped, and "/" in the custom
                         // format is the culture's date separator. Booleans print as True or False,
-                        // byte arrays remove the token, and anything else goes through "{0}".
+                        // time spans are quoted, byte arrays remove the token, and anything else
+                        // goes through "{0}".
                         if (rNewValue is String)
                         {
                             rEmptyValue = "'{0}'";
@@ -377,6 +378,10 @@ namespace EvlaVia.BookWindows.ScriptEngine
                         else if (rNewValue is DateTime)
                         {
                             rEmptyValue = "'{0:yyyy/MM/dd}'";
+                        }
+                        else if (rNewValue is TimeSpan)
+                        {
+                            rEmptyValue = "'{0}'";
                         }
                         else if (rNewValue is Boolean)
                         {
@@ -532,7 +537,7 @@ namespace EvlaVia.BookWindows.ScriptEngine
                 public override Object GetValue(SEExpressionArgs pArgs)
                 {
                     // Returns the time since midnight as a TimeSpan, not a DateTime, so in filter
-                    // text it goes through "{0}" without quotes.
+                    // text it is written quoted.
                     return DateTime.Now.TimeOfDay;
                 }
             }
