@@ -358,7 +358,7 @@ namespace EvlaVia.BookWindows.Search
 																			_MainRow["Field"] = _Field.Name;
 																			_MainRow["Value"] = _DataRow[_Field.Name].ToString();
 																		}
-																		else if (String.Compare(_DataRow[_Field.Name].ToString(), _Options.SearchText, true)>=0)
+																		else if (_DataRow[_Field.Name].ToString().ToLower().IndexOf(_Options.SearchText.ToLower()) >= 0)
 																		{
 																			//Found nearest search result
 																			_MainRow["Field"] = _Field.Name;
