@@ -30,6 +30,11 @@ namespace EvlaVia.BookWindows.Utils
         {
             foreach (Image vImg in this.Images)
             {
+                // Bitmaps owned by the shared caches stay alive for the other instances.
+                if (StaticImageListLarge.ContainsValue(vImg as Bitmap) || StaticImageListSmall.ContainsValue(vImg as Bitmap))
+                {
+                    continue;
+                }
                 vImg.Dispose();
             }
         }
