@@ -114,6 +114,19 @@ namespace EvlaVia.Tests
         }
 
         [Fact]
+        public void Upgrade_BookWithoutUserRightsTable_OpensAfterwards()
+        {
+            License.UpdateInfo(TestBooks.Key);
+            var _Connection = TestBooks.Connect(TestBooks.CopyTemplate(_Folder, "Old"));
+            _Connection.OpenConnectionOnly();
+            _Connection.GetCommand("drop table _users_table").ExecuteNonQuery(_Connection);
+            Assert.True(_Connection.IsUpgradeRequired());
+            _Connection.Upgrade();
+            Assert.False(_Connection.IsUpgradeRequired());
+            Assert.NotNull(_Connection.Open());
+        }
+
+        [Fact]
         public void PrepareFieldSchemaUpdate_MarksNewRenamedAndMovedFields()
         {
             var _Table = new TableObject(new BookObject(), 1, 0, "T", "", "", DateTime.Today);
