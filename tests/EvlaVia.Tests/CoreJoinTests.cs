@@ -69,5 +69,28 @@ namespace EvlaVia.Tests
                 Assert.Equal("2", BookSchema.ReadBook(_DB).Tables[_Index].StringSettings["layout_mode", "0"]);
             }
         }
+
+        [Fact]
+        public void Schedule_AddedThroughBookData_IsReadBackUnderItsGuidAndID()
+        {
+            using (var _DB = new VistaDBBookConnection(TestBooks.CopyTemplate(_Folder, "Rota"), "", false))
+            {
+                BookObject _Book = BookSchema.ReadBook(_DB);
+                var _Rows = new System.Data.DataTable();
+                foreach (string _Name in new[] { "UniqueID", "Type", "Status", "Label", "ResourceID" }) _Rows.Columns.Add(_Name, typeof(int));
+                foreach (string _Name in new[] { "Subject", "Location", "Description", "ReminderInfo", "RecurrenceInfo", "GUID" }) _Rows.Columns.Add(_Name, typeof(string));
+                _Rows.Columns.Add("StartDate", typeof(DateTime));
+                _Rows.Columns.Add("EndDate", typeof(DateTime));
+                _Rows.Columns.Add("AllDay", typeof(bool));
+                var _Row = _Rows.Rows.Add(0, 0, 0, 0, DBNull.Value, "Meeting", "", "", "", "", "", DateTime.Today, DateTime.Today.AddHours(1), false);
+
+                var _Result = BookData.WriteSchedule(_DB, new[] { _Row }.ToList(), "add", "rota").Single();
+                Assert.Null(_Result.Exception);
+
+                var _Read = _DB.ReadSchedule(_Book, null, "", "", "", "rota", "", false, "").Tables["Schedules"].Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal("Meeting", _Read["Subject"]);
+                Assert.Equal(_Result.Identity, Convert.ToInt64(_Read["UniqueID"]));
+            }
+        }
     }
 }
