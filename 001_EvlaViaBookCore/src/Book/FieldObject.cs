@@ -1080,6 +1080,9 @@ namespace EvlaVia.BookCore.Book
 				// These working fields are shared by the whole object, so two GetString calls must
 				// not run on the same instance at the same time.
 				this._MatchCounter = 0;
+				// The non-serialized working lists are null after deserialization (a cloned field).
+				if (this._MainResultTypeList == null) this._MainResultTypeList = new List<DefaultIncrementType>();
+				if (this._FieldValueList == null) this._FieldValueList = new Dictionary<string, string>();
 				this._MainResultTypeList.Clear();
 
 				// Field tokens "{@Name}" are substituted first, so a field value containing "{d:"
