@@ -152,6 +152,18 @@ namespace EvlaVia.Tests
         }
 
         [Fact]
+        public void SearchReplaceAll_FieldAndTagInOneRow_BothReplaced()
+        {
+            var _Form = OpenBookForm(NewBook("ReplaceRow", "Notes", "Text", "older|old road"));
+            var _Search = OpenSearch(_Form, OpenTablePanel(_Form, "Notes"), "old", "main");
+            TestBooks.Get<CheckBox>(_Search, "aSearchTag").Checked = true;
+            TestBooks.FindButton(_Search, "Replace All").PerformClick();
+
+            Assert.Equal(new object[] { "main road" }, TestBooks.ReadRows(_Form, "Notes").Select(_Row => _Row["Text"]));
+            Assert.Equal(new[] { "mainer" }, _Form.Connection.GetTagList().Keys);
+        }
+
+        [Fact]
         public void Login_ReadonlyUser_TableOpensLockedWithoutImport()
         {
             var _Form = OpenBookForm(NewProtectedBook());
