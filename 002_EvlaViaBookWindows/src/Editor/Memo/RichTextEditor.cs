@@ -374,6 +374,7 @@ namespace EvlaVia.BookWindows.Editor.Memo
                 // SaveAs, Open and New report the RTF as it stands after the command. This happens
                 // even if the command left the text unchanged.
                 this.ControlEditorValueChanged(this, new ControlEditorValueChangedArgs<string>(this.RtfText));
+                this.InitValue = this.RtfText;
             }
             else if (sender is CustomLoadDocumentCommand)
             {
@@ -383,6 +384,7 @@ namespace EvlaVia.BookWindows.Editor.Memo
             else if (sender is CustomCreateEmptyDocumentCommand)
             {
                 this.ControlEditorValueChanged(this, new ControlEditorValueChangedArgs<string>(this.RtfText));
+                this.InitValue = this.RtfText;
             }
         }
         #endregion
