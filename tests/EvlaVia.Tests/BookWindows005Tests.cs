@@ -171,6 +171,11 @@ namespace EvlaVia.Tests
             Assert.Equal(new[] { "f0", "f1" }, _Table.Columns.Cast<DataColumn>().Select(_Column => _Column.ColumnName));
             Assert.Equal(new object[] { "a", "b" }, _Table.Rows[0].ItemArray);
             Assert.Equal(new object[] { "c", DBNull.Value }, _Table.Rows[1].ItemArray);
+
+            // A header with an empty name, a quoted value holding the delimiter and an inch mark in a bare value.
+            File.WriteAllText(_File, "Name,,City\r\n\"Lee, Ann\",5\" pipe,Oslo\r\n", Encoding.UTF8);
+            _Table = CSVManualImport.Import(_File, true, ",", Encoding.UTF8);
+            Assert.Equal(new object[] { "Lee, Ann", "5\" pipe", "Oslo" }, _Table.Rows[0].ItemArray);
         }
 
         [Fact]
