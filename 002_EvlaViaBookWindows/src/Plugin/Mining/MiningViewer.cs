@@ -391,7 +391,7 @@ namespace EvlaVia.BookWindows.Plugin.Mining {
         #region Private function - Data
 
         private void LoadPluginData() {
-            if (_PluginData.DesignerData != null) {
+            if (_PluginData != null && _PluginData.DesignerData != null) {
                 try {
                     using (MemoryStream ms = new MemoryStream(_PluginData.DesignerData)) {
                     }
