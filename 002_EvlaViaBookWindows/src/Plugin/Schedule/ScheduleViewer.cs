@@ -191,7 +191,7 @@ namespace EvlaVia.BookWindows.Plugin.Schedule
                 {
                     using (MemoryStream DataStream = new MemoryStream(_PluginData.DesignerData))
                     {
-                        _ScheduleOptions = BookCore.Common.Utilities.Deserialize<ScheduleObject.ScheduleOptions>(DataStream.ToArray(), null, false);
+                        _ScheduleOptions = BookCore.Common.Utilities.Deserialize<ScheduleObject.ScheduleOptions>(DataStream.ToArray(), null, false) ?? new ScheduleObject.ScheduleOptions();
                     }
                 }
                 catch (Exception ex)
