@@ -1333,7 +1333,10 @@ namespace EvlaVia.BookWindows.Plugin.Schedule
                             {
                                 // The hatch bitmap is created at the appointment's own size, so
                                 // the pattern fills its bounds.
-                                e.Graphics.DrawImage(pHatchLabel.CreateBitmap(e.Bounds.Width, e.Bounds.Height), e.Bounds);
+                                using (Image pBitmap = pHatchLabel.CreateBitmap(e.Bounds.Width, e.Bounds.Height))
+                                {
+                                    e.Graphics.DrawImage(pBitmap, e.Bounds);
+                                }
                                 e.Handled = true;
                             }
                         }
