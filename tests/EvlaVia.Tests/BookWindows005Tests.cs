@@ -118,6 +118,29 @@ namespace EvlaVia.Tests
         }
 
         [Fact]
+        public void ScheduleOptions_ICalendarImport_PutsTheAppointmentsOnTheChosenResource()
+        {
+            var _Resources = new DataTable();
+            _Resources.Columns.Add("ID", typeof(int));
+            _Resources.Columns.Add("Caption", typeof(string));
+            _Resources.Rows.Add(7, "Ann");
+            var _Storage = new DevExpress.XtraScheduler.SchedulerStorage();
+            _Storage.Resources.Mappings.Id = "ID";
+            _Storage.Resources.Mappings.Caption = "Caption";
+            _Storage.Resources.DataSource = _Resources;
+            var _Options = new ScheduleOptions();
+            _Disposables.Add(_Options);
+            _Options.SetAppointmentStorage("", _Storage);
+
+            // The file the import button's dialog would hand over.
+            string _File = Path.Combine(_Folder, "rota.ics");
+            File.WriteAllLines(_File, new[] { "BEGIN:VCALENDAR", "BEGIN:VEVENT", "DTSTART:20240102T090000", "SUMMARY:Early shift", "END:VEVENT", "END:VCALENDAR" });
+            TestBooks.Get<DevExpress.XtraScheduler.iCalendar.iCalendarImporter>(_Options, "_Importer").Import(_File);
+
+            Assert.Equal(7, _Storage.Appointments.Items.Single().ResourceId);
+        }
+
+        [Fact]
         public void Lookup_ReplacementCommand_AssignsFromLookupRowAsParameters()
         {
             var _Book = TestBooks.NewBook(_Folder, "Lookup", "Orders", "Item,Price,Note");
