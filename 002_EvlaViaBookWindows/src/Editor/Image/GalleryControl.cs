@@ -471,7 +471,8 @@ namespace EvlaVia.BookWindows.Editor.Image
                     {
                         using (MemoryStream images = new MemoryStream(imageContent))
                         {
-                            Bitmap image = ImageInfo.CreateSnapshot(System.Drawing.Image.FromStream(images), Convert.ToInt32(primitiveItemSize));
+                            System.Drawing.Image source = System.Drawing.Image.FromStream(images);
+                            Bitmap image = ImageInfo.CreateSnapshot(source, Convert.ToInt32(primitiveItemSize));
                             RectangleF imagePosition = new RectangleF(new PointF(tmpX, tmpY), new SizeF(primitiveItemSize, primitiveItemSize));
 
                             //由padding所构成的边框的位置
@@ -521,6 +522,8 @@ namespace EvlaVia.BookWindows.Editor.Image
                             {
                                 pGraphics.DrawRectangle(new Pen(pGalleryControl.PictureBorderColor), marginBorderPosition);
                             }
+                            image.Dispose();
+                            source.Dispose();
                         }
                     }
                 }
