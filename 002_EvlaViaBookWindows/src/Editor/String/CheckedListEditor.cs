@@ -543,9 +543,9 @@ namespace EvlaVia.BookWindows.Editor.String
 
         public virtual void ShowDefaultValue()
         {
-            if (Text == DefaultValue)
+            if (GetCheckedString() == DefaultValue)
                 return;
-            Text = DefaultValue;
+            SetCheckedString(DefaultValue);
         }
 
         /// <summary>
