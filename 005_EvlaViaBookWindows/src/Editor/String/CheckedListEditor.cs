@@ -128,11 +128,11 @@
             }
             set
             {
-                // The value must not be null, and the separator must be exactly one character, or
-                // Split or Convert.ToChar throws.
+                // A null value unchecks every item. The separator must be exactly one character, or
+                // Convert.ToChar throws.
                 if (this._BufferString != value)
                 {
-                    string[] collection = value.Split(new char[] { Convert.ToChar(this._Options.Separator) });
+                    string[] collection = value == null ? new string[0] : value.Split(new char[] { Convert.ToChar(this._Options.Separator) });
                     List<string> list = new List<string>(collection);
                     foreach (CheckedListBoxItem item in (CollectionBase) base.Items)
                     {
