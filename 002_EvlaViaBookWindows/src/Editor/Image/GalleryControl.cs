@@ -379,7 +379,7 @@ namespace EvlaVia.BookWindows.Editor.Image
             return false;
         }
 
-        private sealed class ImageInfoBinder : SerializationBinder
+        internal sealed class ImageInfoBinder : SerializationBinder
         {
             public override Type BindToType(string assemblyName, string typeName)
             {

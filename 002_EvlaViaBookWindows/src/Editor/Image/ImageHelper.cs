@@ -1,6 +1,8 @@
 namespace EvlaVia.BookWindows.Editor.Image
 {
     using System;
+    using System.IO;
+    using System.Runtime.Serialization.Formatters.Binary;
     using EvlaVia.BookCore.Common;
     using static EvlaVia.BookWindows.Editor.Image.GalleryEditor;
 
@@ -19,7 +21,7 @@ namespace EvlaVia.BookWindows.Editor.Image
             if (pValue == null) return null;
             try
             {
-                if (Utilities.Deserialize<ImageInfo[]>(pValue, null, false) != null) return pValue;
+                if (ReadGallery(pValue) != null) return pValue;
             }
             catch (Exception)
             {
@@ -30,6 +32,28 @@ namespace EvlaVia.BookWindows.Editor.Image
                 ImageInfo vInfo = new ImageInfo();
                 vInfo.InitImageInfo("Image", vImage, null, null);
                 return Utilities.Serialize<ImageInfo[]>(new ImageInfo[] { vInfo }, false);
+            }
+        }
+
+        /// <summary>
+        /// Reads gallery bytes as their pictures; the formatter may build only the types a gallery
+        /// is made of. Null when the bytes are not a gallery.
+        /// </summary>
+        public static ImageInfo[] ReadGallery(byte[] pValue)
+        {
+            if (pValue == null) return null;
+            try
+            {
+                BinaryFormatter vFormatter = new BinaryFormatter();
+                vFormatter.Binder = new GalleryControl.ImageInfoBinder();
+                using (MemoryStream vStream = new MemoryStream(pValue))
+                {
+                    return vFormatter.Deserialize(vStream) as ImageInfo[];
+                }
+            }
+            catch (Exception)
+            {
+                return null;
             }
         }
     }
