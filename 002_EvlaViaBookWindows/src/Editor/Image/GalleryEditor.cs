@@ -187,7 +187,7 @@ namespace EvlaVia.BookWindows.Editor.Image
             {
                 // The value is first read as a serialized ImageInfo array. Any failure is
                 // swallowed so the next step can try the bytes as a single plain image.
-                vValue = Utilities.Deserialize<ImageInfo[]>(pValue, null, false);
+                vValue = ImageHelper.ReadGallery(pValue);
             }
             catch (Exception e)
             {
