@@ -769,7 +769,7 @@ namespace EvlaVia.BookWindows.Layout
             _Loading = false;
         }
 
-        private sealed class ControlOptionsBinder : System.Runtime.Serialization.SerializationBinder
+        internal sealed class ControlOptionsBinder : System.Runtime.Serialization.SerializationBinder
         {
             public override Type BindToType(String assemblyName, String typeName)
             {

@@ -214,6 +214,7 @@ namespace EvlaVia.BookWindows.Module.WebReader
                         tMS.Write(pField.BinarySettings["control_options"], 0, pField.BinarySettings["control_options"].Length);
                         tMS.Position = 0;
                         BinaryFormatter tBF = new BinaryFormatter();
+                        tBF.Binder = new EvlaVia.BookWindows.Layout.CardViewer.ControlOptionsBinder();
                         rResult = tBF.Deserialize(tMS) as Dictionary<string, object>;
                     }
                 } catch (Exception) {
