@@ -174,6 +174,8 @@ namespace EvlaVia.Tests
             Assert.Equal("[Name] = 'it''s' and [Qty] > 0", _Expression.TransformViewRowFilter("[@Name] = {@Name} and [~Qty] > {@Qty}", _Args));
             Assert.Equal("[Born] = '" + new DateTime(2020, 5, 17).ToString("yyyy/MM/dd") + "'", _Expression.TransformViewRowFilter("[Born] = {@Born}", _Args));
             Assert.Equal("[Born] < '" + DateTime.Today.ToString("yyyy/MM/dd") + "'", _Expression.TransformViewRowFilter("[Born] < {$CurrentDate}", _Args));
+            // The time of day is quoted like a date, so the filter parses.
+            Assert.Matches(@"^\[Born\] < '[0-9:.]+'$", _Expression.TransformViewRowFilter("[Born] < {$CurrentTime}", _Args));
             // A column that the row lacks, or no row at all, leaves nothing in the token's place.
             Assert.Equal("[X] = ", _Expression.TransformViewRowFilter("[X] = {@Missing}", _Args));
             Assert.Equal("[X] = ", _Expression.TransformViewRowFilter("[X] = {~Name}", _Args));
