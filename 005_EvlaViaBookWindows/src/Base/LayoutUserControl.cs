@@ -141,13 +141,17 @@ namespace EvlaVia.BookWindows.Base {
             // only afterwards.
             foreach (Image image in LargeResourcesImageList.Images)
             {
-                image.Dispose();
+                // Bitmaps owned by the shared caches stay alive for the other lists.
+                if (!ResourcesImageList.StaticImageListLarge.ContainsValue(image as Bitmap) && !ResourcesImageList.StaticImageListSmall.ContainsValue(image as Bitmap))
+                    image.Dispose();
             }
             LargeResourcesImageList.Dispose();
 
             foreach (Image image in SmallResourcesImageList.Images)
             {
-                image.Dispose();
+                // Bitmaps owned by the shared caches stay alive for the other lists.
+                if (!ResourcesImageList.StaticImageListLarge.ContainsValue(image as Bitmap) && !ResourcesImageList.StaticImageListSmall.ContainsValue(image as Bitmap))
+                    image.Dispose();
             }
             SmallResourcesImageList.Dispose();
         }
