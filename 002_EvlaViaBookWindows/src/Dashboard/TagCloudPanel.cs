@@ -219,14 +219,14 @@ a:hover
             string _Result = "";
             if (pTotalCount > 0)
             {
-                int _A = pTagObject.GetTagTotalCount(pKey);
+                int _TagCount = pTagObject.GetTagTotalCount(pKey);
                 // Convert.ToInt32 on a decimal rounds to the nearest integer, so 89.5% becomes 90
                 // and gets r5.
-                int _B = Convert.ToInt32((Convert.ToDecimal(_A) / Convert.ToDecimal(pTotalCount)) * 100);
-                if (_B >= 90) _Result = "r5";
-                else if (_B >= 70) _Result = "r4";
-                else if (_B >= 50) _Result = "r3";
-                else if (_B >= 30) _Result = "r2";
+                int _Percent = Convert.ToInt32((Convert.ToDecimal(_TagCount) / Convert.ToDecimal(pTotalCount)) * 100);
+                if (_Percent >= 90) _Result = "r5";
+                else if (_Percent >= 70) _Result = "r4";
+                else if (_Percent >= 50) _Result = "r3";
+                else if (_Percent >= 30) _Result = "r2";
                 else _Result = "r1";
             }
             return _Result;
