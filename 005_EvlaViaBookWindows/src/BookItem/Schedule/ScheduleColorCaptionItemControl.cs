@@ -478,7 +478,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
                 string selectedBookText;
                 Color colorFromList;
                 ScheduleData.ColorCaptionItem item;
-                string text1;
+                string rowKey;
                 base.Cursor = Cursors.WaitCursor;
                 // The keys have the form "TableIndex,,DataAutoID", for example "3,,42". They cover
                 // items that came from an earlier import, so importing the same rows again does
@@ -486,10 +486,10 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
                 tableRowList = new List<string>();
                 foreach (ImageListBoxItem imageListBoxItem in this.aItemList.Items)
                 {
-                    ScheduleData.ColorCaptionItem item1 = imageListBoxItem.Value as ScheduleData.ColorCaptionItem;
-                    if (!string.IsNullOrEmpty(item1.BookName))
+                    ScheduleData.ColorCaptionItem listedItem = imageListBoxItem.Value as ScheduleData.ColorCaptionItem;
+                    if (!string.IsNullOrEmpty(listedItem.BookName))
                     {
-                        tableRowList.Add(string.Format("{0},{1},{2}", item1.TableIndex, "", item1.DataAutoID));
+                        tableRowList.Add(string.Format("{0},{1},{2}", listedItem.TableIndex, "", listedItem.DataAutoID));
                     }
                 }
                 try
@@ -559,14 +559,14 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
                                                 {
                                                     item.Code = selectedBookText.Substring(0, 1).ToUpper();
                                                 }
-                                                text1 = string.Format("{0},{1},{2}", item.TableIndex, "", item.DataAutoID);
+                                                rowKey = string.Format("{0},{1},{2}", item.TableIndex, "", item.DataAutoID);
                                                 // The value is recorded in strList even when its row
                                                 // is skipped here, so a later row with the same
                                                 // value is not tried again.
-                                                if (!tableRowList.Contains(text1))
+                                                if (!tableRowList.Contains(rowKey))
                                                 {
                                                     this.RedrawItem(this.aItemList.Items[this.aItemList.Items.Add(new ImageListBoxItem(item, -1))]);
-                                                    tableRowList.Add(text1);
+                                                    tableRowList.Add(rowKey);
                                                 }
                                             }
                                         }
@@ -601,19 +601,19 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
 
         private void LoadIcon()
         {
-            string str;
+            string iconFile;
             FileIcon icon;
-            Icon icon2;
+            Icon smallIcon;
             ImageListBoxItem item;
-            ScheduleData.ColorCaptionItem item2;
-            str = EvlaVia.BookWindows.Utils.FileDialog.OpenFileIcon(this._PreviousFile);
-            if (!string.IsNullOrEmpty(str))
+            ScheduleData.ColorCaptionItem captionItem;
+            iconFile = EvlaVia.BookWindows.Utils.FileDialog.OpenFileIcon(this._PreviousFile);
+            if (!string.IsNullOrEmpty(iconFile))
             {
                 try
                 {
-                    icon = new FileIcon(str);
-                    icon2 = icon.GetSmallIcon();
-                    if (icon2 != null)
+                    icon = new FileIcon(iconFile);
+                    smallIcon = icon.GetSmallIcon();
+                    if (smallIcon != null)
                     {
                         // Without a selection, the chosen icon is discarded.
                         if (this.aItemList.SelectedItem == null)
@@ -621,8 +621,8 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
                             return;
                         }
                         item = this.aItemList.SelectedItem as ImageListBoxItem;
-                        item2 = item.Value as ScheduleData.ColorCaptionItem;
-                        item2.Image = icon2.ToBitmap();
+                        captionItem = item.Value as ScheduleData.ColorCaptionItem;
+                        captionItem.Image = smallIcon.ToBitmap();
                         this.RedrawItem(item);
                         this.aItemList.Refresh();
                         // Clearing the combo shows that the image is no longer an internal icon.
