@@ -1209,42 +1209,42 @@ namespace EvlaVia.BookWindows.BookItem.Chart {
                 aMainChart.Print();
             }
             else if (string.Compare(pAction, ParameterActionType.ToFile.ToString(), true) == 0) {
-                Utils.FileDialog.FileDialogResult result1 = Utils.FileDialog.SaveFileExportChart();
+                Utils.FileDialog.FileDialogResult exportFile = Utils.FileDialog.SaveFileExportChart();
                 // A null result leaves the chart unexported.
-                if (result1 != null) {
+                if (exportFile != null) {
                     // Each filter index maps to one format: 1 PDF, 2 PNG, 3 BMP, 4 JPEG, 5 HTML, 6
                     // MHT. The order must match the filters offered by SaveFileExportChart. Any
                     // other index exports nothing.
-                    switch(result1.FilterIndex) {
+                    switch(exportFile.FilterIndex) {
                         case 1: {
-                            aMainChart.ExportToPdf(result1.File);
+                            aMainChart.ExportToPdf(exportFile.File);
                         }
                         break;
 
                         case 2: {
-                            aMainChart.ExportToImage(result1.File, System.Drawing.Imaging.ImageFormat.Png);
+                            aMainChart.ExportToImage(exportFile.File, System.Drawing.Imaging.ImageFormat.Png);
                         }
                         break;
 
                         case 3: {
-                            aMainChart.ExportToImage(result1.File, System.Drawing.Imaging.ImageFormat.Bmp);
+                            aMainChart.ExportToImage(exportFile.File, System.Drawing.Imaging.ImageFormat.Bmp);
                         }
                         break;
 
                         case 4: {
-                            aMainChart.ExportToImage(result1.File, System.Drawing.Imaging.ImageFormat.Jpeg);
+                            aMainChart.ExportToImage(exportFile.File, System.Drawing.Imaging.ImageFormat.Jpeg);
                         }
                         break;
 
                         case 5: {
                             // HTML and MHT are written as UTF-8 with the table caption as the page
                             // title, so _Table must be set.
-                            aMainChart.ExportToHtml(result1.File, new DevExpress.XtraPrinting.HtmlExportOptions("UTF-8", _Table.Caption));
+                            aMainChart.ExportToHtml(exportFile.File, new DevExpress.XtraPrinting.HtmlExportOptions("UTF-8", _Table.Caption));
                         }
                         break;
 
                         case 6: {
-                            aMainChart.ExportToMht(result1.File, new DevExpress.XtraPrinting.MhtExportOptions("UTF-8", _Table.Caption));
+                            aMainChart.ExportToMht(exportFile.File, new DevExpress.XtraPrinting.MhtExportOptions("UTF-8", _Table.Caption));
                         }
                         break;
                     }
