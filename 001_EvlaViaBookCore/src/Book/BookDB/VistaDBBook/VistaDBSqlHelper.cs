@@ -100,8 +100,8 @@ namespace EvlaVia.BookCore.Book.BookDB.VistaDBBook
                                         _SetValues = pDuplicateRow[_DuplicateRowFieldName].ToString();
                                        break;
                                     case FieldBaseType.Number:
-                                        decimal _Double = (decimal)0;
-                                        if (decimal.TryParse(pDuplicateRow[_DuplicateRowFieldName].ToString(), out _Double)) _SetValues = _Double;
+                                        decimal _Decimal = (decimal)0;
+                                        if (decimal.TryParse(pDuplicateRow[_DuplicateRowFieldName].ToString(), out _Decimal)) _SetValues = _Decimal;
                                         else _SetValues = 0;
                                         break;
                                     case FieldBaseType.DateTime:
@@ -590,9 +590,9 @@ namespace EvlaVia.BookCore.Book.BookDB.VistaDBBook
                         _Result = _DefaultValue;
                         break;
                     case FieldBaseType.Number:
-                        decimal _Double = (decimal)0;
-                        decimal.TryParse(_DefaultValue, out _Double);
-                        _Result = _Double;
+                        decimal _Decimal = (decimal)0;
+                        decimal.TryParse(_DefaultValue, out _Decimal);
+                        _Result = _Decimal;
                         break;
                     case FieldBaseType.DateTime:
                         DateTime _DateTime = DateTime.Today;
