@@ -280,7 +280,7 @@ namespace DevExpress.XtraPivotGrid
             f.RowFilter = string.IsNullOrEmpty(v.RowFilter) ? Prefilter.Criteria : "(" + v.RowFilter + ") AND (" + Prefilter.Criteria + ")";
             return f;
         }
-        private List<PivotGridField> In(PivotArea pArea) { return Fields.Where(_F => _F.Visible && _F.Area == pArea).OrderBy(_F => _F.AreaIndex).ToList(); }
+        private List<PivotGridField> FieldsIn(PivotArea pArea) { return Fields.Where(_F => _F.Visible && _F.Area == pArea).OrderBy(_F => _F.AreaIndex).ToList(); }
         private static object Group(PivotGridField f, object v)
         {
             if (!(v is DateTime)) return v;
@@ -329,7 +329,7 @@ namespace DevExpress.XtraPivotGrid
         {
             if (_UpdateCount > 0) return;
             RefreshHeader();
-            var lRowsFields = In(PivotArea.RowArea); var lColumnFields = In(PivotArea.ColumnArea); var lDataFields = In(PivotArea.DataArea);
+            var lRowsFields = FieldsIn(PivotArea.RowArea); var lColumnFields = FieldsIn(PivotArea.ColumnArea); var lDataFields = FieldsIn(PivotArea.DataArea);
             var lTable = new DataTable();
             var lChart = new DataTable();
             lChart.Columns.Add("Series", typeof(string)); lChart.Columns.Add("Arguments", typeof(string)); lChart.Columns.Add("Values", typeof(double));
@@ -385,7 +385,7 @@ namespace DevExpress.XtraPivotGrid
             foreach (PivotArea lArea in new[] { PivotArea.FilterArea, PivotArea.ColumnArea, PivotArea.RowArea, PivotArea.DataArea })
             {
                 _Header.Controls.Add(new Label { Text = lArea.ToString().Replace("Area", "") + ":", AutoSize = true, Margin = new Padding(6, 8, 2, 0) });
-                foreach (var f in In(lArea))
+                foreach (var f in FieldsIn(lArea))
                 {
                     var lField = f;
                     var b = new Button { Text = f.ToString() + (lArea == PivotArea.DataArea ? " (" + f.SummaryType + ")" : ""), AutoSize = true, Tag = f };
