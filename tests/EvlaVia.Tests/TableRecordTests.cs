@@ -14,11 +14,11 @@ namespace EvlaVia.Tests
     /// <summary>
     /// The record job of the 005 half (table browser, card viewer) through the core's 005 names: BookDB, BookSchema, BookData, BookSettings.
     /// </summary>
-    public class CoreJoinTests : IDisposable
+    public class TableRecordTests : IDisposable
     {
         private readonly string _Folder = TestBooks.NewFolder("evlavia-join-");
 
-        public CoreJoinTests()
+        public TableRecordTests()
         {
             License.UpdateInfo(TestBooks.Key);
         }
