@@ -25,12 +25,12 @@ namespace EvlaVia.Tests
     /// The jobs that the UI assembly's 005 half adds: view and schedule items, the script engine's lookup expressions,
     /// CSV import, the book's tag list and the pack window, each through its own classes on a real book.
     /// </summary>
-    public class BookWindows005Tests : IDisposable
+    public class BookItemTests : IDisposable
     {
-        private readonly string _Folder = TestBooks.NewFolder("evlavia-005-");
+        private readonly string _Folder = TestBooks.NewFolder("evlavia-items-");
         private readonly List<IDisposable> _Disposables = new List<IDisposable>();
 
-        public BookWindows005Tests()
+        public BookItemTests()
         {
             License.UpdateInfo(TestBooks.Key);
         }
