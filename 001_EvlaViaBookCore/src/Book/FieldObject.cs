@@ -172,19 +172,19 @@ namespace EvlaVia.BookCore.Book
 
 				if (pType == typeof(Dictionary<string, byte[]>))
 				{
-					obj = (Dictionary<string, byte[]>)Common.Utilities.Deserialize<Dictionary<string, byte[]>>(pData, null, false);
+					obj = Common.Utilities.Deserialize<Dictionary<string, byte[]>>(pData, null, false);
 				}
 				else if (pType == typeof(Dictionary<string, string>))
 				{
-					obj = (Dictionary<string, string>)Common.Utilities.Deserialize<Dictionary<string, string>>(pData, null, false);
+					obj = Common.Utilities.Deserialize<Dictionary<string, string>>(pData, null, false);
 				}
 				else if (pType == typeof(List<LookupObject.LookupReplacement>))
 				{
-					obj = (List<LookupObject.LookupReplacement>)Common.Utilities.Deserialize<List<LookupObject.LookupReplacement>>(pData, null, false);
+					obj = Common.Utilities.Deserialize<List<LookupObject.LookupReplacement>>(pData, null, false);
 				}
 				else if (pType == typeof(LookupObject.LookupFieldEnquiry))
 				{
-					obj = (LookupObject.LookupFieldEnquiry)Common.Utilities.Deserialize<LookupObject.LookupFieldEnquiry>(pData, null, false);
+					obj = Common.Utilities.Deserialize<LookupObject.LookupFieldEnquiry>(pData, null, false);
 				}
 
 				return obj;

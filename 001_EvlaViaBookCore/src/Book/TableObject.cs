@@ -40,7 +40,7 @@ namespace EvlaVia.BookCore.Book
         /// A table of no book yet; set Owner to add it to one.
         /// </summary>
         public TableObject()
-            : this((BookObject)null)
+            : this(null)
         {
         }
         public TableObject(BookObject pBook)

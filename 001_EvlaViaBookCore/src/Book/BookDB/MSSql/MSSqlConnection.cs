@@ -116,7 +116,7 @@ namespace EvlaVia.BookCore.Book.BookDB.MSSql
             if (IsOpened())
             {
                 MSSqlCommand _cmd = new MSSqlCommand("select isnull(max(TBL_Index),0)+1 as NextIndex from _tables");
-                object o = (object)_cmd.ExecuteScalar(this);
+                object o = _cmd.ExecuteScalar(this);
                 if (o != null) _Index = Convert.ToInt64(o);
                 else _Index = 1;
             }
@@ -140,7 +140,7 @@ namespace EvlaVia.BookCore.Book.BookDB.MSSql
             if (IsOpened())
             {
                 MSSqlCommand _cmd = new MSSqlCommand("select @@IDENTITY");
-                object o = (object)_cmd.ExecuteScalar(this);
+                object o = _cmd.ExecuteScalar(this);
                 if (o != null && o != DBNull.Value) _ID = Convert.ToInt64(o);
             }
 

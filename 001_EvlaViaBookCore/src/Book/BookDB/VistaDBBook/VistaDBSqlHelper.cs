@@ -100,7 +100,7 @@ namespace EvlaVia.BookCore.Book.BookDB.VistaDBBook
                                         _SetValues = pDuplicateRow[_DuplicateRowFieldName].ToString();
                                        break;
                                     case FieldBaseType.Number:
-                                        decimal _Decimal = (decimal)0;
+                                        decimal _Decimal = 0;
                                         if (decimal.TryParse(pDuplicateRow[_DuplicateRowFieldName].ToString(), out _Decimal)) _SetValues = _Decimal;
                                         else _SetValues = 0;
                                         break;
@@ -590,7 +590,7 @@ namespace EvlaVia.BookCore.Book.BookDB.VistaDBBook
                         _Result = _DefaultValue;
                         break;
                     case FieldBaseType.Number:
-                        decimal _Decimal = (decimal)0;
+                        decimal _Decimal = 0;
                         decimal.TryParse(_DefaultValue, out _Decimal);
                         _Result = _Decimal;
                         break;
