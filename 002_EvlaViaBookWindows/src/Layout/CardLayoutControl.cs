@@ -1170,7 +1170,7 @@ namespace EvlaVia.BookWindows.Layout
         {
             // The table is fetched again by ID, and that object, not pDetailTableObject, keys the
             // detail collection.
-            var _DetailTable = (TableObject)pDetailTableObject.Owner.GetTableObject(pDetailTableObject.Owner.Connection, pDetailTableObject.ID);
+            var _DetailTable = pDetailTableObject.Owner.GetTableObject(pDetailTableObject.Owner.Connection, pDetailTableObject.ID);
 
             // Get Control
             var _DetailTableEditor = new TableEditor();
@@ -1178,7 +1178,7 @@ namespace EvlaVia.BookWindows.Layout
             _DetailTableEditor.InitDetailTable(_DetailTable, null);
             _DetailTableEditor.RequestCommand += new EventHandler<RequestCommandArgs>(OnTableEditorRequestCommand);
             _DetailTableEditor.DetailTableValueChanged += new EventHandler(OnTableEditorDetailTableValueChanged);
-            _DetailTableCollection[_DetailTable] = _DetailTableEditor as IDetailTable;
+            _DetailTableCollection[_DetailTable] = _DetailTableEditor;
 
             // Add layout control item
             LayoutControlItem lci = new LayoutControlItem(aMainLayout, _DetailTableEditor);
@@ -1205,7 +1205,7 @@ namespace EvlaVia.BookWindows.Layout
             Array.ForEach(sort_order_query.ToArray(),
                 (_DetailTable) =>
                 {
-                    TableObject _DetailTableObject = (TableObject)_DetailTable.Owner.GetTableObject(_DetailTable.Owner.Connection, _DetailTable.ID);
+                    TableObject _DetailTableObject = _DetailTable.Owner.GetTableObject(_DetailTable.Owner.Connection, _DetailTable.ID);
 
                     // Get Control
                     var _DetailTableEditor = new TableEditor();
@@ -1213,7 +1213,7 @@ namespace EvlaVia.BookWindows.Layout
                     _DetailTableEditor.InitDetailTable(_DetailTableObject, null);
                     _DetailTableEditor.RequestCommand += new EventHandler<RequestCommandArgs>(OnTableEditorRequestCommand);
                     _DetailTableEditor.DetailTableValueChanged += new EventHandler(OnTableEditorDetailTableValueChanged);
-                    _DetailTableCollection[_DetailTableObject] = _DetailTableEditor as IDetailTable;
+                    _DetailTableCollection[_DetailTableObject] = _DetailTableEditor;
 
                     // Add layout control item
                     LayoutControlItem lci = new LayoutControlItem(aMainLayout, _DetailTableEditor);
@@ -1424,7 +1424,7 @@ namespace EvlaVia.BookWindows.Layout
 
                     (_Edit as Control).Name = "_editor_" + _FieldObject.Name;
 
-                    _EditorCollection[_FieldObject] = _Edit as IEditorBase;
+                    _EditorCollection[_FieldObject] = _Edit;
                     LayoutControlItem _EditItem = new LayoutControlItem(aMainLayout, _Edit as System.Windows.Forms.Control);
                     _EditItem.Text = _FieldObject.Caption;
                     

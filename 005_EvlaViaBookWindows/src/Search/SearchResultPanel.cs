@@ -139,7 +139,7 @@ namespace EvlaVia.BookWindows.Search
         private void aMainTab_CloseButtonClick(object sender, EventArgs e)
         {
             DevExpress.XtraTab.ViewInfo.ClosePageButtonEventArgs lCPB = e as DevExpress.XtraTab.ViewInfo.ClosePageButtonEventArgs;
-            DevExpress.XtraTab.XtraTabPage lPage = (DevExpress.XtraTab.XtraTabPage)(lCPB.Page as DevExpress.XtraTab.XtraTabPage);
+            DevExpress.XtraTab.XtraTabPage lPage = lCPB.Page as DevExpress.XtraTab.XtraTabPage;
 
             this.ClosePage(lPage);
         }
@@ -155,7 +155,7 @@ namespace EvlaVia.BookWindows.Search
 
             if (pPage.Controls.Count > 0)
             {
-                SearchResult lResult = (SearchResult)(pPage.Controls[0] as SearchResult);
+                SearchResult lResult = pPage.Controls[0] as SearchResult;
                 if (lResult != null)
                 {
                     lResult.DataSelected -= this.OnResultDataSelected;

@@ -304,7 +304,7 @@ namespace EvlaVia.BookWindows.Editor.Number
                             oldgraphics.Flush();
                             // The bitmap is drawn even when it is empty, so the target area is
                             // always painted the same way.
-                            gr.DrawImage((System.Drawing.Image)oldbitmap, new RectangleF(rect.X, rect.Y, rect.Width, rect.Height));
+                            gr.DrawImage(oldbitmap, new RectangleF(rect.X, rect.Y, rect.Width, rect.Height));
                         }finally {
                             if(oldgraphics!=null)
                                 oldgraphics.Dispose();

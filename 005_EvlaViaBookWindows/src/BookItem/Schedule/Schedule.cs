@@ -42,7 +42,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
                     {
                         // Appointments are removed by the GUID string. Nothing is deleted when
                         // Data is null or does not deserialize to ScheduleData.
-                        EvlaVia.BookCore.VistaDBBook.BookData.DeleteSchedule((BookDB)lDB, lScheduleData.GUID.ToString());
+                        EvlaVia.BookCore.VistaDBBook.BookData.DeleteSchedule(lDB, lScheduleData.GUID.ToString());
                     }
                 }
             }
@@ -127,7 +127,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
 
                     using (BookDB lDB = new BookDB(OwnerBook.FileFullName, "", false))
                     {
-                        lMainDataSet = EvlaVia.BookCore.VistaDBBook.BookData.ReadSchedules((BookDB)lDB, lTable, lScheduleData.CaptionFieldName, lScheduleData.ImageFieldName, lScheduleData.ColorFieldName, lTable2, lScheduleData.GUID.ToString(), lPresetIDs, "",lScheduleData.HideShared);
+                        lMainDataSet = EvlaVia.BookCore.VistaDBBook.BookData.ReadSchedules(lDB, lTable, lScheduleData.CaptionFieldName, lScheduleData.ImageFieldName, lScheduleData.ColorFieldName, lTable2, lScheduleData.GUID.ToString(), lPresetIDs, "",lScheduleData.HideShared);
                     }
 
                     lScheduleViewer.PresetDataSet = pPresetDataSet;
