@@ -304,8 +304,7 @@ namespace DevExpress.XtraTreeList
         public TreeListNode AppendNode(object pNodeData, TreeListNode pParentNode)
         {
             TreeListNodes aTarget = pParentNode == null ? Nodes : pParentNode.Nodes;
-            TreeListNode aNode = aTarget.Add(pNodeData as object[] ?? (pNodeData == null ? new object[0] : new[] { pNodeData }));
-            return aNode;
+            return aTarget.Add(pNodeData as object[] ?? (pNodeData == null ? new object[0] : new[] { pNodeData }));
         }
         public TreeListNode AppendNode(object pNodeData, int pParentNodeId) { return AppendNode(pNodeData, pParentNodeId < 0 ? null : FindNodeByID(pParentNodeId)); }
         public TreeListNode AppendNode(object pNodeData, int pParentNodeId, int pImageIndex, int pSelectImageIndex, int pStateImageIndex)
