@@ -7,7 +7,7 @@ namespace EvlaVia.BookWindows.Editor.String
     using System.IO;
     using System.Windows.Forms;
 
-    [EditorType("Folder Editor", (EvlaVia.BookCore.Book.FieldBaseType) 0, false), EditorOptions.EditorOptionAttribute(typeof(FolderEditorOptions))]
+    [EditorType("Folder Editor", EvlaVia.BookCore.Book.FieldBaseType.String, false), EditorOptions.EditorOptionAttribute(typeof(FolderEditorOptions))]
     public class FolderEditor : StringEditor
     {
         private FolderEditorOptions _Options = new FolderEditorOptions();
