@@ -22,7 +22,7 @@ using TableView = EvlaVia.BookCore.Book.View.TableView;
 namespace EvlaVia.Tests
 {
     /// <summary>
-    /// The jobs that the UI assembly's 005 half adds: view and schedule items, the script engine's lookup expressions,
+    /// The book item jobs of the UI assembly: view and schedule items, the script engine's lookup expressions,
     /// CSV import, the book's tag list and the pack window, each through its own classes on a real book.
     /// </summary>
     public class BookItemTests : IDisposable

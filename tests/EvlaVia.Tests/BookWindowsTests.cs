@@ -24,7 +24,7 @@ using Xunit;
 namespace EvlaVia.Tests
 {
     /// <summary>
-    /// The jobs that the UI assembly's 002 half adds over the core, driven through the program's main window, its table
+    /// The UI assembly's jobs over the core, driven through the program's main window, its table
     /// panels and the handlers their ribbon items call.
     /// </summary>
     public class BookWindowsTests : IDisposable

@@ -20,7 +20,7 @@ namespace EvlaVia.Tests
 {
     /// <summary>
     /// Import and export behind the licence (a registered Professional edition): the table panel's package export read
-    /// back by the import window of another book, the 005 CSV import module with its automatic mapping, and the 005
+    /// back by the import window of another book, the CSV import module with its automatic mapping, and the
     /// Send to menus listing the book's plugins.
     /// </summary>
     public class ImportExportTests : IDisposable
@@ -191,7 +191,7 @@ namespace EvlaVia.Tests
         {
             var _Form = OpenBookForm("Items");
             var _Table = _Form.BookObject.TableCollection.Single(_Each => _Each.Caption == "Items");
-            // A chart and a schedule of Items saved as item files in the book's folders, as the 005 modules save them.
+            // A chart and a schedule of Items saved as item files in the book's folders, as the modules save them.
             var _Chart = new BookWindows.BookItem.Chart.Chart { Name = "Saved Chart" };
             _Chart.Init(_Table);
             _Chart.Data = new BookWindows.BookItem.Chart.ChartData { TableIndex = (int)_Table.ID }.Serialize();

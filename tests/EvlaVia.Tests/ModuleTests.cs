@@ -16,7 +16,7 @@ using Xunit;
 namespace EvlaVia.Tests
 {
     /// <summary>
-    /// The 005 modules joined to the program's main window: the Modules group of its Tools page runs a module on the
+    /// The modules joined to the program's main window: the Modules group of its Tools page runs a module on the
     /// open book.
     /// </summary>
     public class ModuleTests : IDisposable

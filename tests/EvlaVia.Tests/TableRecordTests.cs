@@ -12,11 +12,11 @@ using Xunit;
 namespace EvlaVia.Tests
 {
     /// <summary>
-    /// The record job of the 005 half (table browser, card viewer) through the core's 005 names: BookDB, BookSchema, BookData, BookSettings.
+    /// The record job (table browser, card viewer) through the core's BookDB, BookSchema, BookData, BookSettings.
     /// </summary>
     public class TableRecordTests : IDisposable
     {
-        private readonly string _Folder = TestBooks.NewFolder("evlavia-join-");
+        private readonly string _Folder = TestBooks.NewFolder("evlavia-records-");
 
         public TableRecordTests()
         {
@@ -31,7 +31,7 @@ namespace EvlaVia.Tests
         [Fact]
         public void Record_AddEditTagDelete_AndTableSetting_ThroughBookData()
         {
-            string _Path = TestBooks.CopyTemplate(_Folder, "Join");
+            string _Path = TestBooks.CopyTemplate(_Folder, "Records");
             long _Index;
             using (var _DB = new VistaDBBookConnection(_Path, "", false))
             {

@@ -1,8 +1,8 @@
-// The other half of EvlaVia.BookWindows.Properties.Resources (005's Properties/Resources.cs holds the manager): the names 002 reads that 005's half lacks, read from Resources.resx.
+// The other part of EvlaVia.BookWindows.Properties.Resources (Properties/Resources.cs holds the manager): the images, icons and texts read from Resources.resx.
 namespace EvlaVia.BookWindows.Properties
 {
     /// <summary>
-    /// The images, icons and texts that 002 reads by name and 005's half of the class does not have.
+    /// The images, icons and texts that the UI reads by name beside those of Resources.cs.
     /// </summary>
     internal partial class Resources
     {

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress's web dashboard viewer control, the component 004's designer serves (DevExpress is not served here).
+// Stand-in for DevExpress's web dashboard viewer control, the component the dashboard viewer designer serves (DevExpress is not served here).
 using System.Web.UI.WebControls;
 
 namespace DevExpress.XtraDashboard.Web

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress's about/trial notice (DevExpress.Utils.About), written from its caller in 004 (DevExpress is not served here).
+// Stand-in for DevExpress's about/trial notice (DevExpress.Utils.About), written from its caller, the dashboard viewer designer (DevExpress is not served here).
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

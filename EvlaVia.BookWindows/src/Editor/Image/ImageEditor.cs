@@ -332,7 +332,7 @@ namespace EvlaVia.BookWindows.Editor.Image
         }
         #endregion
 
-        #region IEditor of the 002 half (buffered editing, object values)
+        #region IEditor (buffered editing, object values)
 
         /// <summary>
         /// Set while a new picture waits for SaveEdit (buffer mode).

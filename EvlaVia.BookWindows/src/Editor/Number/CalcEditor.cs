@@ -293,7 +293,7 @@ namespace EvlaVia.BookWindows.Editor.Number
 
 		#endregion
 
-		#region IEditor of the 002 half (buffered editing, object values)
+		#region IEditor (buffered editing, object values)
 
 		/// <summary>
 		/// Set while a changed value waits for SaveEdit (buffer mode).
