@@ -118,6 +118,7 @@ namespace EvlaVia.BookWindows.BookControl {
                                 x.Position = 0;
 
                                 BinaryFormatter y = new BinaryFormatter();
+                                y.Binder = new EvlaVia.BookWindows.Layout.CardViewer.ControlOptionsBinder();
                                 _FieldControlSetting[pField] = y.Deserialize(x) as Dictionary<String, Object>;
                             }
 
