@@ -90,7 +90,7 @@ namespace EvlaVia.BookWindows.Import
 			{
 				int columnIndex = 0;
 				List<string> cols = new List<string>();
-				string[] vals = SplitOutsideQuotes(record.Value, pDelimiter);
+				string[] vals = General.ImportOptions.CSVRegexImport.SplitOutsideQuotes(record.Value, pDelimiter);
 				foreach (string val in vals)
 				{
 					// Whitespace is trimmed first, then double quotes, then single quotes, each
@@ -142,28 +142,6 @@ namespace EvlaVia.BookWindows.Import
 				lineIndex++;
 			}
 			return dt;
-		}
-
-		private static string[] SplitOutsideQuotes(string text, string delimiter)
-		{
-			List<string> parts = new List<string>();
-			bool inQuotes = false;
-			int start = 0;
-			for (int i = 0; i < text.Length; i++)
-			{
-				if (text[i] == '\"' && text[start] == '\"')
-				{
-					inQuotes = !inQuotes;
-				}
-				else if (!inQuotes && !string.IsNullOrEmpty(delimiter) && string.CompareOrdinal(text, i, delimiter, 0, delimiter.Length) == 0)
-				{
-					parts.Add(text.Substring(start, i - start));
-					i += delimiter.Length - 1;
-					start = i + 1;
-				}
-			}
-			parts.Add(text.Substring(start));
-			return parts.ToArray();
 		}
 	}
 }

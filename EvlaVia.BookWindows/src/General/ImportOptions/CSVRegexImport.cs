@@ -262,7 +262,7 @@ namespace EvlaVia.BookWindows.General.ImportOptions
         /// <summary>
         /// Splits a record on the delimiter, leaving delimiters inside a double-quoted value in place.
         /// </summary>
-        private static string[] SplitOutsideQuotes(string pLine, string pDelimiter)
+        internal static string[] SplitOutsideQuotes(string pLine, string pDelimiter)
         {
             List<string> mParts = new List<string>();
             bool mInQuotes = false;
