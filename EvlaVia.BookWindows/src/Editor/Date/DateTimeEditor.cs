@@ -304,7 +304,7 @@ namespace EvlaVia.BookWindows.Editor.Date
 
 		public virtual short GetMinSize()
 		{
-			return (short)1;
+			return 1;
 		}
 
 		public virtual void OpenDialog()
