@@ -151,7 +151,7 @@ namespace EvlaVia.BookWindows.Editor.Table
                                             aSourceStream.Write(f.BinarySettings["control_options"], 0, f.BinarySettings["control_options"].Length);
                                             aSourceStream.Position = 0;
                                             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter aFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                                            aFormatter.Binder = new ControlOptionsBinder();
+                                            aFormatter.Binder = new EvlaVia.BookWindows.Layout.CardViewer.ControlOptionsBinder();
                                             aEditorOptions = aFormatter.Deserialize(aSourceStream) as Dictionary<string, object>;
                                         }
                                     }
@@ -632,22 +632,6 @@ namespace EvlaVia.BookWindows.Editor.Table
 
         #endregion
         #endregion
-
-        private sealed class ControlOptionsBinder : System.Runtime.Serialization.SerializationBinder
-        {
-            public override Type BindToType(string assemblyName, string typeName)
-            {
-                string aAssembly = new System.Reflection.AssemblyName(assemblyName).Name;
-                bool aAllowed = aAssembly == typeof(TableEditor).Assembly.GetName().Name
-                    || aAssembly == typeof(StringListEditorOption).Assembly.GetName().Name
-                    || (aAssembly == typeof(object).Assembly.GetName().Name
-                        && typeName.StartsWith("System.Collections.Generic.", StringComparison.Ordinal)
-                        && !typeName.StartsWith("System.Collections.Generic.ComparisonComparer", StringComparison.Ordinal));
-                if (!aAllowed)
-                    throw new System.Runtime.Serialization.SerializationException(typeName);
-                return null;
-            }
-        }
 
         private void aMainGridView_InitNewRow(object sender, InitNewRowEventArgs e)
         {
