@@ -47,7 +47,7 @@ namespace EvlaVia.BookCore.Book.BookDB.VistaDBBook
             //if AutoID
             if (pParentAutoID > -1)
             {
-                _Command.ParameterCollection.Add((IDataParameter)new VistaDBBookParameter().GetParameter(string.Format("@{0}", mParameterCount), pParentAutoID, VistaDB.VistaDBType.BigInt));
+                _Command.ParameterCollection.Add(new VistaDBBookParameter().GetParameter(string.Format("@{0}", mParameterCount), pParentAutoID, VistaDB.VistaDBType.BigInt));
                 _fieldList.Add(BookObject.FieldNameParentAutoID);
                 _valueList.Add(string.Format("@{0}", mParameterCount));
                 mParameterCount += 1;
@@ -56,7 +56,7 @@ namespace EvlaVia.BookCore.Book.BookDB.VistaDBBook
             //Build default field
             foreach (FieldObject _Field in pFieldCollection)
             {
-                _Command.ParameterCollection.Add((IDataParameter)new VistaDBBookParameter().GetParameter(string.Format("@{0}", mParameterCount),
+                _Command.ParameterCollection.Add(new VistaDBBookParameter().GetParameter(string.Format("@{0}", mParameterCount),
                     GetParameterDefaultValue(_Field), GetVistaDBType(_Field)));
                 _fieldList.Add(string.Format("[{0}]", _Field.Name));
                 _valueList.Add(string.Format("@{0}", mParameterCount));
