@@ -381,7 +381,7 @@ namespace EvlaVia.BookWindows.Book
                         tab.TabPageWidth = width;
                 }
                 if (pControl.Image != null)
-                    tab.Image = (Image)pControl.Image;
+                    tab.Image = pControl.Image;
                 if (!string.IsNullOrEmpty(pImageKey))
                     tab.ImageIndex = this.SmallImageCollection.Images.Keys.IndexOf(pImageKey);
                 pControl.Dock = DockStyle.Fill;
@@ -421,7 +421,7 @@ namespace EvlaVia.BookWindows.Book
                         page.Text = obj.Caption;
                         page.Tooltip = obj.Description;
                         if (pItem.SmallImage != null)
-                            page.Image = (Image)pItem.SmallImage;
+                            page.Image = pItem.SmallImage;
                         page.Controls.Add(tableControl);
                         this.aMainTab.TabPages.Add(page);
                         aMainTab.SelectedTabPage = page;

@@ -103,7 +103,7 @@ namespace EvlaVia.BookWindows.BookItem.Schedule
                 {
                     if (graphics != null)
                     {
-                        ((IDisposable) graphics).Dispose();
+                        graphics.Dispose();
                     }
                 }
                 // The Graphics is disposed, but the bitmap is kept because the image list now
