@@ -103,7 +103,7 @@ namespace EvlaVia.BookWindows.Editor
                                     // aFileBrowseEditor_ButtonClick reads this Tag. A null Tag, or
                                     // Data that is not an object[], leaves the dialog with the
                                     // "All Files" filter.
-                                    if (_Attr.Data != null) _FileEditor.Buttons[0].Tag = _Attr.Data as object[];
+                                    if (_Attr.Data != null) _FileEditor.Buttons[0].Tag = _Attr.Data;
                                     else _FileEditor.Buttons[0].Tag = null;
                                     aMainProperty.Rows.GetRowByFieldName(_PropertyInfo.Name, true).Properties.RowEdit
                                         = _FileEditor;

@@ -585,7 +585,7 @@ namespace EvlaVia.BookWindows.Editor.Boolean
                     this.Text = _Field.Caption;
 
                 if (_Options.TrueImage != null)
-                    this.Image = _Options.TrueImage as Image;
+                    this.Image = _Options.TrueImage;
                 else
                     this.Image = null;
             }
@@ -597,7 +597,7 @@ namespace EvlaVia.BookWindows.Editor.Boolean
                     this.Text = _Field.Caption;
 
                 if (_Options.FalseImage != null)
-                    this.Image = _Options.FalseImage as Image;
+                    this.Image = _Options.FalseImage;
                 else
                     this.Image = null;
             }

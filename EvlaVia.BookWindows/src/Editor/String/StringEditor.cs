@@ -393,13 +393,13 @@ namespace EvlaVia.BookWindows.Editor.String
     }
     public virtual void ShowInitValue()
     {
-      if (Text == (string)InitValue) return;
-      Text = (string)InitValue;
+      if (Text == InitValue) return;
+      Text = InitValue;
     }
     public virtual void ShowDefaultValue()
     {
       if (Text == DefaultValue) return;
-      Text = (string)DefaultValue;
+      Text = DefaultValue;
     }
 
     public object GetObjectValue()
