@@ -122,11 +122,11 @@ namespace EvlaVia.BookWindows.Layout
             }
             set
             {
-                aMainGridView.OptionsView.ShowGroupPanel = ((GridPanelVisible)value).HasFlag(GridPanelVisible.Group);
-                aMainGridView.OptionsFind.AlwaysVisible = ((GridPanelVisible)value).HasFlag(GridPanelVisible.Find);
-                aMainGridView.OptionsView.ShowFilterPanelMode = ((GridPanelVisible)value).HasFlag(GridPanelVisible.Filter) ? ShowFilterPanelMode.ShowAlways : ShowFilterPanelMode.Default;
-                aMainGridView.OptionsView.ShowAutoFilterRow = ((GridPanelVisible)value).HasFlag(GridPanelVisible.AdFilter);
-                aMainGridView.OptionsView.ShowFooter = ((GridPanelVisible)value).HasFlag(GridPanelVisible.Summary);
+                aMainGridView.OptionsView.ShowGroupPanel = value.HasFlag(GridPanelVisible.Group);
+                aMainGridView.OptionsFind.AlwaysVisible = value.HasFlag(GridPanelVisible.Find);
+                aMainGridView.OptionsView.ShowFilterPanelMode = value.HasFlag(GridPanelVisible.Filter) ? ShowFilterPanelMode.ShowAlways : ShowFilterPanelMode.Default;
+                aMainGridView.OptionsView.ShowAutoFilterRow = value.HasFlag(GridPanelVisible.AdFilter);
+                aMainGridView.OptionsView.ShowFooter = value.HasFlag(GridPanelVisible.Summary);
             }
         }
 
