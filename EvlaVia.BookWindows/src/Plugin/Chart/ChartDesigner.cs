@@ -356,7 +356,7 @@ namespace EvlaVia.BookWindows.Plugin.Chart
         public void RefreshSourceData(BasePluginObject pData, List<long> pAutoIDList = null)
         {
             this.AutoIDList = pAutoIDList;
-            ReloadData(((BaseObject<BookObject>)pData.Table).Owner.Connection);
+            ReloadData(pData.Table.Owner.Connection);
         }
 
         /// <summary>
@@ -589,7 +589,7 @@ namespace EvlaVia.BookWindows.Plugin.Chart
         private void aWizard_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             ChartWizard aWizard = new ChartWizard(aChart);
-            aWizard.Icon = (System.Drawing.Icon)EvlaVia.BookCore.Common.Utilities.ImageConvertToIcon(this.Image);
+            aWizard.Icon = EvlaVia.BookCore.Common.Utilities.ImageConvertToIcon(this.Image);
             if (aWizard.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
 

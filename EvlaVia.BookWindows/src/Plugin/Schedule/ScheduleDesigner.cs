@@ -75,7 +75,7 @@ namespace EvlaVia.BookWindows.Plugin.Schedule
 
         public override DevExpress.XtraBars.Ribbon.RibbonControl GetRibbonMenu()
         {
-            return aRibbon as DevExpress.XtraBars.Ribbon.RibbonControl;
+            return aRibbon;
         }
         public override bool Closing()
         {
