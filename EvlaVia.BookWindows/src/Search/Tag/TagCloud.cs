@@ -536,7 +536,7 @@ namespace EvlaVia.BookWindows.Search.Tag
         /// </summary>
         private int GetWeight(int pCount, int pTotal)
         {
-            decimal lPercent = Convert.ToDecimal(pCount) / (decimal)pTotal * 100;
+            decimal lPercent = Convert.ToDecimal(pCount) / pTotal * 100;
             if (lPercent >= 80)
             {
                 return 1;
