@@ -410,8 +410,7 @@ namespace EvlaVia.BookCore.Book
             DirectoryInfo _BookDir = _BookInfo.Directory;
             // For a book at "C:\x\b.db" named "B" this gives "C:\x\B.data"; the folder comes from
             // SourcePath but the name comes from BookName.
-            string _PluginDataPath = Path.Combine(_BookDir.FullName, string.Format("{0}.{1}", BookName, "data"));
-            return _PluginDataPath;
+            return Path.Combine(_BookDir.FullName, string.Format("{0}.{1}", BookName, "data"));
         }
         //===============================================================================================
         /// <summary>

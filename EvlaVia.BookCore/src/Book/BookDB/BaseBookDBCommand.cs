@@ -54,8 +54,7 @@ namespace EvlaVia.BookCore.Book.BookDB
         public byte[] GetSerialize()
         {
             // Always returns null; callers must not expect serialized bytes from this method.
-            byte[] t_Result = null;
-            return t_Result;
+            return null;
         }
 
         #endregion

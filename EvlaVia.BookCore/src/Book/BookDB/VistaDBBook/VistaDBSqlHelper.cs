@@ -11,8 +11,7 @@ namespace EvlaVia.BookCore.Book.BookDB.VistaDBBook
         #region +GetIdentity
         public override string GetIdentity()
         {
-            string mSQL = "select @@IDENTITY";
-            return mSQL;
+            return "select @@IDENTITY";
         }
         #endregion
 
@@ -688,8 +687,7 @@ namespace EvlaVia.BookCore.Book.BookDB.VistaDBBook
         #region +Tag
         public override string GetTagSelectAll()
         {
-            string mSqlSelect = "select * from _tags";
-            return mSqlSelect;
+            return "select * from _tags";
         }
         public override string GetTagSelect(long pTableID, long pDataAutoID)
         {
@@ -727,41 +725,34 @@ namespace EvlaVia.BookCore.Book.BookDB.VistaDBBook
         #region +Pattern
         public override string GetPatternSelect(long pTableID)
         {
-            string _Result = string.Format("select * from _patterns where PAT_Table_Index = {0}", pTableID);
-            return _Result;
+            return string.Format("select * from _patterns where PAT_Table_Index = {0}", pTableID);
         }
         public override string GetPatternSelect(long pTableID, string pFieldName, string pResetPattern)
         {
-            string _Result = string.Format("select * from _patterns where PAT_Table_Index = {0} and PAT_FieldName = '{1}' and PAT_ResetPattern = '{2}'", pTableID, EscapeSqlText(pFieldName), EscapeSqlText(pResetPattern));
-            return _Result;
+            return string.Format("select * from _patterns where PAT_Table_Index = {0} and PAT_FieldName = '{1}' and PAT_ResetPattern = '{2}'", pTableID, EscapeSqlText(pFieldName), EscapeSqlText(pResetPattern));
 
         }
         public override string GetPatternInsert(long pTableID, string pFieldName, string pResetPattern, long pAddValue)
         {
-            string _Result = string.Format("insert into _patterns (PAT_Table_Index,PAT_FieldName,PAT_ResetPattern,PAT_NextValue) values ({0},'{1}','{2}',{3})", pTableID, EscapeSqlText(pFieldName), EscapeSqlText(pResetPattern), pAddValue);
-            return _Result;
+            return string.Format("insert into _patterns (PAT_Table_Index,PAT_FieldName,PAT_ResetPattern,PAT_NextValue) values ({0},'{1}','{2}',{3})", pTableID, EscapeSqlText(pFieldName), EscapeSqlText(pResetPattern), pAddValue);
 
         }
         public override string GetPatternUpdate(long pTableID, string pFieldName, string pResetPattern, long pAddValue)
         {
-            string _Result = string.Format("update _patterns set PAT_NextValue = PAT_NextValue + {3} where PAT_Table_Index = {0} and PAT_FieldName = '{1}' and PAT_ResetPattern = '{2}'", pTableID, EscapeSqlText(pFieldName), EscapeSqlText(pResetPattern), pAddValue);
-            return _Result;
+            return string.Format("update _patterns set PAT_NextValue = PAT_NextValue + {3} where PAT_Table_Index = {0} and PAT_FieldName = '{1}' and PAT_ResetPattern = '{2}'", pTableID, EscapeSqlText(pFieldName), EscapeSqlText(pResetPattern), pAddValue);
 
         }
         public override string GetPatternReset(long pTableID, string pFieldName, string pResetPattern, long pAddValue)
         {
-            string _Result = string.Format("update _patterns set PAT_NextValue = {3} where PAT_Table_Index = {0} and PAT_FieldName = '{1}' and PAT_ResetPattern = '{2}'", pTableID, EscapeSqlText(pFieldName), EscapeSqlText(pResetPattern), pAddValue);
-            return _Result;
+            return string.Format("update _patterns set PAT_NextValue = {3} where PAT_Table_Index = {0} and PAT_FieldName = '{1}' and PAT_ResetPattern = '{2}'", pTableID, EscapeSqlText(pFieldName), EscapeSqlText(pResetPattern), pAddValue);
         }
         public override string GetPatternDelete(long pTableID, string pFieldName, string pResetPattern)
         {
-            string _Result = string.Format("delete _patterns where PAT_Table_Index = {0} and PAT_FieldName = '{1}' and PAT_ResetPattern = '{2}'", pTableID, EscapeSqlText(pFieldName), EscapeSqlText(pResetPattern));
-            return _Result;
+            return string.Format("delete _patterns where PAT_Table_Index = {0} and PAT_FieldName = '{1}' and PAT_ResetPattern = '{2}'", pTableID, EscapeSqlText(pFieldName), EscapeSqlText(pResetPattern));
         }
         public override string GetPatternDelete(long pTableID)
         {
-            string _Result = string.Format("delete _patterns where PAT_Table_Index = {0}", pTableID);
-            return _Result;
+            return string.Format("delete _patterns where PAT_Table_Index = {0}", pTableID);
         }
         #endregion
 
