@@ -162,8 +162,7 @@ namespace EvlaVia.BookWindows.Book
             {
                 if (this.aMainTab.SelectedTabPage.Controls.Count > 0)
                 {
-                    TableControlPanel tableControl = this.aMainTab.SelectedTabPage.Controls[0] as TableControlPanel;
-                    return tableControl;
+                    return this.aMainTab.SelectedTabPage.Controls[0] as TableControlPanel;
                 }
             }
             return null;
@@ -182,8 +181,7 @@ namespace EvlaVia.BookWindows.Book
                             this.aMainTab.SelectedTabPage = page;
                         // Pages with a PanelItem tag come only from AddNewPage, which always adds
                         // the table panel as Controls[0].
-                        TableControlPanel tableControl = page.Controls[0] as TableControlPanel;
-                        return tableControl;
+                        return page.Controls[0] as TableControlPanel;
                     }
                 }
             }

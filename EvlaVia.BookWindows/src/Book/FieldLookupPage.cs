@@ -59,8 +59,7 @@ namespace EvlaVia.BookWindows.Book
         {
             // Enum.Parse throws if the text is not one of the enum names. Init selects index 0 so
             // the text is never left as the designer's empty value.
-            LookupType v_Result = (LookupType)Enum.Parse(typeof(LookupType), this.aLookupType.Text);
-            return v_Result;
+            return (LookupType)Enum.Parse(typeof(LookupType), this.aLookupType.Text);
         }
         public void LoadFieldObject(FieldObject pFieldObject)
         {
@@ -321,8 +320,7 @@ namespace EvlaVia.BookWindows.Book
         }
         public TableObject GetLookupTableObject()
         {
-            TableObject v_TableObject = this.aTableList.SelectedItem as TableObject;
-            return v_TableObject;
+            return this.aTableList.SelectedItem as TableObject;
         }
         private void aTableList_SelectedIndexChanged(object sender, EventArgs e)
         {

@@ -118,8 +118,7 @@ namespace EvlaVia.BookWindows.Book
         public static TableObject ShowModifyTableProperty(BookObject pBookObject, TableObject pTableObject)
         {
             // Passing no index request keeps the existing table ID.
-            TableObject wReturnTableObject = ShowTableProperty(pTableObject, "Modify", null);
-            return wReturnTableObject;
+            return ShowTableProperty(pTableObject, "Modify", null);
         }
 
         /// <summary>

@@ -104,8 +104,7 @@ namespace EvlaVia.BookWindows.Book.Security
             {
                 // Also null when the row holds no AuthenticationObject, such as the placeholder
                 // row.
-                AuthenticationObject _AuthenticationObject = (aMainList.FocusedNode.GetValue(acolObject) as AuthenticationObject);
-                return _AuthenticationObject;
+                return (aMainList.FocusedNode.GetValue(acolObject) as AuthenticationObject);
             }
             else
                 return null;

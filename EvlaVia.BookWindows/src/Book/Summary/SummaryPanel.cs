@@ -390,8 +390,7 @@ namespace EvlaVia.BookWindows.Book.Summary
 
         public bool ShowFormatCondition()
         {
-            bool result = BookWindows.General.Utilities.ShowFormatConditionForm(aMainGridView);
-            return result;
+            return BookWindows.General.Utilities.ShowFormatConditionForm(aMainGridView);
         }
 
         /// <summary>
