@@ -600,13 +600,11 @@ namespace EvlaVia.BookWindows.Dashboard
 				}
 				else if (pActualObject is FileInfo)
 				{
-					string Result = Utilities.GetFileNameOnly(((FileInfo)pActualObject).Name);
-					return Result;
+					return Utilities.GetFileNameOnly(((FileInfo)pActualObject).Name);
 				}
 				else if (pActualObject is BasePluginObject)
 				{
-					string Result = ((BasePluginObject)pActualObject).Caption;
-					return Result;
+					return ((BasePluginObject)pActualObject).Caption;
 				}
 				else
 				{

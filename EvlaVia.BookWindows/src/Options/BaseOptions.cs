@@ -93,8 +93,7 @@ namespace EvlaVia.BookWindows.Options
             decimal val = this.GetNumberValue(pKey);
             // Colours are kept as their ARGB integer; for example Color.Red is stored as "-65536".
             // A missing key reads 0, which is transparent black.
-            Color result = Color.FromArgb(Convert.ToInt32(val));
-            return result;
+            return Color.FromArgb(Convert.ToInt32(val));
         }
 
         public void SetColorValue(string pKey, Color pValue)
@@ -105,8 +104,7 @@ namespace EvlaVia.BookWindows.Options
         public T GetByteValue<T>(string pKey, T pDefault)
         {
             byte[] val = Registry.GetUserKey(this.SubKey, pKey, new byte[] { });
-            T result = Utilities.Deserialize<T>(val, pDefault, false);
-            return result;
+            return Utilities.Deserialize<T>(val, pDefault, false);
         }
 
         public void SetByteValue<T>(string pKey, T pValue)
