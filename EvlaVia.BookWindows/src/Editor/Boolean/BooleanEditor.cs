@@ -348,8 +348,7 @@ namespace EvlaVia.BookWindows.Editor.Boolean
 
         public virtual LayoutOptions GetLayoutOptions()
         {
-            LayoutOptions options = new LayoutOptions(DevExpress.Utils.Locations.Left, false, Size.Empty, false);
-            return options;
+            return new LayoutOptions(DevExpress.Utils.Locations.Left, false, Size.Empty, false);
         }
 
         public virtual FieldObject Field

@@ -353,8 +353,7 @@ namespace EvlaVia.BookWindows.Editor.Image
         }
         public virtual LayoutOptions GetLayoutOptions()
         {
-            var vLayoutOptions = new LayoutOptions(DevExpress.Utils.Locations.Top, true, new Size(), true);
-            return vLayoutOptions;
+            return new LayoutOptions(DevExpress.Utils.Locations.Top, true, new Size(), true);
         }
         public virtual FieldObject Field
         {

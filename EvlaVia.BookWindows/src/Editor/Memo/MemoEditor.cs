@@ -462,8 +462,7 @@ namespace EvlaVia.BookWindows.Editor.Memo
         #region Layout
         public virtual LayoutOptions GetLayoutOptions()
         {
-            LayoutOptions oOptions = new LayoutOptions(DevExpress.Utils.Locations.Right, true, new System.Drawing.Size(), true);
-            return oOptions;
+            return new LayoutOptions(DevExpress.Utils.Locations.Right, true, new System.Drawing.Size(), true);
 
         }
         #endregion

@@ -669,8 +669,7 @@ namespace EvlaVia.BookWindows.Editor.Memo
         /// </summary>
         public virtual LayoutOptions GetLayoutOptions()
         {
-            LayoutOptions lo = new LayoutOptions(DevExpress.Utils.Locations.Right, true, new Size(), true);
-            return lo;
+            return new LayoutOptions(DevExpress.Utils.Locations.Right, true, new Size(), true);
         }
 
         private BookCore.Book.FieldObject _Field = null;

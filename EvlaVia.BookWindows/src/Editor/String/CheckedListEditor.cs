@@ -506,8 +506,7 @@ namespace EvlaVia.BookWindows.Editor.String
         /// <returns>The object that contains the layout options for the editor.</returns>
         public virtual LayoutOptions GetLayoutOptions()
         {
-            LayoutOptions _LayoutOptions = new LayoutOptions();
-            return _LayoutOptions;
+            return new LayoutOptions();
         }
 
         /// <summary>
