@@ -23,21 +23,18 @@ namespace EvlaVia.BookWindows.Plugin.Calculator
 
         public override BookCore.Book.Plugin.IPluginDesigner GetDesigner()
         {
-            BookCore.Book.Plugin.IPluginDesigner result = new Chart.ChartDesigner();
-            return result;
+            return new Chart.ChartDesigner();
         }
 
         public override BookCore.Book.Plugin.IPluginViewer GetViewer()
         {
-            BookCore.Book.Plugin.IPluginViewer result = new Chart.ChartViewer();
-            return result;
+            return new Chart.ChartViewer();
         }
 
         public override BookCore.Book.Plugin.IPluginDashboard GetDashboard()
         {
             // ChartViewer also serves as the dashboard panel. Each call returns a new instance.
-            BookCore.Book.Plugin.IPluginDashboard result = new Chart.ChartViewer();
-            return result;
+            return new Chart.ChartViewer();
         }
     }
 }

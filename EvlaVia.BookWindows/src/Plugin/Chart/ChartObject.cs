@@ -30,8 +30,7 @@ namespace EvlaVia.BookWindows.Plugin.Chart {
 		/// <returns></returns>
 		public override IPluginDesigner GetDesigner() {
 			// A new designer is created on every call, so each caller gets its own instance.
-			IPluginDesigner designer = new ChartDesigner();
-			return designer;
+			return new ChartDesigner();
 		}
 
 		/// <summary>
@@ -39,8 +38,7 @@ namespace EvlaVia.BookWindows.Plugin.Chart {
 		/// </summary>
 		/// <returns></returns>
 		public override IPluginViewer GetViewer() {
-			IPluginViewer viewer = new ChartViewer();
-			return viewer;
+			return new ChartViewer();
 		}
 
 		/// <summary>
@@ -50,8 +48,7 @@ namespace EvlaVia.BookWindows.Plugin.Chart {
 		public override IPluginDashboard GetDashboard() {
 			// The dashboard reuses ChartViewer, so it shows the same chart with the customization
 			// panel hidden, and each call returns a new instance.
-			IPluginDashboard dashboard = new ChartViewer();
-			return dashboard;
+			return new ChartViewer();
 		}
 	}
 }

@@ -28,20 +28,17 @@ namespace EvlaVia.BookWindows.Plugin.Mail
 
         public override IPluginDesigner GetDesigner()
         {
-            IPluginDesigner _designer = new MailDesigner();
-            return _designer;
+            return new MailDesigner();
         }
 
         public override IPluginViewer GetViewer()
         {
-            IPluginViewer _designer = new MailViewer();
-            return _designer;
+            return new MailViewer();
         }
 
         public override IPluginDashboard GetDashboard()
         {
-            IPluginDashboard _designer = new MailViewer();
-            return _designer;
+            return new MailViewer();
         }
 
         [Serializable]

@@ -31,8 +31,7 @@ namespace EvlaVia.BookWindows.Plugin.Mining
         public override BookCore.Book.Plugin.IPluginViewer GetViewer()
         {
             // Each call creates a new viewer; nothing is cached.
-            IPluginViewer aViewer = new MiningViewer();
-            return aViewer;
+            return new MiningViewer();
         }
 
         public override BookCore.Book.Plugin.IPluginDashboard GetDashboard()

@@ -31,14 +31,12 @@ namespace EvlaVia.BookWindows.Plugin.View
 
         public override IPluginDesigner GetDesigner()
         {
-            IPluginDesigner i = new ViewDesigner();
-            return i;
+            return new ViewDesigner();
         }
 
         public override IPluginViewer GetViewer()
         {
-            IPluginViewer i = new ViewViewer();
-            return i;
+            return new ViewViewer();
         }
 
         /// <summary>
@@ -47,8 +45,7 @@ namespace EvlaVia.BookWindows.Plugin.View
         /// </summary>
         public override IPluginDashboard GetDashboard()
         {
-            IPluginDashboard i = new ViewViewer();
-            return i;
+            return new ViewViewer();
         }
 
         /// <summary>
