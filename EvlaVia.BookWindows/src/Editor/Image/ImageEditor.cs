@@ -80,25 +80,6 @@ namespace EvlaVia.BookWindows.Editor.Image
             this.Properties.PictureStoreMode = PictureStoreMode.ByteArray;
         }
 
-        private sealed class ImageInfoBinder : System.Runtime.Serialization.SerializationBinder
-        {
-            public override Type BindToType(string assemblyName, string typeName)
-            {
-                Type t = typeof(EvlaVia.BookWindows.Editor.Image.GalleryEditor.ImageInfo);
-                if (new System.Reflection.AssemblyName(assemblyName).Name == t.Assembly.GetName().Name)
-                {
-                    if (typeName == t.FullName)
-                        return t;
-                    if (typeName == t.FullName + "[]")
-                        return typeof(EvlaVia.BookWindows.Editor.Image.GalleryEditor.ImageInfo[]);
-                }
-                // Every ImageInfo carries its ImageSize.
-                if (typeName == typeof(Size).FullName && new System.Reflection.AssemblyName(assemblyName).Name == typeof(Size).Assembly.GetName().Name)
-                    return typeof(Size);
-                throw new System.Runtime.Serialization.SerializationException(typeName);
-            }
-        }
-
         private void OnImageEditorLeave(object sender, EventArgs e)
         {
         }
@@ -136,7 +117,7 @@ namespace EvlaVia.BookWindows.Editor.Image
                 if (value != null && Image == null)
                 {
                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                    bf.Binder = new ImageInfoBinder();
+                    bf.Binder = new GalleryControl.ImageInfoBinder();
                     using (System.IO.MemoryStream ms = new System.IO.MemoryStream(value))
                     {
                         EvlaVia.BookWindows.Editor.Image.GalleryEditor.ImageInfo[] infos = null;
