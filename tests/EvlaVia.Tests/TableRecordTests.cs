@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using EvlaVia.BookCore.Book;
+using EvlaVia.BookCore.Book.BookDB;
 using EvlaVia.BookCore.Book.BookDB.VistaDBBook;
 using EvlaVia.BookCore.Common;
 using EvlaVia.BookCore.VistaDBBook;
@@ -90,6 +91,26 @@ namespace EvlaVia.Tests
                 var _Read = _DB.ReadSchedule(_Book, null, "", "", "", "rota", "", false, "").Tables["Schedules"].Rows.Cast<System.Data.DataRow>().Single();
                 Assert.Equal("Meeting", _Read["Subject"]);
                 Assert.Equal(_Result.Identity, Convert.ToInt64(_Read["UniqueID"]));
+            }
+        }
+
+        [Fact]
+        public void CommandResult_WithTable_IsRebuiltFromItsSerializableForm()
+        {
+            using (var _DB = new VistaDBBookConnection(TestBooks.CopyTemplate(_Folder, "Transfer"), "", false))
+            {
+                _DB.OpenConnectionOnly();
+                var _Command = _DB.GetCommand("select 'Ada' as Name, 1.5 as Price");
+                Assert.True(_DB.Execute(_Command));
+                // The VistaDB command's table is named "Table"; the MSSql command's table has no name.
+                foreach (string _Name in new[] { "Table", "" })
+                {
+                    _Command.Result.ResultDataTable.TableName = _Name;
+                    var _Copy = _DB.GetCommand("");
+                    new BaseBookDBCommandSerializable(_Command).ToBaseBookDBCommand(_Copy, _Parameter => null);
+                    Assert.Equal("Ada", _Copy.Result.ResultDataTable.Rows[0]["Name"]);
+                    Assert.Equal(1.5m, _Copy.Result.ResultDataTable.Rows[0]["Price"]);
+                }
             }
         }
     }

@@ -119,11 +119,13 @@ namespace EvlaVia.BookCore.Book.BookDB
                     this.ExceptionMessage = pResult.Exception.Message;
                 if (pResult.ResultDataTable != null)
                 {
-                    // The table is written as XML without schema, so column types may not survive
-                    // the round trip and come back as text.
+                    // The table is written as XML with its schema, so its columns and their types
+                    // are rebuilt as they were; a table with no name is named first, as the schema
+                    // needs one.
                     using (MemoryStream t_UploadMemoryStream = new MemoryStream(1024))
                     {
-                        pResult.ResultDataTable.WriteXml(t_UploadMemoryStream);
+                        if (String.IsNullOrEmpty(pResult.ResultDataTable.TableName)) pResult.ResultDataTable.TableName = "Result";
+                        pResult.ResultDataTable.WriteXml(t_UploadMemoryStream, XmlWriteMode.WriteSchema);
                         this.ResultDataTable = t_UploadMemoryStream.ToArray();
                     }
                 }
@@ -151,8 +153,7 @@ namespace EvlaVia.BookCore.Book.BookDB
                     using (MemoryStream t_DownloadMemoryStream = new MemoryStream(this.ResultDataTable))
                     {
                         t_Result.ResultDataTable = new DataTable();
-                        // A new empty table is filled from the XML; with no schema in the stream,
-                        // columns are inferred from the data.
+                        // A new empty table takes its columns from the schema in the stream.
                         t_Result.ResultDataTable.ReadXml(t_DownloadMemoryStream);
                     }
                 }
