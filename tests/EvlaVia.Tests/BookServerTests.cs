@@ -89,5 +89,20 @@ namespace EvlaVia.Tests
             Assert.StartsWith("init,", _Received[0]);
             Assert.Empty(_Handled);
         }
+
+        [Fact]
+        public void Server_PeerClosesAfterInit_RaisesReceiveStopped()
+        {
+            bool _Stopped = false;
+            _Server.ReceiveStopped += (_Sender, _Args) => _Stopped = true;
+            _Server.Start(_Port);
+            _Socket = new TcpClient();
+            _Socket.Connect(IPAddress.Loopback, _Port);
+            // The server's client thread (receiving with a zero span) is polling once its "init," has come.
+            Assert.True(_Socket.GetStream().Read(new byte[64], 0, 64) > 0);
+            _Socket.Close();
+
+            Assert.True(SpinWait.SpinUntil(() => _Stopped, 2000));
+        }
     }
 }

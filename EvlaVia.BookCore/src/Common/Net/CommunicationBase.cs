@@ -224,7 +224,14 @@ namespace EvlaVia.BookCore.Common.Net
                         try
                         {
                             // DataAvailable is polled instead of blocking on Read, so the loop can
-                            // keep checking IsStop and the timeout.
+                            // keep checking IsStop and the timeout. A socket that is readable with no
+                            // data means the peer has closed the connection, which ends the loop as a
+                            // stop.
+                            if (_tmpClientSocket.Client.Poll(0, SelectMode.SelectRead) && !_tmp_NetworkStream.DataAvailable)
+                            {
+                                IsStop = true;
+                                break;
+                            }
                             while (_tmp_NetworkStream.DataAvailable)//has arrived data
                             {
                                 byte[] _ReceiveBuffer = new byte[_tmpClientSocket.ReceiveBufferSize];
