@@ -104,5 +104,29 @@ namespace EvlaVia.Tests
 
             Assert.True(SpinWait.SpinUntil(() => _Stopped, 2000));
         }
+
+        [Fact]
+        public void SecondBeginReceive_EndsTheFirstReceiveThreadFirst()
+        {
+            _Server.Start(_Port);
+            _Socket = new TcpClient();
+            _Socket.Connect(IPAddress.Loopback, _Port);
+            var _Base = new CommunicationBase(_Socket);
+            var _InHandler = new ManualResetEvent(false);
+            // The runtime holds an abort back until a finally block ends, as it does while a handler is in native code.
+            _Base.DataReceived += (_Sender, _Args) => { try { _InHandler.Set(); } finally { Thread.Sleep(500); } };
+            _Base.BeginReceive(TimeSpan.Zero);
+            Assert.True(_InHandler.WaitOne(2000));
+            Thread _First = TestBooks.Get<Thread>(_Base, "_MainThread");
+
+            _Base.BeginReceive(TimeSpan.Zero);
+            bool _FirstAlive = _First.IsAlive;
+            bool _Running = _Base.IsRunning();
+            _Base.Stop();
+
+            Assert.False(_FirstAlive);
+            Assert.True(_Running);
+            Assert.True(SpinWait.SpinUntil(() => !_Base.IsRunning() && !_First.IsAlive, 2000));
+        }
     }
 }

@@ -163,12 +163,13 @@ namespace EvlaVia.BookCore.Common.Net
         /// <param name="pTimeOut"></param>
         public void BeginReceive(TimeSpan pTimeOut)
         {
-            // A running receive thread is aborted so two threads never read the same stream; called
-            // from a DataReceived handler on the receive thread itself, that thread keeps receiving.
+            // A running receive thread is aborted and waited for, so two threads never read the same
+            // stream; called from a DataReceived handler on the receive thread itself, that thread
+            // keeps receiving.
             _TimeoutSpan = pTimeOut;
             if (_MainThread == Thread.CurrentThread) return;
-            //如果之前的MainThread還在執行，則Abort()否則會造成 Multipul threads to read
-            if (IsRunning()) _MainThread.Abort();
+            //如果之前的MainThread還在執行，則Abort()並等它結束(Join)，否則會造成 Multipul threads to read
+            if (IsRunning()) { _MainThread.Abort(); _MainThread.Join(); }
             // IsStop is cleared only after the old thread is gone, so a new thread does not
             // inherit an earlier Stop.
             IsStop = false;
