@@ -179,6 +179,16 @@ namespace EvlaVia.Tests
         }
 
         [Fact]
+        public void Drawing_ProgressBarBrick_ShowsTheValue()
+        {
+            // A report's progress bar of 50 out of 100 prints 50, not the brick's default maximum 10.
+            var _Bar = new BookWindows.Editor.Number.ProgressBarControl { MaxValue = 100, Value = 50 };
+            var _Panel = new DevExpress.XtraPrinting.PanelBrick(_Bar);
+            TestBooks.Call(_Bar, "PutStateToBrick", _Panel, null);
+            Assert.Equal(50m, TestBooks.Call(_Panel.Bricks.Single(), "get_Value"));
+        }
+
+        [Fact]
         public void CloseBook_WithAutoBackupOn_ZipsTheBook()
         {
             var _Options = new OptionsGlobal();

@@ -115,11 +115,12 @@ namespace EvlaVia.BookWindows.Editor.Number
                 // part of the bar.
                 pb.BackColor = System.Drawing.Color.Transparent;
 
+                // MaxValue goes first: the brick clamps Value to its own MaxValue, 10 until then.
+                pb.MaxValue = this.MaxValue;
                 pb.Value = this.Value;
                 pb.Factor = this.Factor;
                 pb.ShowCaption = this.ShowCaption;
                 pb.ShowPercent = this.ShowPercent;
-                pb.MaxValue = this.MaxValue;
 
 
                 // This insets the bar one unit on every side of the panel, so it is 2 units
