@@ -179,13 +179,29 @@ namespace EvlaVia.Tests
         }
 
         [Fact]
-        public void Drawing_ProgressBarBrick_ShowsTheValue()
+        public void Drawing_ProgressBarBrickAndSearchHighlight_ShowTheValueAndTheMatchOnly()
         {
             // A report's progress bar of 50 out of 100 prints 50, not the brick's default maximum 10.
             var _Bar = new BookWindows.Editor.Number.ProgressBarControl { MaxValue = 100, Value = 50 };
             var _Panel = new DevExpress.XtraPrinting.PanelBrick(_Bar);
             TestBooks.Call(_Bar, "PutStateToBrick", _Panel, null);
             Assert.Equal(50m, TestBooks.Call(_Panel.Bricks.Single(), "get_Value"));
+
+            // The match "a" of a cell's text is drawn red, and nothing after it.
+            var _Search = new SearchReplaceControl();
+            _Controls.Add(_Search);
+            Func<string, int> _RedPixels = _Text =>
+            {
+                using (var _Bitmap = new System.Drawing.Bitmap(200, 20))
+                using (var _Graphics = System.Drawing.Graphics.FromImage(_Bitmap))
+                {
+                    _Graphics.Clear(System.Drawing.Color.White);
+                    TestBooks.Call(_Search, "aMainGridView_CustomDrawCell", null, new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs(new DevExpress.Utils.Drawing.GraphicsCache(_Graphics), new System.Drawing.Rectangle(0, 0, 200, 20), new DevExpress.Utils.AppearanceObject(), 0, null, _Text));
+                    return Enumerable.Range(0, 200 * 20).Select(i => _Bitmap.GetPixel(i % 200, i / 200)).Count(_Pixel => _Pixel.R - _Pixel.G > 100);
+                }
+            };
+            Assert.True(_RedPixels("a") > 0);
+            Assert.Equal(_RedPixels("a"), _RedPixels("abbb"));
         }
 
         [Fact]

@@ -111,7 +111,7 @@ namespace EvlaVia.BookWindows.Layout.Search
 
             while (p >= 0)
             {
-                DevExpress.Utils.Paint.XPaint.Graphics.DrawMultiColorString(e.Cache, e.Bounds, e.DisplayText, "abc", e.Appearance,
+                DevExpress.Utils.Paint.XPaint.Graphics.DrawMultiColorString(e.Cache, e.Bounds, e.DisplayText, "a", e.Appearance,
                     Color.Black, Color.Red, false, p);
                 p = e.DisplayText.IndexOf("a", p + 1, StringComparison.CurrentCultureIgnoreCase);
             }
