@@ -179,6 +179,23 @@ namespace EvlaVia.Tests
         }
 
         [Fact]
+        public void Authorization_CheckedRowsSetToReadonly_OnlyTheTableTakesAndReportsIt()
+        {
+            var _Book = TestBooks.NewBook(_Folder, "Rights", "Stock", "Item");
+            var _List = new BookWindows.Book.Security.TableAuthorizationControl();
+            _Controls.Add(_List);
+            var _Changed = new List<string>();
+            _List.RightChanged += (_Sender, _Args) => _Changed.Add(_Args.Key + "=" + _Args.Right);
+            _List.LoadBook(_Book);
+            _List.LoadUser(new AuthenticationObject());
+            _List.CheckAll(true);
+
+            // The Book row and its system items take only None, Writable or Default.
+            _List.ChangeCheckedRight(AuthenticationObject.AuthenticationRight.Readonly);
+            Assert.Equal(new[] { _Book.TableCollection.Single().GetRealTableName() + "=Readonly" }, _Changed);
+        }
+
+        [Fact]
         public void Drawing_ProgressBarBrickAndSearchHighlight_ShowTheValueAndTheMatchOnly()
         {
             // A report's progress bar of 50 out of 100 prints 50, not the brick's default maximum 10.

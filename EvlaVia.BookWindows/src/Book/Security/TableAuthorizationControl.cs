@@ -162,11 +162,15 @@ namespace EvlaVia.BookWindows.Book.Security
                                 {
                                     // Rows whose object is the BookObject (the Book node and its
                                     // system items) take only DISABLED, NOT_SETTING or ALLOWED.
-                                    // Any other right leaves the cell as it was. This matches the
-                                    // three choices offered in aRightList_QueryPopUp.
+                                    // Any other right leaves the cell as it was and is not reported.
+                                    // This matches the three choices offered in aRightList_QueryPopUp.
                                     if (_Right == AuthenticationObject.AuthenticationRight.None || _Right == AuthenticationObject.AuthenticationRight.Default || _Right == AuthenticationObject.AuthenticationRight.Writable)
                                     {
                                         node.SetValue(_Column, _Right.ToString());
+                                    }
+                                    else
+                                    {
+                                        return;
                                     }
                                 }
                                 else
@@ -179,7 +183,7 @@ namespace EvlaVia.BookWindows.Book.Security
                                 node.SetValue(_Column, _Right.ToString());
                             }
 
-                            // The callback receives the node and the right it was asked to apply.
+                            // The callback receives the node and the right applied to it.
                             if (_ChangedEvent != null)
                                 _ChangedEvent(node, _Right);
                         }
