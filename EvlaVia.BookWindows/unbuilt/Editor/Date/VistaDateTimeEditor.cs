@@ -10,7 +10,7 @@ using EvlaVia.BookCore.Book;
 
 namespace EvlaVia.BookWindows.Editor.Date
 {
-    [EditorType("Vista DateTime Editor", FieldBaseType.String, false)]
+    [EditorType("Vista DateTime Editor", FieldBaseType.DateTime, false)]
     public class VistaDateTimeEditor : DateTimeEditor
     {
         public override void Init()
