@@ -298,7 +298,8 @@ namespace EvlaVia.BookWindows.Editor.Number
 
                                 // Only the left part is filled, from x = 0 to the computed width,
                                 // across the full height.
-                                oldgraphics.FillRectangle(new SolidBrush(dipb.ProgressBarBackgroundColor), new RectangleF(0, 0, progressBarWidth, rect.Height));
+                                using (SolidBrush _BarBrush = new SolidBrush(dipb.ProgressBarBackgroundColor))
+                                    oldgraphics.FillRectangle(_BarBrush, new RectangleF(0, 0, progressBarWidth, rect.Height));
                              
                             }
 
@@ -309,6 +310,7 @@ namespace EvlaVia.BookWindows.Editor.Number
                         }finally {
                             if(oldgraphics!=null)
                                 oldgraphics.Dispose();
+                            oldbitmap.Dispose();
                         }
 
                     }
@@ -341,11 +343,13 @@ namespace EvlaVia.BookWindows.Editor.Number
                         // With no format string the caption uses the decimal's default ToString.
                         // Otherwise the format string is passed to string.Format, so it must be a
                         // composite format such as {0:N2}.
-                        if (string.IsNullOrEmpty(dataFormat))
-                            gr.DrawString(caption.ToString(), dipb.Font, new SolidBrush(dipb.ForeColor), rect, stringFormat);
-                        else
-                            gr.DrawString(string.Format(dataFormat, caption), dipb.Font, new SolidBrush(dipb.ForeColor), rect, stringFormat);
+                        using (SolidBrush _CaptionBrush = new SolidBrush(dipb.ForeColor))
+                            if (string.IsNullOrEmpty(dataFormat))
+                                gr.DrawString(caption.ToString(), dipb.Font, _CaptionBrush, rect, stringFormat);
+                            else
+                                gr.DrawString(string.Format(dataFormat, caption), dipb.Font, _CaptionBrush, rect, stringFormat);
                     }
+                    stringFormat.Dispose();
                     #endregion
                 }
             }
