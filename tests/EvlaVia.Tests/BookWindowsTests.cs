@@ -123,12 +123,18 @@ namespace EvlaVia.Tests
         [Fact]
         public void Export_CheckedRows_CsvWithHeaderQuotesAndTag_ExcelSheetNamedAfterTable()
         {
-            var _Form = OpenBookForm(NewBook("Export", "Items", "Item,Note:Memo", "red|bolt|m6", "|nut|"));
+            var _Form = OpenBookForm(NewBook("Export", "Items", "Item,Note:Memo", "red|bolt|m6", "|nut|say \"hi\", ok"));
             var _Panel = OpenTablePanel(_Form, "Items");
             TestBooks.Get<BarButtonItem>(_Panel, "aCheckAll").PerformClick();
 
-            // The work of the CSV and Excel items behind their licence check and save dialog.
-            Assert.Equal("Item,Note,tag\r\n\"bolt\",\"m6\",\"red\"\r\n\"nut\",\"\",\"\"", (string)TestBooks.Call(_Panel, "GetExportResult"));
+            // The work of the CSV and Excel items behind their licence check and save dialog. A quote inside a value is doubled.
+            string _Csv = (string)TestBooks.Call(_Panel, "GetExportResult");
+            Assert.Equal("Item,Note,tag\r\n\"bolt\",\"m6\",\"red\"\r\n\"nut\",\"say \"\"hi\"\", ok\",\"\"", _Csv);
+            // The program's CSV imports read that value back as it was.
+            string _CsvFile = Path.Combine(_Folder, "items.csv");
+            File.WriteAllText(_CsvFile, _Csv);
+            Assert.Equal("say \"hi\", ok", CSVRegexImport.Import(_CsvFile, true, ",", System.Text.Encoding.UTF8).Rows[1]["Note"]);
+            Assert.Equal("say \"hi\", ok", BookWindows.Import.CSVManualImport.Import(_CsvFile, true, ",", System.Text.Encoding.UTF8).Rows[1]["Note"]);
             string _File = Path.Combine(_Folder, "items.xls");
             ExcelExport.Export(_File, TestBooks.Get<TableObject>(_Panel, "_Table"), (List<DataRow>)TestBooks.Call(_Panel, "GetDataRowList"), false, null);
             using (var _Stream = File.OpenRead(_File))

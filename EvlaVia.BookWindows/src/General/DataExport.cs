@@ -164,8 +164,9 @@ namespace EvlaVia.BookWindows.General
                             if (pDataRow[_FieldName] is string)
                             {
                                 // With quote "\"" and value abc, the entry is "abc" including the
-                                // quotes. An empty quote string gives the bare value.
-                                _ResultList.Add(string.Format("{0}{1}{0}", pQuote, pDataRow[_FieldName].ToString()));
+                                // quotes, and a quote inside the value is doubled: say "hi" gives
+                                // "say ""hi""". An empty quote string gives the bare value as it is.
+                                _ResultList.Add(string.Format("{0}{1}{0}", pQuote, string.IsNullOrEmpty(pQuote) ? pDataRow[_FieldName].ToString() : pDataRow[_FieldName].ToString().Replace(pQuote, pQuote + pQuote)));
                             }
                             else if (EvlaVia.BookCore.Common.Utilities.IsNumber(pDataRow[_FieldName]))
                             {

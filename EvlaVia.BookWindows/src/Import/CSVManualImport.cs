@@ -94,9 +94,10 @@ namespace EvlaVia.BookWindows.Import
 				foreach (string val in vals)
 				{
 					// Whitespace is trimmed first, then double quotes, then single quotes, each
-					// from both ends. For example, ` "abc" ` becomes `abc`.
+					// from both ends. For example, ` "abc" ` becomes `abc`. A doubled quote inside
+					// then reads as one.
 					string newval = val.Trim().Trim(new char[] { '\"' });// trim quotes
-					string newval2 = newval.Trim(new char[] { '\'' });// trim apostrophe
+					string newval2 = newval.Trim(new char[] { '\'' }).Replace("\"\"", "\"");// trim apostrophe
 					// Header values become column names. A repeated name adds no second column, so
 					// "a,a,b" gives columns a and b. The header itself adds nothing to cols, so it
 					// never becomes a data row.

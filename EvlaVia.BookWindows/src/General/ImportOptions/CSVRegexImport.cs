@@ -126,8 +126,8 @@ namespace EvlaVia.BookWindows.General.ImportOptions
                 foreach (string mCol in mCol_arr)
                 {
                     // Whitespace goes first, then every leading and trailing double quote, then
-                    // single quotes: ` "'x'" ` becomes x.
-                    string mStrColValue = mCol.Trim().Trim(new char[] { '\"' }).Trim(new char[] { '\'' });
+                    // single quotes: ` "'x'" ` becomes x. A doubled quote inside then reads as one.
+                    string mStrColValue = mCol.Trim().Trim(new char[] { '\"' }).Trim(new char[] { '\'' }).Replace("\"\"", "\"");
 
                     // Header names are only collected here, never added to mCollRecords, so the
                     // header line yields an empty list and no data row. A repeated name is
@@ -215,7 +215,7 @@ namespace EvlaVia.BookWindows.General.ImportOptions
 
                 foreach (string mCol in mCol_arr)
                 {
-                    string mStrColValue = mCol.Trim().Trim(new char[] { '\"' }).Trim(new char[] { '\'' });
+                    string mStrColValue = mCol.Trim().Trim(new char[] { '\"' }).Trim(new char[] { '\'' }).Replace("\"\"", "\"");
 
                     if (pHeader == true && mintRowCount == 0)
                     {
