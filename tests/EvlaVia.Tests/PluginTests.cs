@@ -111,6 +111,30 @@ namespace EvlaVia.Tests
         }
 
         [Fact]
+        public void ScheduleDesigner_DefaultLabelsAndStatuses_SavedOnceAfterARefresh()
+        {
+            var _Form = TestBooks.OpenBookForm(NewSalesBook(), _Controls);
+            var _Schedule = new BookWindows.Plugin.Schedule.ScheduleObject();
+            _Schedule.Init(_Form.BookObject.TableCollection.Single());
+            var _Designer = (BookWindows.Plugin.Schedule.ScheduleDesigner)_Schedule.GetDesigner();
+            _Controls.Add(_Designer);
+            _Designer.LoadData(_Schedule);
+            // The user loads the default labels, then on the status page the default statuses, and saves.
+            TestBooks.Get<BarButtonItem>(_Designer, "aLoadDefault").PerformClick();
+            TestBooks.Get<DevExpress.XtraLayout.TabbedControlGroup>(_Designer, "aMainTabGroup").SelectedTabPage = TestBooks.Get<DevExpress.XtraLayout.LayoutControlGroup>(_Designer, "aStatusGroup");
+            TestBooks.Get<BarButtonItem>(_Designer, "aLoadDefault").PerformClick();
+            var _Saved = Utilities.Deserialize<BookWindows.Plugin.Schedule.ScheduleObject.ScheduleOptions>(_Designer.GetData().DesignerData, null, false);
+
+            // The source data refreshed: the next save holds each label and status once, as before.
+            _Designer.RefreshSourceData(_Schedule);
+            var _Again = Utilities.Deserialize<BookWindows.Plugin.Schedule.ScheduleObject.ScheduleOptions>(_Designer.GetData().DesignerData, null, false);
+            Assert.NotEmpty(_Saved.CustomLabel);
+            Assert.NotEmpty(_Saved.CustomStatus);
+            Assert.Equal(_Saved.CustomLabel.Select(_Item => _Item.Caption), _Again.CustomLabel.Select(_Item => _Item.Caption));
+            Assert.Equal(_Saved.CustomStatus.Select(_Item => _Item.Caption), _Again.CustomStatus.Select(_Item => _Item.Caption));
+        }
+
+        [Fact]
         public void TablePanel_AddReport_ListedAfterReopen_ViewerOnCheckedRecordsPrintsTheirValues()
         {
             string _Path = NewSalesBook();

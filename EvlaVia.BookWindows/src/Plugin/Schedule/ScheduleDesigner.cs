@@ -149,8 +149,11 @@ namespace EvlaVia.BookWindows.Plugin.Schedule
                         }
                     }
 
-                    // Items are copied with cloned images so the list controls do not share images
-                    // with _ScheduleOptions.
+                    // The lists are emptied first, so a second reload does not add the items
+                    // again. Items are copied with cloned images so the list controls do not share
+                    // images with _ScheduleOptions.
+                    aStatusList.ClearAll();
+                    aLabelList.ClearAll();
                     foreach (ScheduleObject.ColorCaptionItem aAppr in _ScheduleOptions.CustomStatus)
                     {
                         ScheduleObject.ColorCaptionItem aNewAppr = new ScheduleObject.ColorCaptionItem(aAppr.Caption, aAppr.MenuCaption, aAppr.Color, aAppr.Image == null ? null : aAppr.Image.Clone() as Image);
