@@ -135,10 +135,11 @@ namespace EvlaVia.Tests
         {
             var _Form = OpenBookForm("Import");
             string _File = Path.Combine(_Folder, "people.csv");
-            File.WriteAllText(_File, "Name,Email\r\nDee,dee@example.org\r\nEve,eve@example.org\r\n", Encoding.UTF8);
+            File.WriteAllText(_File, "Name,Mail,Email\r\nDee,dee@example.org,old@example.org\r\nEve,eve@example.org,old@example.org\r\n", Encoding.UTF8);
             TestBooks.Field(_Form, "_PanelItem").SetValue(_Form, new BookPanel.PanelItem(_Form.BookObject.TableCollection.Single(_Item => _Item.Caption == "Contacts")));
 
-            // The user loads the file by regular expressions, then presses Import and agrees.
+            // The user loads the file by regular expressions, picks Mail for the field Email in the mapping editor and,
+            // with that editor still open, presses Import and agrees.
             var _Item = _Form.Ribbon.Pages["Tools"].Groups["Modules"].ItemLinks.Cast<BarItemLink>().Select(_Link => _Link.Item).Single(_Each => _Each.Caption == "Import from CSV file...");
             var _Messages = AnswerModals(() => _Item.PerformClick(), _Modal =>
             {
@@ -147,6 +148,10 @@ namespace EvlaVia.Tests
                     TestBooks.Get<Control>(_Modal, "aCSVFile").Text = _File;
                     TestBooks.Get<DevExpress.XtraEditors.ComboBoxEdit>(_Modal, "aImportMethod").SelectedIndex = 2;
                     TestBooks.Get<Button>(_Modal, "aLoadData").PerformClick();
+                    var _Mapping = TestBooks.Get<DevExpress.XtraVerticalGrid.VGridControl>(_Modal, "aFieldMapping");
+                    _Mapping.FocusedRow = _Mapping.Rows.GetRowByFieldName("Email");
+                    _Mapping.ShowEditor();
+                    ((ComboBox)TestBooks.Descendants(_Mapping).OfType<DataGridView>().Single().EditingControl).SelectedItem = "Mail";
                     TestBooks.Get<Button>(_Modal, "aImport").PerformClick();
                 }
                 else

@@ -332,7 +332,6 @@ namespace EvlaVia.BookWindows.Module.Import {
 				this.Cursor = Cursors.WaitCursor;
 
 				try {
-					Dictionary<string, string> fieldMapping = GetImportFieldMapping();
 					using (BookDB oDB = new BookDB(_Table.Owner.FileFullName, "", false)) {
 						//refresh the views
 						aMainGridView.CloseEditor();
@@ -340,6 +339,8 @@ namespace EvlaVia.BookWindows.Module.Import {
 
 						aFieldMapping.CloseEditor();
 						aFieldMapping.UpdateFocusedRecord();
+						// Read only now, so a mapping still in its editor is taken too.
+						Dictionary<string, string> fieldMapping = GetImportFieldMapping();
 
 						foreach (DataRow row in _MainDataTable.Rows) {
 							// One call per grid row, all through a single open connection. An
