@@ -122,12 +122,15 @@ namespace EvlaVia.Tests
             _Controls.Add(_Import);
             _Import.Open(TestBooks.Get<BookCore.Book.BookDB.BaseBookDBConnection>(_Target, "_Connection"));
             _Import.Init(_Other.BookObject, TestBooks.Get<TableObject>(_Target, "_Table"));
+            // On its blank sheet the user fills in one row: that row alone is imported, not the untouched ones.
+            TestBooks.Get<DataTable>(_Import, "_MainDataTable").Rows[1]["Name"] = "Dee";
+            Assert.Equal(new[] { "Import finished. Total 1 record(s) imported." }, AnswerModals(() => TestBooks.Call(_Import, "StartImport"), Accept));
             TestBooks.Call(_Import, "ImportPackage", _File);
             var _Read = TestBooks.Get<DataTable>(_Import, "_MainDataTable");
             Assert.Equal(new[] { BookObject.FieldNameTag, "Name", "City" }, _Read.Columns.Cast<DataColumn>().Select(_Column => _Column.ColumnName));
             _Messages = AnswerModals(() => TestBooks.Call(_Import, "StartImport"), Accept);
             Assert.Equal(new[] { "Import finished. Total 3 record(s) imported." }, _Messages);
-            Assert.Equal(new[] { "Ann Oslo", "Ben Rome", "Cid Lima", "Ann Oslo", "Ben Rome", "Cid Lima" }, TestBooks.ReadRows(_Other, "Items").Select(_Row => _Row["Name"] + " " + _Row["City"]));
+            Assert.Equal(new[] { "Ann Oslo", "Ben Rome", "Cid Lima", "Dee ", "Ann Oslo", "Ben Rome", "Cid Lima" }, TestBooks.ReadRows(_Other, "Items").Select(_Row => _Row["Name"] + " " + _Row["City"]));
         }
 
         [Fact]

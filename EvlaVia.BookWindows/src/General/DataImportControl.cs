@@ -403,12 +403,15 @@ namespace EvlaVia.BookWindows.General
 			// next row.
 			using(BaseBookDBConnection.OpenDBConnection aOpenConnection = _Connection.OpenConnection())
 			{
-				// Every row in the table is sent, including the untouched default rows from
-				// ShowBlankSheet.
+				// A row that still holds every column's default value, as the untouched rows of
+				// ShowBlankSheet do, is skipped; every other row is sent.
 				foreach(DataRow aRow in _MainDataTable.Rows)
 				{
 					try
 					{
+						if(_MainDataTable.Columns.Cast<DataColumn>().All(aColumn => aRow[aColumn].Equals(aColumn.DefaultValue)))
+							continue;
+						
 						BaseBookDBCommand aCommand = _Connection.GetHelper().GetInsertDefault(
 							new List<FieldObject>(_TableObject.FieldCollection.ToArray()),
 							_TableObject.GetRealTableName(),
