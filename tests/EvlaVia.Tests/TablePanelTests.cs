@@ -153,5 +153,27 @@ namespace EvlaVia.Tests
             _Filter("[Qty] < 6");
             Assert.Equal(new[] { "bolt" }, Names(_Grid));
         }
+
+        [Fact]
+        public void FormatConditions_ReadBackAsSaved_ForeignBytesMakeNothing()
+        {
+            var _Panel = OpenTablePanel("Format", "Items", _Book => TestBooks.AddItems(_Book), out _);
+            var _Grid = TestBooks.Get<GridLayoutControl>(_Panel, "aMainGrid");
+            var _View = TestBooks.Get<DevExpress.XtraGrid.Views.Grid.GridView>(_Grid, "aMainGridView");
+            // A red condition on Qty, stored as the table's layout stores it, then cleared and read back.
+            var _Condition = new DevExpress.XtraGrid.StyleFormatCondition(DevExpress.XtraGrid.FormatConditionEnum.Expression, _View.Columns.ColumnByFieldName("Qty"), null, null) { Expression = "[Qty] > 6" };
+            _Condition.Appearance.BackColor = System.Drawing.Color.Red;
+            _View.FormatConditions.Add(_Condition);
+            byte[] _Stored = _Grid.GetFormatConditionByte();
+            _View.FormatConditions.Clear();
+            _Grid.SetFormatConditionByte(_Stored);
+            var _Read = Assert.Single(_View.FormatConditions);
+            Assert.Equal(("[Qty] > 6", "Qty", System.Drawing.Color.Red.ToArgb()), (_Read.Expression, _Read.Column.FieldName, _Read.Appearance.BackColor.ToArgb()));
+
+            // Bytes from elsewhere that hold another type: none of it is made.
+            var _Foreign = new TestBooks.Foreign();
+            _Grid.SetFormatConditionByte(_Foreign.Bytes());
+            Assert.False(_Foreign.Made);
+        }
     }
 }

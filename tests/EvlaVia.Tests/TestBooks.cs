@@ -244,6 +244,33 @@ namespace EvlaVia.Tests
             for (var _Until = DateTime.Now.AddSeconds(10); !pDone() && DateTime.Now < _Until; System.Threading.Thread.Sleep(pSleep)) Application.DoEvents();
         }
 
+        /// <summary>
+        /// A serializable type of the tests' own, not one of the program's, as a file from elsewhere may hold: it notes
+        /// when a read makes it.
+        /// </summary>
+        [Serializable]
+        internal sealed class Foreign
+        {
+            private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, bool> _Made = new System.Collections.Concurrent.ConcurrentDictionary<string, bool>();
+            private readonly string _Key = Guid.NewGuid().ToString("N");
+
+            [System.Runtime.Serialization.OnDeserialized]
+            private void OnRead(System.Runtime.Serialization.StreamingContext pContext) => _Made[_Key] = true;
+
+            /// <summary>Whether a read has made a copy of this object.</summary>
+            internal bool Made => _Made.ContainsKey(_Key);
+
+            /// <summary>This object as BinaryFormatter writes it.</summary>
+            internal byte[] Bytes()
+            {
+                using (var _Stream = new MemoryStream())
+                {
+                    new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(_Stream, this);
+                    return _Stream.ToArray();
+                }
+            }
+        }
+
         /// <summary>The field pName of pOwner, declared on its type or the nearest base type that has it.</summary>
         internal static FieldInfo Field(object pOwner, string pName)
         {

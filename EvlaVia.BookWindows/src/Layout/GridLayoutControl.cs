@@ -1201,6 +1201,7 @@ namespace EvlaVia.BookWindows.Layout
                 using (MemoryStream ms = new MemoryStream(pData))
                 {
                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter binaryFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    binaryFormatter.Binder = new FormatConditionBinder();
                     aFormatConditionList = binaryFormatter.Deserialize(ms) as List<FormatConditionStyle.FormatConditionSerializable>;
 
                     if (aFormatConditionList != null)
@@ -1227,6 +1228,22 @@ namespace EvlaVia.BookWindows.Layout
                 }
             }
             catch (Exception) { }
+        }
+
+        /// <summary>
+        /// Restricts stored format-condition bytes to what GetFormatConditionByte writes: the list of conditions and
+        /// their condition kind.
+        /// </summary>
+        private sealed class FormatConditionBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, false);
+                if (type == null || !(type == typeof(List<FormatConditionStyle.FormatConditionSerializable>) || type == typeof(FormatConditionStyle.FormatConditionSerializable)
+                    || type == typeof(FormatConditionStyle.FormatConditionSerializable[]) || type == typeof(DevExpress.XtraGrid.FormatConditionEnum)))
+                    throw new System.Runtime.Serialization.SerializationException("Unexpected type in format conditions: " + typeName);
+                return type;
+            }
         }
 
         private void OnCollectionFormExportButtonClicked(object sender, EventArgs e)
