@@ -208,6 +208,9 @@ namespace EvlaVia.Tests
             _Schedule.Data = new BookWindows.BookItem.Schedule.ScheduleData { TableIndex = (int)_Table.ID }.Serialize();
             new BookMainPanel().SaveBaseData(_Form.BookObject, Path.Combine(BookWindows.Common.GetChartsPath(_Form.BookObject), "Saved.chart"), _Chart, false);
             new BookMainPanel().SaveBaseData(_Form.BookObject, Path.Combine(BookWindows.Common.GetSchedulesPath(_Form.BookObject), "Saved.schedule"), _Schedule, false);
+            // Beside them a chart file from elsewhere that holds another type.
+            var _Foreign = new TestBooks.Foreign();
+            File.WriteAllBytes(Path.Combine(BookWindows.Common.GetChartsPath(_Form.BookObject), "Foreign.chart"), _Foreign.Bytes());
             var _Panel = OpenTablePanel(_Form, "Items");
             var _Grid = TestBooks.Get<GridLayoutControl>(_Panel, "aMainGrid");
             TestBooks.Get<DevExpress.XtraGrid.Views.Grid.GridView>(_Grid, "aMainGridView").FocusedRowHandle = _Grid.GetFilteredRows().FindIndex(_Row => (string)_Row["Name"] == "Ben");
@@ -222,6 +225,13 @@ namespace EvlaVia.Tests
                 _Window.Close();
                 Assert.DoesNotContain(_Window, Application.OpenForms.Cast<Form>());
             }
+
+            // The template list shows the saved chart too; the foreign file is listed nowhere, and none of it is made.
+            var _Templates = new TemplateList();
+            _Controls.Add(_Templates);
+            TestBooks.Call(_Templates, "LoadBaseDataList", _Form.BookObject);
+            Assert.Equal(new[] { "Saved.chart" }, TestBooks.Get<DropPanel>(_Templates, "aChartDropPanel").GetDragItemList().Select(_Item => _Item.Key));
+            Assert.False(_Foreign.Made);
         }
     }
 }

@@ -210,7 +210,7 @@ namespace EvlaVia.BookWindows.Layout
             {
                 using (FileStream lStream = new FileStream(pFile, FileMode.Open, FileAccess.Read))
                 {
-                    BaseData lData = new BinaryFormatter().Deserialize(lStream) as BaseData;
+                    BaseData lData = new BinaryFormatter { Binder = new BaseDataBinder() }.Deserialize(lStream) as BaseData;
                     if (lData != null)
                     {
                         lData.Key = pFile;
@@ -221,6 +221,23 @@ namespace EvlaVia.BookWindows.Layout
             catch (Exception)
             {
                 return null;
+            }
+        }
+
+        /// <summary>
+        /// Restricts item files (views, charts, reports, schedules) to what SaveBaseData writes: the item, its kind and
+        /// the type of its owning table, which an item leaves unset.
+        /// </summary>
+        internal sealed class BaseDataBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type lType = Type.GetType(typeName + ", " + assemblyName, false);
+                if (lType == null || !(typeof(BaseData).IsAssignableFrom(lType) || lType == typeof(EvlaVia.BookCore.Book.PluginKind) || lType == typeof(EvlaVia.BookCore.Book.TableObject)))
+                {
+                    throw new System.Runtime.Serialization.SerializationException("Unexpected type in an item file: " + typeName);
+                }
+                return lType;
             }
         }
 

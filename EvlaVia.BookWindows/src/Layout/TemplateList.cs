@@ -369,6 +369,7 @@ namespace EvlaVia.BookWindows.Layout
                     try
                     {
                         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                        bf.Binder = new BookMainPanel.BaseDataBinder();
                         baseData = bf.Deserialize(fs) as BaseData;
                         baseData.OwnerBook = pBook;
                         baseData.Key = pFile;
