@@ -15,7 +15,7 @@ namespace EvlaVia.Tests
 {
     /// <summary>
     /// The table window and its designer in the program's main window: the designer's field type buttons, delete checked
-    /// and the status bar, the print preview, and the main window's Pack window.
+    /// and the status bar, the print preview, the field pages' table file export and import, and the main window's Pack window.
     /// </summary>
     public class TableDesignerTests : IDisposable
     {
@@ -102,6 +102,46 @@ namespace EvlaVia.Tests
             });
 
             Assert.Equal("Print Preview: Print Export... 1 page(s)", _Shown);
+        }
+
+        [Fact]
+        public void TableFile_ExportedThenImported_GivesTheFieldsAgain_ForeignFileMakesNothing()
+        {
+            var _Form = OpenBookForm();
+            var _Page = new BookWindows.BookControl.TablePropertyPage();
+            _Controls.Add(_Page);
+            _Page.LoadTable(_Form.BookObject.GetTableObject(_Form.Connection, _Form.BookObject.TableCollection.Single(_Item => _Item.Caption == "Items").ID, true));
+            string _File = System.IO.Path.Combine(_Folder, "Items.esbs");
+            var _Messages = new List<string>();
+            // A message is noted and closed; the file window takes _File under the structure-file filter (at place pType of its list); the field window imports all.
+            Action<Form, int> _Answer = (pModal, pType) =>
+            {
+                if (pModal is BookWindows.Utils.MessageBox)
+                {
+                    _Messages.Add(((BookWindows.Utils.MessageBox)pModal).Message);
+                    pModal.DialogResult = DialogResult.OK;
+                }
+                else if (pModal is BookWindows.BookControl.TableFieldSelectionForm) TestBooks.Get<SimpleButton>(pModal, "aImport").PerformClick();
+                else
+                {
+                    var _Dialog = TestBooks.Get<CommonDialog>(pModal, "owner");
+                    TestBooks.Get<ComboBox>(_Dialog, "fileTypeComboBox").SelectedIndex = pType;
+                    TestBooks.Get<ComboBox>(_Dialog, "fileNameComboBox").Text = _File;
+                    TestBooks.Get<Button>(_Dialog, "openSaveButton").PerformClick();
+                }
+            };
+
+            TestBooks.AnswerModals(_Page.Export, _Modal => _Answer(_Modal, 0));
+            TestBooks.AnswerModals(_Page.Import, _Modal => _Answer(_Modal, 1));
+            Assert.Equal(new[] { "Export Completed." }, _Messages);
+            Assert.Equal(new[] { "Name", "Qty", "Name", "Qty" }, TestBooks.Get<BookWindows.BookControl.FieldList>(_Page, "aFieldList").GetAllOrderedFieldList().Select(_Field => _Field.Name));
+
+            // A file from elsewhere that holds another type: none of it is made, and the import says it failed.
+            var _Foreign = new TestBooks.Foreign();
+            System.IO.File.WriteAllBytes(_File, _Foreign.Bytes());
+            TestBooks.AnswerModals(_Page.Import, _Modal => _Answer(_Modal, 1));
+            Assert.False(_Foreign.Made);
+            Assert.StartsWith("Import Fail!", _Messages.Last());
         }
 
         [Fact]

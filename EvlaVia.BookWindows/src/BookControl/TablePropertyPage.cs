@@ -467,6 +467,7 @@ namespace EvlaVia.BookWindows.BookControl
                                 {
                                     fs.Position = 0;
                                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                                    formatter.Binder = new FieldListBinder();
                                     object obj = formatter.Deserialize(fs);
                                     List<Field> fieldList = obj as List<Field>;
 
@@ -491,6 +492,41 @@ namespace EvlaVia.BookWindows.BookControl
             catch (Exception e)
             {
                 Common.ShowMessage("Import Fail!\n" + e.Message, Common.MessageType.Alert);
+            }
+        }
+
+        /// <summary>
+        /// Restricts a table file to what Export writes: the fields with the book objects they hold (types of the core
+        /// and of this assembly), their lists and dictionaries, plain values, filter images, and each field's
+        /// auto-increment event handlers with the holders in which the runtime stores a handler.
+        /// </summary>
+        private sealed class FieldListBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type t = Type.GetType(typeName + ", " + assemblyName, false);
+                if (t == null || !IsAllowed(t))
+                {
+                    throw new System.Runtime.Serialization.SerializationException("Unexpected type in a table file: " + typeName);
+                }
+                return t;
+            }
+
+            private static bool IsAllowed(Type t)
+            {
+                if (t.IsArray)
+                {
+                    return IsAllowed(t.GetElementType());
+                }
+                if (t.IsGenericType)
+                {
+                    Type def = t.GetGenericTypeDefinition();
+                    return (def == typeof(List<>) || def == typeof(Dictionary<,>) || def == typeof(KeyValuePair<,>) || def == typeof(EventHandler<>)
+                        || def.FullName == "System.Collections.Generic.GenericEqualityComparer`1") && Array.TrueForAll(t.GetGenericArguments(), IsAllowed);
+                }
+                return t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime) || typeof(System.Drawing.Image).IsAssignableFrom(t)
+                    || t.Assembly == typeof(Field).Assembly || t.Assembly == typeof(TablePropertyPage).Assembly
+                    || t.FullName == "System.DelegateSerializationHolder" || t.FullName == "System.DelegateSerializationHolder+DelegateEntry" || t.FullName == "System.Reflection.MemberInfoSerializationHolder";
             }
         }
 
