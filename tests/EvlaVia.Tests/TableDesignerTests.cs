@@ -126,6 +126,9 @@ namespace EvlaVia.Tests
                 {
                     var _Dialog = TestBooks.Get<CommonDialog>(pModal, "owner");
                     TestBooks.Get<ComboBox>(_Dialog, "fileTypeComboBox").SelectedIndex = pType;
+                    // The dialog goes to the test's folder first, as it may still stand in an earlier test's folder that is gone.
+                    var _View = TestBooks.Get<object>(_Dialog, "mwfFileView");
+                    _View.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(_View, new object[] { null, _Folder });
                     TestBooks.Get<ComboBox>(_Dialog, "fileNameComboBox").Text = _File;
                     TestBooks.Get<Button>(_Dialog, "openSaveButton").PerformClick();
                 }
