@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using EvlaVia.BookCore.Common;
 using EvlaVia.BookCore.Common.Net;
@@ -60,6 +61,26 @@ namespace EvlaVia.Tests
             _Client.Send("second", true);
 
             Assert.Equal(new[] { "re:first", "re:second" }, _Replies);
+        }
+
+        [Fact]
+        public void Server_LineArrivingInTwoPollingCycles_IsHandledOnceWhole()
+        {
+            var _Handled = new List<string>();
+            _Server.DataReceived += (_Sender, _Args) => _Handled.Add(_Args.DataReceived);
+            _Server.Start(_Port);
+            _Client.Connect(IPAddress.Loopback, _Port);
+            Assert.True(_Client.IsReady);
+            // The bytes SendData writes for "café", in two writes 200 ms apart that split the é's two bytes.
+            byte[] _Bytes = Encoding.UTF8.GetBytes("café\0");
+            NetworkStream _Stream = TestBooks.Get<TcpClient>(_Client, "_TcpClient").GetStream();
+            _Stream.Write(_Bytes, 0, 4);
+            Thread.Sleep(200);
+            _Stream.Write(_Bytes, 4, _Bytes.Length - 4);
+            SpinWait.SpinUntil(() => _Handled.Count > 0, 2000);
+            Thread.Sleep(200);
+
+            Assert.Equal(new[] { "café" }, _Handled);
         }
 
         [Fact]

@@ -211,6 +211,9 @@ namespace EvlaVia.BookCore.Common.Net
             {
                 NetworkStream _tmp_NetworkStream = _tmpClientSocket.GetStream();
                 bool _tmpTimeOutResult = false;
+                // Bytes after the last zero byte belong to a message still arriving; they stay here
+                // for the next polling cycle.
+                List<byte> _bs = new List<byte>();
                 while (!IsStop)//is IsStop false?
                 {
                     _tmpTimeOutResult = CheckTimeout(_StartDateTime);
@@ -220,7 +223,6 @@ namespace EvlaVia.BookCore.Common.Net
                     }
                     else
                     {
-                        List<byte> _bs = new List<byte>();
                         //wait Data.
                         try
                         {
@@ -258,10 +260,12 @@ namespace EvlaVia.BookCore.Common.Net
                         }
                         if (_bs.Count > 0)
                         {
-                            // A message that spans two polling cycles is decoded and raised as two
-                            // separate pieces. A multi-byte character split between them is
-                            // garbled.
-                            string _tmpDataReceived = Encoding.UTF8.GetString(_bs.ToArray());
+                            // Only whole messages, up to and including the last zero byte, are
+                            // decoded and raised, so a message that spans two polling cycles is
+                            // raised once, whole, with no character split.
+                            int _End = _bs.LastIndexOf(0) + 1;
+                            string _tmpDataReceived = Encoding.UTF8.GetString(_bs.GetRange(0, _End).ToArray());
+                            _bs.RemoveRange(0, _End);
                             #region 正常數據接收proc.
                             if (!string.IsNullOrEmpty(_tmpDataReceived))
                             {
