@@ -148,25 +148,33 @@ namespace EvlaVia.Tests
         [Fact]
         public void SearchReplaceAll_FieldsAndTags_StoredInBook()
         {
-            var _Form = OpenBookForm(NewBook("Replace", "Notes", "Text", "|old road", "bold|new", "|Old town"));
+            var _Form = OpenBookForm(NewBook("Replace", "Notes", "Text", "|old road, old town", "boldold|new", "|Old town"));
             var _Search = OpenSearch(_Form, OpenTablePanel(_Form, "Notes"), "old", "main");
             TestBooks.Get<CheckBox>(_Search, "aSearchTag").Checked = true;
             TestBooks.FindButton(_Search, "Replace All").PerformClick();
 
-            Assert.Equal(new object[] { "main road", "new", "main town" }, TestBooks.ReadRows(_Form, "Notes").Select(_Row => _Row["Text"]));
-            Assert.Equal(new[] { "bmain" }, _Form.Connection.GetTagList().Keys);
+            Assert.Equal(new object[] { "main road, main town", "new", "main town" }, TestBooks.ReadRows(_Form, "Notes").Select(_Row => _Row["Text"]));
+            Assert.Equal(new[] { "bmainmain" }, _Form.Connection.GetTagList().Keys);
         }
 
         [Fact]
         public void SearchReplaceAll_FieldAndTagInOneRow_BothReplaced()
         {
-            var _Form = OpenBookForm(NewBook("ReplaceRow", "Notes", "Text", "older|old road"));
+            var _Form = OpenBookForm(NewBook("ReplaceRow", "Notes", "Text", "older old|old road old"));
             var _Search = OpenSearch(_Form, OpenTablePanel(_Form, "Notes"), "old", "main");
             TestBooks.Get<CheckBox>(_Search, "aSearchTag").Checked = true;
             TestBooks.FindButton(_Search, "Replace All").PerformClick();
 
-            Assert.Equal(new object[] { "main road" }, TestBooks.ReadRows(_Form, "Notes").Select(_Row => _Row["Text"]));
-            Assert.Equal(new[] { "mainer" }, _Form.Connection.GetTagList().Keys);
+            Assert.Equal(new object[] { "main road main" }, TestBooks.ReadRows(_Form, "Notes").Select(_Row => _Row["Text"]));
+            Assert.Equal(new[] { "mainer", "main" }, _Form.Connection.GetTagList().Keys);
+
+            // A pattern replaces every match too.
+            TestBooks.Get<CheckBox>(_Search, "aRegularExpression").Checked = true;
+            TestBooks.Get<TextBox>(_Search, "aFindText").Text = "ma.n";
+            TestBooks.Get<TextBox>(_Search, "aReplaceText").Text = "to";
+            TestBooks.FindButton(_Search, "Replace All").PerformClick();
+            Assert.Equal(new object[] { "to road to" }, TestBooks.ReadRows(_Form, "Notes").Select(_Row => _Row["Text"]));
+            Assert.Equal(new[] { "toer", "to" }, _Form.Connection.GetTagList().Keys);
         }
 
         [Fact]

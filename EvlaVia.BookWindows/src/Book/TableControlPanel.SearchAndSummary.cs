@@ -218,8 +218,8 @@ namespace EvlaVia.BookWindows.Book
 
         /// <summary>
         /// Looks for the first occurrence of the search text in one value. In Replace modes it
-        /// edits the value at once. Otherwise it stores the position in pReplaceInfo for a later
-        /// Replace.
+        /// edits the value at once, and Replace All goes on with every further occurrence.
+        /// Otherwise it stores the position in pReplaceInfo for a later Replace.
         /// </summary>
         private bool Search(Layout.Search.FindReplaceControl.FindReplaceResultArgs e, BookCore.Book.FieldObject _FieldObject, string _Value, int _OldRowHandle, DevExpress.XtraGrid.Views.Grid.GridView _GridView, bool pIsTag, ref int _PreviousHandle, ref Layout.Search.FindReplaceControl.ReplaceInfo pReplaceInfo)
         {
@@ -228,6 +228,8 @@ namespace EvlaVia.BookWindows.Book
             string _tCompareValue = _Value.Replace("\r\n", " ");
             int _tPos = -1;
             System.Text.RegularExpressions.Match _tMatch = null;
+            System.Text.RegularExpressions.Regex _tRegex = null;
+            StringComparison _tComparison = e.OptionCaseSensitive ? StringComparison.CurrentCulture : StringComparison.CurrentCultureIgnoreCase;
             bool _tIsFound = false;
 
             if (e.OptionRegularExpression)
@@ -237,7 +239,7 @@ namespace EvlaVia.BookWindows.Book
                     // The pattern is compiled on every call with default options, so
                     // OptionCaseSensitive has no effect here. An invalid pattern throws, and that
                     // is caught below.
-                    System.Text.RegularExpressions.Regex _tRegex = new System.Text.RegularExpressions.Regex(e.FindText);
+                    _tRegex = new System.Text.RegularExpressions.Regex(e.FindText);
                     if (_tRegex.IsMatch(_Value))
                     {
                         _tMatch = _tRegex.Match(_Value);
@@ -254,12 +256,9 @@ namespace EvlaVia.BookWindows.Book
             }
             else
             {
-                // Culture-aware comparison. Only the first occurrence is used, so there is at most
-                // one hit per field per call.
-                if (e.OptionCaseSensitive)
-                    _tPos = _Value.IndexOf(e.FindText, StringComparison.CurrentCulture);
-                else
-                    _tPos = _Value.IndexOf(e.FindText, StringComparison.CurrentCultureIgnoreCase);
+                // Culture-aware comparison. The first occurrence is used; Replace All goes on with
+                // the further ones below.
+                _tPos = _Value.IndexOf(e.FindText, _tComparison);
             }
 
             if (_tPos >= 0)
@@ -302,8 +301,22 @@ namespace EvlaVia.BookWindows.Book
                     {
                         _tValue = _Value;
                         // for better log message
-                        if (_tPos >= 0 && _tMatch == null) _tValue = ReplaceTagValue(_Value, _tPos, e.FindText.Length, e.ReplaceText);
-                        else if (_tMatch != null) _tValue = ReplaceTagValue(_Value, _tMatch.Index, _tMatch.Length, e.ReplaceText);
+                        if (_tPos >= 0 && _tMatch == null)
+                        {
+                            _tValue = ReplaceTagValue(_Value, _tPos, e.FindText.Length, e.ReplaceText);
+                            // Replace All goes on after the text just put in. An empty search
+                            // text would match there for ever.
+                            while (e.IsReplaceAll && e.FindText.Length > 0 && (_tPos = _tValue.IndexOf(e.FindText, _tPos + e.ReplaceText.Length, _tComparison)) >= 0)
+                                _tValue = ReplaceTagValue(_tValue, _tPos, e.FindText.Length, e.ReplaceText);
+                        }
+                        else if (_tMatch != null)
+                        {
+                            _tValue = ReplaceTagValue(_Value, _tMatch.Index, _tMatch.Length, e.ReplaceText);
+                            // The same for a pattern; an empty match would repeat for ever, so it
+                            // ends the loop.
+                            while (e.IsReplaceAll && _tMatch.Length > 0 && (_tMatch = _tRegex.Match(_tValue, _tMatch.Index + e.ReplaceText.Length)).Success && _tMatch.Length > 0)
+                                _tValue = ReplaceTagValue(_tValue, _tMatch.Index, _tMatch.Length, e.ReplaceText);
+                        }
 
                         _SearchControl.AddLog(string.Format("Replaced - {0}: {1}", "Tag", _tCompareValue));
                     }
@@ -319,10 +332,18 @@ namespace EvlaVia.BookWindows.Book
                             if (_tPos >= 0 && _tMatch == null)
                             {
                                 _tValue = ReplaceFieldValue(_FieldObject.Name, _Value, _tPos, e.FindText.Length, e.ReplaceText);
+                                // Replace All goes on after the text just put in. An empty search
+                                // text would match there for ever.
+                                while (e.IsReplaceAll && e.FindText.Length > 0 && (_tPos = _tValue.IndexOf(e.FindText, _tPos + e.ReplaceText.Length, _tComparison)) >= 0)
+                                    _tValue = ReplaceFieldValue(_FieldObject.Name, _tValue, _tPos, e.FindText.Length, e.ReplaceText);
                             }
                             else if (_tMatch != null)
                             {
                                 _tValue = ReplaceFieldValue(_FieldObject.Name, _Value, _tMatch.Index, _tMatch.Length, e.ReplaceText);
+                                // The same for a pattern; an empty match would repeat for ever, so
+                                // it ends the loop.
+                                while (e.IsReplaceAll && _tMatch.Length > 0 && (_tMatch = _tRegex.Match(_tValue, _tMatch.Index + e.ReplaceText.Length)).Success && _tMatch.Length > 0)
+                                    _tValue = ReplaceFieldValue(_FieldObject.Name, _tValue, _tMatch.Index, _tMatch.Length, e.ReplaceText);
                             }
 
 
