@@ -9,10 +9,12 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
 using EvlaVia.BookCore.Book;
 using EvlaVia.BookCore.Common;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.Book;
+using EvlaVia.BookWindows.General.BookOptions;
 using EvlaVia.BookWindows.Layout;
 using EvlaVia.BookWindows.Plugin;
 using EvlaVia.BookWindows.Plugin.Mail;
@@ -161,6 +163,28 @@ namespace EvlaVia.Tests
 
             var _Received = _Smtp.Mails.Select(_Mail => _Mail.Item1 + ": " + Regex.Replace(Body(_Mail.Item2), "<[^>]*>", "").Trim()).OrderBy(_Each => _Each);
             Assert.Equal(new[] { "ink@example.test: Dear South buyer of Ink: 25", "pen@example.test: Dear North buyer of Pen: 10" }, _Received);
+        }
+
+        [Fact]
+        public void MailServerOptions_SaveThenOpen_ReadsBackNonLatinPassword()
+        {
+            // The user types a password with letters above code 255 in the Email Server Options of a book and saves them.
+            var _Book = TestBooks.NewBook(_Folder, "Password", _ => { });
+            Func<BookObject, MailServerOptions> _Options = pBook =>
+            {
+                var _Control = new MailServerOptions();
+                _Controls.Add(_Control);
+                _Control.Init(pBook, null);
+                return _Control;
+            };
+            TestBooks.Get<TextEdit>(_Options(_Book), "aPassword").Text = "pässwörд密";
+            TestBooks.Call(_Controls.Last(), "SaveSetting");
+
+            // Opened again, the book shows the same password; one stored as Latin-1 bytes by an older book reads as before.
+            var _Read = TestBooks.ReadBook(_Book.FileFullName);
+            Assert.Equal("pässwörд密", TestBooks.Get<TextEdit>(_Options(_Read), "aPassword").Text);
+            _Read.AddProperty("MailMerge_Password", new byte[] { 0x70, 0xE4 });
+            Assert.Equal("pä", TestBooks.Get<TextEdit>(_Options(_Read), "aPassword").Text);
         }
     }
 }

@@ -462,6 +462,7 @@ namespace EvlaVia.BookWindows.Plugin.Mail
             }
         }
 
+        // One byte a character (code 0-255); a character above 255 is a zero byte followed by its high and low byte.
         internal static Byte[] PasswordToByte(String pPassword)
         {
             if (String.IsNullOrEmpty(pPassword))
@@ -470,7 +471,10 @@ namespace EvlaVia.BookWindows.Plugin.Mail
             List<Byte> _bytes = new List<byte>();
             foreach (char _c in _chars)
             {
-                _bytes.Add(Convert.ToByte(_c));
+                if (_c > 255)
+                    _bytes.AddRange(new Byte[] { 0, (Byte)(_c >> 8), (Byte)_c });
+                else
+                    _bytes.Add(Convert.ToByte(_c));
             }
             return _bytes.ToArray();
         }
@@ -480,9 +484,15 @@ namespace EvlaVia.BookWindows.Plugin.Mail
             if (pPassword == null)
                 return "";
             StringBuilder _sb = new StringBuilder();
-            foreach (Byte _b in pPassword)
+            for (int _i = 0; _i < pPassword.Length; _i++)
             {
-                _sb.Append(Convert.ToChar(_b));
+                if (pPassword[_i] == 0 && _i + 2 < pPassword.Length)
+                {
+                    _sb.Append((char)((pPassword[_i + 1] << 8) | pPassword[_i + 2]));
+                    _i += 2;
+                }
+                else
+                    _sb.Append(Convert.ToChar(pPassword[_i]));
             }
             return _sb.ToString();
         }
