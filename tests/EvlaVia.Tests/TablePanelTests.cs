@@ -10,6 +10,7 @@ using EvlaVia.BookCore.Common;
 using EvlaVia.BookCore.License;
 using EvlaVia.BookWindows.Base;
 using EvlaVia.BookWindows.Book;
+using EvlaVia.BookWindows.Editor;
 using EvlaVia.BookWindows.General.BookOptions;
 using EvlaVia.BookWindows.Layout;
 using Xunit;
@@ -18,8 +19,8 @@ namespace EvlaVia.Tests
 {
     /// <summary>
     /// The jobs of a table window's panel in the main window: table constants, detail tables designed and removed,
-    /// the grid's filter after a clear. Behind the licence: the core key and a registered Professional edition, both
-    /// reported by the test's own calls.
+    /// a record added through the card dialog, the grid's filter after a clear. Behind the licence: the core key and a
+    /// registered Professional edition, both reported by the test's own calls.
     /// </summary>
     public class TablePanelTests : IDisposable
     {
@@ -152,6 +153,36 @@ namespace EvlaVia.Tests
             Assert.Equal(new[] { "bolt", "nut", "washer" }, Names(_Grid));
             _Filter("[Qty] < 6");
             Assert.Equal(new[] { "bolt" }, Names(_Grid));
+        }
+
+        [Fact]
+        public void AddNewRecord_NameTheTableRefuses_ErrorShownAndFalse()
+        {
+            var _Table = TestBooks.Get<TableObject>(OpenTablePanel("AddNew", "Contacts", _Book =>
+            {
+                // The book's SQL table holds Ada and takes each name once.
+                var _Contacts = TestBooks.AddTable(_Book, "Contacts", "Name");
+                TestBooks.AddRecords(_Contacts, "|Ada");
+                using (_Book.Connection.OpenConnection()) _Book.Connection.GetCommand("CREATE UNIQUE INDEX OneName ON [" + _Contacts.GetRealTableName() + "] ([Name])").ExecuteNonQuery(_Book.Connection);
+            }, out _), "_Table");
+            // The user types pName into the card's Name editor and presses OK; an error message is counted and answered OK.
+            int _Messages = 0;
+            Func<string, bool> _Add = pName =>
+            {
+                bool _Result = false;
+                TestBooks.AnswerModals(() => _Result = CardLayoutForm.AddNewRecord(_Table, "Contacts"), _Modal =>
+                {
+                    if (!(_Modal is CardLayoutForm)) { _Messages++; _Modal.DialogResult = DialogResult.OK; return; }
+                    var _Name = TestBooks.Get<Dictionary<FieldObject, IEditorBase>>(TestBooks.Get<CardLayoutControl>(_Modal, "_CardLayout"), "_EditorCollection").Single().Value;
+                    ((IEditor<string>)_Name).SetEditValue(pName, true);
+                    _Name.SaveEdit();
+                    TestBooks.Get<SimpleButton>(_Modal, "aSave").PerformClick();
+                });
+                return _Result;
+            };
+            Assert.True(_Add("Bob"));
+            Assert.False(_Add("Ada"));
+            Assert.Equal(1, _Messages);
         }
 
         [Fact]

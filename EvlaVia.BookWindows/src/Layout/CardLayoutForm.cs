@@ -222,7 +222,8 @@ namespace EvlaVia.BookWindows.Layout
         /// <summary>
         /// Creates the record in the database before showing the card, so the card edits a real row
         /// with an AutoID. If the user cancels, the row and its detail rows are deleted again.
-        /// Returns true only when the dialog ends with OK.
+        /// Returns true only when the dialog ends with OK and every edit is stored; the first
+        /// database error is shown and stops the writes.
         /// </summary>
         public static bool AddNewRecord(TableObject pTableObject, string pTitle)
         {
@@ -270,6 +271,8 @@ namespace EvlaVia.BookWindows.Layout
                         {
                             long aAutoID = (long)aNewDataRow[BookObject.FieldNameAutoID];
                             long aBookID = pTableObject.ID;
+                            // An error left from before the dialog must not count as a failed write.
+                            conn.ClearLastDBError();
 
                             // Only fields listed in EditValueList get an update, one statement
                             // each. The value is read from the row, which holds the final edit.
@@ -281,10 +284,12 @@ namespace EvlaVia.BookWindows.Layout
                                     conn.ClearLastDBError();
                                     BaseBookDBCommand aUpdateCmd = conn.GetHelper().GetUpdateValue(aFieldObject, pTableObject.GetRealTableName(), aAutoID, aValue);
                                     aUpdateCmd.ExecuteNonQuery(conn);
+                                    // The next update would clear this error, so the writes stop here.
+                                    if (conn.LastDBError.Count > 0) break;
                                 }
                             }
 
-                            if (aForm.IsDirtyTag)
+                            if (aForm.IsDirtyTag && conn.LastDBError.Count == 0)
                             {
                                 String aTagValue = (String)aNewDataRow[BookObject.FieldNameTag];
                                 conn.ClearLastDBError();
@@ -304,7 +309,14 @@ namespace EvlaVia.BookWindows.Layout
                                 }
                             }
                         }
-                        aSuccess = true;
+                        if (conn.LastDBError.Count > 0)
+                        {
+                            MessageDialog.GetErrorMessageDialog(conn.LastDBError[0].Description, "", "").ShowDialog();
+                        }
+                        else
+                        {
+                            aSuccess = true;
+                        }
                     }
                     else
                     {
