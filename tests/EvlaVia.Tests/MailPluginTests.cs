@@ -177,8 +177,9 @@ namespace EvlaVia.Tests
                 _Control.Init(pBook, null);
                 return _Control;
             };
-            TestBooks.Get<TextEdit>(_Options(_Book), "aPassword").Text = "pässwörд密";
-            TestBooks.Call(_Controls.Last(), "SaveSetting");
+            var _Saved = _Options(_Book);
+            TestBooks.Get<TextEdit>(_Saved, "aPassword").Text = "pässwörд密";
+            TestBooks.Call(_Saved, "SaveSetting");
 
             // Opened again, the book shows the same password; one stored as Latin-1 bytes by an older book reads as before.
             var _Read = TestBooks.ReadBook(_Book.FileFullName);
